@@ -1,0 +1,1819 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+
+public sealed class TradelogForm : BaseForm
+{
+	private delegate void FillRowsDelegate(Hashtable rows, int count);
+
+	private static CellRange cellRange;
+
+	private static CellStyle cellStyle;
+
+	private bool isLoaded;
+
+	private int recordCount;
+
+	private int printRowIndex;
+
+	private IContainer components;
+
+	private Panel panelTop;
+
+	private Button buttonPrint;
+
+	private Button buttonExportCsv;
+
+	private Label labelAccuracy;
+
+	private Label labelLevel;
+
+	private Label labelCode;
+
+	private Label labelKey;
+
+	private Label labelLogType;
+
+	private ComboBox comboBoxLogType;
+
+	private TextBox textBoxAccuracy;
+
+	private TextBox textBoxLevel;
+
+	private TextBox textBoxCode;
+
+	private TextBox textBoxKey;
+
+	private Label labelTotal;
+
+	private Button buttonPreview;
+
+	private PrintPreviewDialog printPreviewDialog;
+
+	private System.Drawing.Printing.PrintDocument printDocument;
+
+	private Label labelSource;
+
+	private TextBox textBoxSource;
+
+	private CheckBox checkBoxSS;
+
+	private CheckBox checkBoxSL;
+
+	private CheckBox checkBoxLL;
+
+	private CheckBox checkBoxLS;
+
+	private C1FlexGrid grid;
+
+	private ContextMenuStrip contextMenuMatch;
+
+	private ToolStripMenuItem menuItemMatchExact;
+
+	private ToolStripMenuItem menuItemMatchStart;
+
+	private ToolStripMenuItem menuItemMatchEnd;
+
+	private Label labelMatchMode;
+
+	private Button buttonExpand;
+
+	private Label labelTimeEnd;
+
+	private Label labelTime;
+
+	private Label labelBegin;
+
+	private DateTimePicker timeStart;
+
+	private DateTimePicker timeEnd;
+
+	private Panel panelTotal;
+
+	public TradelogForm(MainForm mainForm)
+	{
+		owner = mainForm;
+		InitializeComponent();
+	}
+
+	private void FillRows(Hashtable records, int count)
+	{
+		grid.Rows.Count = 1;
+		int longQty = 0;
+		double longAmount = 0.0;
+		double shortQty = 0.0;
+		double shortAmount = 0.0;
+		grid.Rows.Count = count + 1;
+		labelTotal.Text = StringTable.cfj(587940018) + count;
+		recordCount = count;
+		count = 0;
+		foreach (DictionaryEntry item in records)
+		{
+			CachedRecord record = (CachedRecord)item.Value;
+			if (textBoxCode.Text != record.ccu && textBoxCode.Text != string.Empty)
+			{
+				continue;
+			}
+			if (textBoxKey.Text != record.ccv || labelMatchMode.Text != StringTable.cfj(587945982))
+			{
+				if (!(textBoxKey.Text == string.Empty || (record.ccv.StartsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.cfj(587945958)) || (textBoxKey.Text == string.Empty || (record.ccv.EndsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.cfj(587952287)) || textBoxKey.Text == string.Empty)))
+				{
+					continue;
+				}
+			}
+			if ((textBoxLevel.Text != record.cdg && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != record.cda && comboBoxLogType.Text != StringTable.cfj(587950638)) || (textBoxSource.Text != record.cde && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != record.cdd && textBoxAccuracy.Text != string.Empty) || (!(checkBoxLS.Checked && record.ccy == StringTable.cfj(587954944)) && (!(checkBoxSL.Checked && record.ccy == StringTable.cfj(587954954)) && (!(checkBoxLL.Checked && record.ccy == StringTable.cfj(587955005)) && !(checkBoxSS.Checked && record.ccy == StringTable.cfj(587955141))))))
+			{
+				continue;
+			}
+			count++;
+			grid[count, StringTable.cfj(587952303)] = record.ccv;
+			grid.Rows[count].Style = grid.Styles[record.cdi];
+			if (record.ccy == StringTable.cfj(587954944) || record.ccy == StringTable.cfj(587955005))
+			{
+				grid[count, StringTable.cfj(587951937)] = StringTable.cfj(587954968);
+				grid[count, StringTable.cfj(587951991)] = StringTable.cfj(587954968);
+				grid[count, StringTable.cfj(587951974)] = record.ccw;
+				grid[count, StringTable.cfj(587951979)] = record.ccx;
+				longQty += Convert.ToInt32(record.ccw);
+				longAmount += Convert.ToDouble(record.ccw) * record.ccx;
+			}
+			else
+			{
+				grid[count, StringTable.cfj(587951937)] = record.ccw;
+				grid[count, StringTable.cfj(587951991)] = record.ccx;
+				grid[count, StringTable.cfj(587951974)] = StringTable.cfj(587954968);
+				grid[count, StringTable.cfj(587951979)] = StringTable.cfj(587954968);
+				shortQty += Convert.ToDouble(record.ccw);
+				shortAmount += Convert.ToDouble(record.ccw) * record.ccx;
+			}
+			grid[count, StringTable.cfj(587950438)] = record.ccu;
+			grid[count, StringTable.cfj(587945312)] = record.ccy;
+			grid[count, StringTable.cfj(587945330)] = record.cdb;
+			grid[count, StringTable.cfj(587950367)] = record.cdd;
+			grid[count, StringTable.cfj(587954091)] = record.cde;
+			grid[count, StringTable.cfj(587953489)] = record.cda;
+			grid[count, StringTable.cfj(587945323)] = record.ccz;
+			grid[count, StringTable.cfj(587950649)] = record.cdg;
+			grid[count, StringTable.cfj(587949900)] = record.cdf;
+		}
+		Row row = grid.Rows.Add();
+		row.AllowMerging = true;
+		row[StringTable.cfj(587953808)] = StringTable.cfj(587945695);
+		row[StringTable.cfj(587953489)] = StringTable.cfj(587945695);
+		row[StringTable.cfj(587951974)] = longQty;
+		row[StringTable.cfj(587951979)] = ((longQty != 0) ? Math.Round(longAmount / (double)longQty, 2) : 0.0);
+		row[StringTable.cfj(587951937)] = shortQty;
+		row[StringTable.cfj(587951991)] = ((shortQty != 0.0) ? Math.Round(shortAmount / shortQty, 2) : 0.0);
+		double roundedLong = Math.Round(longAmount, 2);
+		double roundedShort = Math.Round(shortAmount, 2);
+		row[StringTable.cfj(587945330)] = (row[StringTable.cfj(587954159)] = string.Format(StringTable.cfj(587979395), roundedLong));
+		row[StringTable.cfj(587950438)] = (row[StringTable.cfj(587949900)] = string.Format(StringTable.cfj(587979430), roundedShort));
+		row[StringTable.cfj(587950367)] = (row[StringTable.cfj(587954091)] = string.Format(StringTable.cfj(587979098), (roundedShort - roundedLong).ToString(StringTable.cfj(587953399))));
+		row[StringTable.cfj(587950649)] = (row[StringTable.cfj(587952086)] = string.Format(StringTable.cfj(587945516), longQty - shortQty));
+		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
+		cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+	}
+
+	private void AddAutoComplete(string[] values)
+	{
+		textBoxKey.AutoCompleteCustomSource.AddRange(values);
+	}
+
+	private void RequestQuery(object sender, EventArgs e)
+	{
+		object syncRoot = syncLock;
+		Monitor.Enter(syncRoot);
+		try
+		{
+			grid.Rows.MinSize = 25;
+			string query = string.Format(StringTable.cfj(587979133), CachedRecord.ccs);
+			query = query.Replace(StringTable.cfj(587952329), StringTable.cfj(587955988));
+			owner.avl(query);
+		}
+		finally
+		{
+			Monitor.Exit(syncRoot);
+		}
+	}
+
+	private string BuildTypeFilter()
+	{
+		StringBuilder stringBuilder = new StringBuilder(StringTable.cfj(587952370));
+		if (checkBoxLS.Checked)
+		{
+			stringBuilder.Append(StringTable.cfj(587952356));
+		}
+		if (checkBoxLL.Checked)
+		{
+			stringBuilder.Append(StringTable.cfj(587950428));
+		}
+		if (checkBoxSL.Checked)
+		{
+			stringBuilder.Append(StringTable.cfj(587952361));
+		}
+		if (checkBoxSS.Checked)
+		{
+			stringBuilder.Append(StringTable.cfj(587950455));
+		}
+		return stringBuilder.Append(StringTable.cfj(587952287)).ToString();
+	}
+
+	public void AppendRecord(string[] fields)
+	{
+		object syncRoot = syncLock;
+		Monitor.Enter(syncRoot);
+		try
+		{
+			if (isLoaded)
+			{
+				try
+				{
+					if ((textBoxCode.Text.Trim() != string.Empty && textBoxCode.Text.Trim() != fields[1]) || (textBoxKey.Text.Trim() != string.Empty && textBoxKey.Text.Trim() != fields[12]))
+					{
+						return;
+					}
+					string level = owner.cgr(fields[1]);
+					if (textBoxLevel.Text.Trim() != string.Empty && textBoxLevel.Text.Trim() != level)
+					{
+						return;
+					}
+					string code = fields[1];
+					string key = fields[12];
+					string quantity = fields[8];
+					string price = fields[9];
+					string side = fields[15].ToUpper();
+					DateTime dateTime = default(DateTime);
+					try
+					{
+						dateTime = DateTime.ParseExact(fields[13].ToString(), StringTable.cfj(587951922), null);
+						dateTime = dateTime.AddHours(5.0);
+					}
+					catch
+					{
+					}
+					string timeText = dateTime.ToString(StringTable.cfj(587952089));
+					string logType = fields[17];
+					string orderText = fields[11];
+					string accuracy = StringTable.cfj(587939648);
+					if (fields[11].Length == 10)
+					{
+						string prefix = fields[11].Substring(1, 3);
+						accuracy = ((prefix == StringTable.cfj(587950357)) ? fields[1] : prefix);
+					}
+					else
+					{
+						accuracy = StringTable.cfj(587939648);
+					}
+					string source = string.Empty;
+					string extra = fields[18];
+					grid.Rows.Add();
+					int rowIndex = grid.Rows.Count - 1;
+					grid[rowIndex, StringTable.cfj(587952303)] = key;
+					if (!(side == StringTable.cfj(587954944)) && !(side == StringTable.cfj(587955005)))
+					{
+						cellRange = grid.GetCellRange(rowIndex, 0, rowIndex, grid.Cols.Count - 1);
+						cellRange.Style = grid.Styles[StringTable.cfj(587954954)];
+						grid[rowIndex, StringTable.cfj(587951937)] = quantity;
+						grid[rowIndex, StringTable.cfj(587951991)] = price;
+						grid[rowIndex, StringTable.cfj(587951974)] = StringTable.cfj(587954968);
+						grid[rowIndex, StringTable.cfj(587951979)] = StringTable.cfj(587954968);
+					}
+					else
+					{
+						cellRange = grid.GetCellRange(rowIndex, 0, rowIndex, grid.Cols.Count - 1);
+						cellRange.Style = grid.Styles[StringTable.cfj(587954944)];
+						grid[rowIndex, StringTable.cfj(587951937)] = StringTable.cfj(587954968);
+						grid[rowIndex, StringTable.cfj(587951991)] = StringTable.cfj(587954968);
+						grid[rowIndex, StringTable.cfj(587951974)] = quantity;
+						grid[rowIndex, StringTable.cfj(587951979)] = price;
+					}
+					grid[rowIndex, StringTable.cfj(587950438)] = code;
+					grid[rowIndex, StringTable.cfj(587945312)] = side;
+					grid[rowIndex, StringTable.cfj(587945330)] = orderText;
+					grid[rowIndex, StringTable.cfj(587950367)] = accuracy;
+					grid[rowIndex, StringTable.cfj(587954091)] = source;
+					grid[rowIndex, StringTable.cfj(587953489)] = logType;
+					grid[rowIndex, StringTable.cfj(587945323)] = timeText;
+					grid[rowIndex, StringTable.cfj(587950649)] = level;
+					grid[rowIndex, StringTable.cfj(587949900)] = extra;
+					recordCount++;
+					labelTotal.Text = StringTable.cfj(587940018) + recordCount;
+					return;
+				}
+				catch
+				{
+					return;
+				}
+			}
+		}
+		finally
+		{
+			Monitor.Exit(syncRoot);
+		}
+	}
+
+	private void ShowCachedRecords(string filter)
+	{
+		double longQty = 0.0;
+		double longAmount = 0.0;
+		double shortQty = 0.0;
+		double shortAmount = 0.0;
+		grid.Rows.Count = 1;
+		foreach (KeyValuePair<string, CachedRecord> entry in CachedRecord.cct)
+		{
+			CachedRecord value = entry.Value;
+			if ((textBoxCode.Text != value.ccu && textBoxCode.Text != string.Empty) || (textBoxKey.Text != value.ccv && textBoxKey.Text != string.Empty) || (textBoxLevel.Text != value.cdg && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != value.cda && comboBoxLogType.Text != StringTable.cfj(587950638)) || (textBoxSource.Text != value.cde && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != value.cdd && textBoxAccuracy.Text != string.Empty))
+			{
+				continue;
+			}
+			Row row = grid.Rows.Add();
+			row[StringTable.cfj(587952303)] = value.ccv;
+			row.Style = grid.Styles[value.ccy];
+			if (value.ccy == StringTable.cfj(587954944) || value.ccy == StringTable.cfj(587955005))
+			{
+				row[StringTable.cfj(587951937)] = StringTable.cfj(587954968);
+				row[StringTable.cfj(587951991)] = StringTable.cfj(587954968);
+				row[StringTable.cfj(587951974)] = value.ccw;
+				row[StringTable.cfj(587951979)] = value.ccx;
+				longQty += Convert.ToDouble(value.ccw);
+				longAmount += Convert.ToDouble(value.ccw) * value.ccx;
+			}
+			else
+			{
+				row[StringTable.cfj(587951937)] = value.ccw;
+				row[StringTable.cfj(587951991)] = value.ccx;
+				row[StringTable.cfj(587951974)] = StringTable.cfj(587954968);
+				row[StringTable.cfj(587951979)] = StringTable.cfj(587954968);
+				shortQty += Convert.ToDouble(value.ccw);
+				shortAmount += Convert.ToDouble(value.ccw) * value.ccx;
+			}
+			row[StringTable.cfj(587950438)] = value.ccu;
+			row[StringTable.cfj(587945312)] = value.ccy;
+			row[StringTable.cfj(587945330)] = value.cdb;
+			row[StringTable.cfj(587950367)] = value.cdd;
+			row[StringTable.cfj(587954091)] = value.cde;
+			row[StringTable.cfj(587953489)] = value.cda;
+			row[StringTable.cfj(587945323)] = value.ccz;
+			row[StringTable.cfj(587950649)] = value.cdg;
+			row[StringTable.cfj(587949900)] = value.cdf;
+		}
+		Row totalRow = grid.Rows.Add();
+		totalRow[StringTable.cfj(587953808)] = StringTable.cfj(587945695);
+		totalRow[StringTable.cfj(587953489)] = ((longQty != 0.0) ? Math.Round(longAmount / longQty, 2) : 0.0);
+		totalRow[StringTable.cfj(587951974)] = longQty;
+		totalRow[StringTable.cfj(587951979)] = Math.Round(longAmount, 2);
+		totalRow[StringTable.cfj(587951937)] = shortQty;
+		totalRow[StringTable.cfj(587951991)] = Math.Round(shortAmount, 2);
+		totalRow[StringTable.cfj(587945330)] = ((shortQty != 0.0) ? Math.Round(shortAmount / shortQty, 2) : 0.0);
+		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
+		cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+		grid.Visible = true;
+	}
+
+	public void InvokeReload()
+	{
+		Invoke(new MethodInvoker(Reload));
+	}
+
+	public void LoadFromText(string text)
+	{
+		object syncRoot = syncLock;
+		Monitor.Enter(syncRoot);
+		try
+		{
+			if (isLoaded)
+			{
+				try
+				{
+					grid.Rows.Count = 1;
+					string[] lines = text.Split(new string[1] { StringTable.cfj(587948584) }, StringSplitOptions.RemoveEmptyEntries);
+					grid.Rows.Count = lines.Length + 1;
+					double longQty = 0.0;
+					double longAmount = 0.0;
+					double shortQty = 0.0;
+					double shortAmount = 0.0;
+					for (int i = 0; i < lines.Length; i++)
+					{
+						string[] parts = lines[i].Split(new string[1] { StringTable.cfj(587952018) }, StringSplitOptions.None);
+						string code = parts[0];
+						string key = parts[1];
+						string quantity = parts[2];
+						string price = parts[3];
+						string side = parts[4];
+						string timeText = parts[6];
+						string logType = parts[8];
+						string orderText = parts[9];
+						string accuracy = parts[11];
+						string source = parts[12];
+						string extra = parts[13];
+						string level = parts[14];
+						grid[i + 1, StringTable.cfj(587952303)] = key;
+						cellRange = grid.GetCellRange(i + 1, 0, i + 1, grid.Cols.Count - 1);
+						cellRange.Style = grid.Styles[side];
+						if (side == StringTable.cfj(587954944) || side == StringTable.cfj(587955005))
+						{
+							grid[i + 1, StringTable.cfj(587951937)] = StringTable.cfj(587954968);
+							grid[i + 1, StringTable.cfj(587951991)] = StringTable.cfj(587954968);
+							grid[i + 1, StringTable.cfj(587951974)] = quantity;
+							grid[i + 1, StringTable.cfj(587951979)] = price;
+							longQty += Convert.ToDouble(quantity);
+							longAmount += Convert.ToDouble(quantity) * Convert.ToDouble(price);
+						}
+						else
+						{
+							grid[i + 1, StringTable.cfj(587951937)] = quantity;
+							grid[i + 1, StringTable.cfj(587951991)] = price;
+							grid[i + 1, StringTable.cfj(587951974)] = StringTable.cfj(587954968);
+							grid[i + 1, StringTable.cfj(587951979)] = StringTable.cfj(587954968);
+							shortQty += Convert.ToDouble(quantity);
+							shortAmount += Convert.ToDouble(quantity) * Convert.ToDouble(price);
+						}
+						grid[i + 1, StringTable.cfj(587950438)] = code;
+						grid[i + 1, StringTable.cfj(587945312)] = side;
+						grid[i + 1, StringTable.cfj(587945330)] = orderText;
+						grid[i + 1, StringTable.cfj(587950367)] = accuracy;
+						grid[i + 1, StringTable.cfj(587954091)] = source;
+						grid[i + 1, StringTable.cfj(587953489)] = logType;
+						grid[i + 1, StringTable.cfj(587945323)] = timeText;
+						grid[i + 1, StringTable.cfj(587950649)] = level;
+						grid[i + 1, StringTable.cfj(587949900)] = extra;
+					}
+					Row row = grid.Rows.Add();
+					row[StringTable.cfj(587953808)] = StringTable.cfj(587945695);
+					row[StringTable.cfj(587953489)] = ((longQty != 0.0) ? Math.Round(longAmount / longQty, 2) : 0.0);
+					row[StringTable.cfj(587951974)] = longQty;
+					row[StringTable.cfj(587951979)] = Math.Round(longAmount, 2);
+					row[StringTable.cfj(587951937)] = shortQty;
+					row[StringTable.cfj(587951991)] = Math.Round(shortAmount, 2);
+					row[6] = ((shortQty != 0.0) ? Math.Round(shortAmount / shortQty, 2) : 0.0);
+					cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
+					cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+				}
+				catch (Exception)
+				{
+				}
+			}
+			labelTotal.Text = (grid.Rows.Count - 2).ToString();
+		}
+		finally
+		{
+			Monitor.Exit(syncRoot);
+		}
+	}
+
+	private void TradelogForm_Load(object sender, EventArgs e)
+	{
+		LoadColumnLayout();
+		object syncRoot = syncLock;
+		Monitor.Enter(syncRoot);
+		try
+		{
+			grid.Cols[StringTable.cfj(587945700)].Visible = false;
+			gb(textBoxCode, buttonPrint);
+			buttonPreview.BackColor = buttonPrint.BackColor;
+			buttonPreview.ForeColor = buttonPrint.ForeColor;
+			buttonExportCsv.BackColor = buttonPrint.BackColor;
+			buttonExportCsv.ForeColor = buttonPrint.ForeColor;
+			comboBoxLogType.SelectedIndex = 0;
+			labelTotal.Text = StringTable.cfj(587951684);
+			ApplyFontSize(Vtrade.Properties.Settings.Default.TradelogFontSize);
+			isLoaded = true;
+			grid.AllowMerging = AllowMergingEnum.Free;
+		}
+		finally
+		{
+			Monitor.Exit(syncRoot);
+		}
+		RequestQuery(null, null);
+	}
+
+	public void ApplyFontSize(float size)
+	{
+		cellStyle = grid.Styles[CellStyleEnum.GrandTotal];
+		string fontName = cellStyle.Font.FontFamily.Name;
+		cellStyle.BackColor = Color.Black;
+		cellStyle.ForeColor = Color.White;
+		cellStyle.Font = new System.Drawing.Font(base.Font.FontFamily, size, FontStyle.Bold);
+		cellStyle = grid.Styles[CellStyleEnum.Subtotal0];
+		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle.BackColor = Color.DarkBlue;
+		cellStyle.ForeColor = Color.White;
+		cellStyle.Font = new System.Drawing.Font(base.Font.FontFamily, size, FontStyle.Bold);
+		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle = grid.Styles[CellStyleEnum.Subtotal1];
+		cellStyle.BackColor = Color.DarkRed;
+		cellStyle.ForeColor = Color.White;
+		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle = grid.Styles.Add(StringTable.cfj(587954954));
+		cellStyle.BackColor = Color.FromArgb(227, 211, 162);
+		cellStyle.ForeColor = Color.FromArgb(126, 95, 1);
+		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle = grid.Styles.Add(StringTable.cfj(587955141), cellStyle);
+		cellStyle = grid.Styles.Add(StringTable.cfj(587988134));
+		cellStyle.BackColor = Color.FromArgb(227, 211, 162);
+		cellStyle.ForeColor = Color.FromArgb(207, 64, 56);
+		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle = grid.Styles.Add(StringTable.cfj(587979119), cellStyle);
+		cellStyle = grid.Styles.Add(StringTable.cfj(587954944));
+		cellStyle.BackColor = Color.FromArgb(167, 220, 246);
+		cellStyle.ForeColor = Color.FromArgb(9, 116, 168);
+		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle = grid.Styles.Add(StringTable.cfj(587955005), cellStyle);
+		cellStyle = grid.Styles.Add(StringTable.cfj(587988144));
+		cellStyle.BackColor = Color.FromArgb(167, 220, 246);
+		cellStyle.ForeColor = Color.FromArgb(0, 0, 255);
+		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle = grid.Styles.Add(StringTable.cfj(587979039), cellStyle);
+		cellStyle = grid.Styles.Add(StringTable.cfj(587951694));
+		cellStyle.ForeColor = Color.Black;
+		cellStyle.BackColor = Color.LightGray;
+		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle = grid.Styles.Add(StringTable.cfj(587951737));
+		cellStyle.ForeColor = Color.Black;
+		cellStyle.BackColor = Color.LightGray;
+		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+	}
+
+	private void RemoveSummaryRows()
+	{
+		for (int i = 1; i < grid.Rows.Count; i++)
+		{
+			if (grid[i, 0].ToString().Contains(StringTable.cfj(587952263)) || grid[i, 0].ToString().Contains(StringTable.cfj(587951837)))
+			{
+				grid.Rows.Remove(i);
+				i--;
+			}
+		}
+	}
+
+	private void GroupByFirstColumn()
+	{
+		int groupLongCount = 0;
+		int groupShortCount = 0;
+		int codeIndex = grid.Cols[StringTable.cfj(587950438)].Index;
+		grid.Sort(SortFlags.Ascending, codeIndex);
+		grid.Sort(SortFlags.Ascending, 0);
+		if (grid.Rows.Count < 2)
+		{
+			return;
+		}
+		grid.Rows.Add();
+		grid[grid.Rows.Count - 1, 0] = StringTable.cfj(587951837);
+		grid[grid.Rows.Count - 1, codeIndex] = StringTable.cfj(587951837);
+		string currentKey = grid[1, 0].ToString();
+		int groupLongQty = 0;
+		int groupShortQty = 0;
+		double groupLongAmount = 0.0;
+		double groupShortAmount = 0.0;
+		double totalLongAmount = 0.0;
+		double totalShortAmount = 0.0;
+		int totalLongQty = 0;
+		int totalShortQty = 0;
+		for (int i = 1; i < grid.Rows.Count; i++)
+		{
+			if (currentKey != grid[i, 0].ToString())
+			{
+				string previousKey = currentKey;
+				currentKey = grid[i, 0].ToString();
+				grid.AllowMerging = AllowMergingEnum.Free;
+				Row row = grid.Rows.Insert(i);
+				cellRange = grid.GetCellRange(i, 0, i, grid.Cols.Count - 1);
+				cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+				row.AllowMerging = true;
+				row[StringTable.cfj(587953808)] = (row[StringTable.cfj(587953489)] = string.Format(StringTable.cfj(587950558), previousKey));
+				row[2] = string.Format(StringTable.cfj(587935935), groupLongQty, groupLongCount);
+				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
+				row[4] = string.Format(StringTable.cfj(587935935), groupShortQty, groupShortCount);
+				row[5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / (double)groupShortQty), 2);
+				double longRounded = Math.Round(groupLongAmount, 2);
+				double shortRounded = Math.Round(groupShortAmount, 2);
+				row[StringTable.cfj(587945330)] = (row[StringTable.cfj(587954159)] = string.Format(StringTable.cfj(587979395), longRounded));
+				row[StringTable.cfj(587950438)] = (row[StringTable.cfj(587949900)] = string.Format(StringTable.cfj(587979430), shortRounded));
+				row[StringTable.cfj(587950367)] = (row[StringTable.cfj(587954091)] = string.Format(StringTable.cfj(587979098), shortRounded - longRounded));
+				row[StringTable.cfj(587950649)] = (row[StringTable.cfj(587952086)] = string.Format(StringTable.cfj(587979022), groupLongQty - groupShortQty, groupLongCount + groupShortCount));
+				groupLongQty = 0;
+				groupShortQty = 0;
+				groupLongAmount = 0.0;
+				groupShortAmount = 0.0;
+				groupLongCount = 0;
+				groupShortCount = 0;
+			}
+			else
+			{
+				int longQty = 0;
+				int shortQty = 0;
+				longQty = Convert.ToInt32(grid[i, 2]);
+				shortQty = Convert.ToInt32(grid[i, 4]);
+				groupLongQty += longQty;
+				groupShortQty += shortQty;
+				totalLongQty += longQty;
+				totalShortQty += shortQty;
+				groupLongAmount += Convert.ToDouble(grid[i, 3]) * (double)longQty;
+				groupShortAmount += Convert.ToDouble(grid[i, 5]) * (double)shortQty;
+				totalLongAmount += Convert.ToDouble(grid[i, 3]) * (double)longQty;
+				totalShortAmount += Convert.ToDouble(grid[i, 5]) * (double)shortQty;
+				if (longQty > 0)
+				{
+					groupLongCount++;
+				}
+				if (shortQty > 0)
+				{
+					groupShortCount++;
+				}
+			}
+		}
+		Row totalRow = grid.Rows[grid.Rows.Count - 1];
+		totalRow.AllowMerging = true;
+		totalRow[StringTable.cfj(587953808)] = (totalRow[StringTable.cfj(587953489)] = StringTable.cfj(587945695));
+		totalRow[StringTable.cfj(587951979)] = Math.Round((totalLongQty == 0) ? 0.0 : (totalLongAmount / (double)totalLongQty), 2);
+		totalRow[StringTable.cfj(587951991)] = Math.Round((totalShortQty == 0) ? 0.0 : (totalShortAmount / (double)totalShortQty), 2);
+		totalRow[StringTable.cfj(587951974)] = totalLongQty;
+		totalRow[StringTable.cfj(587951937)] = totalShortQty;
+		totalRow[StringTable.cfj(587945330)] = (totalRow[StringTable.cfj(587954159)] = string.Format(StringTable.cfj(587979395), totalLongAmount));
+		totalRow[StringTable.cfj(587950438)] = (totalRow[StringTable.cfj(587949900)] = string.Format(StringTable.cfj(587979430), totalShortAmount));
+		totalRow[StringTable.cfj(587950367)] = (totalRow[StringTable.cfj(587954091)] = string.Format(StringTable.cfj(587979098), totalShortAmount - totalLongAmount));
+		totalRow[StringTable.cfj(587950649)] = (totalRow[StringTable.cfj(587952086)] = string.Format(StringTable.cfj(587945516), totalLongQty - totalShortQty));
+		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
+		cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+	}
+
+	private void GroupByCode()
+	{
+		int keyIndex = 0;
+		int longCount = 0;
+		int shortCount = 0;
+		int codeIndex = grid.Cols[StringTable.cfj(587950438)].Index;
+		grid.AllowMerging = AllowMergingEnum.Free;
+		grid.Sort(SortFlags.Ascending, keyIndex);
+		grid.Sort(SortFlags.Ascending, codeIndex);
+		if (grid.Rows.Count < 2)
+		{
+			return;
+		}
+		Row totalRow = grid.Rows.Add();
+		totalRow.AllowMerging = true;
+		grid[grid.Rows.Count - 1, keyIndex] = StringTable.cfj(587945673);
+		grid[grid.Rows.Count - 1, codeIndex] = StringTable.cfj(587951837);
+		grid[grid.Rows.Count - 1, StringTable.cfj(587945700)] = StringTable.cfj(587951837);
+		string currentKey = grid[1, keyIndex].ToString();
+		string currentCode = grid[1, codeIndex].ToString();
+		int groupLongQty = 0;
+		int groupShortQty = 0;
+		double groupLongAmount = 0.0;
+		double groupShortAmount = 0.0;
+		int totalLongQty = 0;
+		int totalShortQty = 0;
+		double totalLongAmount = 0.0;
+		double totalShortAmount = 0.0;
+		for (int i = 1; i < grid.Rows.Count; i++)
+		{
+			if (currentKey != grid[i, keyIndex].ToString() || currentCode != grid[i, codeIndex].ToString())
+			{
+				string previousKey = currentKey;
+				currentKey = grid[i, keyIndex].ToString();
+				Row row = grid.Rows.Insert(i);
+				row.AllowMerging = true;
+				cellRange = grid.GetCellRange(i, keyIndex, i, grid.Cols.Count - 1);
+				cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+				row[0] = (row[1] = string.Format(StringTable.cfj(587950558), previousKey));
+				row[2] = groupLongQty;
+				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
+				row[4] = groupShortQty;
+				row[5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / (double)groupShortQty), 2);
+				double longRounded = Math.Round(groupLongAmount, 2);
+				double shortRounded = Math.Round(groupShortAmount, 2);
+				row[StringTable.cfj(587945330)] = (row[StringTable.cfj(587954159)] = string.Format(StringTable.cfj(587979046), longRounded, longCount));
+				row[StringTable.cfj(587950438)] = (row[StringTable.cfj(587949900)] = string.Format(StringTable.cfj(587979230), shortRounded, shortCount));
+				row[StringTable.cfj(587950367)] = (row[StringTable.cfj(587954091)] = string.Format(StringTable.cfj(587979255), shortRounded - longRounded, longCount + shortCount));
+				row[StringTable.cfj(587950649)] = (row[StringTable.cfj(587952086)] = string.Format(StringTable.cfj(587979022), groupLongQty - groupShortQty, longCount + shortCount));
+				row[StringTable.cfj(587945700)] = currentCode;
+				i++;
+				currentCode = grid[i, codeIndex].ToString();
+				int longQty = 0;
+				int shortQty = 0;
+				longQty = Convert.ToInt32(grid[i, 2]);
+				shortQty = Convert.ToInt32(grid[i, 4]);
+				groupLongQty = longQty;
+				groupShortQty = shortQty;
+				groupLongAmount = Convert.ToDouble(grid[i, 3]) * (double)longQty;
+				groupShortAmount = Convert.ToDouble(grid[i, 5]) * (double)shortQty;
+				longCount = 0;
+				shortCount = 0;
+			}
+			else
+			{
+				int longQty = 0;
+				int shortQty = 0;
+				longQty = Convert.ToInt32(grid[i, 2]);
+				shortQty = Convert.ToInt32(grid[i, 4]);
+				groupLongQty += longQty;
+				groupShortQty += shortQty;
+				groupLongAmount += Convert.ToDouble(grid[i, 3]) * (double)longQty;
+				groupShortAmount += Convert.ToDouble(grid[i, 5]) * (double)shortQty;
+				if (groupLongQty > 0)
+				{
+					longCount++;
+				}
+				if (groupShortQty > 0)
+				{
+					shortCount++;
+				}
+			}
+			totalLongQty += Convert.ToInt32(grid[i, 2]);
+			totalShortQty += Convert.ToInt32(grid[i, 4]);
+			totalLongAmount += Convert.ToDouble(grid[i, 3]) * Convert.ToDouble(grid[i, 2]);
+			totalShortAmount += Convert.ToDouble(grid[i, 5]) * Convert.ToDouble(grid[i, 4]);
+		}
+		int groupRow = 0;
+		for (int j = 1; j < grid.Rows.Count; j++)
+		{
+			if (grid[j, 0].ToString().Contains(StringTable.cfj(587951656)))
+			{
+				currentCode = grid[j, StringTable.cfj(587945700)].ToString();
+				groupRow = j;
+				break;
+			}
+		}
+		for (int k = 1; k < grid.Rows.Count; k++)
+		{
+			if (!grid[k, 0].ToString().Contains(StringTable.cfj(587945673)))
+			{
+				continue;
+			}
+			if (currentCode != grid[k, StringTable.cfj(587945700)].ToString())
+			{
+				string previousCode = currentCode;
+				currentKey = grid[k, keyIndex].ToString();
+				Row row = grid.Rows.Insert(groupRow + 1);
+				row.AllowMerging = true;
+				cellRange = grid.GetCellRange(groupRow + 1, 0, groupRow + 1, grid.Cols.Count - 1);
+				cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+				row[0] = (row[1] = string.Format(StringTable.cfj(587951764), previousCode));
+				row[2] = groupLongQty;
+				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
+				row[4] = groupShortQty;
+				row[5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / (double)groupShortQty), 2);
+				double longRounded = Math.Round(groupLongAmount, 2);
+				double shortRounded = Math.Round(groupShortAmount, 2);
+				row[StringTable.cfj(587945330)] = (row[StringTable.cfj(587954159)] = string.Format(StringTable.cfj(587979395), longRounded));
+				row[StringTable.cfj(587950438)] = (row[StringTable.cfj(587949900)] = string.Format(StringTable.cfj(587979430), shortRounded));
+				row[StringTable.cfj(587950367)] = (row[StringTable.cfj(587954091)] = string.Format(StringTable.cfj(587979098), shortRounded - longRounded));
+				row[StringTable.cfj(587950649)] = (row[StringTable.cfj(587952086)] = string.Format(StringTable.cfj(587945516), groupLongQty - groupShortQty));
+				row[StringTable.cfj(587945700)] = currentCode;
+				groupLongQty = 0;
+				groupShortQty = 0;
+				groupLongAmount = 0.0;
+				groupShortAmount = 0.0;
+				k++;
+				currentCode = grid[k, StringTable.cfj(587945700)].ToString();
+				groupRow = k;
+			}
+			else
+			{
+				groupRow = k;
+			}
+			int rowLongQty = Convert.ToInt32(grid[k, 2]);
+			int rowShortQty = Convert.ToInt32(grid[k, 4]);
+			groupLongQty += rowLongQty;
+			groupShortQty += rowShortQty;
+			groupLongAmount += Convert.ToDouble(grid[k, 3]) * (double)rowLongQty;
+			groupShortAmount += Convert.ToDouble(grid[k, 5]) * (double)rowShortQty;
+		}
+		totalRow[0] = (totalRow[1] = StringTable.cfj(587945695));
+		totalRow[2] = totalLongQty;
+		totalRow[3] = Math.Round((totalLongQty == 0) ? 0.0 : (totalLongAmount / (double)totalLongQty), 2);
+		totalRow[4] = totalShortQty;
+		totalRow[5] = Math.Round((totalShortQty == 0) ? 0.0 : (totalShortAmount / (double)totalShortQty), 2);
+		totalRow[StringTable.cfj(587945330)] = (totalRow[StringTable.cfj(587954159)] = string.Format(StringTable.cfj(587979395), totalLongAmount));
+		totalRow[StringTable.cfj(587950438)] = (totalRow[StringTable.cfj(587949900)] = string.Format(StringTable.cfj(587979430), totalShortAmount));
+		totalRow[StringTable.cfj(587950367)] = (totalRow[StringTable.cfj(587954091)] = string.Format(StringTable.cfj(587979098), totalShortAmount - totalLongAmount));
+		totalRow[StringTable.cfj(587950649)] = (totalRow[StringTable.cfj(587952086)] = string.Format(StringTable.cfj(587945516), totalLongAmount - totalShortAmount));
+		totalRow[StringTable.cfj(587945700)] = currentCode;
+		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
+		cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+	}
+
+	private void GroupBySource()
+	{
+		int keyIndex = 0;
+		int sourceIndex = 11;
+		grid.Sort(SortFlags.Ascending, keyIndex);
+		grid.Sort(SortFlags.Ascending, sourceIndex);
+		if (grid.Rows.Count < 2)
+		{
+			return;
+		}
+		grid.Rows.Add();
+		grid[grid.Rows.Count - 1, keyIndex] = StringTable.cfj(587945673);
+		grid[grid.Rows.Count - 1, sourceIndex] = StringTable.cfj(587951837);
+		string currentKey = grid[1, keyIndex].ToString();
+		string currentSource = grid[1, sourceIndex].ToString();
+		int groupLongQty = 0;
+		int groupShortQty = 0;
+		double groupLongAmount = 0.0;
+		double groupShortAmount = 0.0;
+		int totalLongQty = 0;
+		int totalShortQty = 0;
+		double totalLongAmount = 0.0;
+		double totalShortAmount = 0.0;
+		for (int i = 1; i < grid.Rows.Count; i++)
+		{
+			if (currentKey != grid[i, keyIndex].ToString() || currentSource != grid[i, sourceIndex].ToString())
+			{
+				string previousKey = currentKey;
+				currentKey = grid[i, keyIndex].ToString();
+				grid.Rows.Insert(i);
+				cellRange = grid.GetCellRange(i, keyIndex, i, grid.Cols.Count - 1);
+				cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+				grid[i, 0] = string.Format(StringTable.cfj(587950558), previousKey);
+				grid[i, 1] = Math.Round(groupLongAmount, 2);
+				grid[i, 2] = groupLongQty;
+				grid[i, 4] = groupShortQty;
+				grid[i, 3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
+				grid[i, 5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / (double)groupShortQty), 2);
+				grid[i, 6] = Math.Round(groupShortAmount, 2);
+				grid[i, sourceIndex] = currentSource;
+				i++;
+				currentSource = grid[i, sourceIndex].ToString();
+				int longQty = 0;
+				int shortQty = 0;
+				longQty = Convert.ToInt32(grid[i, 2]);
+				shortQty = Convert.ToInt32(grid[i, 4]);
+				groupLongQty = longQty;
+				groupShortQty = shortQty;
+				groupLongAmount = Convert.ToDouble(grid[i, 3]) * (double)longQty;
+				groupShortAmount = Convert.ToDouble(grid[i, 5]) * (double)shortQty;
+			}
+			else
+			{
+				int longQty = 0;
+				int shortQty = 0;
+				longQty = Convert.ToInt32(grid[i, 2]);
+				shortQty = Convert.ToInt32(grid[i, 4]);
+				groupLongQty += longQty;
+				groupShortQty += shortQty;
+				groupLongAmount += Convert.ToDouble(grid[i, 3]) * (double)longQty;
+				groupShortAmount += Convert.ToDouble(grid[i, 5]) * (double)shortQty;
+			}
+			totalLongQty += Convert.ToInt32(grid[i, 2]);
+			totalShortQty += Convert.ToInt32(grid[i, 4]);
+			totalLongAmount += Convert.ToDouble(grid[i, 3]) * Convert.ToDouble(grid[i, 2]);
+			totalShortAmount += Convert.ToDouble(grid[i, 5]) * Convert.ToDouble(grid[i, 4]);
+		}
+		int groupRow = 0;
+		for (int j = 1; j < grid.Rows.Count; j++)
+		{
+			if (grid[j, 0].ToString().Contains(StringTable.cfj(587951656)))
+			{
+				currentSource = grid[j, sourceIndex].ToString();
+				groupRow = j;
+				break;
+			}
+		}
+		for (int k = 1; k < grid.Rows.Count; k++)
+		{
+			if (!grid[k, 0].ToString().Contains(StringTable.cfj(587945673)))
+			{
+				continue;
+			}
+			if (currentSource != grid[k, sourceIndex].ToString())
+			{
+				string previousSource = currentSource;
+				currentKey = grid[k, keyIndex].ToString();
+				grid.Rows.Insert(groupRow + 1);
+				cellRange = grid.GetCellRange(groupRow + 1, 0, groupRow + 1, grid.Cols.Count - 1);
+				cellRange.Style = grid.Styles[StringTable.cfj(587951694)];
+				grid[groupRow + 1, 0] = string.Format(StringTable.cfj(587951764), previousSource);
+				grid[groupRow + 1, 1] = Math.Round(groupLongAmount, 2);
+				grid[groupRow + 1, 2] = groupLongQty;
+				grid[groupRow + 1, 3] = ((groupLongQty != 0) ? Math.Round(groupLongAmount / (double)groupLongQty) : 0.0);
+				grid[groupRow + 1, 4] = groupShortQty;
+				grid[groupRow + 1, 5] = ((groupShortQty != 0) ? Math.Round(groupShortAmount / (double)groupShortQty) : 0.0);
+				grid[groupRow + 1, 6] = Math.Round(groupShortAmount, 2);
+				grid[groupRow + 1, StringTable.cfj(587950438)] = previousSource;
+				groupLongQty = 0;
+				groupShortQty = 0;
+				groupLongAmount = 0.0;
+				groupShortAmount = 0.0;
+				k++;
+				currentSource = grid[k, sourceIndex].ToString();
+				groupRow = k;
+			}
+			else
+			{
+				groupRow = k;
+			}
+			int rowLongQty = Convert.ToInt32(grid[k, 2]);
+			int rowShortQty = Convert.ToInt32(grid[k, 4]);
+			groupLongQty += rowLongQty;
+			groupShortQty += rowShortQty;
+			groupLongAmount += Convert.ToDouble(grid[k, 3]) * (double)rowLongQty;
+			groupShortAmount += Convert.ToDouble(grid[k, 5]) * (double)rowShortQty;
+		}
+		grid[grid.Rows.Count - 1, StringTable.cfj(587953808)] = StringTable.cfj(587945695);
+		grid[grid.Rows.Count - 1, 1] = NumberFormatter.ced((totalLongQty == 0) ? StringTable.cfj(587954968) : (totalLongAmount / (double)totalLongQty + string.Empty));
+		grid[grid.Rows.Count - 1, 2] = string.Format(StringTable.cfj(587979247), totalLongQty);
+		grid[grid.Rows.Count - 1, 4] = string.Format(StringTable.cfj(587979247), totalShortQty);
+		grid[grid.Rows.Count - 1, 3] = string.Format(StringTable.cfj(587979247), totalLongAmount);
+		grid[grid.Rows.Count - 1, 5] = string.Format(StringTable.cfj(587979247), totalShortAmount);
+		grid[grid.Rows.Count - 1, 6] = NumberFormatter.ced((totalShortQty == 0) ? StringTable.cfj(587954968) : (totalShortAmount / (double)totalShortQty + string.Empty));
+		grid[grid.Rows.Count - 1, StringTable.cfj(587950438)] = StringTable.cfj(587945706);
+		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
+		cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+	}
+
+	private void grid_AfterSort(object sender, SortColEventArgs e)
+	{
+		object syncRoot = syncLock;
+		Monitor.Enter(syncRoot);
+		try
+		{
+			RemoveSummaryRows();
+			if (e.Col == 0)
+			{
+				GroupByFirstColumn();
+			}
+			if (e.Col == grid.Cols[StringTable.cfj(587950438)].Index)
+			{
+				GroupByCode();
+			}
+			if (e.Col == grid.Cols[StringTable.cfj(587954091)].Index)
+			{
+				GroupBySource();
+			}
+		}
+		catch
+		{
+		}
+		finally
+		{
+			Monitor.Exit(syncRoot);
+		}
+	}
+
+	private void TextBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+	{
+		if (e.KeyChar == '\r')
+		{
+			RequestQuery(sender, null);
+		}
+		if ((e.KeyChar >= 'A' && e.KeyChar <= 'Z') || (e.KeyChar >= 'a' && e.KeyChar <= 'z') || (e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b' || e.KeyChar == '-' || e.KeyChar == '\\' || e.KeyChar == '/')
+		{
+			e.Handled = false;
+		}
+		else
+		{
+			e.Handled = true;
+		}
+	}
+
+	private void TextBox_Enter(object sender, EventArgs e)
+	{
+		((TextBox)sender).SelectAll();
+	}
+
+	private void TradelogForm_VisibleChanged(object sender, EventArgs e)
+	{
+		if (base.Visible)
+		{
+			textBoxKey.Text = (textBoxAccuracy.Text = (textBoxLevel.Text = string.Empty));
+			if (textBoxCode.ReadOnly)
+			{
+				textBoxKey.Focus();
+				return;
+			}
+			textBoxCode.Text = string.Empty;
+			textBoxCode.Focus();
+		}
+	}
+
+	private void buttonPreview_Click(object sender, EventArgs e)
+	{
+		printRowIndex = 0;
+		printPreviewDialog.ShowDialog();
+	}
+
+	private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+	{
+		int left = 50;
+		int top = e.MarginBounds.Top;
+		Brush brush = new SolidBrush(Color.Black);
+		System.Drawing.Font font = new System.Drawing.Font(base.Font.FontFamily, 10f, FontStyle.Bold);
+		SizeF size = default(SizeF);
+		size = e.Graphics.MeasureString(SharedState.Phone, font);
+		int titleLeft = (e.MarginBounds.Width - (int)size.Width) / 2;
+		e.Graphics.DrawString(SharedState.Phone, font, brush, titleLeft + 100, top);
+		top += 15;
+		e.Graphics.DrawString(StringTable.cfj(587945628), font, brush, left, top);
+		top += 15;
+		e.Graphics.DrawString(StringTable.cfj(587945661) + DateTime.Now, font, brush, left, top);
+		top += 15;
+		e.Graphics.DrawString(StringTable.cfj(587945640), font, brush, left, top);
+		top += 15;
+		e.Graphics.DrawString(StringTable.cfj(587953808), font, brush, left, top);
+		e.Graphics.DrawString(StringTable.cfj(587953489), font, brush, left + 90, top);
+		e.Graphics.DrawString(StringTable.cfj(587952086), font, brush, left + 150, top);
+		e.Graphics.DrawString(StringTable.cfj(587950162), font, brush, left + 220, top);
+		e.Graphics.DrawString(StringTable.cfj(587945330), font, brush, left + 300, top);
+		e.Graphics.DrawString(StringTable.cfj(587954159), font, brush, left + 410, top);
+		e.Graphics.DrawString(StringTable.cfj(587953802), font, brush, left + 470, top);
+		e.Graphics.DrawString(StringTable.cfj(587949937), font, brush, left + 545, top);
+		e.Graphics.DrawString(StringTable.cfj(587953723), font, brush, left + 610, top);
+		e.Graphics.DrawString(StringTable.cfj(587954091), font, brush, left + 680, top);
+		top += 6;
+		e.Graphics.DrawString(StringTable.cfj(587945640), font, brush, left, top);
+		top += 15;
+		while (printRowIndex < grid.Rows.Count - 1)
+		{
+			string key = grid[printRowIndex + 1, StringTable.cfj(587952303)].ToString();
+			if (!key.Contains(StringTable.cfj(587952263)))
+			{
+				font = new System.Drawing.Font(base.Font.FontFamily, 10f);
+				string logType = grid[printRowIndex + 1, StringTable.cfj(587953489)].ToString();
+				string orderText = grid[printRowIndex + 1, StringTable.cfj(587945330)].ToString();
+				string accuracy = grid[printRowIndex + 1, StringTable.cfj(587950367)].ToString();
+				string quantity = grid[printRowIndex + 1, StringTable.cfj(587951974)].ToString();
+				string side = grid[printRowIndex + 1, StringTable.cfj(587945312)].ToString();
+				string timeText = grid[printRowIndex + 1, StringTable.cfj(587945323)].ToString();
+				string price = NumberFormatter.cec(grid[printRowIndex + 1, StringTable.cfj(587951979)].ToString());
+				string code = grid[printRowIndex + 1, StringTable.cfj(587950438)].ToString();
+				string source = grid[printRowIndex + 1, StringTable.cfj(587954091)].ToString();
+				if (side == StringTable.cfj(587954954) || side == StringTable.cfj(587955141))
+				{
+					quantity = grid[printRowIndex + 1, StringTable.cfj(587951937)].ToString();
+					price = NumberFormatter.cec(grid[printRowIndex + 1, StringTable.cfj(587951991)].ToString());
+				}
+				e.Graphics.DrawString(key, font, brush, left, top);
+				e.Graphics.DrawString(logType, font, brush, left + 100, top);
+				e.Graphics.DrawString(timeText, font, brush, left + 150, top);
+				e.Graphics.DrawString(accuracy, font, brush, left + 220, top);
+				e.Graphics.DrawString(orderText, font, brush, left + 290, top);
+				e.Graphics.DrawString(side, font, brush, left + 420, top);
+				size = e.Graphics.MeasureString(quantity, font);
+				int width = (int)size.Width;
+				e.Graphics.DrawString(quantity, font, brush, left + 530 - width, top);
+				size = e.Graphics.MeasureString(price, font);
+				width = (int)size.Width;
+				e.Graphics.DrawString(price, font, brush, left + 600 - width, top);
+				e.Graphics.DrawString(code, font, brush, left + 615, top);
+				e.Graphics.DrawString(source, font, brush, left + 685, top);
+				top += 15;
+				if (top >= e.MarginBounds.Bottom)
+				{
+					printRowIndex++;
+					e.HasMorePages = true;
+					return;
+				}
+			}
+			else
+			{
+				top += 3;
+				if (key.Contains(StringTable.cfj(587952263)))
+				{
+					font = new System.Drawing.Font(base.Font.FontFamily, 10f, FontStyle.Bold);
+					string longText = string.Format(StringTable.cfj(587945246), grid[printRowIndex + 1, 2], grid[printRowIndex + 1, 3]);
+					string shortText = string.Format(StringTable.cfj(587945246), grid[printRowIndex + 1, 4], grid[printRowIndex + 1, 5]);
+					string column6 = grid[printRowIndex + 1, 6].ToString();
+					string column8 = ((grid[printRowIndex + 1, 8] == null) ? StringTable.cfj(587952072) : grid[printRowIndex + 1, 8].ToString());
+					string column10 = grid[printRowIndex + 1, 10].ToString();
+					string column12 = ((grid[printRowIndex + 1, 12] == null) ? StringTable.cfj(587952072) : grid[printRowIndex + 1, 12].ToString());
+					e.Graphics.DrawString(key, font, brush, left, top);
+					e.Graphics.DrawString(longText, font, brush, left + 200, top);
+					e.Graphics.DrawString(shortText, font, brush, left + 200 + 200, top);
+					e.Graphics.DrawString(column12, font, brush, left + 200 + 200 + 200, top);
+					top += 20;
+					e.Graphics.DrawString(column6, font, brush, left + 200, top);
+					e.Graphics.DrawString(column8, font, brush, left + 400, top);
+					e.Graphics.DrawString(column10, font, brush, left + 600, top);
+					top += 5;
+					top = ((key.Contains(StringTable.cfj(587945224))) ? (top + 10) : (top + 3));
+					top += 15;
+					if (top >= e.MarginBounds.Bottom)
+					{
+						printRowIndex++;
+						e.HasMorePages = true;
+						return;
+					}
+				}
+			}
+			printRowIndex++;
+		}
+		printRowIndex = 0;
+		e.HasMorePages = false;
+	}
+
+	private void buttonExportCsv_Click(object sender, EventArgs e)
+	{
+		string dateText = DateTime.Now.ToString(StringTable.cfj(587979167)) + StringTable.cfj(587979136) + DateTime.Now.ToString(StringTable.cfj(587979144)) + StringTable.cfj(587979136) + DateTime.Now.ToString(StringTable.cfj(587979185));
+		string header = StringTable.cfj(587979172) + dateText + StringTable.cfj(587951362) + dateText + StringTable.cfj(587951572) + DateTime.Now.ToString(StringTable.cfj(587951581)) + StringTable.cfj(587952072);
+		SaveFileDialog saveFileDialog = new SaveFileDialog();
+		saveFileDialog.Filter = StringTable.cfj(587978847);
+		saveFileDialog.RestoreDirectory = true;
+		saveFileDialog.DefaultExt = StringTable.cfj(587951513);
+		saveFileDialog.FileName = StringTable.cfj(587978825) + DateTime.Now.ToString(StringTable.cfj(587952489)) + StringTable.cfj(587978873);
+		if (DialogResult.OK == saveFileDialog.ShowDialog())
+		{
+			TextWriter textWriter = File.CreateText(saveFileDialog.FileName);
+			textWriter.WriteLine(header);
+			for (int i = 0; i < grid.Rows.Count - 1; i++)
+			{
+				string key = grid[i + 1, StringTable.cfj(587952303)].ToString();
+				if (key.Contains(StringTable.cfj(587952263)))
+				{
+					continue;
+				}
+				string logType = grid[i + 1, StringTable.cfj(587953489)].ToString();
+				string orderText = grid[i + 1, StringTable.cfj(587945330)].ToString();
+				string quantity = grid[i + 1, StringTable.cfj(587951974)].ToString();
+				string side = grid[i + 1, StringTable.cfj(587945312)].ToString();
+				string timeText = grid[i + 1, StringTable.cfj(587945323)].ToString();
+				string price = NumberFormatter.cec(grid[i + 1, StringTable.cfj(587951979)].ToString());
+				string code = grid[i + 1, StringTable.cfj(587950438)].ToString();
+				string source = grid[i + 1, StringTable.cfj(587954091)].ToString();
+				string extra = grid[i + 1, StringTable.cfj(587949900)].ToString();
+				if (side == StringTable.cfj(587954954) || side == StringTable.cfj(587955141))
+				{
+					quantity = grid[i + 1, StringTable.cfj(587951937)].ToString();
+					price = NumberFormatter.cec(grid[i + 1, StringTable.cfj(587951991)].ToString());
+				}
+				if (logType == StringTable.cfj(587954373))
+				{
+					logType = StringTable.cfj(587978859);
+				}
+				if (side == StringTable.cfj(587954944))
+				{
+					side = StringTable.cfj(587951032);
+				}
+				else if (side == StringTable.cfj(587955005))
+				{
+					side = StringTable.cfj(587950511);
+				}
+				else if (side == StringTable.cfj(587954954))
+				{
+					side = StringTable.cfj(587950976);
+				}
+				else if (side == StringTable.cfj(587955141))
+				{
+					side = StringTable.cfj(587931877);
+				}
+				string amount = Convert.ToDouble(quantity) * Convert.ToDouble(price) + string.Empty;
+				string line = string.Empty;
+				line = string.Format(StringTable.cfj(587978781), SharedState.AuthToken, logType, key, code, timeText, orderText, side, quantity, quantity, quantity, price, extra, amount, source);
+				textWriter.WriteLine(line.Replace('\'', '"'));
+			}
+			textWriter.Flush();
+			textWriter.Close();
+		}
+		MessageBox.Show(StringTable.cfj(587978986), StringTable.cfj(587935950));
+	}
+
+	private void printDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
+	{
+		if (!printDocument.PrintController.IsPreview)
+		{
+			System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
+			printDocument.DocumentName = StringTable.cfj(587953224);
+			printDialog.Document = printDocument;
+			printDialog.AllowSelection = false;
+			printDialog.AllowSomePages = true;
+			printDialog.UseEXDialog = true;
+			if (printDialog.ShowDialog() == DialogResult.OK)
+			{
+				printDocument.PrinterSettings.PrinterName = printDialog.PrinterSettings.PrinterName;
+				printDocument.PrinterSettings.PrintRange = printDialog.PrinterSettings.PrintRange;
+			}
+			else
+			{
+				e.Cancel = true;
+			}
+		}
+	}
+
+	private void TradelogForm_FormClosing(object sender, FormClosingEventArgs e)
+	{
+		object syncRoot = syncLock;
+		Monitor.Enter(syncRoot);
+		try
+		{
+			isLoaded = false;
+			Close();
+		}
+		finally
+		{
+			Monitor.Exit(syncRoot);
+		}
+	}
+
+	private void textBoxCode_Validating(object sender, CancelEventArgs e)
+	{
+		if (SharedState.ep(textBoxCode.Text, out var resolved))
+		{
+			textBoxCode.Text = resolved;
+		}
+	}
+
+	private void labelMatchMode_Click(object sender, EventArgs e)
+	{
+		Label label = (Label)sender;
+		contextMenuMatch.Show(panelTop, label.Location);
+	}
+
+	private void menuItemMatch_Click(object sender, EventArgs e)
+	{
+		menuItemMatchExact.Checked = false;
+		menuItemMatchStart.Checked = false;
+		menuItemMatchEnd.Checked = false;
+		ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)sender;
+		toolStripMenuItem.Checked = true;
+		labelMatchMode.Text = toolStripMenuItem.Text.Substring(0, 1);
+	}
+
+	private void panelTop_Paint(object sender, PaintEventArgs e)
+	{
+		MainForm.cgy(sender, e);
+	}
+
+	private void SaveColumnLayout()
+	{
+		string columnInfo = grid.ColumnInfo;
+		System.IO.FileInfo fileInfo = new System.IO.FileInfo(StringTable.cfj(587978888));
+		StreamWriter streamWriter = fileInfo.CreateText();
+		streamWriter.WriteLine(columnInfo);
+		streamWriter.Close();
+	}
+
+	private void LoadColumnLayout()
+	{
+		if (System.IO.File.Exists(StringTable.cfj(587978888)))
+		{
+			System.IO.FileInfo fileInfo = new System.IO.FileInfo(StringTable.cfj(587978888));
+			StreamReader streamReader = fileInfo.OpenText();
+			string columnInfo = streamReader.ReadLine();
+			streamReader.Close();
+			grid.BeginInit();
+			grid.ColumnInfo = columnInfo;
+			grid.EndInit();
+			grid.Refresh();
+		}
+	}
+
+	private void grid_AfterResizeColumn(object sender, RowColEventArgs e)
+	{
+		SaveColumnLayout();
+	}
+
+	private void buttonExpand_Click(object sender, EventArgs e)
+	{
+		timeStart.Text = StringTable.cfj(587934126);
+		timeEnd.Text = StringTable.cfj(587978920);
+		if (panelTop.Height == 40)
+		{
+			panelTop.Height = 80;
+			buttonExpand.Text = StringTable.cfj(587938094);
+		}
+		else
+		{
+			panelTop.Height = 40;
+			buttonExpand.Text = StringTable.cfj(587938263);
+		}
+	}
+
+	private void TimeBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+	{
+		if (e.KeyChar == '\r')
+		{
+			RequestQuery(sender, null);
+		}
+		if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b' || e.KeyChar == ':')
+		{
+			e.Handled = false;
+		}
+		else
+		{
+			e.Handled = true;
+		}
+	}
+
+	private void grid_MouseDoubleClick(object sender, MouseEventArgs e)
+	{
+		if (SharedState.IsDebugMode)
+		{
+			HitTestInfo hitTestInfo = grid.HitTest(e.X, e.Y);
+			int row = hitTestInfo.Row;
+			int col = hitTestInfo.Column;
+			if (row <= 0 || e.Button != MouseButtons.Left)
+			{
+				return;
+			}
+			try
+			{
+				string name = grid.Cols[col].Name;
+				if (grid[row, StringTable.cfj(587953808)].ToString().Contains(StringTable.cfj(587952263)))
+				{
+					return;
+				}
+				if ((name == StringTable.cfj(587949900) || name == StringTable.cfj(587945330)) && grid[row, StringTable.cfj(587953489)].ToString() != StringTable.cfj(587978591))
+				{
+					string stockNo = grid[row, name].ToString();
+					owner.avl(true);
+					owner.anf.tt(name, stockNo);
+				}
+			}
+			catch
+			{
+			}
+		}
+	}
+
+	private void grid_MouseClick(object sender, MouseEventArgs e)
+	{
+		HitTestInfo hitTestInfo = grid.HitTest(e.X, e.Y);
+		int row = hitTestInfo.Row;
+		int col = hitTestInfo.Column;
+		if (row <= 0 || e.Button != MouseButtons.Right)
+		{
+			return;
+		}
+		try
+		{
+			string name = grid.Cols[col].Name;
+			if (!grid[row, StringTable.cfj(587953808)].ToString().Contains(StringTable.cfj(587952263)))
+			{
+				string sideText = grid[row, StringTable.cfj(587954159)].ToString();
+				string logType = grid[row, StringTable.cfj(587953489)].ToString();
+				if ((name == StringTable.cfj(587949900) || name == StringTable.cfj(587945330)) && sideText == StringTable.cfj(587954954) && logType == StringTable.cfj(587955102))
+				{
+					string stockNo = grid[row, name].ToString();
+					owner.avl(false);
+					owner.anf.tt(name, stockNo);
+				}
+			}
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(ex.ToString());
+		}
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && components != null)
+		{
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
+	private void InitializeComponent()
+	{
+		components = new System.ComponentModel.Container();
+		System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(TradelogForm));
+		panelTop = new System.Windows.Forms.Panel();
+		panelTotal = new System.Windows.Forms.Panel();
+		buttonPreview = new System.Windows.Forms.Button();
+		labelTotal = new System.Windows.Forms.Label();
+		timeEnd = new System.Windows.Forms.DateTimePicker();
+		timeStart = new System.Windows.Forms.DateTimePicker();
+		labelTimeEnd = new System.Windows.Forms.Label();
+		labelTime = new System.Windows.Forms.Label();
+		labelBegin = new System.Windows.Forms.Label();
+		buttonExpand = new System.Windows.Forms.Button();
+		labelMatchMode = new System.Windows.Forms.Label();
+		checkBoxSS = new System.Windows.Forms.CheckBox();
+		checkBoxSL = new System.Windows.Forms.CheckBox();
+		checkBoxLL = new System.Windows.Forms.CheckBox();
+		checkBoxLS = new System.Windows.Forms.CheckBox();
+		labelSource = new System.Windows.Forms.Label();
+		textBoxSource = new System.Windows.Forms.TextBox();
+		labelAccuracy = new System.Windows.Forms.Label();
+		labelLevel = new System.Windows.Forms.Label();
+		labelCode = new System.Windows.Forms.Label();
+		labelKey = new System.Windows.Forms.Label();
+		labelLogType = new System.Windows.Forms.Label();
+		comboBoxLogType = new System.Windows.Forms.ComboBox();
+		textBoxAccuracy = new System.Windows.Forms.TextBox();
+		textBoxLevel = new System.Windows.Forms.TextBox();
+		textBoxCode = new System.Windows.Forms.TextBox();
+		textBoxKey = new System.Windows.Forms.TextBox();
+		buttonExportCsv = new System.Windows.Forms.Button();
+		buttonPrint = new System.Windows.Forms.Button();
+		printPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
+		printDocument = new System.Drawing.Printing.PrintDocument();
+		grid = new C1.Win.C1FlexGrid.C1FlexGrid();
+		contextMenuMatch = new System.Windows.Forms.ContextMenuStrip(components);
+		menuItemMatchExact = new System.Windows.Forms.ToolStripMenuItem();
+		menuItemMatchStart = new System.Windows.Forms.ToolStripMenuItem();
+		menuItemMatchEnd = new System.Windows.Forms.ToolStripMenuItem();
+		panelTop.SuspendLayout();
+		panelTotal.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)grid).BeginInit();
+		contextMenuMatch.SuspendLayout();
+		SuspendLayout();
+		panelTop.BackColor = System.Drawing.SystemColors.Control;
+		panelTop.Controls.Add(panelTotal);
+		panelTop.Controls.Add(timeEnd);
+		panelTop.Controls.Add(timeStart);
+		panelTop.Controls.Add(labelTimeEnd);
+		panelTop.Controls.Add(labelTime);
+		panelTop.Controls.Add(labelBegin);
+		panelTop.Controls.Add(buttonExpand);
+		panelTop.Controls.Add(labelMatchMode);
+		panelTop.Controls.Add(checkBoxSS);
+		panelTop.Controls.Add(checkBoxSL);
+		panelTop.Controls.Add(checkBoxLL);
+		panelTop.Controls.Add(checkBoxLS);
+		panelTop.Controls.Add(labelSource);
+		panelTop.Controls.Add(textBoxSource);
+		panelTop.Controls.Add(labelAccuracy);
+		panelTop.Controls.Add(labelLevel);
+		panelTop.Controls.Add(labelCode);
+		panelTop.Controls.Add(labelKey);
+		panelTop.Controls.Add(labelLogType);
+		panelTop.Controls.Add(comboBoxLogType);
+		panelTop.Controls.Add(textBoxAccuracy);
+		panelTop.Controls.Add(textBoxLevel);
+		panelTop.Controls.Add(textBoxCode);
+		panelTop.Controls.Add(textBoxKey);
+		panelTop.Controls.Add(buttonExportCsv);
+		panelTop.Controls.Add(buttonPrint);
+		panelTop.Dock = System.Windows.Forms.DockStyle.Top;
+		panelTop.Location = new System.Drawing.Point(0, 0);
+		panelTop.Name = StringTable.cfj(587951055);
+		panelTop.Size = new System.Drawing.Size(895, 40);
+		panelTop.TabIndex = 0;
+		panelTop.Paint += new System.Windows.Forms.PaintEventHandler(panelTop_Paint);
+		panelTotal.Controls.Add(buttonPreview);
+		panelTotal.Controls.Add(labelTotal);
+		panelTotal.Dock = System.Windows.Forms.DockStyle.Right;
+		panelTotal.Location = new System.Drawing.Point(816, 0);
+		panelTotal.Name = StringTable.cfj(587954383);
+		panelTotal.Size = new System.Drawing.Size(79, 40);
+		panelTotal.TabIndex = 216;
+		buttonPreview.BackColor = System.Drawing.Color.Transparent;
+		buttonPreview.Dock = System.Windows.Forms.DockStyle.Bottom;
+		buttonPreview.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		buttonPreview.Location = new System.Drawing.Point(0, 17);
+		buttonPreview.Name = StringTable.cfj(587951010);
+		buttonPreview.Size = new System.Drawing.Size(79, 23);
+		buttonPreview.TabIndex = 20;
+		buttonPreview.Text = StringTable.cfj(587950673);
+		buttonPreview.UseVisualStyleBackColor = false;
+		buttonPreview.Click += new System.EventHandler(buttonPreview_Click);
+		labelTotal.AutoSize = true;
+		labelTotal.BackColor = System.Drawing.Color.Transparent;
+		labelTotal.Dock = System.Windows.Forms.DockStyle.Top;
+		labelTotal.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelTotal.Location = new System.Drawing.Point(0, 0);
+		labelTotal.Name = StringTable.cfj(587950598);
+		labelTotal.Size = new System.Drawing.Size(40, 13);
+		labelTotal.TabIndex = 21;
+		labelTotal.Text = StringTable.cfj(587950645);
+		timeEnd.CustomFormat = StringTable.cfj(587952089);
+		timeEnd.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold);
+		timeEnd.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+		timeEnd.Location = new System.Drawing.Point(137, 57);
+		timeEnd.Name = StringTable.cfj(587978561);
+		timeEnd.ShowUpDown = true;
+		timeEnd.Size = new System.Drawing.Size(73, 20);
+		timeEnd.TabIndex = 215;
+		timeEnd.Value = new System.DateTime(2020, 9, 15, 23, 59, 59, 0);
+		timeStart.CustomFormat = StringTable.cfj(587952089);
+		timeStart.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold);
+		timeStart.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+		timeStart.Location = new System.Drawing.Point(60, 57);
+		timeStart.Name = StringTable.cfj(587978609);
+		timeStart.ShowUpDown = true;
+		timeStart.Size = new System.Drawing.Size(73, 20);
+		timeStart.TabIndex = 214;
+		timeStart.Value = new System.DateTime(2020, 9, 15, 0, 0, 0, 0);
+		labelTimeEnd.AutoSize = true;
+		labelTimeEnd.BackColor = System.Drawing.Color.Transparent;
+		labelTimeEnd.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelTimeEnd.Location = new System.Drawing.Point(154, 42);
+		labelTimeEnd.Name = StringTable.cfj(587954345);
+		labelTimeEnd.Size = new System.Drawing.Size(22, 13);
+		labelTimeEnd.TabIndex = 213;
+		labelTimeEnd.Text = StringTable.cfj(587980252);
+		labelTime.AutoSize = true;
+		labelTime.BackColor = System.Drawing.Color.Transparent;
+		labelTime.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelTime.Location = new System.Drawing.Point(83, 42);
+		labelTime.Name = StringTable.cfj(587953984);
+		labelTime.Size = new System.Drawing.Size(34, 13);
+		labelTime.TabIndex = 212;
+		labelTime.Text = StringTable.cfj(587980073);
+		labelBegin.AutoSize = true;
+		labelBegin.BackColor = System.Drawing.Color.Transparent;
+		labelBegin.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelBegin.Location = new System.Drawing.Point(21, 60);
+		labelBegin.Name = StringTable.cfj(587953934);
+		labelBegin.Size = new System.Drawing.Size(34, 13);
+		labelBegin.TabIndex = 209;
+		labelBegin.Text = StringTable.cfj(587952086);
+		buttonExpand.FlatAppearance.BorderColor = System.Drawing.SystemColors.Control;
+		buttonExpand.FlatAppearance.MouseDownBackColor = System.Drawing.SystemColors.Control;
+		buttonExpand.FlatAppearance.MouseOverBackColor = System.Drawing.SystemColors.Control;
+		buttonExpand.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+		buttonExpand.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		buttonExpand.ForeColor = System.Drawing.Color.Blue;
+		buttonExpand.Location = new System.Drawing.Point(365, 14);
+		buttonExpand.Name = StringTable.cfj(587978595);
+		buttonExpand.Size = new System.Drawing.Size(22, 22);
+		buttonExpand.TabIndex = 208;
+		buttonExpand.Text = StringTable.cfj(587938263);
+		buttonExpand.UseVisualStyleBackColor = true;
+		buttonExpand.Click += new System.EventHandler(buttonExpand_Click);
+		labelMatchMode.AutoSize = true;
+		labelMatchMode.BackColor = System.Drawing.Color.Transparent;
+		labelMatchMode.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+		labelMatchMode.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+		labelMatchMode.Location = new System.Drawing.Point(183, 2);
+		labelMatchMode.Name = StringTable.cfj(587945434);
+		labelMatchMode.Size = new System.Drawing.Size(15, 15);
+		labelMatchMode.TabIndex = 23;
+		labelMatchMode.Text = StringTable.cfj(587945982);
+		labelMatchMode.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+		labelMatchMode.Click += new System.EventHandler(labelMatchMode_Click);
+		checkBoxSS.AutoSize = true;
+		checkBoxSS.BackColor = System.Drawing.Color.Transparent;
+		checkBoxSS.Checked = true;
+		checkBoxSS.CheckState = System.Windows.Forms.CheckState.Checked;
+		checkBoxSS.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		checkBoxSS.ForeColor = System.Drawing.Color.OrangeRed;
+		checkBoxSS.Location = new System.Drawing.Point(464, 20);
+		checkBoxSS.Name = StringTable.cfj(587950470);
+		checkBoxSS.Size = new System.Drawing.Size(56, 17);
+		checkBoxSS.TabIndex = 207;
+		checkBoxSS.Text = StringTable.cfj(587950517);
+		checkBoxSS.UseVisualStyleBackColor = false;
+		checkBoxSL.AutoSize = true;
+		checkBoxSL.BackColor = System.Drawing.Color.Transparent;
+		checkBoxSL.Checked = true;
+		checkBoxSL.CheckState = System.Windows.Forms.CheckState.Checked;
+		checkBoxSL.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		checkBoxSL.ForeColor = System.Drawing.Color.OrangeRed;
+		checkBoxSL.Location = new System.Drawing.Point(464, 2);
+		checkBoxSL.Name = StringTable.cfj(587950994);
+		checkBoxSL.Size = new System.Drawing.Size(47, 17);
+		checkBoxSL.TabIndex = 206;
+		checkBoxSL.Text = StringTable.cfj(587950976);
+		checkBoxSL.UseVisualStyleBackColor = false;
+		checkBoxLL.AutoSize = true;
+		checkBoxLL.BackColor = System.Drawing.Color.Transparent;
+		checkBoxLL.Checked = true;
+		checkBoxLL.CheckState = System.Windows.Forms.CheckState.Checked;
+		checkBoxLL.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		checkBoxLL.ForeColor = System.Drawing.Color.Blue;
+		checkBoxLL.Location = new System.Drawing.Point(408, 21);
+		checkBoxLL.Name = StringTable.cfj(587950521);
+		checkBoxLL.Size = new System.Drawing.Size(54, 17);
+		checkBoxLL.TabIndex = 205;
+		checkBoxLL.Text = StringTable.cfj(587950511);
+		checkBoxLL.UseVisualStyleBackColor = false;
+		checkBoxLS.AutoSize = true;
+		checkBoxLS.BackColor = System.Drawing.Color.Transparent;
+		checkBoxLS.Checked = true;
+		checkBoxLS.CheckState = System.Windows.Forms.CheckState.Checked;
+		checkBoxLS.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		checkBoxLS.ForeColor = System.Drawing.Color.Blue;
+		checkBoxLS.Location = new System.Drawing.Point(408, 3);
+		checkBoxLS.Name = StringTable.cfj(587950987);
+		checkBoxLS.Size = new System.Drawing.Size(47, 17);
+		checkBoxLS.TabIndex = 204;
+		checkBoxLS.Text = StringTable.cfj(587951032);
+		checkBoxLS.UseVisualStyleBackColor = false;
+		labelSource.AutoSize = true;
+		labelSource.BackColor = System.Drawing.Color.Transparent;
+		labelSource.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelSource.Location = new System.Drawing.Point(309, 3);
+		labelSource.Name = StringTable.cfj(587953718);
+		labelSource.Size = new System.Drawing.Size(50, 13);
+		labelSource.TabIndex = 203;
+		labelSource.Text = StringTable.cfj(587954091);
+		textBoxSource.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+		textBoxSource.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxSource.Location = new System.Drawing.Point(308, 17);
+		textBoxSource.Name = StringTable.cfj(587953765);
+		textBoxSource.Size = new System.Drawing.Size(53, 20);
+		textBoxSource.TabIndex = 16;
+		textBoxSource.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
+		labelAccuracy.AutoSize = true;
+		labelAccuracy.BackColor = System.Drawing.Color.Transparent;
+		labelAccuracy.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelAccuracy.Location = new System.Drawing.Point(261, 3);
+		labelAccuracy.Name = StringTable.cfj(587953705);
+		labelAccuracy.Size = new System.Drawing.Size(43, 13);
+		labelAccuracy.TabIndex = 199;
+		labelAccuracy.Text = StringTable.cfj(587950162);
+		labelLevel.AutoSize = true;
+		labelLevel.BackColor = System.Drawing.Color.Transparent;
+		labelLevel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelLevel.Location = new System.Drawing.Point(212, 3);
+		labelLevel.Name = StringTable.cfj(587953891);
+		labelLevel.Size = new System.Drawing.Size(44, 13);
+		labelLevel.TabIndex = 199;
+		labelLevel.Text = StringTable.cfj(587950649);
+		labelCode.AutoSize = true;
+		labelCode.BackColor = System.Drawing.Color.Transparent;
+		labelCode.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelCode.Location = new System.Drawing.Point(59, 3);
+		labelCode.Name = StringTable.cfj(587953797);
+		labelCode.Size = new System.Drawing.Size(54, 13);
+		labelCode.TabIndex = 199;
+		labelCode.Text = StringTable.cfj(587953723);
+		labelKey.AutoSize = true;
+		labelKey.BackColor = System.Drawing.Color.Transparent;
+		labelKey.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelKey.Location = new System.Drawing.Point(130, 3);
+		labelKey.Name = StringTable.cfj(587953855);
+		labelKey.Size = new System.Drawing.Size(47, 13);
+		labelKey.TabIndex = 199;
+		labelKey.Text = StringTable.cfj(587953808);
+		labelLogType.AutoSize = true;
+		labelLogType.BackColor = System.Drawing.Color.Transparent;
+		labelLogType.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelLogType.Location = new System.Drawing.Point(6, 3);
+		labelLogType.Name = StringTable.cfj(587955953);
+		labelLogType.Size = new System.Drawing.Size(46, 13);
+		labelLogType.TabIndex = 199;
+		labelLogType.Text = StringTable.cfj(587953489);
+		comboBoxLogType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+		comboBoxLogType.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		comboBoxLogType.FormattingEnabled = true;
+		comboBoxLogType.Items.AddRange(new object[10] { StringTable.cfj(587950638), StringTable.cfj(587954373), StringTable.cfj(587955102), StringTable.cfj(587954217), StringTable.cfj(587952430), StringTable.cfj(587978591), StringTable.cfj(587953429), StringTable.cfj(587950800), StringTable.cfj(587954387), StringTable.cfj(587985465) });
+		comboBoxLogType.Location = new System.Drawing.Point(6, 17);
+		comboBoxLogType.Name = StringTable.cfj(587950810);
+		comboBoxLogType.Size = new System.Drawing.Size(49, 21);
+		comboBoxLogType.TabIndex = 11;
+		textBoxAccuracy.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+		textBoxAccuracy.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxAccuracy.Location = new System.Drawing.Point(259, 17);
+		textBoxAccuracy.Name = StringTable.cfj(587950151);
+		textBoxAccuracy.Size = new System.Drawing.Size(46, 20);
+		textBoxAccuracy.TabIndex = 15;
+		textBoxAccuracy.Enter += new System.EventHandler(TextBox_Enter);
+		textBoxAccuracy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
+		textBoxLevel.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+		textBoxLevel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxLevel.Location = new System.Drawing.Point(211, 17);
+		textBoxLevel.Name = StringTable.cfj(587950799);
+		textBoxLevel.Size = new System.Drawing.Size(46, 20);
+		textBoxLevel.TabIndex = 14;
+		textBoxLevel.Enter += new System.EventHandler(TextBox_Enter);
+		textBoxLevel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
+		textBoxCode.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+		textBoxCode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
+		textBoxCode.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+		textBoxCode.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxCode.Location = new System.Drawing.Point(56, 17);
+		textBoxCode.Name = StringTable.cfj(587950847);
+		textBoxCode.Size = new System.Drawing.Size(61, 20);
+		textBoxCode.TabIndex = 12;
+		textBoxCode.Enter += new System.EventHandler(TextBox_Enter);
+		textBoxCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
+		textBoxCode.Validating += new System.ComponentModel.CancelEventHandler(textBoxCode_Validating);
+		textBoxKey.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
+		textBoxKey.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
+		textBoxKey.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+		textBoxKey.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxKey.Location = new System.Drawing.Point(118, 17);
+		textBoxKey.Name = StringTable.cfj(587953907);
+		textBoxKey.Size = new System.Drawing.Size(91, 20);
+		textBoxKey.TabIndex = 13;
+		textBoxKey.Enter += new System.EventHandler(TextBox_Enter);
+		textBoxKey.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
+		buttonExportCsv.BackColor = System.Drawing.Color.Transparent;
+		buttonExportCsv.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		buttonExportCsv.Location = new System.Drawing.Point(596, 9);
+		buttonExportCsv.Name = StringTable.cfj(587978526);
+		buttonExportCsv.Size = new System.Drawing.Size(54, 23);
+		buttonExportCsv.TabIndex = 18;
+		buttonExportCsv.Text = StringTable.cfj(587942344);
+		buttonExportCsv.UseVisualStyleBackColor = false;
+		buttonExportCsv.Click += new System.EventHandler(buttonExportCsv_Click);
+		buttonPrint.BackColor = System.Drawing.Color.Transparent;
+		buttonPrint.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		buttonPrint.Location = new System.Drawing.Point(532, 9);
+		buttonPrint.Name = StringTable.cfj(587950954);
+		buttonPrint.Size = new System.Drawing.Size(63, 23);
+		buttonPrint.TabIndex = 17;
+		buttonPrint.Text = StringTable.cfj(587950875);
+		buttonPrint.UseVisualStyleBackColor = false;
+		buttonPrint.Click += new System.EventHandler(RequestQuery);
+		printPreviewDialog.AutoScrollMargin = new System.Drawing.Size(0, 0);
+		printPreviewDialog.AutoScrollMinSize = new System.Drawing.Size(0, 0);
+		printPreviewDialog.ClientSize = new System.Drawing.Size(400, 300);
+		printPreviewDialog.Document = printDocument;
+		printPreviewDialog.Enabled = true;
+		printPreviewDialog.Icon = (System.Drawing.Icon)componentResourceManager.GetObject(StringTable.cfj(587950929));
+		printPreviewDialog.Name = StringTable.cfj(587950960);
+		printPreviewDialog.Visible = false;
+		printDocument.BeginPrint += new System.Drawing.Printing.PrintEventHandler(printDocument_BeginPrint);
+		printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDocument_PrintPage);
+		grid.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.None;
+		grid.AllowEditing = false;
+		grid.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.Custom;
+		grid.AutoSearch = C1.Win.C1FlexGrid.AutoSearchEnum.FromTop;
+		grid.AutoSearchDelay = 2.0;
+		grid.BackColor = System.Drawing.SystemColors.HighlightText;
+		grid.ColumnInfo = componentResourceManager.GetString(StringTable.cfj(587950911));
+		grid.Dock = System.Windows.Forms.DockStyle.Fill;
+		grid.ExtendLastCol = true;
+		grid.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.Heavy;
+		grid.Font = new System.Drawing.Font(StringTable.cfj(587955523), 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		grid.ForeColor = System.Drawing.SystemColors.WindowText;
+		grid.HighLight = C1.Win.C1FlexGrid.HighLightEnum.WithFocus;
+		grid.Location = new System.Drawing.Point(0, 40);
+		grid.Name = StringTable.cfj(587951060);
+		grid.Rows.Count = 1;
+		grid.Rows.MinSize = 25;
+		grid.ScrollTips = true;
+		grid.ShowCursor = true;
+		grid.ShowSort = false;
+		grid.Size = new System.Drawing.Size(895, 499);
+		grid.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(componentResourceManager.GetString(StringTable.cfj(587951070)));
+		grid.TabIndex = 22;
+		grid.AfterSort += new C1.Win.C1FlexGrid.SortColEventHandler(grid_AfterSort);
+		grid.AfterResizeColumn += new C1.Win.C1FlexGrid.RowColEventHandler(grid_AfterResizeColumn);
+		grid.MouseClick += new System.Windows.Forms.MouseEventHandler(grid_MouseClick);
+		grid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(grid_MouseDoubleClick);
+		contextMenuMatch.Items.AddRange(new System.Windows.Forms.ToolStripItem[3] { menuItemMatchExact, menuItemMatchStart, menuItemMatchEnd });
+		contextMenuMatch.Name = StringTable.cfj(587945461);
+		contextMenuMatch.Size = new System.Drawing.Size(140, 70);
+		contextMenuMatch.Text = StringTable.cfj(587945448);
+		menuItemMatchExact.Checked = true;
+		menuItemMatchExact.CheckState = System.Windows.Forms.CheckState.Checked;
+		menuItemMatchExact.Name = StringTable.cfj(587945349);
+		menuItemMatchExact.Size = new System.Drawing.Size(139, 22);
+		menuItemMatchExact.Text = StringTable.cfj(587945396);
+		menuItemMatchExact.Click += new System.EventHandler(menuItemMatch_Click);
+		menuItemMatchStart.Name = StringTable.cfj(587945403);
+		menuItemMatchStart.Size = new System.Drawing.Size(139, 22);
+		menuItemMatchStart.Text = StringTable.cfj(587945386);
+		menuItemMatchStart.Click += new System.EventHandler(menuItemMatch_Click);
+		menuItemMatchEnd.Name = StringTable.cfj(587945031);
+		menuItemMatchEnd.Size = new System.Drawing.Size(139, 22);
+		menuItemMatchEnd.Text = StringTable.cfj(587945076);
+		menuItemMatchEnd.Click += new System.EventHandler(menuItemMatch_Click);
+		base.AcceptButton = buttonPrint;
+		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		base.ClientSize = new System.Drawing.Size(895, 539);
+		base.Controls.Add(grid);
+		base.Controls.Add(panelTop);
+		base.Name = StringTable.cfj(587953224);
+		base.Text = StringTable.cfj(587945628);
+		base.FormClosing += new System.Windows.Forms.FormClosingEventHandler(TradelogForm_FormClosing);
+		base.Load += new System.EventHandler(TradelogForm_Load);
+		base.VisibleChanged += new System.EventHandler(TradelogForm_VisibleChanged);
+		panelTop.ResumeLayout(false);
+		panelTop.PerformLayout();
+		panelTotal.ResumeLayout(false);
+		panelTotal.PerformLayout();
+		((System.ComponentModel.ISupportInitialize)grid).EndInit();
+		contextMenuMatch.ResumeLayout(false);
+		ResumeLayout(false);
+	}
+
+	private void Reload()
+	{
+		object syncRoot = syncLock;
+		Monitor.Enter(syncRoot);
+		try
+		{
+			if (isLoaded)
+			{
+				try
+				{
+					int count = 0;
+					Hashtable hashtable = new Hashtable();
+					foreach (KeyValuePair<string, CachedRecord> entry in CachedRecord.cct)
+					{
+						CachedRecord value = entry.Value;
+						if ((textBoxCode.Text != value.ccu && textBoxCode.Text != string.Empty) || !((textBoxKey.Text == value.ccv && labelMatchMode.Text == StringTable.cfj(587945982)) || textBoxKey.Text == string.Empty || (value.ccv.StartsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.cfj(587945958)) || (value.ccv.EndsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.cfj(587952287))) || (textBoxLevel.Text != value.cdg && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != value.cda && comboBoxLogType.Text != StringTable.cfj(587950638)) || (textBoxSource.Text != value.cde && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != value.cdd && textBoxAccuracy.Text != string.Empty) || ((!checkBoxLS.Checked || !(value.ccy == StringTable.cfj(587954944))) && (!checkBoxSL.Checked || !(value.ccy == StringTable.cfj(587954954))) && (!checkBoxLL.Checked || !(value.ccy == StringTable.cfj(587955005))) && (!checkBoxSS.Checked || !(value.ccy == StringTable.cfj(587955141)))) || value.ccz.CompareTo(timeStart.Text) < 0 || value.ccz.CompareTo(timeEnd.Text) > 0)
+						{
+							continue;
+						}
+						hashtable.Add(count, value);
+						count++;
+					}
+					FillRows(hashtable, count);
+				}
+				catch (Exception)
+				{
+				}
+			}
+		}
+		finally
+		{
+			Monitor.Exit(syncRoot);
+		}
+	}
+}

@@ -1,0 +1,6 @@
+public sealed class KeyedValue
+{
+	public string Text;
+
+	public int Number;
+}

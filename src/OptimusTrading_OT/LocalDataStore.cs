@@ -1,0 +1,208 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+
+public sealed class LocalDataStore
+{
+    private DataRow newRow;
+    private DataTable table;
+    private DataSet dataSet = new DataSet();
+
+    public LocalDataStore()
+    {
+        object objectValue = this.dataSet;
+        lock (objectValue)
+        {
+            this.table = new DataTable("CotacoesFutAdj");
+            DataColumn column = new DataColumn("Data", Type.GetType("System.DateTime"));
+            DataColumn column2 = new DataColumn("Ativo", Type.GetType("System.DateTime"));
+            DataColumn column3 = new DataColumn("Sinal", Type.GetType("System.Double"));
+            DataColumn column4 = new DataColumn("Referencia", Type.GetType("System.Double"));
+            DataColumn column5 = new DataColumn("DifAbs", Type.GetType("System.Double"));
+            DataColumn column6 = new DataColumn("DifPer", Type.GetType("System.Double"));
+            DataColumn column7 = new DataColumn("Volume", Type.GetType("System.Int32"));
+            this.table.Columns.Add(column);
+            this.table.Columns.Add(column2);
+            this.table.Columns.Add(column3);
+            this.table.Columns.Add(column4);
+            this.table.Columns.Add(column5);
+            this.table.Columns.Add(column6);
+            this.table.Columns.Add(column7);
+            this.dataSet.Tables.Add(this.table);
+        }
+    }
+
+    private static string EscapeFilterValue(string value)
+    {
+        return value == null ? null : value.Replace("'", "''");
+    }
+
+    public void LoadFromFile()
+    {
+        string tempPath = MainForm.als + "ContrFutAdj.tmp";
+        string dataPath = MainForm.als + "ContrFutAdj.txt";
+        object objectValue = this.dataSet;
+        lock (objectValue)
+        {
+            if (File.Exists(dataPath))
+            {
+                string contents = Compressor.Decompress(File.ReadAllText(dataPath));
+                File.WriteAllText(tempPath, contents);
+                this.dataSet.ReadXml(tempPath);
+                File.Delete(tempPath);
+            }
+        }
+    }
+
+    public void SaveToFile()
+    {
+        string tempPath = MainForm.als + "ContrFutAdj.tmp";
+        string dataPath = MainForm.als + "ContrFutAdj.txt";
+        object objectValue = this.dataSet;
+        lock (objectValue)
+        {
+            this.dataSet.WriteXml(tempPath);
+            string contents = Compressor.Compress(File.ReadAllText(tempPath));
+            File.WriteAllText(dataPath, contents);
+            File.Delete(tempPath);
+        }
+    }
+
+    public DataRow[] FindRows(string assetName)
+    {
+        object objectValue = this.dataSet;
+        DataRow[] rowArray;
+        try
+        {
+            Monitor.Enter(objectValue);
+            rowArray = this.dataSet.Tables[0].Select(string.Format("Ativo='{0}'", EscapeFilterValue(assetName)), "Data");
+        }
+        finally
+        {
+            Monitor.Exit(objectValue);
+        }
+        return rowArray;
+    }
+
+    public bool TryGetDates(string assetName, out string firstDate, out string lastDate)
+    {
+        bool found = false;
+        firstDate = "00000000";
+        lastDate = "00000000";
+        object objectValue = this.dataSet;
+        try
+        {
+            Monitor.Enter(objectValue);
+            string minDate = this.dataSet.Tables[0].Compute("MIN(Data)", string.Format("Ativo='{0}'", EscapeFilterValue(assetName))).ToString();
+            if (minDate != string.Empty)
+            {
+                try
+                {
+                    firstDate = DateTime.ParseExact(minDate, "yyyyMMdd", CultureInfo.InvariantCulture).ToString("MM-dd-yyyy");
+                    found = true;
+                }
+                catch (Exception)
+                {
+                }
+            }
+            else
+            {
+                firstDate = "00000000";
+            }
+            DataRow[] rowArray = this.dataSet.Tables[0].Select(string.Format("Ativo='{0}'", EscapeFilterValue(assetName)));
+            if (rowArray.Length > 0)
+            {
+                lastDate = DateTime.ParseExact(rowArray[0]["Data"].ToString(), "yyyyMMdd", CultureInfo.InvariantCulture).ToString("MM-dd-yyyy");
+                found = true;
+            }
+        }
+        finally
+        {
+            Monitor.Exit(objectValue);
+        }
+        return found;
+    }
+
+    public double GetAverageValue(string assetName)
+    {
+        double result;
+        object objectValue = this.dataSet;
+        try
+        {
+            Monitor.Enter(objectValue);
+            double.TryParse(this.dataSet.Tables[0].Compute("SUM(DifAbs)", string.Format("Ativo='{0}'", EscapeFilterValue(assetName))).ToString(), out result);
+        }
+        finally
+        {
+            Monitor.Exit(objectValue);
+        }
+        return result;
+    }
+
+    public double GetTotalValue(string assetName)
+    {
+        double result;
+        object objectValue = this.dataSet;
+        try
+        {
+            Monitor.Enter(objectValue);
+            double.TryParse(this.dataSet.Tables[0].Compute("SUM(DifPer)", string.Format("Ativo='{0}'", EscapeFilterValue(assetName))).ToString(), out result);
+        }
+        finally
+        {
+            Monitor.Exit(objectValue);
+        }
+        return result;
+    }
+
+    public long GetCount(string assetName)
+    {
+        long result;
+        object objectValue = this.dataSet;
+        try
+        {
+            Monitor.Enter(objectValue);
+            long.TryParse(this.dataSet.Tables[0].Compute("SUM(Volume)", string.Format("Ativo='{0}'", EscapeFilterValue(assetName))).ToString(), out result);
+        }
+        finally
+        {
+            Monitor.Exit(objectValue);
+        }
+        return result;
+    }
+
+    public void UpsertRecord(string assetName, string signal, string reference, string absoluteDifference, string percentDifference, string volume, string date)
+    {
+        try
+        {
+            object objectValue = this.dataSet;
+            try
+            {
+                Monitor.Enter(objectValue);
+                this.newRow = this.table.NewRow();
+                this.newRow["Data"] = date;
+                this.newRow["Ativo"] = assetName;
+                this.newRow["Sinal"] = Convert.ToDouble(signal);
+                this.newRow["Referencia"] = Convert.ToDouble(reference);
+                this.newRow["DifAbs"] = Convert.ToDouble(absoluteDifference);
+                this.newRow["DifPer"] = Convert.ToDouble(percentDifference);
+                this.newRow["Volume"] = Convert.ToInt32(volume);
+                DataRow[] rowArray = this.dataSet.Tables[0].Select(string.Format("Ativo='{0}' AND Data ='{1}'", EscapeFilterValue(assetName), EscapeFilterValue(date)));
+                if (rowArray.Length > 0)
+                {
+                    this.dataSet.Tables[0].Rows.Remove(rowArray[0]);
+                }
+                this.dataSet.Tables[0].Rows.Add(this.newRow);
+            }
+            finally
+            {
+                Monitor.Exit(objectValue);
+            }
+        }
+        catch (Exception)
+        {
+        }
+    }
+}

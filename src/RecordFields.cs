@@ -1,0 +1,6 @@
+public sealed class RecordFields
+{
+	public string FirstValue;
+	public string SecondValue;
+	public string ThirdValue;
+}

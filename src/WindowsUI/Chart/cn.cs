@@ -1,0 +1,1348 @@
+using C1.Win.C1Chart;
+using C1.Win.C1FlexGrid;
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+public sealed class QuoteChartForm : BaseForm
+{
+	private ChartDataSeries priceSeries;
+	private ChartDataSeries volumeSeries;
+	private double minPrice;
+	private double maxPrice;
+	private long maxVolume;
+	private IContainer components;
+	private TextBox CódigoAção;
+	private Label label35;
+	private Label label36;
+	protected Label legendNeutralLabel;
+	protected Label legendUpLabel;
+	protected Label legendDownLabel;
+	private TextBox txMax1;
+	private TextBox txHojeMin;
+	private TextBox txAuctionMax;
+	private TextBox txMax;
+	private TextBox txAuctionMin;
+	private TextBox txMin;
+	private TextBox txMin1;
+	protected Label changeLabel;
+	protected Label firstLevelCaption;
+	protected Label secondLevelCaption;
+	private TextBox txHoje;
+	protected Label secondCaption;
+	protected Label firstCaption;
+	private ComboBox cbMercadoComboBox;
+	private Label label19;
+	private TextBox txDia;
+	protected Label pivotPriceLabel;
+	private TextBox txVolume;
+	protected Label descriptionLabel;
+	private Label label16;
+	protected Label bidCaption;
+	private TextBox txAssetCategory;
+	protected Label bidColumnCaption;
+	protected Label askColumnCaption;
+	private TextBox lblAssetClassCode;
+	protected Label changeColumnCaption;
+	private TextBox lbTypeOfInstrument;
+	private TextBox txtAcaoAsCategory;
+	protected Label highCaption;
+	private TextBox txMonetario;
+	protected Label spreadCaption;
+	protected Label openHeaderCaption;
+	protected Label priceHeaderCaption;
+	private TextBox txtForce;
+	private TextBox txtMargin;
+	protected Label upHeaderLabel;
+	protected Label downHeaderLabel;
+	private TextBox lbHojeMax;
+	private TextBox lbHojeMin;
+	protected Label volumeHeaderLabel;
+	private TextBox txtPressao;
+	protected Label amountHeaderLabel;
+	private TextBox lbHojeMin1;
+	private Panel panLBDirLeft;
+	private Label lblMaxQtd;
+	private Label label49;
+	private Label label51;
+	private Label label52;
+	private Label label53;
+	private Label label54;
+	private Label label55;
+	private Label lbPivotMin;
+	private Label label57;
+	private Label label59;
+	private Label label60;
+	private Label label61;
+	private Label label62;
+	private Label label48;
+	private Label lbPivotS1;
+	private Label lblPivotS2;
+	private Label lblPivotS3;
+	private Label lblPivotCenter;
+	private Label lbPivotS3;
+	private Label lblPivotSegment2;
+	private Label lblPivotR3;
+	private Label label46;
+	private Label label45;
+	private Label lblPivotR2;
+	private Label lblPivotR1;
+	private Label lblPivotS1;
+	private Label lblPivotMin;
+	private Label label37;
+	private C1Chart chart1;
+	private Panel panLBDirBottom;
+	private Panel panLeft;
+	private C1FlexGrid c1FlexGrid1;
+	private ArrayList timeValues = new ArrayList();
+	private ArrayList highValues = new ArrayList();
+	private ArrayList lowValues = new ArrayList();
+	private ArrayList openValues = new ArrayList();
+	private ArrayList closeValues = new ArrayList();
+	private ArrayList volumeValues = new ArrayList();
+	private string firstTime = "00:00";
+	private string lastTime = "00:00";
+
+	public QuoteChartForm(MainForm win)
+	{
+		this.owner = win;
+		this.InitializeComponent();
+		lock (this.syncLock)
+		{
+			this.SetupChart();
+		}
+	}
+
+	private void UpdateAxes()
+	{
+		string table = this.CódigoAção.Text.ToUpper();
+		string text = string.Empty;
+		string text2 = this.CódigoAção.Text.ToUpper();
+		if (this.owner.isCategoryFII(text2, out text, out table))
+		{
+			text2 = string.Format("{0} ({1})", this.CódigoAção.Text, table);
+		}
+		if (this.minPrice == this.maxPrice)
+		{
+			this.minPrice -= 1.0;
+			this.maxPrice += 1.0;
+		}
+		this.chart1.ChartArea.AxisY.Min = this.minPrice;
+		this.chart1.ChartArea.AxisY.Max = this.maxPrice;
+		this.chart1.ChartArea.AxisY2.Max = (double)this.maxVolume;
+		this.chart1.ChartArea.AxisY2.Min = 0.0;
+		double oaDate = DateTime.Parse(this.firstTime).ToOADate();
+		DateTime d = DateTime.Parse(this.lastTime);
+		d = d.AddMinutes(5.0);
+		double oaDate2 = d.ToOADate();
+		this.chart1.ChartArea.AxisX.Min = oaDate;
+		this.chart1.ChartArea.AxisX.Max = oaDate2;
+		this.chart1.ChartArea.AxisY.UnitMajor = (this.maxPrice - this.minPrice) / 5.0;
+	}
+
+	private void SetupChart()
+	{
+		this.chart1.BackColor = Color.White;
+		this.chart1.Footer.Visible = false;
+		this.chart1.ChartArea.AxisX.Thickness = 1;
+		this.chart1.ChartArea.AxisX.AnnoFormat = FormatEnum.DateManual;
+		this.chart1.ChartArea.AxisX.AnnoFormatString = "HH:mm";
+		this.chart1.ChartArea.AxisX.GridMajor.Color = Color.DarkGray;
+		this.chart1.ChartArea.AxisX.GridMajor.Pattern = LinePatternEnum.Dash;
+		this.chart1.ChartArea.AxisX.GridMajor.Visible = true;
+		this.chart1.ChartArea.AxisX.Compass = CompassEnum.South;
+		this.chart1.ChartArea.AxisY.Thickness = 1;
+		this.chart1.ChartArea.AxisY.AnnoFormat = FormatEnum.NumericGeneral;
+		this.chart1.ChartArea.AxisY.GridMajor.Color = Color.DarkGray;
+		this.chart1.ChartArea.AxisY.GridMajor.Pattern = LinePatternEnum.Solid;
+		this.chart1.ChartArea.AxisY.GridMajor.Visible = true;
+		this.chart1.ChartArea.AxisY2.Thickness = 1;
+		this.chart1.ChartArea.AxisY2.Min = 0.0;
+		this.chart1.ChartArea.AxisY2.Visible = false;
+		this.chart1.ChartArea.AxisY.Visible = false;
+		this.chart1.ChartArea.AxisX.Visible = false;
+		this.chart1.ChartGroups[0].ChartType = Chart2DTypeEnum.XYPlot;
+		this.chart1.ChartGroups[0].ChartData.SeriesList.RemoveAll();
+		this.chart1.ChartGroups[0].HiLoData.FillTransparent = false;
+		this.chart1.ChartGroups[0].HiLoData.FillFalling = true;
+		this.chart1.ChartGroups[0].HiLoData.ShowOpen = true;
+		this.chart1.ChartGroups[0].HiLoData.ShowClose = true;
+		this.priceSeries = this.chart1.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
+		this.priceSeries.LineStyle.Color = Color.Green;
+		this.priceSeries.SymbolStyle.Color = Color.Green;
+		this.chart1.ChartGroups[1].ChartType = Chart2DTypeEnum.Bar;
+		this.chart1.ChartGroups[1].ChartData.SeriesList.RemoveAll();
+		this.volumeSeries = this.chart1.ChartGroups[1].ChartData.SeriesList.AddNewSeries();
+		this.volumeSeries.LineStyle.Color = Color.FromArgb(40, Color.Blue);
+		this.chart1.ChartGroups[0].ChartData.SeriesList.Remove(this.priceSeries);
+		this.priceSeries = this.chart1.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
+	}
+
+	private void LoadVolumeSeries(DataRow[] dataRow_0)
+	{
+		if (this.priceSeries == null)
+		{
+			return;
+		}
+		int num = 0;
+		for (int i = 0; i < dataRow_0.Length; i++)
+		{
+			int num2 = 0;
+			int num3 = Convert.ToInt32(dataRow_0[i]["i"]);
+			num2 = num3 - num;
+			if (num2 > 0)
+			{
+				this.openValues.Add(double.Parse(dataRow_0[i]["fechamento"].ToString()));
+				this.highValues.Add(double.Parse(dataRow_0[i]["fechamento"].ToString()));
+				this.lowValues.Add(double.Parse(dataRow_0[i]["fechamento"].ToString()));
+				this.closeValues.Add(double.Parse(dataRow_0[i]["fechamento"].ToString()));
+				this.timeValues.Add(DateTime.Parse(dataRow_0[i]["horario"].ToString()));
+				this.volumeValues.Add(double.Parse(string.Concat(num2)));
+			}
+			num = num3;
+		}
+		this.volumeSeries.X.CopyDataIn(this.timeValues.ToArray(typeof(DateTime)));
+		this.volumeSeries.Y.CopyDataIn(this.volumeValues.ToArray(typeof(double)));
+	}
+
+	public void ReloadData(SampleLog cGrouped)
+	{
+		try
+		{
+			lock (this.syncLock)
+			{
+				this.timeValues.Clear();
+				this.highValues.Clear();
+				this.lowValues.Clear();
+				this.openValues.Clear();
+				this.closeValues.Clear();
+				this.volumeValues.Clear();
+				int num = 0;
+				this.minPrice = cGrouped.MinValue;
+				this.maxPrice = cGrouped.MaxValue;
+				this.maxVolume = 0L;
+				DataRow[] dataSource = cGrouped.GetRows();
+				try
+				{
+					int num3 = 0;
+					bool flag = true;
+					for (int i = 0; i < dataSource.Length; i++)
+					{
+						int num5 = Convert.ToInt32(dataSource[i]["i"]);
+						int num6 = num5 - num3;
+						if (num6 > 0)
+						{
+							if (flag)
+							{
+								flag = false;
+								this.firstTime = dataSource[i]["horario"].ToString();
+							}
+							if (num6 > num)
+							{
+								num = num6;
+							}
+							this.lastTime = dataSource[i]["horario"].ToString();
+						}
+						num3 = num5;
+					}
+				}
+				catch (Exception ex)
+				{
+					ex.ToString();
+				}
+				this.maxVolume = (long)((double)num * 1.3);
+				this.UpdateAxes();
+				this.LoadVolumeSeries(dataSource);
+				this.LoadPriceSeries();
+			}
+		}
+		catch
+		{
+		}
+	}
+
+	private void LoadPriceSeries()
+	{
+		this.chart1.ChartGroups[0].ChartData.SeriesList.Remove(this.priceSeries);
+		this.priceSeries = this.chart1.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
+		this.chart1.ChartGroups[0].HiLoData.FillTransparent = true;
+		this.chart1.ChartGroups[0].HiLoData.FillFalling = false;
+		this.priceSeries.X.CopyDataIn(this.timeValues.ToArray(typeof(DateTime)));
+		this.priceSeries.Y.CopyDataIn(this.highValues.ToArray(typeof(double)));
+		this.priceSeries.Y1.CopyDataIn(this.lowValues.ToArray(typeof(double)));
+		this.priceSeries.Y2.CopyDataIn(this.openValues.ToArray(typeof(double)));
+		this.priceSeries.Y3.CopyDataIn(this.closeValues.ToArray(typeof(double)));
+		this.priceSeries.LineStyle.Color = Color.Blue;
+		this.priceSeries.LineStyle.Thickness = 1;
+		this.priceSeries.SymbolStyle.Color = Color.Chocolate;
+		this.priceSeries.SymbolStyle.Size = 3;
+		this.priceSeries.SymbolStyle.Shape = SymbolShapeEnum.None;
+	}
+
+	public void UpdateSelectedRow(string[] columns)
+	{
+		lock (this.syncLock)
+		{
+			if (this.CódigoAção.Text == columns[1])
+			{
+				this.lblAssetClassCode.Text = columns[3];
+			}
+		}
+	}
+
+	public void ApplyQuote(QuoteData info)
+	{
+		try
+		{
+			lock (this.syncLock)
+			{
+				if (this.CódigoAção.Text == info.Symbol && this.cbMercadoComboBox.Text == info.Name)
+				{
+					this.txHoje.Text = info.Open.ToString("#,##0.00");
+					this.txMin.Text = info.High.ToString("#,##0.00");
+					this.txAuctionMin.Text = info.Low.ToString("#,##0.00");
+					this.txMin1.Text = info.Close.ToString("#,##0.00");
+					if (info.IsEnabled)
+					{
+						this.txAuctionMax.Text = info.Status;
+						this.lblAssetClassCode.Text = info.Bid.ToString("#,##0.00");
+						this.txMax.Text = info.ProfitLoss.ToString("#,##0.00");
+						this.txAssetCategory.Text = info.Currency;
+						this.lbTypeOfInstrument.Text = info.Ask.ToString("#,##0.00");
+						this.txDia.Text = info.SplitRatio.ToString("#,##0.00");
+						this.txtAcaoAsCategory.Text = info.Quantity.ToString("#,##0.00");
+						this.txtForce.Text = info.PreviousClose.ToString("#,##0.00");
+						this.txtMargin.Text = info.Margin.ToString("#,##0.00");
+						this.txtPressao.Text = info.Volume.ToString("#,##0.00");
+						this.lbHojeMin1.Text = info.Bid.ToString("#,##0.00");
+						double num = info.SplitRatio * info.Volume;
+						this.txMonetario.Text = num.ToString("#,##0.00");
+						if (info.ProfitLoss < 0.0)
+						{
+							this.txMax.BackColor = this.txMax.BackColor;
+							this.txMax.ForeColor = Color.Red;
+							this.changeLabel.ForeColor = Color.Red;
+						}
+						else
+						{
+							this.txMax.BackColor = this.txMax.BackColor;
+							this.txMax.ForeColor = Color.Green;
+							this.changeLabel.ForeColor = Color.Green;
+						}
+						if (info.ProfitLoss == 0.0)
+						{
+							this.txMax.BackColor = this.txMax.BackColor;
+							this.txMax.ForeColor = Color.Blue;
+							this.changeLabel.ForeColor = Color.Blue;
+						}
+						string num2;
+						string num3;
+						PriceCalculator.CalculateRoundedPrices(info.Symbol, info.Name, info.PreviousClose, out num2, out num3);
+						this.txMax1.Text = num3;
+						this.txHojeMin.Text = num2;
+						this.lbHojeMin.Text = info.AverageVolume.ToString("#,##0.00");
+						this.lbHojeMax.Text = info.Dividend.ToString("#,##0.00");
+						this.storeStateValues(info.Bid, num2, num3);
+						if (MainForm.tFetch > 0.0 && this.cbMercadoComboBox.Text == "À VISTA")
+						{
+							this.label48.Text = string.Format("[Lote padrão] B3·{0:0.####}% ", info.SplitRatio / MainForm.tFetch * 100.0);
+						}
+						else
+						{
+							this.label48.Text = string.Empty;
+						}
+						this.calculatePivot(info.AverageVolume, info.Dividend, info.Bid);
+					}
+				}
+			}
+		}
+		catch (Exception ex)
+		{
+			MainForm.globalErrorLog.sendErrorLog("UpdateAcaoDDie", ex.ToString());
+		}
+	}
+
+	public void FillGrid(string strCat)
+	{
+		string[] array = strCat.Split(new char[]
+		{
+			'*'
+		}, StringSplitOptions.RemoveEmptyEntries);
+		for (int i = 0; i < array.Length; i++)
+		{
+			string[] array2 = array[i].Split(new char[]
+			{
+				'|'
+			});
+			this.c1FlexGrid1[i + 1, "Valor"] = Convert.ToDouble(array2[0]);
+			this.c1FlexGrid1[i + 1, "CódNomeAção"] = string.Format("{0} ({1})", array2[1], array2[2]);
+			this.c1FlexGrid1[i + 1, "PL"] = array2[3];
+			this.c1FlexGrid1[i + 1, "Validade"] = array2[4];
+		}
+	}
+
+	private void calculatePivot(double txtLast, double delta, double txtMedio)
+	{
+		double num = Math.Round((txtLast + txtMedio + delta) / 3.0, 4);
+		double num2 = 2.0 * num - delta;
+		double num3 = 2.0 * num - txtLast;
+		double num4 = num + (num2 - num3);
+		double num5 = num - (num2 - num3);
+		double num6 = txtLast + 2.0 * (num - delta);
+		double num7 = delta - 2.0 * (txtLast - num);
+		this.label37.Text = string.Format("{0:0.00}", num);
+		this.label45.Text = string.Format("{0:0.00}", num2);
+		this.label46.Text = string.Format("{0:0.00}", num4);
+		this.lblPivotMin.Text = string.Format("{0:0.00}", num6);
+		this.lblPivotR1.Text = string.Format("{0:0.00}", num3);
+		this.lblPivotR2.Text = string.Format("{0:0.00}", num5);
+		this.lblPivotS1.Text = string.Format("{0:0.00}", num7);
+	}
+
+	private void txtAcao_TextChanged(object sender, EventArgs e)
+	{
+		string cU = this.CódigoAção.Text;
+		string text = string.Empty;
+		if (SharedState.QuoteMap.ContainsKey(cU))
+		{
+			CatalogEntry catalogEntry = SharedState.QuoteMap[cU];
+			this.label36.Text = catalogEntry.Code;
+			this.txVolume.Text = catalogEntry.CategoryKey;
+			RecordFields recordFields = SharedState.ResponseMap[catalogEntry.CategoryKey];
+			this.label16.Text = recordFields.SecondValue;
+			if ((!(this.cbMercadoComboBox.Text == "CONSÓRCIO") || !(text == "À VISTA")))
+			{
+				this.cbMercadoComboBox.Text = recordFields.ThirdValue;
+			}
+			lock (this.syncLock)
+			{
+				MainForm.mainCategory = this.CódigoAção.Text;
+				this.owner.grdAcoesTrxGrouped.hideCodeActionGrid(this.CódigoAção.Text, recordFields.ThirdValue);
+				this.owner.grdAcoesTrxGrouped.updateChart();
+				int num = 0;
+				if (MainForm.listEventsByCode.ContainsKey(MainForm.mainCategory))
+				{
+					num = MainForm.listEventsByCode[MainForm.mainCategory].GetLevel();
+				}
+				this.owner.updateLoadingStatus(string.Format("Carregando ({0})... {1}", MainForm.mainCategory, num));
+				this.owner.updateLoadingStatus(string.Format("Atualizando o gráfico de {0}", MainForm.mainCategory));
+			}
+		}
+	}
+
+	private void storeStateValues(double value, string maxText, string minText)
+	{
+		double num = 0.0;
+		double num2 = 0.0;
+		num = this.label62.Location.X;
+		num2 = this.label53.Location.X + this.label53.Width;
+		int num3 = (int)((value - Convert.ToDouble(minText)) / (Convert.ToDouble(maxText) - Convert.ToDouble(minText)) * (num2 - num) - this.lblMaxQtd.Width / 2 + num);
+		this.lblMaxQtd.Text = value.ToString();
+		this.label51.Text = maxText;
+		this.label52.Text = minText;
+		this.lblMaxQtd.Location = new Point(num3, this.lblMaxQtd.Location.Y);
+	}
+
+	private void SuspendLayoutAffected(object sender, EventArgs e)
+	{
+		this.chart1.ChartGroups[0].ChartType = Chart2DTypeEnum.XYPlot;
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && this.components != null)
+		{
+			this.components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
+	private void InitializeComponent()
+	{
+		ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(QuoteChartForm));
+		this.CódigoAção = new TextBox();
+		this.label35 = new Label();
+		this.label36 = new Label();
+		this.legendNeutralLabel = new Label();
+		this.legendUpLabel = new Label();
+		this.legendDownLabel = new Label();
+		this.txMax1 = new TextBox();
+		this.txHojeMin = new TextBox();
+		this.txAuctionMax = new TextBox();
+		this.txMax = new TextBox();
+		this.txAuctionMin = new TextBox();
+		this.txMin = new TextBox();
+		this.txMin1 = new TextBox();
+		this.changeLabel = new Label();
+		this.firstLevelCaption = new Label();
+		this.secondLevelCaption = new Label();
+		this.txHoje = new TextBox();
+		this.secondCaption = new Label();
+		this.firstCaption = new Label();
+		this.cbMercadoComboBox = new ComboBox();
+		this.label19 = new Label();
+		this.txDia = new TextBox();
+		this.pivotPriceLabel = new Label();
+		this.txVolume = new TextBox();
+		this.descriptionLabel = new Label();
+		this.label16 = new Label();
+		this.bidCaption = new Label();
+		this.txAssetCategory = new TextBox();
+		this.bidColumnCaption = new Label();
+		this.askColumnCaption = new Label();
+		this.lblAssetClassCode = new TextBox();
+		this.changeColumnCaption = new Label();
+		this.lbTypeOfInstrument = new TextBox();
+		this.txtAcaoAsCategory = new TextBox();
+		this.highCaption = new Label();
+		this.txMonetario = new TextBox();
+		this.spreadCaption = new Label();
+		this.openHeaderCaption = new Label();
+		this.priceHeaderCaption = new Label();
+		this.txtForce = new TextBox();
+		this.txtMargin = new TextBox();
+		this.upHeaderLabel = new Label();
+		this.downHeaderLabel = new Label();
+		this.lbHojeMax = new TextBox();
+		this.lbHojeMin = new TextBox();
+		this.volumeHeaderLabel = new Label();
+		this.txtPressao = new TextBox();
+		this.amountHeaderLabel = new Label();
+		this.lbHojeMin1 = new TextBox();
+		this.panLBDirLeft = new Panel();
+		this.label37 = new Label();
+		this.lblPivotMin = new Label();
+		this.lblPivotSegment2 = new Label();
+		this.lblPivotR3 = new Label();
+		this.label46 = new Label();
+		this.label45 = new Label();
+		this.lblPivotR2 = new Label();
+		this.lblPivotR1 = new Label();
+		this.lblPivotS1 = new Label();
+		this.lbPivotS1 = new Label();
+		this.lblPivotS2 = new Label();
+		this.lblPivotS3 = new Label();
+		this.lblPivotCenter = new Label();
+		this.lbPivotS3 = new Label();
+		this.label48 = new Label();
+		this.lblMaxQtd = new Label();
+		this.label49 = new Label();
+		this.label51 = new Label();
+		this.label52 = new Label();
+		this.label53 = new Label();
+		this.label54 = new Label();
+		this.label55 = new Label();
+		this.lbPivotMin = new Label();
+		this.label57 = new Label();
+		this.label59 = new Label();
+		this.label60 = new Label();
+		this.label61 = new Label();
+		this.label62 = new Label();
+		this.chart1 = new C1Chart();
+		this.panLBDirBottom = new Panel();
+		this.panLeft = new Panel();
+		this.c1FlexGrid1 = new C1FlexGrid();
+		this.panLBDirLeft.SuspendLayout();
+		((ISupportInitialize)this.chart1).BeginInit();
+		this.panLBDirBottom.SuspendLayout();
+		this.panLeft.SuspendLayout();
+		((ISupportInitialize)this.c1FlexGrid1).BeginInit();
+		base.SuspendLayout();
+		this.CódigoAção.CharacterCasing = CharacterCasing.Upper;
+		this.CódigoAção.Font = new Font("Segoe UI", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.CódigoAção.Location = new Point(147, 11);
+		this.CódigoAção.Name = "txtAcao";
+		this.CódigoAção.Size = new Size(78, 21);
+		this.CódigoAção.TabIndex = 19;
+		this.CódigoAção.TextChanged += this.txtAcao_TextChanged;
+		this.label35.AutoSize = true;
+		this.label35.BackColor = Color.Transparent;
+		this.label35.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.label35.Location = new Point(98, 15);
+		this.label35.Name = "label35";
+		this.label35.Size = new Size(47, 13);
+		this.label35.TabIndex = 20;
+		this.label35.Text = "CodeISIN";
+		this.label36.AutoSize = true;
+		this.label36.BackColor = Color.Transparent;
+		this.label36.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.label36.Location = new Point(233, 15);
+		this.label36.Name = "label36";
+		this.label36.Size = new Size(19, 13);
+		this.label36.TabIndex = 21;
+		this.label36.Text = "(?)";
+		this.legendNeutralLabel.AutoSize = true;
+		this.legendNeutralLabel.BackColor = Color.Transparent;
+		this.legendNeutralLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.legendNeutralLabel.ImeMode = ImeMode.NoControl;
+		this.legendNeutralLabel.Location = new Point(277, 120);
+		this.legendNeutralLabel.Name = "label30";
+		this.legendNeutralLabel.Size = new Size(56, 14);
+		this.legendNeutralLabel.TabIndex = 118;
+		this.legendNeutralLabel.Text = "Openning";
+		this.legendUpLabel.AutoSize = true;
+		this.legendUpLabel.BackColor = Color.Transparent;
+		this.legendUpLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.legendUpLabel.ForeColor = Color.Green;
+		this.legendUpLabel.ImeMode = ImeMode.NoControl;
+		this.legendUpLabel.Location = new Point(138, 120);
+		this.legendUpLabel.Name = "label31";
+		this.legendUpLabel.Size = new Size(36, 14);
+		this.legendUpLabel.TabIndex = 117;
+		this.legendUpLabel.Text = "Lower";
+		this.legendDownLabel.AutoSize = true;
+		this.legendDownLabel.BackColor = Color.Transparent;
+		this.legendDownLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.legendDownLabel.ForeColor = Color.Red;
+		this.legendDownLabel.ImeMode = ImeMode.NoControl;
+		this.legendDownLabel.Location = new Point(14, 120);
+		this.legendDownLabel.Name = "label32";
+		this.legendDownLabel.Size = new Size(20, 14);
+		this.legendDownLabel.TabIndex = 116;
+		this.legendDownLabel.Text = "Min";
+		this.txMax1.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txMax1.Location = new Point(46, 117);
+		this.txMax1.Name = "txHojeMin";
+		this.txMax1.ReadOnly = true;
+		this.txMax1.Size = new Size(65, 21);
+		this.txMax1.TabIndex = 115;
+		this.txMax1.TabStop = false;
+		this.txMax1.TextAlign = HorizontalAlignment.Right;
+		this.txHojeMin.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txHojeMin.Location = new Point(193, 117);
+		this.txHojeMin.Name = "txHojeMax";
+		this.txHojeMin.ReadOnly = true;
+		this.txHojeMin.Size = new Size(65, 21);
+		this.txHojeMin.TabIndex = 114;
+		this.txHojeMin.TabStop = false;
+		this.txHojeMin.TextAlign = HorizontalAlignment.Right;
+		this.txAuctionMax.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txAuctionMax.ForeColor = Color.Blue;
+		this.txAuctionMax.Location = new Point(355, 117);
+		this.txAuctionMax.Name = "txtForca1";
+		this.txAuctionMax.ReadOnly = true;
+		this.txAuctionMax.Size = new Size(65, 21);
+		this.txAuctionMax.TabIndex = 113;
+		this.txAuctionMax.TabStop = false;
+		this.txAuctionMax.TextAlign = HorizontalAlignment.Center;
+		this.txMax.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txMax.ForeColor = Color.Green;
+		this.txMax.Location = new Point(313, 200);
+		this.txMax.Name = "txMonetario";
+		this.txMax.ReadOnly = true;
+		this.txMax.Size = new Size(76, 21);
+		this.txMax.TabIndex = 111;
+		this.txMax.TabStop = false;
+		this.txMax.TextAlign = HorizontalAlignment.Right;
+		this.txAuctionMin.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txAuctionMin.Location = new Point(234, 244);
+		this.txAuctionMin.Name = "txTaxaMercado1";
+		this.txAuctionMin.ReadOnly = true;
+		this.txAuctionMin.Size = new Size(76, 21);
+		this.txAuctionMin.TabIndex = 110;
+		this.txAuctionMin.TabStop = false;
+		this.txAuctionMin.TextAlign = HorizontalAlignment.Right;
+		this.txMin.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txMin.Location = new Point(155, 244);
+		this.txMin.Name = "txMedio";
+		this.txMin.ReadOnly = true;
+		this.txMin.Size = new Size(76, 21);
+		this.txMin.TabIndex = 109;
+		this.txMin.TabStop = false;
+		this.txMin.TextAlign = HorizontalAlignment.Right;
+		this.txMin1.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txMin1.Location = new Point(313, 244);
+		this.txMin1.Name = "txVolume";
+		this.txMin1.ReadOnly = true;
+		this.txMin1.Size = new Size(76, 21);
+		this.txMin1.TabIndex = 108;
+		this.txMin1.TabStop = false;
+		this.txMin1.TextAlign = HorizontalAlignment.Right;
+		this.changeLabel.AutoSize = true;
+		this.changeLabel.BackColor = Color.Transparent;
+		this.changeLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.changeLabel.ImeMode = ImeMode.NoControl;
+		this.changeLabel.Location = new Point(327, 184);
+		this.changeLabel.Name = "label27";
+		this.changeLabel.Size = new Size(49, 14);
+		this.changeLabel.TabIndex = 107;
+		this.changeLabel.Text = "Trades";
+		this.firstLevelCaption.AutoSize = true;
+		this.firstLevelCaption.BackColor = Color.Transparent;
+		this.firstLevelCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.firstLevelCaption.ImeMode = ImeMode.NoControl;
+		this.firstLevelCaption.Location = new Point(326, 228);
+		this.firstLevelCaption.Name = "label26";
+		this.firstLevelCaption.Size = new Size(49, 14);
+		this.firstLevelCaption.TabIndex = 105;
+		this.firstLevelCaption.Text = "Shares";
+		this.secondLevelCaption.AutoSize = true;
+		this.secondLevelCaption.BackColor = Color.Transparent;
+		this.secondLevelCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.secondLevelCaption.ImeMode = ImeMode.NoControl;
+		this.secondLevelCaption.Location = new Point(259, 228);
+		this.secondLevelCaption.Name = "label25";
+		this.secondLevelCaption.Size = new Size(27, 14);
+		this.secondLevelCaption.TabIndex = 104;
+		this.secondLevelCaption.Text = "Min";
+		this.txHoje.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txHoje.ForeColor = SystemColors.WindowFrame;
+		this.txHoje.Location = new Point(76, 244);
+		this.txHoje.Name = "txDia";
+		this.txHoje.ReadOnly = true;
+		this.txHoje.Size = new Size(76, 21);
+		this.txHoje.TabIndex = 103;
+		this.txHoje.TabStop = false;
+		this.txHoje.TextAlign = HorizontalAlignment.Right;
+		this.secondCaption.AutoSize = true;
+		this.secondCaption.BackColor = Color.Transparent;
+		this.secondCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.secondCaption.ImeMode = ImeMode.NoControl;
+		this.secondCaption.Location = new Point(180, 228);
+		this.secondCaption.Name = "label21";
+		this.secondCaption.Size = new Size(27, 14);
+		this.secondCaption.TabIndex = 102;
+		this.secondCaption.Text = "Max";
+		this.firstCaption.AutoSize = true;
+		this.firstCaption.BackColor = Color.Transparent;
+		this.firstCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.firstCaption.ImeMode = ImeMode.NoControl;
+		this.firstCaption.Location = new Point(89, 228);
+		this.firstCaption.Name = "label20";
+		this.firstCaption.Size = new Size(49, 14);
+		this.firstCaption.TabIndex = 101;
+		this.firstCaption.Text = "Shares";
+		this.cbMercadoComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+		this.cbMercadoComboBox.Font = new Font("Segoe UI", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.cbMercadoComboBox.Items.AddRange(new object[]
+		{
+			"À VISTA",
+			"CONSÓRCIO",
+			"OPÇÃO DE COMPRA",
+			"OPÇÃO DE VENDA",
+			"TERMO"
+		});
+		this.cbMercadoComboBox.Location = new Point(52, 10);
+		this.cbMercadoComboBox.Name = "cbMercado";
+		this.cbMercadoComboBox.Size = new Size(41, 23);
+		this.cbMercadoComboBox.TabIndex = 123;
+		this.label19.AutoSize = true;
+		this.label19.BackColor = Color.Transparent;
+		this.label19.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.label19.Location = new Point(3, 15);
+		this.label19.Name = "label19";
+		this.label19.Size = new Size(46, 13);
+		this.label19.TabIndex = 124;
+		this.label19.Text = "Market";
+		this.txDia.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txDia.ForeColor = Color.Blue;
+		this.txDia.Location = new Point(236, 149);
+		this.txDia.Name = "txDia";
+		this.txDia.ReadOnly = true;
+		this.txDia.Size = new Size(65, 21);
+		this.txDia.TabIndex = 126;
+		this.txDia.TabStop = false;
+		this.txDia.TextAlign = HorizontalAlignment.Right;
+		this.pivotPriceLabel.AutoSize = true;
+		this.pivotPriceLabel.BackColor = Color.Transparent;
+		this.pivotPriceLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.pivotPriceLabel.ImeMode = ImeMode.NoControl;
+		this.pivotPriceLabel.Location = new Point(157, 152);
+		this.pivotPriceLabel.Name = "label18";
+		this.pivotPriceLabel.Size = new Size(72, 14);
+		this.pivotPriceLabel.TabIndex = 125;
+		this.pivotPriceLabel.Text = "Day's volume";
+		this.txVolume.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txVolume.ForeColor = SystemColors.WindowFrame;
+		this.txVolume.Location = new Point(53, 37);
+		this.txVolume.Name = "txVolume";
+		this.txVolume.ReadOnly = true;
+		this.txVolume.Size = new Size(88, 21);
+		this.txVolume.TabIndex = 128;
+		this.txVolume.TabStop = false;
+		this.txVolume.TextAlign = HorizontalAlignment.Right;
+		this.descriptionLabel.AutoSize = true;
+		this.descriptionLabel.BackColor = Color.Transparent;
+		this.descriptionLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.descriptionLabel.ImeMode = ImeMode.NoControl;
+		this.descriptionLabel.Location = new Point(4, 40);
+		this.descriptionLabel.Name = "label17";
+		this.descriptionLabel.Size = new Size(43, 14);
+		this.descriptionLabel.TabIndex = 127;
+		this.descriptionLabel.Text = "Volume";
+		this.label16.AutoSize = true;
+		this.label16.BackColor = Color.Transparent;
+		this.label16.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.label16.Location = new Point(146, 41);
+		this.label16.Name = "label16";
+		this.label16.Size = new Size(19, 13);
+		this.label16.TabIndex = 129;
+		this.label16.Text = "(?)";
+		this.bidCaption.AutoSize = true;
+		this.bidCaption.BackColor = Color.Transparent;
+		this.bidCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.bidCaption.ImeMode = ImeMode.NoControl;
+		this.bidCaption.Location = new Point(4, 203);
+		this.bidCaption.Name = "label15";
+		this.bidCaption.Size = new Size(65, 14);
+		this.bidCaption.TabIndex = 130;
+		this.bidCaption.Text = "Avg.Pr(Day)";
+		this.txAssetCategory.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txAssetCategory.ForeColor = Color.Blue;
+		this.txAssetCategory.Location = new Point(76, 200);
+		this.txAssetCategory.Name = "txAssetCategory";
+		this.txAssetCategory.ReadOnly = true;
+		this.txAssetCategory.Size = new Size(76, 21);
+		this.txAssetCategory.TabIndex = 131;
+		this.txAssetCategory.TabStop = false;
+		this.txAssetCategory.TextAlign = HorizontalAlignment.Right;
+		this.bidColumnCaption.AutoSize = true;
+		this.bidColumnCaption.BackColor = Color.Transparent;
+		this.bidColumnCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.bidColumnCaption.ImeMode = ImeMode.NoControl;
+		this.bidColumnCaption.Location = new Point(97, 184);
+		this.bidColumnCaption.Name = "label16";
+		this.bidColumnCaption.Size = new Size(35, 14);
+		this.bidColumnCaption.TabIndex = 132;
+		this.bidColumnCaption.Text = "Ammo";
+		this.askColumnCaption.AutoSize = true;
+		this.askColumnCaption.BackColor = Color.Transparent;
+		this.askColumnCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.askColumnCaption.ImeMode = ImeMode.NoControl;
+		this.askColumnCaption.Location = new Point(177, 184);
+		this.askColumnCaption.Name = "label14";
+		this.askColumnCaption.Size = new Size(35, 14);
+		this.askColumnCaption.TabIndex = 134;
+		this.askColumnCaption.Text = "Order";
+		this.lblAssetClassCode.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.lblAssetClassCode.ForeColor = Color.Blue;
+		this.lblAssetClassCode.Location = new Point(155, 200);
+		this.lblAssetClassCode.Name = "lblAssetClassCode";
+		this.lblAssetClassCode.ReadOnly = true;
+		this.lblAssetClassCode.Size = new Size(76, 21);
+		this.lblAssetClassCode.TabIndex = 133;
+		this.lblAssetClassCode.TabStop = false;
+		this.lblAssetClassCode.TextAlign = HorizontalAlignment.Right;
+		this.changeColumnCaption.AutoSize = true;
+		this.changeColumnCaption.BackColor = Color.Transparent;
+		this.changeColumnCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.changeColumnCaption.ImeMode = ImeMode.NoControl;
+		this.changeColumnCaption.Location = new Point(248, 184);
+		this.changeColumnCaption.Name = "label15";
+		this.changeColumnCaption.Size = new Size(49, 14);
+		this.changeColumnCaption.TabIndex = 136;
+		this.changeColumnCaption.Text = "Shares";
+		this.lbTypeOfInstrument.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.lbTypeOfInstrument.ForeColor = Color.Blue;
+		this.lbTypeOfInstrument.Location = new Point(234, 200);
+		this.lbTypeOfInstrument.Name = "lbTypeOfInstrument";
+		this.lbTypeOfInstrument.ReadOnly = true;
+		this.lbTypeOfInstrument.Size = new Size(76, 21);
+		this.lbTypeOfInstrument.TabIndex = 135;
+		this.lbTypeOfInstrument.TabStop = false;
+		this.lbTypeOfInstrument.TextAlign = HorizontalAlignment.Right;
+		this.txtAcaoAsCategory.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txtAcaoAsCategory.ForeColor = Color.Blue;
+		this.txtAcaoAsCategory.Location = new Point(355, 149);
+		this.txtAcaoAsCategory.Name = "txtAcaoAsCategory";
+		this.txtAcaoAsCategory.ReadOnly = true;
+		this.txtAcaoAsCategory.Size = new Size(65, 21);
+		this.txtAcaoAsCategory.TabIndex = 138;
+		this.txtAcaoAsCategory.TabStop = false;
+		this.txtAcaoAsCategory.TextAlign = HorizontalAlignment.Right;
+		this.highCaption.AutoSize = true;
+		this.highCaption.BackColor = Color.Transparent;
+		this.highCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.highCaption.ImeMode = ImeMode.NoControl;
+		this.highCaption.Location = new Point(305, 152);
+		this.highCaption.Name = "lbPercentageB3";
+		this.highCaption.Size = new Size(45, 14);
+		this.highCaption.TabIndex = 137;
+		this.highCaption.Text = "% by B3";
+		this.txMonetario.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txMonetario.ForeColor = Color.Blue;
+		this.txMonetario.Location = new Point(46, 149);
+		this.txMonetario.Name = "lbHojeMax";
+		this.txMonetario.ReadOnly = true;
+		this.txMonetario.Size = new Size(103, 21);
+		this.txMonetario.TabIndex = 140;
+		this.txMonetario.TabStop = false;
+		this.txMonetario.TextAlign = HorizontalAlignment.Right;
+		this.spreadCaption.AutoSize = true;
+		this.spreadCaption.BackColor = Color.Transparent;
+		this.spreadCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.spreadCaption.ImeMode = ImeMode.NoControl;
+		this.spreadCaption.Location = new Point(5, 152);
+		this.spreadCaption.Name = "label3";
+		this.spreadCaption.Size = new Size(37, 14);
+		this.spreadCaption.TabIndex = 139;
+		this.spreadCaption.Text = "Min.Qt";
+		this.openHeaderCaption.AutoSize = true;
+		this.openHeaderCaption.BackColor = Color.Transparent;
+		this.openHeaderCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.openHeaderCaption.ForeColor = SystemColors.ControlText;
+		this.openHeaderCaption.ImeMode = ImeMode.NoControl;
+		this.openHeaderCaption.Location = new Point(97, 63);
+		this.openHeaderCaption.Name = "label6";
+		this.openHeaderCaption.Size = new Size(36, 14);
+		this.openHeaderCaption.TabIndex = 150;
+		this.openHeaderCaption.Text = "Max.Out";
+		this.priceHeaderCaption.AutoSize = true;
+		this.priceHeaderCaption.BackColor = Color.Transparent;
+		this.priceHeaderCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.priceHeaderCaption.ForeColor = SystemColors.ControlText;
+		this.priceHeaderCaption.ImeMode = ImeMode.NoControl;
+		this.priceHeaderCaption.Location = new Point(14, 63);
+		this.priceHeaderCaption.Name = "label7";
+		this.priceHeaderCaption.Size = new Size(66, 14);
+		this.priceHeaderCaption.TabIndex = 149;
+		this.priceHeaderCaption.Text = "Min.Limit Out";
+		this.txtForce.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txtForce.Location = new Point(15, 81);
+		this.txtForce.Name = "txtForca";
+		this.txtForce.ReadOnly = true;
+		this.txtForce.Size = new Size(65, 21);
+		this.txtForce.TabIndex = 148;
+		this.txtForce.TabStop = false;
+		this.txtForce.TextAlign = HorizontalAlignment.Right;
+		this.txtMargin.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txtMargin.Location = new Point(83, 81);
+		this.txtMargin.Name = "label4";
+		this.txtMargin.ReadOnly = true;
+		this.txtMargin.Size = new Size(65, 21);
+		this.txtMargin.TabIndex = 147;
+		this.txtMargin.TabStop = false;
+		this.txtMargin.TextAlign = HorizontalAlignment.Right;
+		this.upHeaderLabel.AutoSize = true;
+		this.upHeaderLabel.BackColor = Color.Transparent;
+		this.upHeaderLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.upHeaderLabel.ForeColor = Color.Green;
+		this.upHeaderLabel.ImeMode = ImeMode.NoControl;
+		this.upHeaderLabel.Location = new Point(236, 63);
+		this.upHeaderLabel.Name = "label10";
+		this.upHeaderLabel.Size = new Size(31, 14);
+		this.upHeaderLabel.TabIndex = 154;
+		this.upHeaderLabel.Text = "Force";
+		this.downHeaderLabel.AutoSize = true;
+		this.downHeaderLabel.BackColor = Color.Transparent;
+		this.downHeaderLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.downHeaderLabel.ForeColor = Color.Red;
+		this.downHeaderLabel.ImeMode = ImeMode.NoControl;
+		this.downHeaderLabel.Location = new Point(168, 63);
+		this.downHeaderLabel.Name = "label9";
+		this.downHeaderLabel.Size = new Size(31, 14);
+		this.downHeaderLabel.TabIndex = 153;
+		this.downHeaderLabel.Text = "Push";
+		this.lbHojeMax.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.lbHojeMax.Location = new Point(151, 81);
+		this.lbHojeMax.Name = "lbHojeMax";
+		this.lbHojeMax.ReadOnly = true;
+		this.lbHojeMax.Size = new Size(65, 21);
+		this.lbHojeMax.TabIndex = 152;
+		this.lbHojeMax.TabStop = false;
+		this.lbHojeMax.TextAlign = HorizontalAlignment.Right;
+		this.lbHojeMin.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.lbHojeMin.Location = new Point(219, 81);
+		this.lbHojeMin.Name = "lbHojeMin";
+		this.lbHojeMin.ReadOnly = true;
+		this.lbHojeMin.Size = new Size(65, 21);
+		this.lbHojeMin.TabIndex = 151;
+		this.lbHojeMin.TabStop = false;
+		this.lbHojeMin.TextAlign = HorizontalAlignment.Right;
+		this.volumeHeaderLabel.AutoSize = true;
+		this.volumeHeaderLabel.BackColor = Color.Transparent;
+		this.volumeHeaderLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.volumeHeaderLabel.ForeColor = Color.Blue;
+		this.volumeHeaderLabel.ImeMode = ImeMode.NoControl;
+		this.volumeHeaderLabel.Location = new Point(293, 63);
+		this.volumeHeaderLabel.Name = "label12";
+		this.volumeHeaderLabel.Size = new Size(53, 14);
+		this.volumeHeaderLabel.TabIndex = 156;
+		this.volumeHeaderLabel.Text = "Pressure";
+		this.txtPressao.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txtPressao.ForeColor = Color.Blue;
+		this.txtPressao.Location = new Point(287, 81);
+		this.txtPressao.Name = "label11";
+		this.txtPressao.ReadOnly = true;
+		this.txtPressao.Size = new Size(65, 21);
+		this.txtPressao.TabIndex = 155;
+		this.txtPressao.TabStop = false;
+		this.txtPressao.TextAlign = HorizontalAlignment.Center;
+		this.amountHeaderLabel.AutoSize = true;
+		this.amountHeaderLabel.BackColor = Color.Transparent;
+		this.amountHeaderLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
+		this.amountHeaderLabel.ForeColor = SystemColors.ControlText;
+		this.amountHeaderLabel.ImeMode = ImeMode.NoControl;
+		this.amountHeaderLabel.Location = new Point(362, 63);
+		this.amountHeaderLabel.Name = "label5";
+		this.amountHeaderLabel.Size = new Size(50, 14);
+		this.amountHeaderLabel.TabIndex = 158;
+		this.amountHeaderLabel.Text = "Speed.Tx";
+		this.lbHojeMin1.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.lbHojeMin1.ForeColor = Color.Blue;
+		this.lbHojeMin1.Location = new Point(355, 81);
+		this.lbHojeMin1.Name = "lbHojeMin1";
+		this.lbHojeMin1.ReadOnly = true;
+		this.lbHojeMin1.Size = new Size(65, 21);
+		this.lbHojeMin1.TabIndex = 157;
+		this.lbHojeMin1.TabStop = false;
+		this.lbHojeMin1.TextAlign = HorizontalAlignment.Center;
+		this.panLBDirLeft.BackColor = Color.White;
+		this.panLBDirLeft.Controls.Add(this.label37);
+		this.panLBDirLeft.Controls.Add(this.lblPivotMin);
+		this.panLBDirLeft.Controls.Add(this.lblPivotSegment2);
+		this.panLBDirLeft.Controls.Add(this.lblPivotR3);
+		this.panLBDirLeft.Controls.Add(this.label46);
+		this.panLBDirLeft.Controls.Add(this.label45);
+		this.panLBDirLeft.Controls.Add(this.lblPivotR2);
+		this.panLBDirLeft.Controls.Add(this.lblPivotR1);
+		this.panLBDirLeft.Controls.Add(this.lblPivotS1);
+		this.panLBDirLeft.Controls.Add(this.lbPivotS1);
+		this.panLBDirLeft.Controls.Add(this.lblPivotS2);
+		this.panLBDirLeft.Controls.Add(this.lblPivotS3);
+		this.panLBDirLeft.Controls.Add(this.lblPivotCenter);
+		this.panLBDirLeft.Controls.Add(this.lbPivotS3);
+		this.panLBDirLeft.Controls.Add(this.label48);
+		this.panLBDirLeft.Controls.Add(this.lblMaxQtd);
+		this.panLBDirLeft.Controls.Add(this.label49);
+		this.panLBDirLeft.Controls.Add(this.label51);
+		this.panLBDirLeft.Controls.Add(this.label52);
+		this.panLBDirLeft.Controls.Add(this.label53);
+		this.panLBDirLeft.Controls.Add(this.label54);
+		this.panLBDirLeft.Controls.Add(this.label55);
+		this.panLBDirLeft.Controls.Add(this.lbPivotMin);
+		this.panLBDirLeft.Controls.Add(this.label57);
+		this.panLBDirLeft.Controls.Add(this.label59);
+		this.panLBDirLeft.Controls.Add(this.label60);
+		this.panLBDirLeft.Controls.Add(this.label61);
+		this.panLBDirLeft.Controls.Add(this.label62);
+		this.panLBDirLeft.Dock = DockStyle.Right;
+		this.panLBDirLeft.Location = new Point(440, 0);
+		this.panLBDirLeft.Name = "panLBDirLeft";
+		this.panLBDirLeft.Size = new Size(225, 362);
+		this.panLBDirLeft.TabIndex = 159;
+		this.label37.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.label37.ForeColor = Color.Blue;
+		this.label37.Location = new Point(8, 233);
+		this.label37.Name = "label37";
+		this.label37.Size = new Size(45, 13);
+		this.label37.TabIndex = 34;
+		this.label37.Text = "0";
+		this.label37.TextAlign = ContentAlignment.MiddleRight;
+		this.lblPivotMin.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lblPivotMin.ForeColor = Color.FromArgb(0, 192, 0);
+		this.lblPivotMin.Location = new Point(27, 137);
+		this.lblPivotMin.Name = "lblPivotMin";
+		this.lblPivotMin.Size = new Size(42, 13);
+		this.lblPivotMin.TabIndex = 33;
+		this.lblPivotMin.Text = "0";
+		this.lblPivotMin.TextAlign = ContentAlignment.MiddleRight;
+		this.lblPivotSegment2.BackColor = Color.FromArgb(255, 192, 192);
+		this.lblPivotSegment2.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lblPivotSegment2.ForeColor = SystemColors.ActiveCaptionText;
+		this.lblPivotSegment2.Location = new Point(36, 257);
+		this.lblPivotSegment2.Name = "lblPivotSegment2";
+		this.lblPivotSegment2.Size = new Size(31, 28);
+		this.lblPivotSegment2.TabIndex = 32;
+		this.lblPivotSegment2.Text = "2";
+		this.lblPivotSegment2.TextAlign = ContentAlignment.MiddleCenter;
+		this.lblPivotR3.BackColor = Color.FromArgb(192, 255, 192);
+		this.lblPivotR3.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lblPivotR3.ForeColor = SystemColors.ActiveCaptionText;
+		this.lblPivotR3.Location = new Point(73, 193);
+		this.lblPivotR3.Name = "lblPivotR3";
+		this.lblPivotR3.Size = new Size(31, 28);
+		this.lblPivotR3.TabIndex = 31;
+		this.lblPivotR3.Text = "R3";
+		this.lblPivotR3.TextAlign = ContentAlignment.MiddleCenter;
+		this.label46.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.label46.ForeColor = Color.Lime;
+		this.label46.Location = new Point(27, 169);
+		this.label46.Name = "label46";
+		this.label46.Size = new Size(42, 13);
+		this.label46.TabIndex = 30;
+		this.label46.Text = "0";
+		this.label46.TextAlign = ContentAlignment.MiddleRight;
+		this.label45.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.label45.ForeColor = Color.FromArgb(192, 255, 192);
+		this.label45.Location = new Point(27, 201);
+		this.label45.Name = "label45";
+		this.label45.Size = new Size(42, 13);
+		this.label45.TabIndex = 29;
+		this.label45.Text = "0";
+		this.label45.TextAlign = ContentAlignment.MiddleRight;
+		this.lblPivotR2.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lblPivotR2.ForeColor = Color.FromArgb(255, 128, 128);
+		this.lblPivotR2.Location = new Point(69, 297);
+		this.lblPivotR2.Name = "lblPivotR2";
+		this.lblPivotR2.Size = new Size(42, 13);
+		this.lblPivotR2.TabIndex = 28;
+		this.lblPivotR2.Text = "0";
+		this.lblPivotR2.TextAlign = ContentAlignment.MiddleLeft;
+		this.lblPivotR1.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lblPivotR1.ForeColor = Color.FromArgb(255, 192, 192);
+		this.lblPivotR1.Location = new Point(69, 265);
+		this.lblPivotR1.Name = "lblPivotR1";
+		this.lblPivotR1.Size = new Size(42, 13);
+		this.lblPivotR1.TabIndex = 27;
+		this.lblPivotR1.Text = "0";
+		this.lblPivotR1.TextAlign = ContentAlignment.MiddleLeft;
+		this.lblPivotS1.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lblPivotS1.ForeColor = Color.Red;
+		this.lblPivotS1.Location = new Point(69, 329);
+		this.lblPivotS1.Name = "lblPivotS1";
+		this.lblPivotS1.Size = new Size(42, 13);
+		this.lblPivotS1.TabIndex = 26;
+		this.lblPivotS1.Text = "0";
+		this.lblPivotS1.TextAlign = ContentAlignment.MiddleLeft;
+		this.lbPivotS1.BackColor = Color.FromArgb(0, 192, 50);
+		this.lbPivotS1.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lbPivotS1.ForeColor = SystemColors.ActiveCaptionText;
+		this.lbPivotS1.Location = new Point(73, 129);
+		this.lbPivotS1.Name = "lbPivotS1";
+		this.lbPivotS1.Size = new Size(31, 28);
+		this.lbPivotS1.TabIndex = 25;
+		this.lbPivotS1.Text = "S1";
+		this.lbPivotS1.TextAlign = ContentAlignment.MiddleCenter;
+		this.lblPivotS2.BackColor = Color.Lime;
+		this.lblPivotS2.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lblPivotS2.ForeColor = SystemColors.ActiveCaptionText;
+		this.lblPivotS2.Location = new Point(73, 161);
+		this.lblPivotS2.Name = "lblPivotS2";
+		this.lblPivotS2.Size = new Size(31, 28);
+		this.lblPivotS2.TabIndex = 24;
+		this.lblPivotS2.Text = "S2";
+		this.lblPivotS2.TextAlign = ContentAlignment.MiddleCenter;
+		this.lblPivotS3.BackColor = Color.Blue;
+		this.lblPivotS3.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lblPivotS3.ForeColor = Color.White;
+		this.lblPivotS3.Location = new Point(54, 225);
+		this.lblPivotS3.Name = "lblPivotS3";
+		this.lblPivotS3.Size = new Size(31, 28);
+		this.lblPivotS3.TabIndex = 20;
+		this.lblPivotS3.Text = "P";
+		this.lblPivotS3.TextAlign = ContentAlignment.MiddleCenter;
+		this.lblPivotCenter.BackColor = Color.FromArgb(255, 128, 128);
+		this.lblPivotCenter.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lblPivotCenter.ForeColor = SystemColors.ActiveCaptionText;
+		this.lblPivotCenter.Location = new Point(36, 289);
+		this.lblPivotCenter.Name = "lblPivotCenter";
+		this.lblPivotCenter.Size = new Size(31, 28);
+		this.lblPivotCenter.TabIndex = 18;
+		this.lblPivotCenter.Text = "1";
+		this.lblPivotCenter.TextAlign = ContentAlignment.MiddleCenter;
+		this.lbPivotS3.BackColor = Color.Red;
+		this.lbPivotS3.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lbPivotS3.ForeColor = SystemColors.ActiveCaptionText;
+		this.lbPivotS3.Location = new Point(36, 321);
+		this.lbPivotS3.Name = "lbPivotS1";
+		this.lbPivotS3.Size = new Size(31, 28);
+		this.lbPivotS3.TabIndex = 17;
+		this.lbPivotS3.Text = "S3";
+		this.lbPivotS3.TextAlign = ContentAlignment.MiddleCenter;
+		this.label48.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.label48.Location = new Point(105, 101);
+		this.label48.Name = "label48";
+		this.label48.Size = new Size(100, 13);
+		this.label48.TabIndex = 16;
+		this.label48.Text = "0";
+		this.label48.TextAlign = ContentAlignment.MiddleRight;
+		this.lblMaxQtd.BackColor = Color.Transparent;
+		this.lblMaxQtd.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lblMaxQtd.ImageAlign = ContentAlignment.TopCenter;
+		this.lblMaxQtd.Location = new Point(89, 71);
+		this.lblMaxQtd.Name = "lblMaxQtd";
+		this.lblMaxQtd.Size = new Size(61, 22);
+		this.lblMaxQtd.TabIndex = 15;
+		this.lblMaxQtd.Text = "0";
+		this.lblMaxQtd.TextAlign = ContentAlignment.BottomCenter;
+		this.label49.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.label49.Location = new Point(26, 5);
+		this.label49.Name = "label49";
+		this.label49.Size = new Size(179, 23);
+		this.label49.TabIndex = 14;
+		this.label49.Text = "Search Volume";
+		this.label49.TextAlign = ContentAlignment.MiddleCenter;
+		this.label51.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.label51.ForeColor = Color.Green;
+		this.label51.Location = new Point(125, 34);
+		this.label51.Name = "label51";
+		this.label51.Size = new Size(84, 13);
+		this.label51.TabIndex = 13;
+		this.label51.Text = "0";
+		this.label51.TextAlign = ContentAlignment.TopRight;
+		this.label52.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.label52.ForeColor = Color.Red;
+		this.label52.Location = new Point(20, 34);
+		this.label52.Name = "label52";
+		this.label52.Size = new Size(84, 13);
+		this.label52.TabIndex = 12;
+		this.label52.Text = "0";
+		this.label53.AutoSize = true;
+		this.label53.BackColor = Color.FromArgb(0, 192, 0);
+		this.label53.Location = new Point(192, 56);
+		this.label53.Name = "label53";
+		this.label53.Size = new Size(13, 13);
+		this.label53.TabIndex = 11;
+		this.label53.Text = "  ";
+		this.label54.AutoSize = true;
+		this.label54.BackColor = Color.Lime;
+		this.label54.Location = new Point(171, 56);
+		this.label54.Name = "label54";
+		this.label54.Size = new Size(13, 13);
+		this.label54.TabIndex = 10;
+		this.label54.Text = "  ";
+		this.label55.AutoSize = true;
+		this.label55.BackColor = Color.FromArgb(128, 255, 128);
+		this.label55.Location = new Point(150, 56);
+		this.label55.Name = "label55";
+		this.label55.Size = new Size(13, 13);
+		this.label55.TabIndex = 9;
+		this.label55.Text = "  ";
+		this.lbPivotMin.AutoSize = true;
+		this.lbPivotMin.BackColor = Color.FromArgb(192, 255, 192);
+		this.lbPivotMin.Location = new Point(129, 56);
+		this.lbPivotMin.Name = "lbPivotMin";
+		this.lbPivotMin.Size = new Size(13, 13);
+		this.lbPivotMin.TabIndex = 8;
+		this.lbPivotMin.Text = "  ";
+		this.label57.AutoSize = true;
+		this.label57.BackColor = Color.FromArgb(230, 230, 100);
+		this.label57.Location = new Point(108, 56);
+		this.label57.Name = "label57";
+		this.label57.Size = new Size(13, 13);
+		this.label57.TabIndex = 7;
+		this.label57.Text = "  ";
+		this.label59.AutoSize = true;
+		this.label59.BackColor = Color.FromArgb(255, 224, 192);
+		this.label59.Location = new Point(87, 56);
+		this.label59.Name = "label59";
+		this.label59.Size = new Size(13, 13);
+		this.label59.TabIndex = 6;
+		this.label59.Text = "  ";
+		this.label60.AutoSize = true;
+		this.label60.BackColor = Color.FromArgb(255, 192, 192);
+		this.label60.Location = new Point(66, 56);
+		this.label60.Name = "label60";
+		this.label60.Size = new Size(13, 13);
+		this.label60.TabIndex = 2;
+		this.label60.Text = "  ";
+		this.label61.AutoSize = true;
+		this.label61.BackColor = Color.FromArgb(255, 128, 128);
+		this.label61.Location = new Point(45, 56);
+		this.label61.Name = "label61";
+		this.label61.Size = new Size(13, 13);
+		this.label61.TabIndex = 1;
+		this.label61.Text = "  ";
+		this.label62.AutoSize = true;
+		this.label62.BackColor = Color.Red;
+		this.label62.Location = new Point(24, 56);
+		this.label62.Name = "label62";
+		this.label62.Size = new Size(13, 13);
+		this.label62.TabIndex = 0;
+		this.label62.Text = "  ";
+		this.chart1.BackColor = Color.White;
+		this.chart1.DataSource = null;
+		this.chart1.Dock = DockStyle.Fill;
+		this.chart1.Location = new Point(0, 0);
+		this.chart1.Name = "chart1";
+		this.chart1.PropBag = componentResourceManager.GetString("chart1.PropBag");
+		this.chart1.Size = new Size(665, 221);
+		this.chart1.TabIndex = 161;
+		this.panLBDirBottom.Controls.Add(this.chart1);
+		this.panLBDirBottom.Dock = DockStyle.Bottom;
+		this.panLBDirBottom.Location = new Point(0, 362);
+		this.panLBDirBottom.Name = "panLBDirBottom";
+		this.panLBDirBottom.Size = new Size(665, 221);
+		this.panLBDirBottom.TabIndex = 162;
+		this.panLeft.Controls.Add(this.c1FlexGrid1);
+		this.panLeft.Controls.Add(this.label19);
+		this.panLeft.Controls.Add(this.CódigoAção);
+		this.panLeft.Controls.Add(this.label35);
+		this.panLeft.Controls.Add(this.amountHeaderLabel);
+		this.panLeft.Controls.Add(this.label36);
+		this.panLeft.Controls.Add(this.lbHojeMin1);
+		this.panLeft.Controls.Add(this.firstCaption);
+		this.panLeft.Controls.Add(this.volumeHeaderLabel);
+		this.panLeft.Controls.Add(this.secondCaption);
+		this.panLeft.Controls.Add(this.txtPressao);
+		this.panLeft.Controls.Add(this.txHoje);
+		this.panLeft.Controls.Add(this.upHeaderLabel);
+		this.panLeft.Controls.Add(this.secondLevelCaption);
+		this.panLeft.Controls.Add(this.downHeaderLabel);
+		this.panLeft.Controls.Add(this.firstLevelCaption);
+		this.panLeft.Controls.Add(this.lbHojeMax);
+		this.panLeft.Controls.Add(this.changeLabel);
+		this.panLeft.Controls.Add(this.lbHojeMin);
+		this.panLeft.Controls.Add(this.txMin1);
+		this.panLeft.Controls.Add(this.openHeaderCaption);
+		this.panLeft.Controls.Add(this.txMin);
+		this.panLeft.Controls.Add(this.priceHeaderCaption);
+		this.panLeft.Controls.Add(this.txAuctionMin);
+		this.panLeft.Controls.Add(this.txtForce);
+		this.panLeft.Controls.Add(this.txMax);
+		this.panLeft.Controls.Add(this.txtMargin);
+		this.panLeft.Controls.Add(this.txAuctionMax);
+		this.panLeft.Controls.Add(this.txMonetario);
+		this.panLeft.Controls.Add(this.txHojeMin);
+		this.panLeft.Controls.Add(this.spreadCaption);
+		this.panLeft.Controls.Add(this.txMax1);
+		this.panLeft.Controls.Add(this.txtAcaoAsCategory);
+		this.panLeft.Controls.Add(this.legendDownLabel);
+		this.panLeft.Controls.Add(this.highCaption);
+		this.panLeft.Controls.Add(this.legendUpLabel);
+		this.panLeft.Controls.Add(this.changeColumnCaption);
+		this.panLeft.Controls.Add(this.legendNeutralLabel);
+		this.panLeft.Controls.Add(this.lbTypeOfInstrument);
+		this.panLeft.Controls.Add(this.cbMercadoComboBox);
+		this.panLeft.Controls.Add(this.askColumnCaption);
+		this.panLeft.Controls.Add(this.pivotPriceLabel);
+		this.panLeft.Controls.Add(this.lblAssetClassCode);
+		this.panLeft.Controls.Add(this.txDia);
+		this.panLeft.Controls.Add(this.bidColumnCaption);
+		this.panLeft.Controls.Add(this.descriptionLabel);
+		this.panLeft.Controls.Add(this.txAssetCategory);
+		this.panLeft.Controls.Add(this.txVolume);
+		this.panLeft.Controls.Add(this.bidCaption);
+		this.panLeft.Controls.Add(this.label16);
+		this.panLeft.Dock = DockStyle.Fill;
+		this.panLeft.Location = new Point(0, 0);
+		this.panLeft.Name = "panLeft";
+		this.panLeft.Size = new Size(440, 362);
+		this.panLeft.TabIndex = 162;
+		this.c1FlexGrid1.BackColor = SystemColors.Window;
+		this.c1FlexGrid1.ColumnInfo = componentResourceManager.GetString("c1FlexGrid1.ColumnInfo");
+		this.c1FlexGrid1.Dock = DockStyle.Bottom;
+		this.c1FlexGrid1.ForeColor = SystemColors.WindowText;
+		this.c1FlexGrid1.Location = new Point(0, 276);
+		this.c1FlexGrid1.Name = "c1FlexGrid1";
+		this.c1FlexGrid1.Rows.Count = 4;
+		this.c1FlexGrid1.Rows.MaxSize = 20;
+		this.c1FlexGrid1.Rows.MinSize = 20;
+		this.c1FlexGrid1.SelectionMode = SelectionModeEnum.Row;
+		this.c1FlexGrid1.Size = new Size(440, 86);
+		this.c1FlexGrid1.Styles = new CellStyleCollection(componentResourceManager.GetString("c1FlexGrid1.Styles"));
+		this.c1FlexGrid1.TabIndex = 161;
+		base.AutoScaleDimensions = new SizeF(6f, 13f);
+		base.AutoScaleMode = AutoScaleMode.Font;
+		this.BackColor = Color.White;
+		base.ClientSize = new Size(665, 583);
+		base.Controls.Add(this.panLeft);
+		base.Controls.Add(this.panLBDirLeft);
+		base.Controls.Add(this.panLBDirBottom);
+		base.Name = "Chart";
+		this.Text = "Charts";
+		base.Load += this.SuspendLayoutAffected;
+		this.panLBDirLeft.ResumeLayout(false);
+		this.panLBDirLeft.PerformLayout();
+		((ISupportInitialize)this.chart1).EndInit();
+		this.panLBDirBottom.ResumeLayout(false);
+		this.panLeft.ResumeLayout(false);
+		this.panLeft.PerformLayout();
+		((ISupportInitialize)this.c1FlexGrid1).EndInit();
+		base.ResumeLayout(false);
+	}
+}

@@ -1,0 +1,121 @@
+#region
+
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+#endregion
+
+public sealed class SplashForm : Form
+{
+    public static int TickCount;
+    private System.ComponentModel.IContainer components;
+    private Timer timer;
+    private Panel topPanel, bottomPanel;
+
+    public SplashForm()
+    {
+        InitializeComponent();
+        if (AppStartup.SelectedTheme != null)
+        {
+            BackColor = AppStartup.SelectedTheme.BackColor;
+            topPanel.BackgroundImage = AppStartup.SelectedTheme.BackgroundImage;
+            bottomPanel.BackgroundImage = AppStartup.SelectedTheme.BottomImage;
+            if (AppStartup.SelectedTheme.CollapseTop)
+            {
+                topPanel.Dock = DockStyle.None;
+                topPanel.Visible = false;
+                bottomPanel.Dock = DockStyle.Fill;
+            }
+        }
+    }
+
+    private void timer_Tick(object sender, EventArgs e)
+    {
+        TickCount++;
+        if (TickCount > 10)
+        {
+            timer.Enabled = false;
+            Close();
+        }
+    }
+
+    private void SplashForm_Load(object sender, EventArgs e)
+    {
+        if (AppStartup.SelectedTheme != null)
+        {
+            BackgroundImage = AppStartup.SelectedTheme.BackgroundImage;
+        }
+        timer.Enabled = true;
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    #region Windows Form Designer generated code
+
+    /// <summary>
+    ///     Required method for Designer support - do not modify
+    ///     the contents of this method with the code editor.
+    /// </summary>
+    private void InitializeComponent()
+    {
+        components = new System.ComponentModel.Container();
+        timer = new Timer(components);
+        topPanel = new Panel();
+        bottomPanel = new Panel();
+        SuspendLayout();
+        //
+        // timer1
+        //
+        timer.Interval = 500;
+        timer.Tick += timer_Tick;
+        //
+        // panel1
+        //
+        topPanel.BackColor = Color.White;
+        topPanel.BackgroundImage = ImageResources.ceu();
+        topPanel.BackgroundImageLayout = ImageLayout.Center;
+        topPanel.Dock = DockStyle.Fill;
+        topPanel.Location = new Point(0, 0);
+        topPanel.Name = "panel1";
+        topPanel.Size = new Size(507, 239);
+        topPanel.TabIndex = 0;
+        //
+        // panel2
+        //
+        bottomPanel.BackColor = Color.White;
+        bottomPanel.BackgroundImage = ImageResources.cet();
+        bottomPanel.BackgroundImageLayout = ImageLayout.Center;
+        bottomPanel.Dock = DockStyle.Bottom;
+        bottomPanel.Location = new Point(0, 239);
+        bottomPanel.Name = "panel2";
+        bottomPanel.Size = new Size(507, 354);
+        bottomPanel.TabIndex = 0;
+        //
+        // FormSplash
+        //
+        AutoScaleDimensions = new SizeF(6F, 13F);
+        AutoScaleMode = AutoScaleMode.Font;
+        BackColor = Color.White;
+        BackgroundImageLayout = ImageLayout.Center;
+        ClientSize = new Size(507, 593);
+        Controls.Add(topPanel);
+        Controls.Add(bottomPanel);
+        DoubleBuffered = true;
+        FormBorderStyle = FormBorderStyle.None;
+        Name = "FormSplash";
+        StartPosition = FormStartPosition.CenterScreen;
+        Text = "FormSplash";
+        Load += SplashForm_Load;
+        ResumeLayout(false);
+    }
+
+    #endregion
+}

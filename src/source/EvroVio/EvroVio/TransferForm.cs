@@ -1,0 +1,301 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+using System.Windows.Forms;
+
+public sealed class TransferForm : Form
+{
+    private System.ComponentModel.IContainer components = null;
+
+    public TransferForm()
+    {
+        //
+        // Required for Windows Form Designer support
+        //
+        m_ServerName = MainForm.sm_strSrv;
+        InitializeComponent();
+    }
+
+    #region Variables Declarations...
+    private string m_ServerName;
+    private Socket m_TcpClient;
+    private int m_Port = 5000;
+    string[] strArr;
+    string m_requestSt;
+    string m_filename;
+    string m_strCachedData;
+    /// <summary>
+    /// Specify where you want to save your received files
+    /// </summary>
+    string destinationFolder = MainForm.lo_src;
+    #endregion
+
+
+    public void SendRequest(string fle_param)
+    {
+        m_filename = fle_param;
+        RequestData();
+        //We are sleeping so as to allow the server to respond
+        Thread.Sleep(500);
+        Socket s = m_TcpClient;
+        string strRequest = StringTable.cfj(587944108) + fle_param;
+        byte[] bytesSent = new byte[1024];
+        bytesSent = Encoding.ASCII.GetBytes(strRequest);
+        s.Send(bytesSent, bytesSent.Length, 0);
+    }
+
+    
+
+    private void RequestData()
+    {
+        try
+        {
+            //Create an instance of Socket class
+            m_TcpClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            m_TcpClient.Blocking = true;
+            Thread.Sleep(1000);
+            //Connect to the server in blocking mode
+            m_TcpClient.Connect(m_ServerName, m_Port);
+
+
+            //Start listening to the data asynchronously
+            Thread thrd2 = new System.Threading.Thread(new ThreadStart(mth_WaitForData));
+            thrd2.Start();
+        }
+        catch (SocketException ex)
+        {
+            System.Windows.Forms.MessageBox.Show("Please, Check Your Connection.", "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Application.Exit();
+            Environment.Exit(0);
+        }
+        catch (Exception ex)
+        {
+            System.Windows.Forms.MessageBox.Show("Download Error, Please Contact Us.", "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Application.Exit();
+            Environment.Exit(0);
+        }
+    }
+
+    private void mth_WaitForData()
+    {
+
+        try
+        {
+            Socket s = m_TcpClient;
+            string strUsername = string.Empty;
+
+            Byte[] bytesSent = Encoding.ASCII.GetBytes(StringTable.cfj(587943682) + strUsername);
+            s.Send(bytesSent, bytesSent.Length, 0);
+
+            while (s != null)
+            {
+
+                //Receive the response from the server
+                s.ReceiveBufferSize = 10240;
+                strUsername = String.Empty;
+                Byte[] RecvBytes = new Byte[s.ReceiveBufferSize];
+                Int32 bytes = s.Receive(RecvBytes, s.ReceiveBufferSize, 0);
+                String strRetPoint = Encoding.ASCII.GetString(RecvBytes);
+                strRetPoint = strRetPoint.Substring(0, bytes);
+                strArr = null;
+                strArr = strRetPoint.Split(' ');
+
+                //First item in the array is the action
+                string strAction = strArr[0];
+
+                bytesSent = null;
+                bytesSent = new Byte[32767];
+
+                Console.WriteLine("Action : " + strAction + " data acquired...");
+
+
+                string strFileName = string.Empty;
+
+                if (strAction == StringTable.cfj(587943720))
+                {
+                }
+                    //Second item is the filename including path
+                else if (strAction == StringTable.cfj(587943901))
+                {
+                    //Extract this argument from response sent by server
+                    for (int i = 1; i < strArr.Length - 1; i++)
+                    {
+                        strFileName = strFileName + " " + strArr[i];
+                    }
+                    strFileName = strFileName.Trim();
+
+                    //Check whether the file exists
+                    FileInfo objFile = new FileInfo(strFileName);
+                    if (objFile.Exists == true)
+                    {
+                        strUsername = StringTable.cfj(587943879);
+                    }
+                    else
+                    {
+                        strUsername = StringTable.cfj(587943924);
+                    }
+
+                    bytesSent = Encoding.ASCII.GetBytes(strUsername);
+                    s.Send(bytesSent, bytesSent.Length, 0);
+                }
+                else if (strAction == StringTable.cfj(587943904))
+                {
+                }
+                    //In case of Sending file..Client sends data to the server
+                else if (strAction == StringTable.cfj(587943830) || strAction == StringTable.cfj(587943811))
+                {
+                    bytesSent = new Byte[32767];
+                    strUsername = StringTable.cfj(587943864);
+                    strFileName = strArr[1];
+                    bytesSent = Encoding.ASCII.GetBytes(strUsername);
+                    s.Send(bytesSent, bytesSent.Length, 0);
+                }
+                else if (strAction == StringTable.cfj(587943849) || strAction == StringTable.cfj(587943516))
+                {
+                }
+                else if (strAction == StringTable.cfj(587943501))
+                {
+                    strUsername = StringTable.cfj(587943538);
+                    bytesSent = Encoding.ASCII.GetBytes(strUsername);
+                    s.Send(bytesSent, bytesSent.Length, 0);
+                }
+                    //Second item in the array is the filename, third is its size
+                else if (strAction == StringTable.cfj(587943526))
+                {
+                    strUsername = StringTable.cfj(587943530) + m_filename + StringTable.cfj(587943451);
+                    m_requestSt = strArr[1];
+                    m_strCachedData = strArr[2];
+                    bytesSent = new Byte[1024];
+                    bytesSent = Encoding.ASCII.GetBytes(strUsername);
+                    s.Send(bytesSent, bytesSent.Length, 0);
+                    mth_ReceiveFile(s);
+                    Thread.Sleep(200);
+                    Close();
+                    break;
+                }
+                else if (strAction == StringTable.cfj(587943438))
+                {
+                }
+                else if (strAction == StringTable.cfj(587943486))
+                {
+                    break;
+                }
+
+            }
+
+
+        }
+
+        catch (Exception ex)
+        {
+            MessageBox.Show(ex.Message);
+            Thread.Sleep(200);
+            Close();
+        }
+    }
+
+
+    /// <summary>
+    /// Receive a file..
+    /// </summary>
+    private void mth_ReceiveFile(Socket s)
+    {
+        try
+        {
+            Socket clientSock = s;
+            FileStream fileStrWriter = new FileStream(destinationFolder + StringTable.cfj(587943465) + m_requestSt, FileMode.Create, FileAccess.Write);
+            NetworkStream sockNetStr = new NetworkStream(clientSock);
+            long iTotalBytesReceived = int.Parse(m_strCachedData);
+
+            long iBytesReceived = 0;
+
+            while (iBytesReceived < iTotalBytesReceived)
+            {
+                //Receive the data in chunks..
+                Byte[] received_bytes = new Byte[1024];
+                int bytes_Received = sockNetStr.Read(received_bytes, 0, received_bytes.Length);
+                fileStrWriter.Write(received_bytes, 0, bytes_Received);
+                iBytesReceived += bytes_Received;
+
+                //Calculate the percentage
+                int iPercent = (int)(((double)iBytesReceived / iTotalBytesReceived) * 100);
+
+                string strPercent = iPercent.ToString() + "%";
+
+                label1.Text = m_filename + " " + strPercent;
+                //Progess bar
+                if (iPercent <= 100)
+                {
+                    progressBar1.Value = iPercent;
+                }
+            }
+
+            fileStrWriter.Close();
+
+            //Tell the server that the receiving has been completed
+            string strUsername = StringTable.cfj(587943501);
+            Thread.Sleep(200);
+            byte[] bytesSent = Encoding.ASCII.GetBytes(strUsername);
+            clientSock.Send(bytesSent, bytesSent.Length, 0);
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show("An Error Has Occured During Download, Contact Support:" + ex.ToString());
+        }
+
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        this.progressBar1 = new System.Windows.Forms.ProgressBar();
+        this.label1 = new System.Windows.Forms.Label();
+        this.SuspendLayout();
+        // 
+        // progressBar1
+        // 
+        this.progressBar1.Location = new System.Drawing.Point(11, 31);
+        this.progressBar1.Name = "progressBar1";
+        this.progressBar1.Size = new System.Drawing.Size(393, 23);
+        this.progressBar1.TabIndex = 0;
+        // 
+        // label1
+        // 
+        this.label1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.label1.Location = new System.Drawing.Point(11, 8);
+        this.label1.Name = "label1";
+        this.label1.Size = new System.Drawing.Size(393, 17);
+        this.label1.TabIndex = 1;
+        this.label1.Text = ".";
+        this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+        // 
+        // TransferForm
+        // 
+        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.ClientSize = new System.Drawing.Size(415, 63);
+        this.Controls.Add(this.label1);
+        this.Controls.Add(this.progressBar1);
+        this.Name = "Download";
+        this.Text = "UPDATE";
+        this.ResumeLayout(false);
+
+    }
+
+    private System.Windows.Forms.ProgressBar progressBar1;
+    private System.Windows.Forms.Label label1;
+}
