@@ -1,0 +1,23 @@
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+public class StringTableTests
+{
+	[Fact]
+	public void EveryIdUsedInTheSourcesResolves()
+	{
+		string src = Path.Combine(Path.GetDirectoryName(typeof(StringTableTests).Assembly.Location), "..", "..", "..", "..", "src");
+		var ids = Directory.GetFiles(src, "*.cs", SearchOption.AllDirectories)
+			.Where(f => !f.Contains(Path.DirectorySeparatorChar + "obj" + Path.DirectorySeparatorChar))
+			.SelectMany(f => Regex.Matches(File.ReadAllText(f), @"StringTable\.(?:Get|cfj)\((\d+)\)").Cast<Match>())
+			.Select(m => int.Parse(m.Groups[1].Value)).Distinct().ToList();
+		Assert.Equal(976, ids.Count);
+		foreach (int id in ids)
+		{
+			Assert.False(string.IsNullOrEmpty(StringTable.Get(id)), "id " + id);
+			Assert.Equal(StringTable.Get(id), StringTable.cfj(id));
+		}
+	}
+}
