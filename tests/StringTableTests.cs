@@ -1,14 +1,17 @@
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using Xunit;
 
 public class StringTableTests
 {
+	private static string ThisFile([CallerFilePath] string path = "") => path;
+
 	[Fact]
 	public void EveryIdUsedInTheSourcesResolves()
 	{
-		string src = Path.Combine(Path.GetDirectoryName(typeof(StringTableTests).Assembly.Location), "..", "..", "..", "..", "src");
+		string src = Path.Combine(Path.GetDirectoryName(ThisFile()), "..", "src");
 		var ids = Directory.GetFiles(src, "*.cs", SearchOption.AllDirectories)
 			.Where(f => !f.Contains(Path.DirectorySeparatorChar + "obj" + Path.DirectorySeparatorChar))
 			.SelectMany(f => Regex.Matches(File.ReadAllText(f), @"StringTable\.(?:Get|cfj)\((\d+)\)").Cast<Match>())

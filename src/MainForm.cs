@@ -1,0 +1,537 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+// MainForm's code-behind: the designer's fields and handlers, the login panels and the main window's own behaviour.
+public sealed partial class MainForm
+{
+	private IContainer components;
+	private MenuStrip mainMenuStrip;
+	private ToolStripMenuItem systemMenu, loginMenuItem, systemMenuItem2, systemMenuItem3, exitMenuItem;
+	private ToolStripMenuItem operationsMenu, operationsMenuItem1, operationsMenuItem2, operationsMenuItem3, operationsMenuItem4, operationsMenuItem5, operationsMenuItem6, operationsMenuItem7, operationsMenuItem8, operationsMenuItem9, operationsMenuItem10, operationsMenuItem11, operationsMenuItem12, operationsMenuItem13, operationsMenuItem14, operationsMenuItem15, operationsMenuItem16, operationsMenuItem17, operationsMenuItem18, operationsMenuItem19, operationsMenuItem20, operationsMenuItem21, operationsSubMenu, operationsSubMenuItem1, operationsSubMenuItem2, operationsMenuItem22, operationsMenuItem23, operationsMenuItem24, operationsMenuItem25;
+	private ToolStripMenuItem viewMenu, viewMenuItem1, viewMenuItem2, viewMenuItem3, viewMenuItem4, viewMenuItem5, viewMenuItem6, viewMenuItem7;
+	private ToolStripMenuItem orderMenu, orderMenuItem1, orderMenuItem2, orderMenuItem3, orderMenuItem4, orderMenuItem5, orderMenuItem6, orderMenuItem7, orderMenuItem8, orderMenuItem9, orderMenuItem10, orderMenuItem11;
+	private ToolStripMenuItem extraMenu, extraMenuItem1, extraMenuItem2, extraMenuItem3, extraMenuItem4, extraMenuItem5;
+	private ToolStripMenuItem windowMenu, windowMenuItem1, windowMenuItem2, windowMenuItem3, windowMenuItem4, windowMenuItem5, windowMenuItem6, windowMenuItem7;
+	private ToolStripMenuItem helpMenu, helpMenuItem1, helpMenuItem2, helpMenuItem3;
+	private ToolStripMenuItem toolbarButton1, toolbarButton2, toolbarButton3, toolbarButton4, toolbarButton5, toolbarButton6, toolbarButton7, toolbarButton8, toolbarButton9, toolbarButton10, toolbarButton11, toolbarButton12, toolbarButton13, toolbarButton14, toolbarButton15;
+	private ToolStripSeparator systemSeparator1, systemSeparator2, operationsSeparator1, operationsSeparator2, operationsSeparator3, viewSeparator, orderSeparator, extraSeparator;
+	private StatusStrip bottomStatusStrip, topStatusStrip;
+	private ToolStripStatusLabel bottomStatusLeftLabel, bottomStatusCenterLabel, bottomStatusRightLabel, bottomStatusInfoLabel;
+	private ToolStripStatusLabel topStatusLabel1, topStatusLabel2, topStatusLabel3, topStatusLabel4, topStatusLabel5, topStatusLabel6, topStatusLabel7, topStatusLabel8, topStatusLabel9, topStatusLabel10, topStatusLabel11, topStatusLabel12, topStatusLabel13, topStatusLabel14, topStatusLabel15, topStatusLabel16, topStatusLabel17;
+	private ToolStripSplitButton topSplitButton;
+	private StatusOrb connectionOrb;
+	private Panel loginPanel, noticePanel, secondaryPanel, contentPanel, tertiaryPanel;
+	private TextBox loginPasswordTextBox, loginUserTextBox, loginCodeTextBox, loginHiddenTextBox;
+	private TextBox secondaryTextBox2, secondaryTextBox3, secondaryTextBox4, secondaryUserTextBox, secondaryCodeTextBox;
+	private TextBox tertiaryTextBox1, tertiaryTextBox2, tertiaryTextBox3, tertiaryTextBox4, tertiaryTextBox5, tertiaryCodeTextBox;
+	private Label loginTitleLabel, loginFooterLabel, noticeLabel, secondaryTitleLabel, secondaryFooterLabel, tertiaryTitleLabel, tertiaryFooterLabel;
+	private LinkLabel loginLinkLabel, secondaryLinkLabel;
+	private Button loginCloseButton, loginButton, exitButton, secondaryCancelButton, secondaryCloseButton, secondaryConfirmButton, tertiaryCancelButton, tertiaryCloseButton, tertiaryConfirmButton;
+	private ProgressBar loginProgressBar;
+	private GroupBox loginOptionGroupBox;
+	private CheckBox loginOptionCheckBox;
+	private ImageList optionImageList;
+	private System.Windows.Forms.Timer mainTimer;
+	private NotifyIcon trayIcon;
+	private BackgroundWorker backgroundWorker;
+	private PictureBox logoPictureBox;
+
+	public MainForm()
+	{
+		InitializeComponent();
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && components != null)
+		{
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
+	private void OnFormLoad(object sender, EventArgs e)
+	{
+		new SplashForm().Show(this);
+		ShowPanel(loginPanel);
+	}
+
+	private void OnFormResize(object sender, EventArgs e)
+	{
+		foreach (Panel panel in new Panel[] { loginPanel, secondaryPanel, tertiaryPanel })
+		{
+			panel.Location = new Point(Math.Max(0, (contentPanel.ClientSize.Width - panel.Width) / 2), Math.Max(0, (contentPanel.ClientSize.Height - logoPictureBox.Height - panel.Height) / 2));
+		}
+	}
+
+	// Shows one of the three login panels and hides the other two.
+	private void ShowPanel(Panel panel)
+	{
+		loginPanel.Visible = panel == loginPanel;
+		secondaryPanel.Visible = panel == secondaryPanel;
+		tertiaryPanel.Visible = panel == tertiaryPanel;
+		OnFormResize(this, EventArgs.Empty);
+		panel.BringToFront();
+	}
+
+	private void OnMainTimerTick(object sender, EventArgs e)
+	{
+		string clock = DateTime.Now.ToString(StringTable.Get(587952089));
+		toolbarButton2.Text = clock;
+		bottomStatusCenterLabel.Text = clock;
+	}
+
+	private void OnExitMenuItemClick(object sender, EventArgs e)
+	{
+		Close();
+	}
+
+	private void OnExitButtonClick(object sender, EventArgs e)
+	{
+		Close();
+	}
+
+	private void OnLoginCloseButtonClick(object sender, EventArgs e)
+	{
+		Close();
+	}
+
+	// The text boxes show their Tag as a grey placeholder while empty.
+	private void OnInputEnter(object sender, EventArgs e)
+	{
+		TextBox textBox = (TextBox)sender;
+		if (textBox.Text == (string)textBox.Tag)
+		{
+			textBox.Text = string.Empty;
+		}
+	}
+
+	private void OnInputLeave(object sender, EventArgs e)
+	{
+		TextBox textBox = (TextBox)sender;
+		if (textBox.Text.Trim().Length == 0)
+		{
+			textBox.Text = (string)textBox.Tag;
+		}
+	}
+
+	private void OnInputTextChanged(object sender, EventArgs e)
+	{
+		TextBox textBox = (TextBox)sender;
+		textBox.ForeColor = textBox.Text == (string)textBox.Tag ? Color.Gray : Color.Black;
+	}
+
+	private void OnLoginPasswordEnter(object sender, EventArgs e)
+	{
+		OnInputEnter(sender, e);
+	}
+
+	private void OnLoginPasswordLeave(object sender, EventArgs e)
+	{
+		OnInputLeave(sender, e);
+	}
+
+	private void OnLoginPasswordTextChanged(object sender, EventArgs e)
+	{
+		OnInputTextChanged(sender, e);
+		loginPasswordTextBox.PasswordChar = loginPasswordTextBox.Text == (string)loginPasswordTextBox.Tag ? '\0' : '*';
+	}
+
+	private void OnLoginOptionCheckedChanged(object sender, EventArgs e)
+	{
+		loginCodeTextBox.Enabled = loginOptionCheckBox.Checked;
+		loginOptionCheckBox.ImageIndex = loginOptionCheckBox.Checked ? 1 : 0;
+	}
+
+	private void OnLoginFieldKeyPress(object sender, KeyPressEventArgs e)
+	{
+		if (e.KeyChar == (char)Keys.Return)
+		{
+			e.Handled = true;
+			loginButton.PerformClick();
+		}
+	}
+
+	// Numbers only.
+	private void OnSecondaryTextBox2KeyPress(object sender, KeyPressEventArgs e)
+	{
+		e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
+	}
+
+	private void OnSecondaryTextBox4KeyPress(object sender, KeyPressEventArgs e)
+	{
+		OnSecondaryTextBox2KeyPress(sender, e);
+	}
+
+	private void OnTertiaryTextBox3KeyPress(object sender, KeyPressEventArgs e)
+	{
+		OnSecondaryTextBox2KeyPress(sender, e);
+	}
+
+	private void OnSecondaryLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+	{
+		secondaryFooterLabel.Text = StringTable.Get(587946906);
+		ShowPanel(secondaryPanel);
+	}
+
+	private void OnLoginLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+	{
+		tertiaryFooterLabel.Text = StringTable.Get(587946906);
+		ShowPanel(tertiaryPanel);
+	}
+
+	private void OnCancelButtonClick(object sender, EventArgs e)
+	{
+		ShowPanel(loginPanel);
+	}
+
+	// The accent colour of the selected skin.
+	public static Color ThemeAccent => AppStartup.SelectedTheme != null && AppStartup.SelectedTheme.AccentColor != Color.Transparent ? AppStartup.SelectedTheme.AccentColor : Color.SteelBlue;
+
+	// Theme painters: a header gradient (cgy) and a form background gradient (cgz), in the colours of the selected skin.
+	public static void cgy(object sender, PaintEventArgs e)
+	{
+		Control control = sender as Control;
+		Rectangle bounds = control != null ? control.ClientRectangle : Rectangle.Round(e.Graphics.VisibleClipBounds);
+		if (bounds.Width <= 0 || bounds.Height <= 0)
+		{
+			return;
+		}
+		Color accent = ThemeAccent;
+		using (LinearGradientBrush brush = new LinearGradientBrush(bounds, ControlPaint.LightLight(accent), ControlPaint.Light(accent), LinearGradientMode.Vertical))
+		{
+			e.Graphics.FillRectangle(brush, bounds);
+		}
+	}
+
+	public static void cgz(object sender, PaintEventArgs e)
+	{
+		Control control = sender as Control;
+		Rectangle bounds = control != null ? control.ClientRectangle : Rectangle.Round(e.Graphics.VisibleClipBounds);
+		if (bounds.Width <= 0 || bounds.Height <= 0)
+		{
+			return;
+		}
+		Color back = AppStartup.SelectedTheme != null ? AppStartup.SelectedTheme.BackColor : SystemColors.Control;
+		using (LinearGradientBrush brush = new LinearGradientBrush(bounds, Color.White, back, LinearGradientMode.Vertical))
+		{
+			e.Graphics.FillRectangle(brush, bounds);
+		}
+	}
+
+	public static void PaintPanel(object sender, PaintEventArgs e) => cgy(sender, e);
+
+	public static void paintingArgs(object sender, PaintEventArgs e) => cgy(sender, e);
+
+	public static void PaintBorder(object sender, PaintEventArgs e) => cgy(sender, e);
+
+	public static void PaintBackground(object sender, PaintEventArgs e) => cgz(sender, e);
+
+	// The strips keep their own rendering; only an accent line is drawn along their edge.
+	private void OnBottomStatusStripPaint(object sender, PaintEventArgs e)
+	{
+		PaintStripLine((Control)sender, e, 0);
+	}
+
+	private void OnMainMenuStripPaint(object sender, PaintEventArgs e)
+	{
+		PaintStripLine((Control)sender, e, ((Control)sender).Height - 1);
+	}
+
+	private void OnTopStatusStripPaint(object sender, PaintEventArgs e)
+	{
+		PaintStripLine((Control)sender, e, ((Control)sender).Height - 1);
+	}
+
+	private static void PaintStripLine(Control strip, PaintEventArgs e, int y)
+	{
+		Color accent = ThemeAccent;
+		using (Pen pen = new Pen(accent))
+		{
+			e.Graphics.DrawLine(pen, 0, y, strip.Width, y);
+		}
+	}
+
+	private void OnNoticePanelPaint(object sender, PaintEventArgs e)
+	{
+		cgy(sender, e);
+	}
+
+	private void OnLoginPanelPaint(object sender, PaintEventArgs e)
+	{
+		cgz(sender, e);
+	}
+
+	private void OnSecondaryPanelPaint(object sender, PaintEventArgs e)
+	{
+		cgz(sender, e);
+	}
+
+	// Menu, toolbar and status-strip handlers.
+	private void OnBackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
+	{
+	}
+
+	private void OnBottomStatusInfoLabelTextChanged(object sender, EventArgs e)
+	{
+	}
+
+	private void OnExtraMenuItem1Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnExtraMenuItem2Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnExtraMenuItem3Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnExtraMenuItem4Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnExtraMenuItem5Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnHelpMenuItem1Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnHelpMenuItem2Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnHelpMenuItem3Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnLoginButtonClick(object sender, EventArgs e)
+	{
+	}
+
+	private void OnLoginMenuItemClick(object sender, EventArgs e)
+	{
+	}
+
+	private void OnNoticeLabelClick(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem1Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem2Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem3Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem4Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem5Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem6Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem7Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem8Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem9Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem10Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem11Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem12Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem13Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem14Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem15Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem16Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem17Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem18Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem19Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem20Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem21Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem22Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem23Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem24Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsMenuItem25Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsSubMenuItem1Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOperationsSubMenuItem2Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOrderMenuItemClick(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOrderMenuItem6Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnOrderMenuItem7Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnSecondaryConfirmButtonClick(object sender, EventArgs e)
+	{
+	}
+
+	private void OnShiftOrderMenuItemClick(object sender, EventArgs e)
+	{
+	}
+
+	private void OnSystemMenuItem2Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnSystemMenuItem3Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnTertiaryConfirmButtonClick(object sender, EventArgs e)
+	{
+	}
+
+	private void OnToolbarButton2Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnToolbarButton11Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnTopSplitButtonClick(object sender, EventArgs e)
+	{
+	}
+
+	private void OnTopSplitButtonMouseUp(object sender, MouseEventArgs e)
+	{
+	}
+
+	private void OnTrayIconBalloonTipClicked(object sender, EventArgs e)
+	{
+	}
+
+	private void OnViewMenuItem1Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnViewMenuItem2Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnViewMenuItem3Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnViewMenuItem4Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnViewMenuItem7Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnWindowMenuClick(object sender, EventArgs e)
+	{
+	}
+
+	private void OnWindowMenuItem1Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnWindowMenuItem2Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnWindowMenuItem3Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnWindowMenuItem4Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnWindowMenuItem5Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnWindowMenuItem6Click(object sender, EventArgs e)
+	{
+	}
+
+	private void OnWindowMenuItem7Click(object sender, EventArgs e)
+	{
+	}
+}

@@ -1,0 +1,46 @@
+namespace Vtrade.Properties
+{
+	// The program's settings, in the shape the settings designer generates.
+	internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+	{
+		private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+		public static Settings Default
+		{
+			get { return defaultInstance; }
+		}
+
+		[global::System.Configuration.UserScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("9")]
+		public float TradelogFontSize
+		{
+			get { return ((float)(this["TradelogFontSize"])); }
+			set { this["TradelogFontSize"] = value; }
+		}
+
+		[global::System.Configuration.UserScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("9")]
+		public float OutstandingFontSize
+		{
+			get { return ((float)(this["OutstandingFontSize"])); }
+			set { this["OutstandingFontSize"] = value; }
+		}
+
+		[global::System.Configuration.UserScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("True")]
+		public bool MBPBackGround
+		{
+			get { return ((bool)(this["MBPBackGround"])); }
+			set { this["MBPBackGround"] = value; }
+		}
+	}
+}
+
+namespace Selvaria.Properties
+{
+	// The same settings under the name one of the forms uses.
+	internal static class Settings
+	{
+		public static global::Vtrade.Properties.Settings Default => global::Vtrade.Properties.Settings.Default;
+	}
+}
