@@ -1,8 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
+using Vtrade.Properties;
 
 // MainForm's code-behind: the designer's fields and handlers, the login panels and the main window's own behaviour.
 public sealed partial class MainForm
@@ -38,6 +44,22 @@ public sealed partial class MainForm
 	private NotifyIcon trayIcon;
 	private BackgroundWorker backgroundWorker;
 	private PictureBox logoPictureBox;
+
+	// The server's host (from Settings) and the link to it.
+	public static string sm_strSrv = Settings.Default.ServerHost;
+	private TcpClient connection;
+	// True while logged in; the background loops run while it is set.
+	public static bool amo;
+	// The symbol list and the latest quote of each symbol, from the server.
+	public static Dictionary<string, SymbolInfo> amb = new Dictionary<string, SymbolInfo>();
+	// Local time less the server's time.
+	public static TimeSpan alp;
+
+	public static bool IsRunning
+	{
+		get { return amo; }
+		set { amo = value; }
+	}
 
 	public MainForm()
 	{
@@ -313,6 +335,29 @@ public sealed partial class MainForm
 
 	private void OnLoginButtonClick(object sender, EventArgs e)
 	{
+		string user = loginUserTextBox.Text.Trim();
+		string password = loginPasswordTextBox.Text;
+		if (user.Length == 0 || user == (string)loginUserTextBox.Tag)
+		{
+			loginFooterLabel.Text = "Enter your user ID";
+			loginUserTextBox.Focus();
+			return;
+		}
+		if (password.Length == 0 || password == (string)loginPasswordTextBox.Tag)
+		{
+			loginFooterLabel.Text = "Enter your password";
+			loginPasswordTextBox.Focus();
+			return;
+		}
+		string code = loginOptionCheckBox.Checked && loginCodeTextBox.Text != (string)loginCodeTextBox.Tag ? loginCodeTextBox.Text.Trim() : string.Empty;
+		loginButton.Enabled = false;
+		loginProgressBar.Visible = true;
+		loginFooterLabel.Text = "Logging in...";
+		if (Connect())
+		{
+			avl("LOGIN|" + user + "|" + HexEncoder.ToXorHex(password) + "|" + code);
+			SharedState.CurrentPassword = HexEncoder.ToXorHex(password);
+		}
 	}
 
 	private void OnLoginMenuItemClick(object sender, EventArgs e)
@@ -533,5 +578,219 @@ public sealed partial class MainForm
 
 	private void OnWindowMenuItem7Click(object sender, EventArgs e)
 	{
+	}
+
+	// Connects to the server if not connected, and starts the thread that receives its messages.
+	private bool Connect()
+	{
+		if (connection != null && connection.Connected)
+		{
+			return true;
+		}
+		try
+		{
+			sm_strSrv = Settings.Default.ServerHost;
+			connection = new TcpClient(sm_strSrv, Settings.Default.ServerPort);
+		}
+		catch (SocketException e)
+		{
+			connection = null;
+			ShowConnectionState(false, e.Message);
+			return false;
+		}
+		new Thread(Receive) { IsBackground = true }.Start(connection);
+		ShowConnectionState(true, null);
+		return true;
+	}
+
+	// Sends one request: its text, then a NUL byte.
+	public void avl(string request)
+	{
+		if (connection == null || !connection.Connected)
+		{
+			ShowConnectionState(false, null);
+			return;
+		}
+		byte[] bytes = Encoding.UTF8.GetBytes(request + "\0");
+		try
+		{
+			lock (connection)
+			{
+				connection.GetStream().Write(bytes, 0, bytes.Length);
+			}
+		}
+		catch (Exception e)
+		{
+			ShowConnectionState(false, e.Message);
+		}
+	}
+
+	public void SendViaTCP(string request) => avl(request);
+
+	public void CmdProvider(string request) => avl(request);
+
+	public void UpdateCuromLog(string request) => avl(request);
+
+	// Reads the server's messages ("KEY\npayload", each ended by a NUL byte) and hands each to the UI thread.
+	private void Receive(object state)
+	{
+		TcpClient client = (TcpClient)state;
+		List<byte> message = new List<byte>();
+		byte[] buffer = new byte[16384];
+		try
+		{
+			NetworkStream stream = client.GetStream();
+			int count;
+			while ((count = stream.Read(buffer, 0, buffer.Length)) > 0)
+			{
+				for (int i = 0; i < count; i++)
+				{
+					if (buffer[i] != 0)
+					{
+						message.Add(buffer[i]);
+						continue;
+					}
+					string text = Encoding.UTF8.GetString(message.ToArray());
+					message.Clear();
+					int newLine = text.IndexOf('\n');
+					string key = newLine < 0 ? text : text.Substring(0, newLine);
+					string payload = newLine < 0 ? string.Empty : text.Substring(newLine + 1);
+					BeginInvoke(new Action(() => OnServerMessage(key, payload)));
+				}
+			}
+		}
+		catch (Exception)
+		{
+		}
+		if (client == connection && !IsDisposed)
+		{
+			BeginInvoke(new Action(() => ShowConnectionState(false, null)));
+		}
+	}
+
+	private void ShowConnectionState(bool connected, string reason)
+	{
+		connectionOrb.SetBaseColor(connected ? Color.LimeGreen : Color.Red);
+		SharedState.IsOnline = connected && amo;
+		if (!connected)
+		{
+			connection = null;
+			bottomStatusLeftLabel.Text = "Disconnected from " + sm_strSrv + (reason != null ? ": " + reason : string.Empty);
+			if (!loginButton.Enabled)
+			{
+				EndLogin("Cannot reach the server " + sm_strSrv);
+			}
+		}
+		else
+		{
+			bottomStatusLeftLabel.Text = "Connected to " + sm_strSrv;
+		}
+	}
+
+	// Routes one message from the server to the code (and the open screen) it is for.
+	private void OnServerMessage(string key, string payload)
+	{
+		switch (key)
+		{
+			case "LOGIN":
+				OnLoginReply(payload);
+				break;
+			case "SYMBOLS":
+				LoadSymbols(payload);
+				break;
+			case "INDEX":
+				ShowIndex(payload);
+				break;
+			case "RESET":
+				EndRequest(secondaryPanel.Visible ? secondaryFooterLabel : tertiaryFooterLabel, payload);
+				break;
+			case "ERROR":
+				bottomStatusLeftLabel.Text = payload;
+				break;
+		}
+	}
+
+	// The items the designer disables until the user has logged in.
+	private ToolStripItem[] LoggedInItems => new ToolStripItem[] { systemMenuItem2, systemMenuItem3, operationsMenu, operationsMenuItem13, operationsMenuItem15, operationsMenuItem21, operationsMenuItem23, operationsSubMenu, viewMenu, orderMenu, orderMenuItem6, windowMenu, helpMenuItem2, helpMenuItem3, toolbarButton1 };
+
+	// The login reply: "OK|user|role|name|token|phone|region|currency|product|server time (yyyyMMddHHmmss)", or "ERR|reason".
+	private void OnLoginReply(string payload)
+	{
+		string[] f = payload.Split('|');
+		if (f[0] != "OK")
+		{
+			SharedState.CurrentPassword = string.Empty;
+			EndLogin(f.Length > 1 ? f[1] : payload);
+			return;
+		}
+		SharedState.UserName = f[1];
+		SharedState.UserRole = f[2];
+		SharedState.AuthToken = f[4];
+		SharedState.Phone = f[5];
+		SharedState.Region = f[6];
+		SharedState.Currency = f[7];
+		SharedState.ProductName = f[8];
+		alp = DateTime.Now.Subtract(DateTime.ParseExact(f[9], "yyyyMMddHHmmss", CultureInfo.InvariantCulture));
+		amo = true;
+		SharedState.IsOnline = true;
+		EndLogin(string.Empty);
+		contentPanel.Visible = false;
+		foreach (ToolStripItem item in LoggedInItems)
+		{
+			item.Enabled = true;
+		}
+		bottomStatusRightLabel.Text = f[3] + " (" + f[1] + ")";
+		Text = StringTable.Get(587935950) + " - " + f[1];
+	}
+
+	private void EndLogin(string message)
+	{
+		loginProgressBar.Visible = false;
+		loginButton.Enabled = true;
+		loginFooterLabel.Text = message;
+	}
+
+	// Logs out: the server link closes, the screens close and the login panel comes back.
+	private void LogOut()
+	{
+		amo = false;
+		SharedState.IsOnline = false;
+		if (connection != null)
+		{
+			avl("LOGOUT");
+			TcpClient old = connection;
+			connection = null;
+			old.Close();
+		}
+		foreach (Form child in MdiChildren)
+		{
+			child.Close();
+		}
+		foreach (ToolStripItem item in LoggedInItems)
+		{
+			item.Enabled = false;
+		}
+		connectionOrb.SetBaseColor(Color.Red);
+		loginPasswordTextBox.Text = (string)loginPasswordTextBox.Tag;
+		contentPanel.Visible = true;
+		ShowPanel(loginPanel);
+	}
+
+	// The symbol list: one "symbol|name|exchange|currency" line a symbol.
+	private void LoadSymbols(string payload)
+	{
+		foreach (string line in payload.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+		{
+			string[] f = line.Split('|');
+			SymbolInfo symbol;
+			if (!amb.TryGetValue(f[0], out symbol))
+			{
+				amb[f[0]] = symbol = new SymbolInfo();
+			}
+			symbol.Symbol = f[0];
+			symbol.Name = f[1];
+			symbol.Exchange = f[2];
+			symbol.Currency = f[3];
+		}
 	}
 }

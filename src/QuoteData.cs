@@ -1,0 +1,40 @@
+using System.Globalization;
+
+// One quote from the server's QUOTE message: symbol|market|open|high|low|close|enabled|status|currency|
+// price|ask|change|lot size|last quantity|previous close|margin|volume|day high|day low.
+public sealed class QuoteData
+{
+	public string Symbol, Name, Status, Currency;
+	public double Open, High, Low, Close, Bid, Ask, ProfitLoss, SplitRatio, Quantity, PreviousClose, Margin, Volume, AverageVolume, Dividend;
+	public bool IsEnabled;
+
+	public QuoteData(string[] f)
+	{
+		Symbol = f[0];
+		Name = f[1];
+		Open = Number(f[2]);
+		High = Number(f[3]);
+		Low = Number(f[4]);
+		Close = Number(f[5]);
+		IsEnabled = f[6] == "1";
+		Status = f[7];
+		Currency = f[8];
+		Bid = Number(f[9]);
+		Ask = Number(f[10]);
+		ProfitLoss = Number(f[11]);
+		SplitRatio = Number(f[12]);
+		Quantity = Number(f[13]);
+		PreviousClose = Number(f[14]);
+		Margin = Number(f[15]);
+		Volume = Number(f[16]);
+		AverageVolume = Number(f[17]);
+		Dividend = Number(f[18]);
+	}
+
+	private static double Number(string text)
+	{
+		double value;
+		double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
+		return value;
+	}
+}
