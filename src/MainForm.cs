@@ -349,19 +349,19 @@ public sealed partial class MainForm
 			loginPasswordTextBox.Focus();
 			return;
 		}
-		string code = loginOptionCheckBox.Checked && loginCodeTextBox.Text != (string)loginCodeTextBox.Tag ? loginCodeTextBox.Text.Trim() : string.Empty;
 		loginButton.Enabled = false;
 		loginProgressBar.Visible = true;
 		loginFooterLabel.Text = "Logging in...";
-		if (Connect())
+		if (Connect(loginCodeTextBox))
 		{
-			avl("LOGIN|" + user + "|" + HexEncoder.ToXorHex(password) + "|" + code);
+			avl("LOGIN|" + user + "|" + HexEncoder.ToXorHex(password));
 			SharedState.CurrentPassword = HexEncoder.ToXorHex(password);
 		}
 	}
 
 	private void OnLoginMenuItemClick(object sender, EventArgs e)
 	{
+		LogOut();
 	}
 
 	private void OnNoticeLabelClick(object sender, EventArgs e)
@@ -488,8 +488,10 @@ public sealed partial class MainForm
 	{
 	}
 
+	// Forgot password: the user ID, registered mobile, e-mail and phone go to the server, which answers in the footer.
 	private void OnSecondaryConfirmButtonClick(object sender, EventArgs e)
 	{
+		SendPanelRequest("RESET", secondaryFooterLabel, secondaryCodeTextBox, secondaryUserTextBox, secondaryTextBox2, secondaryTextBox3, secondaryTextBox4);
 	}
 
 	private void OnShiftOrderMenuItemClick(object sender, EventArgs e)
@@ -504,8 +506,10 @@ public sealed partial class MainForm
 	{
 	}
 
+	// Sign up: name, e-mail, phone, city and country go to the server, which answers in the footer.
 	private void OnTertiaryConfirmButtonClick(object sender, EventArgs e)
 	{
+		SendPanelRequest("REGISTER", tertiaryFooterLabel, tertiaryCodeTextBox, tertiaryTextBox1, tertiaryTextBox2, tertiaryTextBox3, tertiaryTextBox4, tertiaryTextBox5);
 	}
 
 	private void OnToolbarButton2Click(object sender, EventArgs e)
@@ -581,16 +585,19 @@ public sealed partial class MainForm
 	}
 
 	// Connects to the server if not connected, and starts the thread that receives its messages.
-	private bool Connect()
+	// The server address box of a login panel, when its check box is ticked, names another host[:port].
+	private bool Connect(TextBox addressBox)
 	{
 		if (connection != null && connection.Connected)
 		{
 			return true;
 		}
+		string[] address = (loginOptionCheckBox.Checked && addressBox.Text != (string)addressBox.Tag ? addressBox.Text.Trim() : string.Empty).Split(':');
+		int port = Settings.Default.ServerPort;
+		sm_strSrv = address[0].Length > 0 ? address[0] : Settings.Default.ServerHost;
 		try
 		{
-			sm_strSrv = Settings.Default.ServerHost;
-			connection = new TcpClient(sm_strSrv, Settings.Default.ServerPort);
+			connection = new TcpClient(sm_strSrv, address.Length > 1 && int.TryParse(address[1], out port) ? port : Settings.Default.ServerPort);
 		}
 		catch (SocketException e)
 		{
@@ -792,5 +799,58 @@ public sealed partial class MainForm
 			symbol.Exchange = f[2];
 			symbol.Currency = f[3];
 		}
+	}
+
+	// Sends the fields of a secondary or tertiary panel as "KIND|field|field|...", after checking that none is empty.
+	private void SendPanelRequest(string kind, Label footer, TextBox addressBox, params TextBox[] fields)
+	{
+		foreach (TextBox field in fields)
+		{
+			if (field.Text.Trim().Length == 0 || field.Text == (string)field.Tag)
+			{
+				footer.Text = "Enter " + field.Tag;
+				field.Focus();
+				return;
+			}
+		}
+		if (!Connect(addressBox))
+		{
+			footer.Text = "Cannot reach the server " + sm_strSrv;
+			return;
+		}
+		footer.Text = "Please wait...";
+		string request = kind;
+		foreach (TextBox field in fields)
+		{
+			request += "|" + field.Text.Trim();
+		}
+		avl(request);
+	}
+
+	private void EndRequest(Label footer, string answer)
+	{
+		footer.Text = answer;
+	}
+
+	// The market figures of the top status strip: "index|value|change|change %|high|low|volume|traded value|advancers|decliners|unchanged|state".
+	private void ShowIndex(string payload)
+	{
+		string[] f = payload.Split('|');
+		double change;
+		double.TryParse(f[2], NumberStyles.Float, CultureInfo.InvariantCulture, out change);
+		topSplitButton.Text = f[0];
+		topStatusLabel4.Text = f[1];
+		topStatusLabel5.Text = f[2];
+		topStatusLabel5.ForeColor = change < 0 ? Color.Red : change > 0 ? Color.Green : Color.Blue;
+		topStatusLabel12.Text = f[3] + " %";
+		topStatusLabel12.ForeColor = topStatusLabel5.ForeColor;
+		topStatusLabel6.Text = "H: " + f[4];
+		topStatusLabel8.Text = "L: " + f[5];
+		topStatusLabel11.Text = "Vol: " + f[6];
+		topStatusLabel13.Text = "Val: " + f[7];
+		topStatusLabel15.Text = StringTable.Get(587938094) + " " + f[8];
+		topStatusLabel16.Text = StringTable.Get(587938263) + " " + f[9];
+		topStatusLabel17.Text = StringTable.Get(587938264) + " " + f[10];
+		topStatusLabel1.Text = f[11];
 	}
 }

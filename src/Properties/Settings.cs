@@ -27,6 +27,22 @@ namespace Vtrade.Properties
 		}
 
 		[global::System.Configuration.UserScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+		public string ServerHost
+		{
+			get { return ((string)(this["ServerHost"])); }
+			set { this["ServerHost"] = value; }
+		}
+
+		[global::System.Configuration.UserScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("7011")]
+		public int ServerPort
+		{
+			get { return ((int)(this["ServerPort"])); }
+			set { this["ServerPort"] = value; }
+		}
+
+		[global::System.Configuration.UserScopedSettingAttribute()]
 		[global::System.Configuration.DefaultSettingValueAttribute("True")]
 		public bool MBPBackGround
 		{

@@ -7,7 +7,7 @@ using System.Text;
 public sealed partial class TradingServer
 {
 	// The client sends passwords XOR-ed with this key and written in hex (its HexEncoder.ToXorHex).
-	public const string PasswordKey = "PASSWORD_KEY";
+	public const string PasswordKey = "Vtrade2018Key";
 
 	public static string ToXorHex(string text)
 	{
