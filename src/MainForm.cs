@@ -709,10 +709,15 @@ public sealed partial class MainForm
 				ShowIndex(payload);
 				break;
 			case "RESET":
+			case "REGISTER":
 				EndRequest(secondaryPanel.Visible ? secondaryFooterLabel : tertiaryFooterLabel, payload);
 				break;
 			case "ERROR":
 				bottomStatusLeftLabel.Text = payload;
+				if (!loginButton.Enabled)
+				{
+					EndLogin(payload);
+				}
 				break;
 		}
 	}

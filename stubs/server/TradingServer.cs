@@ -223,6 +223,7 @@ public sealed partial class TradingServer
 		{
 			OnQuoteChanged(quote);
 		}
+		Broadcast("INDEX", IndexLine());
 	}
 
 	private void OnQuoteChanged(Quote quote)

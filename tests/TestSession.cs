@@ -1,0 +1,90 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Hosts the server stand-in in the test and drives a MainForm against it, as a user would.
+public sealed class TestSession : IDisposable
+{
+	public readonly TradingServer Server;
+	public readonly MainForm Form;
+
+	public TestSession(bool logIn = true, string user = "TRADER1", string password = "Trade@123")
+	{
+		Server = new TradingServer(Path.Combine(RepositoryFolder(), "stubs", "server", "data"), null);
+		Vtrade.Properties.Settings.Default.ServerHost = "127.0.0.1";
+		Vtrade.Properties.Settings.Default.ServerPort = Server.Start(0, 3600000);
+		Form = new MainForm();
+		Form.Show();
+		Application.DoEvents();
+		if (logIn)
+		{
+			LogIn(user, password);
+			Assert.True(Pump(() => MainForm.amo), "logged in");
+		}
+	}
+
+	public static string RepositoryFolder([CallerFilePath] string path = "") => Path.GetDirectoryName(Path.GetDirectoryName(path));
+
+	public void LogIn(string user, string password)
+	{
+		Find<TextBox>("loginUserTextBox").Text = user;
+		Find<TextBox>("loginPasswordTextBox").Text = password;
+		Find<Button>("loginButton").PerformClick();
+	}
+
+	public T Find<T>(string name) where T : Control => (T)Form.Controls.Find(name, true).Single();
+
+	public ToolStripItem MenuItem(string name) => Items(Form.MainMenuStrip.Items).Single(i => i.Name == name);
+
+	private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+	{
+		foreach (ToolStripItem item in items)
+		{
+			yield return item;
+			if (item is ToolStripDropDownItem dropDown)
+			{
+				foreach (ToolStripItem child in Items(dropDown.DropDownItems))
+				{
+					yield return child;
+				}
+			}
+		}
+	}
+
+	// Runs the message loop until the condition holds (true) or the time runs out (false).
+	public static bool Pump(Func<bool> condition, int milliseconds = 5000)
+	{
+		Stopwatch watch = Stopwatch.StartNew();
+		while (!condition())
+		{
+			if (watch.ElapsedMilliseconds > milliseconds)
+			{
+				return false;
+			}
+			Application.DoEvents();
+			System.Threading.Thread.Sleep(10);
+		}
+		return true;
+	}
+
+	// The open MDI child of the given type, once it is there.
+	public T Child<T>() where T : Form
+	{
+		Pump(() => Form.MdiChildren.OfType<T>().Any());
+		return Form.MdiChildren.OfType<T>().Single();
+	}
+
+	public void Dispose()
+	{
+		Form.Close();
+		Form.Dispose();
+		Server.Stop();
+		MainForm.amo = false;
+	}
+}
