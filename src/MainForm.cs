@@ -4,10 +4,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Globalization;
+using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
 using Vtrade.Properties;
 
 // MainForm's code-behind: the designer's fields and handlers, the login panels and the main window's own behaviour.
@@ -55,6 +58,38 @@ public sealed partial class MainForm
 	// Local time less the server's time.
 	public static TimeSpan alp;
 
+	// The application's data folder (ends with a separator) and the download folder.
+	public static string als = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+	public static string lo_src = Path.Combine(als, "Downloads");
+	// Per symbol: its market record, its intraday history; the user's own orders by order number; the outstanding orders by exchange id.
+	public static Dictionary<string, PageRecord> amm = new Dictionary<string, PageRecord>();
+	public static Dictionary<string, SampleLog> aml = new Dictionary<string, SampleLog>();
+	public static Dictionary<string, string[]> OwnOrders = new Dictionary<string, string[]>();
+	public static Dictionary<string, string[]> mydic = new Dictionary<string, string[]>();
+	// The symbol the chart screen shows, and the divisor of its lot ratio.
+	public static string mainCategory = string.Empty;
+	public static double tFetch;
+	// The session log.
+	public static FileLogger amh;
+	// The theme the grids are drawn in.
+	public ThemeSettings amg = new ThemeSettings(0);
+	// The firm of each client account.
+	public static Dictionary<string, string> ClientFirms = new Dictionary<string, string>();
+	// The screens, one instance of each.
+	private readonly Dictionary<Type, Form> screens = new Dictionary<Type, Form>();
+
+	public static Dictionary<string, PageRecord> PageRecords => amm;
+
+	public static Dictionary<string, SampleLog> listEventsByCode => aml;
+
+	public static FileLogger globalErrorLog => amh;
+
+	public static FileLogger Log => amh;
+
+	public ThemeSettings Props => amg;
+
+	public ThemeSettings Appearance => amg;
+
 	public static bool IsRunning
 	{
 		get { return amo; }
@@ -64,6 +99,11 @@ public sealed partial class MainForm
 	public MainForm()
 	{
 		InitializeComponent();
+		amg.Load();
+		if (amh == null)
+		{
+			amh = new FileLogger("session");
+		}
 	}
 
 	protected override void Dispose(bool disposing)
@@ -708,9 +748,20 @@ public sealed partial class MainForm
 			case "INDEX":
 				ShowIndex(payload);
 				break;
+			case "CLIENTS":
+				LoadClients(payload);
+				break;
 			case "RESET":
 			case "REGISTER":
 				EndRequest(secondaryPanel.Visible ? secondaryFooterLabel : tertiaryFooterLabel, payload);
+				break;
+			default:
+				RouteMarketMessage(key, payload);
+				RouteOrderMessage(key, payload);
+				RouteReportMessage(key, payload);
+				RouteChartMessage(key, payload);
+				RouteToolMessage(key, payload);
+				RouteUpdateMessage(key, payload);
 				break;
 			case "ERROR":
 				bottomStatusLeftLabel.Text = payload;
@@ -857,5 +908,139 @@ public sealed partial class MainForm
 		topStatusLabel16.Text = StringTable.Get(587938263) + " " + f[9];
 		topStatusLabel17.Text = StringTable.Get(587938264) + " " + f[10];
 		topStatusLabel1.Text = f[11];
+	}
+
+	// The screen of type T, created (not yet shown) when none is open.
+	public T Screen<T>() where T : Form
+	{
+		Form form;
+		if (!screens.TryGetValue(typeof(T), out form) || form.IsDisposed)
+		{
+			form = (Form)Activator.CreateInstance(typeof(T), this);
+			screens[typeof(T)] = form;
+		}
+		return (T)form;
+	}
+
+	// The open screen of type T, or null when it is not open.
+	public T OpenScreen<T>() where T : Form
+	{
+		Form form;
+		return screens.TryGetValue(typeof(T), out form) && !form.IsDisposed && form.Visible ? (T)form : null;
+	}
+
+	// Shows the screen of type T inside the main window, bringing it to the front if it is already open.
+	public T ShowScreen<T>() where T : Form
+	{
+		T form = Screen<T>();
+		avl(form);
+		return form;
+	}
+
+	// Shows a screen inside the main window and brings it to the front.
+	public void avl(Form form)
+	{
+		if (!form.IsMdiChild && !form.Modal)
+		{
+			form.MdiParent = this;
+		}
+		form.Show();
+		if (form.WindowState == FormWindowState.Minimized)
+		{
+			form.WindowState = FormWindowState.Normal;
+		}
+		form.Activate();
+		form.BringToFront();
+	}
+
+	// Draws a grid in the theme: grid font, row colours and grid lines.
+	public void avl(C1FlexGrid grid)
+	{
+		grid.Styles.Normal.Font = amg.GridFont;
+		grid.Styles.Normal.BackColor = amg.NormalRow.BackColor;
+		grid.Styles.Normal.ForeColor = amg.NormalRow.ForeColor;
+		grid.Styles.Normal.Border.Color = amg.GridLine.ForeColor;
+		grid.Styles.Alternate.BackColor = amg.AlterRow.BackColor;
+		grid.Styles.Alternate.ForeColor = amg.AlterRow.ForeColor;
+		grid.Styles.Highlight.BackColor = amg.Select.BackColor;
+		grid.Styles.Fixed.Border.Color = amg.GridLine.ForeColor;
+	}
+
+	// The market and the name of a listed symbol.
+	public bool TryGetInstrumentInfo(string code, out string market, out string name)
+	{
+		SymbolInfo symbol;
+		bool found = amb.TryGetValue((code ?? string.Empty).Trim().ToUpperInvariant(), out symbol);
+		market = found ? symbol.Exchange : string.Empty;
+		name = found ? symbol.Name : string.Empty;
+		return found;
+	}
+
+	public bool avl(string code, out string market, out string name) => TryGetInstrumentInfo(code, out market, out name);
+
+	// Opens a web page in the system's browser.
+	public static void cgs(string url)
+	{
+		try
+		{
+			System.Diagnostics.Process.Start(url);
+		}
+		catch (Exception e)
+		{
+			amh?.WriteEntry("cgs", e.Message);
+		}
+	}
+
+	// Each area of the program takes the server messages that are for its screens (MainForm.<area>.cs).
+	partial void RouteMarketMessage(string key, string payload);
+
+	partial void RouteOrderMessage(string key, string payload);
+
+	partial void RouteReportMessage(string key, string payload);
+
+	partial void RouteChartMessage(string key, string payload);
+
+	partial void RouteToolMessage(string key, string payload);
+
+	partial void RouteUpdateMessage(string key, string payload);
+
+	// The client accounts: one "client|firm" line each.
+	private void LoadClients(string payload)
+	{
+		foreach (string line in payload.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+		{
+			string[] f = line.Split('|');
+			ClientFirms[f[0]] = f[1];
+		}
+	}
+
+	// The firm of a client account (empty when the account is not known).
+	public string cgr(string client)
+	{
+		string firm;
+		return ClientFirms.TryGetValue(client ?? string.Empty, out firm) ? firm : string.Empty;
+	}
+
+	public string GetExchangeFromSymbol(string client) => cgr(client);
+
+	// The order window, under the names the screens use; awg, LoadBot and RefreshOrderViews show it once it is filled.
+	public OrderTicketForm ann => Screen<OrderTicketForm>();
+
+	public OrderTicketForm anp => ann;
+
+	public OrderTicketForm orderpagebot => ann;
+
+	public OrderTicketForm OrderManager => ann;
+
+	public void awg() => avl(ann);
+
+	public void LoadBot() => awg();
+
+	public void RefreshOrderViews() => awg();
+
+	// A symbol chosen in a screen: the active screen asks the server for that symbol's data.
+	public void avp(string code)
+	{
+		Form screen = ActiveMdiChild;
 	}
 }

@@ -30,6 +30,7 @@ public sealed partial class TradingServer
 		}
 		session.User = user.Name;
 		session.Send("LOGIN", string.Join("|", "OK", user.Name, user.Role, user.FullName, Guid.NewGuid().ToString("N").Substring(0, 16).ToUpperInvariant(), user.Phone, user.Region, user.Currency, user.Product, DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture)));
+		session.Send("CLIENTS", string.Join("\n", Market.Clients.Where(c => c.Trader == user.Name || user.Role == "A").Select(c => c.Code + "|" + c.Firm)));
 		session.Send("SYMBOLS", string.Join("\n", Market.Quotes.Values.Select(q => string.Join("|", q.Symbol, q.Name, q.Market, q.Currency))));
 		foreach (Quote quote in Market.Quotes.Values)
 		{

@@ -68,6 +68,11 @@ public sealed class Trade
 	public DateTime Time;
 }
 
+public sealed class Client
+{
+	public string Code, Name, Firm, Trader;
+}
+
 public sealed class Position
 {
 	public string User, Symbol;
@@ -82,6 +87,7 @@ public sealed class MarketData
 	public readonly List<Order> Orders = new List<Order>();
 	public readonly List<Trade> Trades = new List<Trade>();
 	public readonly List<Position> Positions = new List<Position>();
+	public readonly List<Client> Clients = new List<Client>();
 	private readonly Random random = new Random();
 	private int nextOrder = 1000, nextTrade = 5000;
 
@@ -98,6 +104,10 @@ public sealed class MarketData
 			q.Time = DateTime.Today.AddHours(9.5);
 			Quotes[q.Symbol] = q;
 			AddTick(q, q.Open, q.Volume);
+		}
+		foreach (string[] f in Read(folder, "clients.txt"))
+		{
+			Clients.Add(new Client { Code = f[0], Name = f[1], Firm = f[2], Trader = f[3] });
 		}
 		foreach (string[] f in Read(folder, "positions.txt"))
 		{

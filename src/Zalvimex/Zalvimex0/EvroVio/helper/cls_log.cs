@@ -40,6 +40,9 @@ public sealed class FileLogger
             writer.Flush();
         }
     }
+    public void mb(string title, string message) => WriteEntry(title, message);
+    public void sendErrorLog(string title, string message) => WriteEntry(title, message);
+    public void Write(string log_lvl, object[] log_msg) => WriteFormatted(log_lvl, log_msg);
     public void Close()
     {
         writer.Close();
