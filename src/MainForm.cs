@@ -718,6 +718,7 @@ public sealed partial class MainForm
 	private void ShowConnectionState(bool connected, string reason)
 	{
 		connectionOrb.SetBaseColor(connected ? Color.LimeGreen : Color.Red);
+		bottomStatusInfoLabel.Text = connected ? "Connected" : StringTable.Get(587933709);
 		SharedState.IsOnline = connected && amo;
 		if (!connected)
 		{
