@@ -34,6 +34,18 @@ public sealed partial class TradingServer
 		}
 	}
 
+	// Marks a method called after every change of an order (its new state, and the trade when it filled): void (Order, Trade).
+	[AttributeUsage(AttributeTargets.Method)]
+	private sealed class OnOrderAttribute : Attribute
+	{
+	}
+
+	// Marks a method called after every change of a quote: void (Quote).
+	[AttributeUsage(AttributeTargets.Method)]
+	private sealed class OnQuoteAttribute : Attribute
+	{
+	}
+
 	public sealed class Session
 	{
 		internal readonly TcpClient Client;
@@ -66,6 +78,8 @@ public sealed partial class TradingServer
 
 	private readonly List<Session> sessions = new List<Session>();
 	private readonly List<KeyValuePair<RequestAttribute, MethodInfo>> handlers = new List<KeyValuePair<RequestAttribute, MethodInfo>>();
+	private readonly List<MethodInfo> orderListeners = new List<MethodInfo>();
+	private readonly List<MethodInfo> quoteListeners = new List<MethodInfo>();
 	private TcpListener listener;
 	private Timer ticker;
 	public readonly MarketData Market;
@@ -81,6 +95,14 @@ public sealed partial class TradingServer
 			if (attribute != null)
 			{
 				handlers.Add(new KeyValuePair<RequestAttribute, MethodInfo>(attribute, method));
+			}
+			if (method.GetCustomAttribute<OnOrderAttribute>() != null)
+			{
+				orderListeners.Add(method);
+			}
+			if (method.GetCustomAttribute<OnQuoteAttribute>() != null)
+			{
+				quoteListeners.Add(method);
 			}
 		}
 	}
@@ -226,8 +248,22 @@ public sealed partial class TradingServer
 		Broadcast("INDEX", IndexLine());
 	}
 
-	private void OnQuoteChanged(Quote quote)
+	// Tells the clients of a quote's change, and every [OnQuote] method.
+	public void OnQuoteChanged(Quote quote)
 	{
 		Broadcast("QUOTE", quote.ToLine());
+		foreach (MethodInfo listener in quoteListeners)
+		{
+			listener.Invoke(this, new object[] { quote });
+		}
+	}
+
+	// Tells every [OnOrder] method of an order's new state (and of its trade, when it filled).
+	public void OnOrderChanged(Order order, Trade trade)
+	{
+		foreach (MethodInfo listener in orderListeners)
+		{
+			listener.Invoke(this, new object[] { order, trade });
+		}
 	}
 }
