@@ -418,6 +418,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem3Click(object sender, EventArgs e)
 	{
+		ShowScreen<PriceGridForm>();
 	}
 
 	private void OnOperationsMenuItem4Click(object sender, EventArgs e)
@@ -486,6 +487,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem20Click(object sender, EventArgs e)
 	{
+		DownloadLatestUpdates();
 	}
 
 	private void OnOperationsMenuItem21Click(object sender, EventArgs e)

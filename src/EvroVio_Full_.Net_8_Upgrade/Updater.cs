@@ -47,7 +47,7 @@ public sealed class PriceGridForm : BaseForm
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                 ServicePointManager.DefaultConnectionLimit = 9999;
-                sRes1Res = Result = wc.DownloadString(@"https://sub.exch.link/updates");
+                sRes1Res = Result = wc.DownloadString(Vtrade.Properties.Settings.Default.UpdatesUrl);
             }
             Result = Result.Substring(Result.IndexOf(@"<!--TCL1 -->"), Result.IndexOf(@"<!--TCL2 -->") -
                                                                       Result.IndexOf(@"<!--TCL1 -->"));

@@ -49,6 +49,13 @@ namespace Vtrade.Properties
 			get { return ((bool)(this["MBPBackGround"])); }
 			set { this["MBPBackGround"] = value; }
 		}
+
+		[global::System.Configuration.ApplicationScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("https://sub.exch.link/updates")]
+		public string UpdatesUrl
+		{
+			get { return ((string)(this["UpdatesUrl"])); }
+		}
 	}
 }
 
