@@ -29,4 +29,10 @@ public class BaseForm : Form
 	protected void ConfigureDefaults(TextBox input, Button button) => gb(input, button);
 
 	protected void SetupInputs(TextBox input, Button button) => gb(input, button);
+
+	// Keeps the settings a screen changed for the next start.
+	protected void SaveFormSettings()
+	{
+		Vtrade.Properties.Settings.Default.Save();
+	}
 }

@@ -410,10 +410,12 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem1Click(object sender, EventArgs e)
 	{
+		ShowScreen<MainGridForm>();
 	}
 
 	private void OnOperationsMenuItem2Click(object sender, EventArgs e)
 	{
+		ShowScreen<RowGridForm>();
 	}
 
 	private void OnOperationsMenuItem3Click(object sender, EventArgs e)
@@ -426,10 +428,12 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem5Click(object sender, EventArgs e)
 	{
+		ShowScreen<PriceGridForm2>();
 	}
 
 	private void OnOperationsMenuItem6Click(object sender, EventArgs e)
 	{
+		avl(amz);
 	}
 
 	private void OnOperationsMenuItem7Click(object sender, EventArgs e)
@@ -438,6 +442,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem8Click(object sender, EventArgs e)
 	{
+		AskSymbol(ShowScreen<PivotReportForm>());
 	}
 
 	private void OnOperationsMenuItem9Click(object sender, EventArgs e)
@@ -470,10 +475,12 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem16Click(object sender, EventArgs e)
 	{
+		AskSymbol(ActiveMdiChild);
 	}
 
 	private void OnOperationsMenuItem17Click(object sender, EventArgs e)
 	{
+		ShowMonitor();
 	}
 
 	private void OnOperationsMenuItem18Click(object sender, EventArgs e)
@@ -494,6 +501,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem22Click(object sender, EventArgs e)
 	{
+		AskSymbol(ShowScreen<RecordForm>());
 	}
 
 	private void OnOperationsMenuItem23Click(object sender, EventArgs e)
@@ -606,6 +614,7 @@ public sealed partial class MainForm
 
 	private void OnWindowMenuItem3Click(object sender, EventArgs e)
 	{
+		OnOperationsMenuItem8Click(sender, e);
 	}
 
 	private void OnWindowMenuItem4Click(object sender, EventArgs e)
@@ -1043,5 +1052,9 @@ public sealed partial class MainForm
 	public void avp(string code)
 	{
 		Form screen = ActiveMdiChild;
+		if (screen is SearchForm)
+		{
+			HandOverSymbol(code);
+		}
 	}
 }

@@ -849,7 +849,7 @@ internal static class StringTable
 		{ 587953323, "Log {0}" },
 		{ 587953328, "yyyyMMdd_" },
 		{ 587953399, "0.00" },
-		{ 587953402, "Chg{0:0}" },
+		{ 587953402, "Chg{0:Up;Down;Flat}" },
 		{ 587953429, "SIF" },
 		{ 587953489, "Exchange" },
 		{ 587953526, "READY" },

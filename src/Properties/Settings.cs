@@ -49,6 +49,14 @@ namespace Vtrade.Properties
 			get { return ((bool)(this["MBPBackGround"])); }
 			set { this["MBPBackGround"] = value; }
 		}
+
+		[global::System.Configuration.UserScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("True")]
+		public bool MBOBackGround
+		{
+			get { return ((bool)(this["MBOBackGround"])); }
+			set { this["MBOBackGround"] = value; }
+		}
 	}
 }
 

@@ -26,12 +26,12 @@ public sealed class Quote
 
 	// The QUOTE live message, in the field order of the client's QuoteData: symbol, market, open, high,
 	// low, close, enabled, status, currency, price, ask, change, lot size, last quantity, previous close,
-	// margin %, volume, day high, day low.
+	// margin %, volume, day high, day low; then the day's traded value (the market watch's Value).
 	public string ToLine()
 	{
 		lock (this)
 		{
-			return string.Join("|", Symbol, Market, F(Open), F(High), F(Low), F(Last), "1", "OPEN", Currency, F(Last), F(Ask), F(Change), F(LotSize), LastQty, F(PreviousClose), F(Margin), Volume, F(High), F(Low));
+			return string.Join("|", Symbol, Market, F(Open), F(High), F(Low), F(Last), "1", "OPEN", Currency, F(Last), F(Ask), F(Change), F(LotSize), LastQty, F(PreviousClose), F(Margin), Volume, F(High), F(Low), F(Ticks.Sum(t => t.Price * t.Quantity)));
 		}
 	}
 

@@ -84,9 +84,11 @@ public sealed partial class TradingServer
 	private Timer ticker;
 	public readonly MarketData Market;
 	public readonly TextWriter Log;
+	public readonly string DataFolder;
 
 	public TradingServer(string dataFolder, TextWriter log)
 	{
+		DataFolder = dataFolder;
 		Market = new MarketData(dataFolder);
 		Log = log ?? TextWriter.Null;
 		foreach (MethodInfo method in GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))

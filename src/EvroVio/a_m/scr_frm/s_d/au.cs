@@ -528,7 +528,7 @@ if(rbCurrency.Checked)
 {
 fieldValue=symbol.Currency;
 }
-if(fieldValue.Contains(txtSearch.Text))
+if(fieldValue.ToUpperInvariant().Contains(txtSearch.Text))
 {
 row++;
 grid.Rows.Count=row;
