@@ -56,6 +56,14 @@ namespace Vtrade.Properties
 		{
 			get { return ((string)(this["UpdatesUrl"])); }
 		}
+
+		[global::System.Configuration.UserScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("True")]
+		public bool MBOBackGround
+		{
+			get { return ((bool)(this["MBOBackGround"])); }
+			set { this["MBOBackGround"] = value; }
+		}
 	}
 }
 
