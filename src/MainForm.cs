@@ -434,6 +434,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem7Click(object sender, EventArgs e)
 	{
+		ShowScreen<QuoteChartForm>();
 	}
 
 	private void OnOperationsMenuItem8Click(object sender, EventArgs e)
@@ -598,6 +599,7 @@ public sealed partial class MainForm
 
 	private void OnWindowMenuItem1Click(object sender, EventArgs e)
 	{
+		ShowScreen<ChartForm>();
 	}
 
 	private void OnWindowMenuItem2Click(object sender, EventArgs e)
@@ -1043,5 +1045,7 @@ public sealed partial class MainForm
 	public void avp(string code)
 	{
 		Form screen = ActiveMdiChild;
+		(screen as ChartForm)?.cga(code, 0);
+		(screen as QuoteChartForm)?.aei(code, 0);
 	}
 }

@@ -161,6 +161,8 @@ public sealed class ChartForm : BaseForm
         GoButton_Click(null, null);
     }
 
+    public void cga(string e, int x) => LoadSymbol(e, x);
+
     public void LoadQuotes(SampleLog e)
     {
         try
@@ -450,6 +452,7 @@ public sealed class ChartForm : BaseForm
         chart.ChartArea.Margins.Bottom = 1;
         chart.ChartArea.Margins.Left = 1;
         chart.ChartArea.Margins.Right = 1;
+        this.refreshTimer.Start();
     }
 
     protected override void Dispose(bool disposing)

@@ -19,6 +19,10 @@ public sealed class SampleLog
   this.table.Columns.Add(firstTextColumn);
   this.table.Columns.Add(secondTextColumn);
   this.table.Columns.Add(extraColumn);
+  // The same three columns under the names QuoteChartForm reads them by.
+  this.table.Columns.Add("fechamento", typeof(double), "[" + StringTable.cfj(587946207) + "]");
+  this.table.Columns.Add("horario", typeof(string), "[" + StringTable.cfj(587946239) + "]");
+  this.table.Columns.Add("i", typeof(int), "[" + StringTable.cfj(587949929) + "]");
   this.dataSet.Tables.Add(this.table);
  }
  public bool AddRow(double value, string firstText, string secondText)

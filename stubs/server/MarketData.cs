@@ -90,20 +90,34 @@ public sealed class MarketData
 	public readonly List<Client> Clients = new List<Client>();
 	private readonly Random random = new Random();
 	private int nextOrder = 1000, nextTrade = 5000;
+	// The folder of the data set, for the files only some requests read.
+	public readonly string Folder;
 
 	public MarketData(string folder)
 	{
+		Folder = folder;
 		foreach (string[] f in Read(folder, "users.txt"))
 		{
 			Users[f[0]] = new User { Name = f[0], Password = f[1], Role = f[2], FullName = f[3], Phone = f[4], Email = f[5], Region = f[6], Currency = f[7], Product = f[8], Branch = f[9], Cash = Number(f[10]) };
 		}
+		// The day's trades before the stand-in started; a symbol without any has its opening trade alone.
+		ILookup<string, string[]> history = Read(folder, "ticks.txt").ToLookup(f => f[0]);
+		DateTime start = DateTime.Now;
 		foreach (string[] f in Read(folder, "symbols.txt"))
 		{
 			Quote q = new Quote { Symbol = f[0], Name = f[1], Market = f[2], Currency = f[3], Sector = f[4], PreviousClose = Number(f[5]), Open = Number(f[6]), LotSize = Number(f[7]), Margin = Number(f[8]), Volume = (long)Number(f[9]) };
 			q.High = q.Low = q.Last = q.Open;
 			q.Time = DateTime.Today.AddHours(9.5);
 			Quotes[q.Symbol] = q;
-			AddTick(q, q.Open, q.Volume);
+			if (!history.Contains(q.Symbol))
+			{
+				AddTick(q, q.Open, q.Volume);
+			}
+			foreach (string[] t in history[q.Symbol])
+			{
+				q.Volume = q.Ticks.Count == 0 ? (long)Number(t[3]) : q.Volume;
+				AddTick(q, Number(t[2]), (long)Number(t[3]), start.AddMinutes(-Number(t[1])));
+			}
 		}
 		foreach (string[] f in Read(folder, "clients.txt"))
 		{
@@ -149,8 +163,8 @@ public sealed class MarketData
 
 	public bool TryGetQuote(string symbol, out Quote quote) => Quotes.TryGetValue(symbol ?? string.Empty, out quote);
 
-	// A trade at the given price: last, high, low, volume and the tick history follow.
-	public void AddTick(Quote q, double price, long quantity)
+	// A trade at the given price (now, unless its time is given): last, high, low, volume and the tick history follow.
+	public void AddTick(Quote q, double price, long quantity, DateTime? time = null)
 	{
 		lock (q)
 		{
@@ -162,7 +176,7 @@ public sealed class MarketData
 			{
 				q.Volume += quantity;
 			}
-			q.Time = q.Ticks.Count == 0 ? q.Time : DateTime.Now;
+			q.Time = time ?? (q.Ticks.Count == 0 ? q.Time : DateTime.Now);
 			q.Bid = Quote.Round(price - 0.05);
 			q.Ask = Quote.Round(price + 0.05);
 			q.BidQty = 500 * (1 + random.Next(20));

@@ -365,8 +365,16 @@ public sealed class QuoteChartForm : BaseForm
 		}
 	}
 
+	// A code chosen in another screen: the code box takes it, as if typed.
+	public void aei(string code, int view)
+	{
+		this.CódigoAção.Text = code;
+	}
+
 	public void FillGrid(string strCat)
 	{
+		this.c1FlexGrid1.Rows.Count = 1;
+		this.c1FlexGrid1.Rows.Count = 4;
 		string[] array = strCat.Split(new char[]
 		{
 			'*'
