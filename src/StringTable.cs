@@ -689,7 +689,7 @@ internal static class StringTable
 		{ 587949363, "symbolDetailsMenuItem" },
 		{ 587949447, "firstChartMenuItem" },
 		{ 587949483, "secondChartMenuItem" },
-		{ 587949502, "Intraday Chart" },
+		{ 587949502, "Charts" },
 		{ 587949508, "symbolWindowMenuItem" },
 		{ 587949513, "Market By Price (MBP)" },
 		{ 587949549, "menuSeparator1" },
