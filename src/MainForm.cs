@@ -439,6 +439,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem7Click(object sender, EventArgs e)
 	{
+		ShowScreen<QuoteChartForm>();
 	}
 
 	private void OnOperationsMenuItem8Click(object sender, EventArgs e)
@@ -608,6 +609,7 @@ public sealed partial class MainForm
 
 	private void OnWindowMenuItem1Click(object sender, EventArgs e)
 	{
+		ShowScreen<ChartForm>();
 	}
 
 	private void OnWindowMenuItem2Click(object sender, EventArgs e)
@@ -1058,5 +1060,7 @@ public sealed partial class MainForm
 		{
 			HandOverSymbol(code);
 		}
+		(screen as ChartForm)?.cga(code, 0);
+		(screen as QuoteChartForm)?.aei(code, 0);
 	}
 }
