@@ -363,6 +363,7 @@ public sealed partial class MainForm
 
 	private void OnHelpMenuItem1Click(object sender, EventArgs e)
 	{
+		ShowScreen<GridForm>();
 	}
 
 	private void OnHelpMenuItem2Click(object sender, EventArgs e)
@@ -502,6 +503,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem24Click(object sender, EventArgs e)
 	{
+		ShowProductGate();
 	}
 
 	private void OnOperationsMenuItem25Click(object sender, EventArgs e)
@@ -544,6 +546,7 @@ public sealed partial class MainForm
 
 	private void OnSystemMenuItem3Click(object sender, EventArgs e)
 	{
+		ShowPasswordChange();
 	}
 
 	// Sign up: name, e-mail, phone, city and country go to the server, which answers in the footer.
@@ -582,6 +585,7 @@ public sealed partial class MainForm
 
 	private void OnViewMenuItem3Click(object sender, EventArgs e)
 	{
+		atg.Checked = !atg.Checked;
 	}
 
 	private void OnViewMenuItem4Click(object sender, EventArgs e)
@@ -614,14 +618,17 @@ public sealed partial class MainForm
 
 	private void OnWindowMenuItem5Click(object sender, EventArgs e)
 	{
+		ShowScreen<MarginCalculatorForm>();
 	}
 
 	private void OnWindowMenuItem6Click(object sender, EventArgs e)
 	{
+		ShowCalculator();
 	}
 
 	private void OnWindowMenuItem7Click(object sender, EventArgs e)
 	{
+		ShowScreen<ThemeForm>();
 	}
 
 	// Connects to the server if not connected, and starts the thread that receives its messages.
@@ -658,6 +665,7 @@ public sealed partial class MainForm
 			ShowConnectionState(false, null);
 			return;
 		}
+		idleMonitor?.ResetActivity();
 		byte[] bytes = Encoding.UTF8.GetBytes(request + "\0");
 		try
 		{
@@ -798,6 +806,7 @@ public sealed partial class MainForm
 		amo = true;
 		SharedState.IsOnline = true;
 		EndLogin(string.Empty);
+		StartTools();
 		contentPanel.Visible = false;
 		foreach (ToolStripItem item in LoggedInItems)
 		{
@@ -818,6 +827,7 @@ public sealed partial class MainForm
 	private void LogOut()
 	{
 		amo = false;
+		StopTools();
 		SharedState.IsOnline = false;
 		if (connection != null)
 		{
@@ -1043,5 +1053,9 @@ public sealed partial class MainForm
 	public void avp(string code)
 	{
 		Form screen = ActiveMdiChild;
+		if (screen is MarginCalculatorForm)
+		{
+			avl("MARGIN|" + code);
+		}
 	}
 }

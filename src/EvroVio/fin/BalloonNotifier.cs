@@ -35,6 +35,7 @@ public sealed class BalloonNotifier
                 if (this.queue.Count > 0)
                 {
                     string[] strArrays = this.queue.Dequeue();
+                    this.owner.BeginInvoke(new MethodInvoker(delegate {
                     if (this.owner.atg.Checked)
                     {
                         if ((int)strArrays.Length < 9)
@@ -52,6 +53,7 @@ public sealed class BalloonNotifier
                         this.notifyIcon.Visible = true;
                         this.notifyIcon.ShowBalloonTip(100);
                     }
+                    }));
                 }
             }
             finally

@@ -1,0 +1,164 @@
+using System;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+
+// MainForm's tools and settings: the calculators, the shortcut list, the password change, the product gate,
+// the themes, the tray alerts, the keep-alive and the session log.
+public sealed partial class MainForm
+{
+	private CalculatorForm calculator;
+	private PasswordChangeForm passwordChange;
+	private string passwordBeforeChange;
+	private SettingsForm productGate;
+	private BalloonNotifier balloonNotifier;
+	private IdleMonitor idleMonitor;
+	private ActivityMonitor activityMonitor;
+	private bool toolsClosing;
+
+	// The notification toggle (View > Notice): the tray balloons show the server's alerts while it is checked.
+	public ToolStripMenuItem atg => viewMenuItem3;
+
+	// The idle monitor's keep-alive, sent from the UI thread.
+	public void ProcessServerMessages(string request)
+	{
+		try
+		{
+			if (IsHandleCreated && !IsDisposed)
+			{
+				BeginInvoke(new Action<string>(avl), request);
+			}
+		}
+		catch (InvalidOperationException)
+		{
+		}
+	}
+
+	// At login: the session log notes it, the tray alerts and the keep-alive monitors start.
+	private void StartTools()
+	{
+		amh.WriteFormatted("Log in {0} at {1}", new object[] { SharedState.UserName, sm_strSrv });
+		balloonNotifier = new BalloonNotifier(Icon, trayIcon, this);
+		idleMonitor = new IdleMonitor(this);
+		idleMonitor.Start();
+		activityMonitor = new ActivityMonitor(new MarketWatchForm(this));
+		activityMonitor.Start();
+		if (!toolsClosing)
+		{
+			toolsClosing = true;
+			FormClosed += (sender, e) => StopTools();
+		}
+	}
+
+	// At logout (the idle monitor and the tray alerts end with IsRunning).
+	private void StopTools()
+	{
+		if (activityMonitor != null)
+		{
+			activityMonitor.Stop();
+			activityMonitor = null;
+			amh.WriteFormatted("Log out {0}", new object[] { SharedState.UserName });
+		}
+		idleMonitor = null;
+	}
+
+	partial void RouteToolMessage(string key, string payload)
+	{
+		switch (key)
+		{
+			case "QUOTE":
+				activityMonitor?.ResetActivity();
+				break;
+			case "MARGIN":
+				OpenScreen<MarginCalculatorForm>()?.LoadValues(payload);
+				break;
+			case "CHANGEPWD":
+				OnPasswordChangeReply(payload);
+				break;
+			case "SENDR":
+				productGate?.HandleServerMessage(payload);
+				break;
+			case "HEARTBEAT":
+				amh.WriteFormatted("Heartbeat {0}", new object[] { payload });
+				break;
+			case "ALERT":
+				amh.WriteFormatted("Alert {0}", new object[] { payload });
+				balloonNotifier?.Enqueue(payload.Split('|'));
+				break;
+		}
+	}
+
+	// The server's answer to a password change: a refused change leaves the old password in force and the dialog comes back with the answer.
+	private void OnPasswordChangeReply(string payload)
+	{
+		amh.WriteFormatted("Password change {0}", new object[] { payload });
+		if (passwordChange == null)
+		{
+			return;
+		}
+		if (payload == StringTable.Get(587947582))
+		{
+			SharedState.CurrentPassword = passwordBeforeChange;
+			passwordChange = new PasswordChangeForm(this);
+			passwordChange.SetStatusFor(payload);
+			passwordChange.ShowDialog(this);
+			return;
+		}
+		passwordChange.SetStatusFor(payload);
+		bottomStatusLeftLabel.Text = StringTable.Get(587943585);
+	}
+
+	// File > Change Login Password: the dialog stays until a new password is sent.
+	private void ShowPasswordChange()
+	{
+		passwordBeforeChange = SharedState.CurrentPassword;
+		passwordChange = new PasswordChangeForm(this);
+		passwordChange.ShowDialog(this);
+	}
+
+	// Trading > Product Activation: the product's own login, which the licence server answers.
+	private void ShowProductGate()
+	{
+		if (productGate == null || productGate.IsDisposed)
+		{
+			productGate = new SettingsForm(this);
+		}
+		if (!productGate.Visible)
+		{
+			productGate.Show(this);
+		}
+		productGate.Activate();
+	}
+
+	// Utilities > Price Calculator (the calculator needs no server).
+	private void ShowCalculator()
+	{
+		if (calculator == null || calculator.IsDisposed)
+		{
+			calculator = new CalculatorForm();
+		}
+		avl(calculator);
+	}
+
+	// Draws the grids of the open screens in the theme.
+	public void ApplyThemeToScreens()
+	{
+		foreach (Form child in MdiChildren)
+		{
+			ApplyTheme(child);
+		}
+	}
+
+	private void ApplyTheme(Control parent)
+	{
+		foreach (Control control in parent.Controls)
+		{
+			C1FlexGrid grid = control as C1FlexGrid;
+			if (grid != null)
+			{
+				avl(grid);
+				grid.Invalidate();
+			}
+			ApplyTheme(control);
+		}
+	}
+}
