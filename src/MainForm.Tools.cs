@@ -18,14 +18,23 @@ public sealed partial class MainForm
 	// The notification toggle (View > Notice): the tray balloons show the server's alerts while it is checked.
 	public ToolStripMenuItem atg => viewMenuItem3;
 
-	// The idle monitor's keep-alive, sent from the UI thread.
+	// The idle monitor's keep-alive, sent from the UI thread while logged in.
 	public void ProcessServerMessages(string request)
+	{
+		if (amo)
+		{
+			RunOnUiThread(() => avl(request));
+		}
+	}
+
+	// Runs an action of a background thread (keep-alive, tray balloons) on the UI thread, unless the window is gone.
+	public void RunOnUiThread(MethodInvoker action)
 	{
 		try
 		{
 			if (IsHandleCreated && !IsDisposed)
 			{
-				BeginInvoke(new Action<string>(avl), request);
+				BeginInvoke(action);
 			}
 		}
 		catch (InvalidOperationException)

@@ -35,7 +35,7 @@ public sealed class BalloonNotifier
                 if (this.queue.Count > 0)
                 {
                     string[] strArrays = this.queue.Dequeue();
-                    this.owner.BeginInvoke(new MethodInvoker(delegate {
+                    this.owner.RunOnUiThread(delegate {
                     if (this.owner.atg.Checked)
                     {
                         if ((int)strArrays.Length < 9)
@@ -53,7 +53,7 @@ public sealed class BalloonNotifier
                         this.notifyIcon.Visible = true;
                         this.notifyIcon.ShowBalloonTip(100);
                     }
-                    }));
+                    });
                 }
             }
             finally
@@ -61,7 +61,7 @@ public sealed class BalloonNotifier
                 Monitor.Exit(obj);
             }
             Thread.Sleep(2000);
-            this.notifyIcon.Visible = false;
+            this.owner.RunOnUiThread(delegate { this.notifyIcon.Visible = false; });
         }
     }
 
