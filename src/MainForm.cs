@@ -363,6 +363,7 @@ public sealed partial class MainForm
 
 	private void OnHelpMenuItem1Click(object sender, EventArgs e)
 	{
+		ShowScreen<GridForm>();
 	}
 
 	private void OnHelpMenuItem2Click(object sender, EventArgs e)
@@ -513,6 +514,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem24Click(object sender, EventArgs e)
 	{
+		ShowProductGate();
 	}
 
 	private void OnOperationsMenuItem25Click(object sender, EventArgs e)
@@ -555,6 +557,7 @@ public sealed partial class MainForm
 
 	private void OnSystemMenuItem3Click(object sender, EventArgs e)
 	{
+		ShowPasswordChange();
 	}
 
 	// Sign up: name, e-mail, phone, city and country go to the server, which answers in the footer.
@@ -593,6 +596,7 @@ public sealed partial class MainForm
 
 	private void OnViewMenuItem3Click(object sender, EventArgs e)
 	{
+		atg.Checked = !atg.Checked;
 	}
 
 	private void OnViewMenuItem4Click(object sender, EventArgs e)
@@ -627,14 +631,17 @@ public sealed partial class MainForm
 
 	private void OnWindowMenuItem5Click(object sender, EventArgs e)
 	{
+		ShowScreen<MarginCalculatorForm>();
 	}
 
 	private void OnWindowMenuItem6Click(object sender, EventArgs e)
 	{
+		ShowCalculator();
 	}
 
 	private void OnWindowMenuItem7Click(object sender, EventArgs e)
 	{
+		ShowScreen<ThemeForm>();
 	}
 
 	// Connects to the server if not connected, and starts the thread that receives its messages.
@@ -671,6 +678,7 @@ public sealed partial class MainForm
 			ShowConnectionState(false, null);
 			return;
 		}
+		idleMonitor?.ResetActivity();
 		byte[] bytes = Encoding.UTF8.GetBytes(request + "\0");
 		try
 		{
@@ -811,6 +819,7 @@ public sealed partial class MainForm
 		amo = true;
 		SharedState.IsOnline = true;
 		EndLogin(string.Empty);
+		StartTools();
 		contentPanel.Visible = false;
 		foreach (ToolStripItem item in LoggedInItems)
 		{
@@ -831,6 +840,7 @@ public sealed partial class MainForm
 	private void LogOut()
 	{
 		amo = false;
+		StopTools();
 		SharedState.IsOnline = false;
 		if (connection != null)
 		{
@@ -1062,5 +1072,9 @@ public sealed partial class MainForm
 		}
 		(screen as ChartForm)?.cga(code, 0);
 		(screen as QuoteChartForm)?.aei(code, 0);
+		if (screen is MarginCalculatorForm)
+		{
+			avl("MARGIN|" + code);
+		}
 	}
 }
