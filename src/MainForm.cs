@@ -442,6 +442,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem9Click(object sender, EventArgs e)
 	{
+		ShowScreen<OutstandingTradesForm>();
 	}
 
 	private void OnOperationsMenuItem10Click(object sender, EventArgs e)
@@ -462,6 +463,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem14Click(object sender, EventArgs e)
 	{
+		ShowScreen<LookupForm>();
 	}
 
 	private void OnOperationsMenuItem15Click(object sender, EventArgs e)
@@ -478,6 +480,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem18Click(object sender, EventArgs e)
 	{
+		ShowScreen<OutstandingOrdersForm>();
 	}
 
 	private void OnOperationsMenuItem19Click(object sender, EventArgs e)
@@ -518,14 +521,17 @@ public sealed partial class MainForm
 
 	private void OnOrderMenuItemClick(object sender, EventArgs e)
 	{
+		OpenOrderTicket((ToolStripItem)sender, "REG");
 	}
 
 	private void OnOrderMenuItem6Click(object sender, EventArgs e)
 	{
+		OpenSelectedOrder(false);
 	}
 
 	private void OnOrderMenuItem7Click(object sender, EventArgs e)
 	{
+		OpenSelectedOrder(true);
 	}
 
 	// Forgot password: the user ID, registered mobile, e-mail and phone go to the server, which answers in the footer.
@@ -536,6 +542,7 @@ public sealed partial class MainForm
 
 	private void OnShiftOrderMenuItemClick(object sender, EventArgs e)
 	{
+		OpenOrderTicket((ToolStripItem)sender, "ODL");
 	}
 
 	private void OnSystemMenuItem2Click(object sender, EventArgs e)
@@ -1043,5 +1050,6 @@ public sealed partial class MainForm
 	public void avp(string code)
 	{
 		Form screen = ActiveMdiChild;
+		(screen as OrderTicketForm)?.SetSymbol(code);
 	}
 }

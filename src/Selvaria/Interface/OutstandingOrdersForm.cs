@@ -157,7 +157,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                     #region Griddoldur
                     Row R = G.Rows.Add();
                     string strDurum = Dizi[15];
-                    R["Marka"] = Dizi[12];
+                    R["SEMBOL"] = Dizi[12];
                     R["Kullaniciİsim"] = Dizi[17];
                     R["Symbol"] = Dizi[6];
                     if (strDurum == "NEW" || strDurum == "PART")
@@ -262,7 +262,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                                     }
                                 }
 
-                                G[j, "Marka"] = Bos1;
+                                G[j, "SEMBOL"] = Bos1;
                                 G[j, "Kullaniciİsim"] = Bos2;
                                 G[j, "Symbol"] = Fiyat;
                                 if (Durum == "NEW" || Durum == "PART" || Durum == "DESK")
@@ -304,7 +304,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                                 G[j, 0] = false;
                                 G[j, "SecurityMenKod"] = Symbol;
                                 G[j, "Type"] = Durum;
-                                G[j, "Source"] = s;
+                                G[j, "Seans"] = s;
                                 G[j, "Emir_No"] = EmirNo;
                                 G[j, "Saat"] = TimeStamp;
                                 G[j, "KatilimciKodu"] = Eski_Durum;
@@ -1068,12 +1068,12 @@ public sealed class OutstandingOrdersForm : BaseForm
                         string durum = ((G[ii, "Type"])).ToString();
                         try
                         {
-                            if (((G[ii, "Oturum"])).ToString() != "TOP") return;
+                            if (((G[ii, "Seans"])).ToString() != "TOP") return;
                         }
                         catch
                         {
                         }
-                        string Adet = ((G[ii, "Adet"])).ToString();
+                        string Adet = ((G[ii, "KatilimciKodu"])).ToString();
                         string cross = ((G[ii, "Cross"])).ToString();
                         string owerBID = ((G[ii, "Konum"])).ToString();
                         if (owerBID == "100") return;
@@ -1162,7 +1162,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                     string EmirNo = ((G[j, "Emir_No"])).ToString();
                     string OwnerOrg = ((G[j, "Konum"])).ToString();
                     string Cross = ((G[j, "Cross"])).ToString();
-                    string Emirsiz = ((G[j, "Emirsiz"])).ToString();
+                    string Emirsiz = Convert.ToString(G[j, "Emirsiz"]);
                     DateTime emirsaati = DateTime.ParseExact(((G[j, "TimeStamp"])).ToString(),
                         "HH:mm:ss.ffffff", System.Globalization.CultureInfo.InvariantCulture);
                     string ParentOzelAliskod = "";
@@ -1235,15 +1235,15 @@ public sealed class OutstandingOrdersForm : BaseForm
                 string Button = ((G[ii + 1, "SEMBOL"])).ToString();
                 if (!Button.Contains("HEADER"))
                 {
-                    string emirsiz = ((G[ii + 1, "Emirsiz"])).ToString();
+                    string emirsiz = Convert.ToString(G[ii + 1, "Emirsiz"]);
                     string emirNo = ((G[ii + 1, "Emir_No"])).ToString();
                     string adet = ((G[ii + 1, "AskQty"])).ToString();
-                    string Etype = ((G[ii + 1, "EmirTipi"])).ToString();
+                    string Etype = ((G[ii + 1, "Type"])).ToString();
                     string saat = ((G[ii + 1, "Saat"])).ToString();
                     string fiyat = NumberFormatter.cec(((G[ii + 1, "AskP"])).ToString());
                     string SecMen = ((G[ii + 1, "SecurityMenKod"])).ToString();
-                    string Secid = ((G[ii + 1, "ADA"])).ToString();
-                    string emirsaatsn = ((G[ii + 1, "Sure"])).ToString();
+                    string Secid = Convert.ToString(G[ii + 1, "ADA"]);
+                    string emirsaatsn = ((G[ii + 1, "TimeStamp"])).ToString();
                     if (Etype == "XAL" || Etype == "KIL")
                     {
                         adet = ((G[ii + 1, "BidQty"])).ToString();

@@ -84,6 +84,7 @@ public sealed class OutstandingOrdersForm2 : BaseForm
         if (typeComboBox.Text == StringTable.cfj(587950243)) { sb = StringTable.cfj(587949919); }
         return sb;
     }
+    public void tt(string type, string text) => SetFilter(type, text);
     public void SetFilter(string type, string text)
     {
         lock (syncLock)
@@ -139,6 +140,8 @@ public sealed class OutstandingOrdersForm2 : BaseForm
                                 grid[ind, StringTable.cfj(587952267)] = token;
                                 grid[ind, StringTable.cfj(587952086)] = status;
                                 grid[ind, StringTable.cfj(587949919)] = orderType;
+                                bool sells = side == StringTable.cfj(587954954) || side == StringTable.cfj(587955141); grid[ind, StringTable.cfj(587951974)] = sells ? 0 : quantity; grid[ind, StringTable.cfj(587951937)] = sells ? quantity : 0;
+                                grid[ind, StringTable.cfj(587950438)] = time; grid[ind, StringTable.cfj(587954788)] = owner.cgr(time); grid[ind, StringTable.cfj(587952100)] = side == StringTable.cfj(587955141) ? "S" : string.Empty;
                             }
                             catch { }
                         }

@@ -150,7 +150,7 @@ public sealed partial class OutstandingTradesForm : BaseForm
 
                     Row r = flexGrid1.Rows.Add();
                     string qty = arr[15];
-                    r["Security"] = arr[12];
+                    r["Symbol"] = arr[12];
                     r["Status"] = arr[17];
                     r["Price"] = arr[6];
                     double d, dd;
@@ -286,7 +286,7 @@ public sealed partial class OutstandingTradesForm : BaseForm
                                         branch = arr2[4];
                                 }
 
-                                flexGrid1[count, "Security"] = Security;
+                                flexGrid1[count, "Symbol"] = Security;
                                 flexGrid1[count, "Status"] = status;
                                 flexGrid1[count, "Price"] = Px;
 
@@ -937,7 +937,7 @@ public sealed partial class OutstandingTradesForm : BaseForm
                     string Price = NumberFormatter.FormatPrice(flexGrid1[r + 1, "TradeRt"].ToString());
                     string Exchange = flexGrid1[r + 1, "Exchange"].ToString();
                     string Broker = flexGrid1[r + 1, StringTable.Get(587954091)].ToString();
-                    string Extra = flexGrid1[r + 1, StringTable.Get(587951520)].ToString();
+                    string Extra = Convert.ToString(flexGrid1[r + 1, StringTable.Get(587951520)]);
 
                     if (OrderType == StringTable.Get(587954954) || OrderType == StringTable.Get(587955141))
                     {
