@@ -110,12 +110,13 @@ public sealed partial class MainForm
 		return SelectedRowValues().FirstOrDefault(value => amb.ContainsKey(value)) ?? string.Empty;
 	}
 
+	// The user's order whose ClOrdId (the order number every outstanding screen shows) is in the selected row.
 	private string[] SelectedOrder()
 	{
 		foreach (string value in SelectedRowValues())
 		{
-			string[] order;
-			if (OwnOrders.TryGetValue(value, out order) || (order = OwnOrders.Values.FirstOrDefault(o => o[5] == value)) != null)
+			string[] order = OwnOrders.Values.FirstOrDefault(o => o[5] == value);
+			if (order != null)
 			{
 				return order;
 			}
