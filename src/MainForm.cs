@@ -450,6 +450,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem9Click(object sender, EventArgs e)
 	{
+		ShowScreen<OutstandingTradesForm>();
 	}
 
 	private void OnOperationsMenuItem10Click(object sender, EventArgs e)
@@ -470,6 +471,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem14Click(object sender, EventArgs e)
 	{
+		ShowScreen<LookupForm>();
 	}
 
 	private void OnOperationsMenuItem15Click(object sender, EventArgs e)
@@ -488,6 +490,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem18Click(object sender, EventArgs e)
 	{
+		ShowScreen<OutstandingOrdersForm>();
 	}
 
 	private void OnOperationsMenuItem19Click(object sender, EventArgs e)
@@ -531,14 +534,17 @@ public sealed partial class MainForm
 
 	private void OnOrderMenuItemClick(object sender, EventArgs e)
 	{
+		OpenOrderTicket((ToolStripItem)sender, "REG");
 	}
 
 	private void OnOrderMenuItem6Click(object sender, EventArgs e)
 	{
+		OpenSelectedOrder(false);
 	}
 
 	private void OnOrderMenuItem7Click(object sender, EventArgs e)
 	{
+		OpenSelectedOrder(true);
 	}
 
 	// Forgot password: the user ID, registered mobile, e-mail and phone go to the server, which answers in the footer.
@@ -549,6 +555,7 @@ public sealed partial class MainForm
 
 	private void OnShiftOrderMenuItemClick(object sender, EventArgs e)
 	{
+		OpenOrderTicket((ToolStripItem)sender, "ODL");
 	}
 
 	private void OnSystemMenuItem2Click(object sender, EventArgs e)
@@ -1076,5 +1083,6 @@ public sealed partial class MainForm
 		{
 			avl("MARGIN|" + code);
 		}
+		(screen as OrderTicketForm)?.SetSymbol(code);
 	}
 }
