@@ -46,8 +46,6 @@ public sealed partial class TradingServer
 		}
 	}
 
-	private static string F(double value) => value.ToString("0.00", CultureInfo.InvariantCulture);
-
 	// The password change: "CHANGEPWD|user|role|new|new again|current|#", passwords in the client's XOR-hex form.
 	// The current one must be the user's, the new one must follow the client's rules and differ; it is kept.
 	[Request(@"CHANGEPWD\|([^|]*)\|([^|]*)\|([^|]*)\|([^|]*)\|([^|]*)\|#")]
