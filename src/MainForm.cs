@@ -343,22 +343,27 @@ public sealed partial class MainForm
 
 	private void OnExtraMenuItem1Click(object sender, EventArgs e)
 	{
+		extraMenuItem1.Checked = Settings.Default.mnuSaveMessages_Checked = !Settings.Default.mnuSaveMessages_Checked;
 	}
 
 	private void OnExtraMenuItem2Click(object sender, EventArgs e)
 	{
+		extraMenuItem2.Checked = Settings.Default.mnuBeepOnExecution_Checked = !Settings.Default.mnuBeepOnExecution_Checked;
 	}
 
 	private void OnExtraMenuItem3Click(object sender, EventArgs e)
 	{
+		extraMenuItem3.Checked = Settings.Default.mnuBeepOnCancel_Checked = !Settings.Default.mnuBeepOnCancel_Checked;
 	}
 
 	private void OnExtraMenuItem4Click(object sender, EventArgs e)
 	{
+		extraMenuItem4.Checked = Settings.Default.mnuScrollup_Checked = !Settings.Default.mnuScrollup_Checked;
 	}
 
 	private void OnExtraMenuItem5Click(object sender, EventArgs e)
 	{
+		extraMenuItem5.Checked = Settings.Default.mnuShowCaps_Checked = !Settings.Default.mnuShowCaps_Checked;
 	}
 
 	private void OnHelpMenuItem1Click(object sender, EventArgs e)
@@ -422,6 +427,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem4Click(object sender, EventArgs e)
 	{
+		ShowMessageWindow();
 	}
 
 	private void OnOperationsMenuItem5Click(object sender, EventArgs e)
@@ -446,18 +452,22 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem10Click(object sender, EventArgs e)
 	{
+		ShowScreen<TradelogForm>();
 	}
 
 	private void OnOperationsMenuItem11Click(object sender, EventArgs e)
 	{
+		ShowScreen<StockLedgerForm>();
 	}
 
 	private void OnOperationsMenuItem12Click(object sender, EventArgs e)
 	{
+		ShowScreen<CostEstimateForm>();
 	}
 
 	private void OnOperationsMenuItem13Click(object sender, EventArgs e)
 	{
+		ShowScreen<TradeLogForm>();
 	}
 
 	private void OnOperationsMenuItem14Click(object sender, EventArgs e)
@@ -490,6 +500,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem21Click(object sender, EventArgs e)
 	{
+		Screen<MessageLogForm>().messageGrid.Rows.Count = 0;
 	}
 
 	private void OnOperationsMenuItem22Click(object sender, EventArgs e)
@@ -1043,5 +1054,10 @@ public sealed partial class MainForm
 	public void avp(string code)
 	{
 		Form screen = ActiveMdiChild;
+		if (screen is CostEstimateForm)
+		{
+			SharedState2.SharedValue = code;
+			avl(string.Format(StringTable.Get(587939243), code));
+		}
 	}
 }

@@ -33,7 +33,7 @@ public sealed class MessageLogForm : BaseForm
 
         ApplyFontSize(Settings.Default.MessageFontSize);
 
-        MessageFileHandler = File.CreateText(String.Format("{0}-MessageLog.txt", DateTime.Now.ToString("yyyy-MM-dd")));
+        MessageFileHandler = MessageFileHandler ?? File.AppendText(String.Format("{0}-MessageLog.txt", DateTime.Now.ToString("yyyy-MM-dd")));
     }
 
     public void SetStatusText(string text)
@@ -462,7 +462,7 @@ public sealed class MessageLogForm : BaseForm
                     row[2] = parts[4];
                     row[3] = parts[7];
                     row[4] = parts[8];
-                    row[5] = String.Format("Toplam {0} , {0} Açık Pozisyon bulunmaktadır.", parts[5].Trim(), parts[6].Trim());
+                    row[5] = String.Format("Toplam {0} , {1} Açık Pozisyon bulunmaktadır.", parts[5].Trim(), parts[6].Trim());
                 }
                 else
                 {
@@ -471,7 +471,7 @@ public sealed class MessageLogForm : BaseForm
                     row[2] = String.Empty;
                     row[3] = parts[6];
                     row[4] = parts[7];
-                    row[5] = String.Format("Toplam {0} , {0} Açık Pozisyon bulunmaktadır.", parts[4].Trim(), parts[5].Trim());
+                    row[5] = String.Format("Toplam {0} , {1} Açık Pozisyon bulunmaktadır.", parts[4].Trim(), parts[5].Trim());
                 }
 
                 MainForm.alv.zu(parts);
@@ -855,6 +855,7 @@ public sealed class MessageLogForm : BaseForm
         this.messageGrid.BackColor = System.Drawing.SystemColors.Window;
         this.messageGrid.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.None;
         this.messageGrid.ColumnInfo = "0,0,1,0,0,75%,Columns:";
+        this.messageGrid.Cols.Count = 3;
         this.messageGrid.Dock = System.Windows.Forms.DockStyle.Fill;
         this.messageGrid.ExtendLastCol = true;
         this.messageGrid.Font = new System.Drawing.Font("Courier New", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -869,6 +870,9 @@ public sealed class MessageLogForm : BaseForm
         this.messageGrid.Size = new System.Drawing.Size(799, 131);
         this.messageGrid.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString("_gridEmir.Styles"));
         this.messageGrid.TabIndex = 2;
+        this.messageGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.CopyOrderOnLeftClick);
+        this.messageGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.CopyOrderOnRightClick);
+        this.messageGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.messageGrid_KeyDown);
         // 
         // tabPage2
         // 
@@ -889,6 +893,7 @@ public sealed class MessageLogForm : BaseForm
         this.summaryGrid.BackColor = System.Drawing.SystemColors.Window;
         this.summaryGrid.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.None;
         this.summaryGrid.ColumnInfo = "0,0,1,0,0,75%,Columns:";
+        this.summaryGrid.Cols.Count = 6;
         this.summaryGrid.Dock = System.Windows.Forms.DockStyle.Fill;
         this.summaryGrid.ExtendLastCol = true;
         this.summaryGrid.Font = new System.Drawing.Font("Courier New", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

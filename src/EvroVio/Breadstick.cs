@@ -305,6 +305,7 @@ public sealed class TradelogForm : BaseForm
 					grid[rowIndex, StringTable.cfj(587949900)] = extra;
 					recordCount++;
 					labelTotal.Text = StringTable.cfj(587940018) + recordCount;
+					Reload();
 					return;
 				}
 				catch
@@ -1170,8 +1171,8 @@ public sealed class TradelogForm : BaseForm
 			}
 			textWriter.Flush();
 			textWriter.Close();
+			MessageBox.Show(StringTable.cfj(587978986), StringTable.cfj(587935950));
 		}
-		MessageBox.Show(StringTable.cfj(587978986), StringTable.cfj(587935950));
 	}
 
 	private void printDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)

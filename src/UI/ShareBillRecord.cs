@@ -183,7 +183,7 @@ public sealed class StockLedgerForm : BaseForm
                 {
                     c1FlexGridPayment.Rows.Count = 1;
                     string[] lines = data.Split(new string[] { StringTable.cfj(587948584) }, StringSplitOptions.RemoveEmptyEntries);
-                    c1FlexGridPayment.Rows.Count = lines.Length + 1;
+                    c1FlexGridPayment.Rows.Count = 1;
 
                     double buyQty = 0;
                     double buyValue = 0;
@@ -213,7 +213,7 @@ public sealed class StockLedgerForm : BaseForm
 
                         if (txtSeries.Text.Trim().Length <= 1 || series == txtSeries.Text)
                         {
-                            Row row = c1FlexGridPayment.Rows[i + 1];
+                            Row row = c1FlexGridPayment.Rows.Add();
                             row[StringTable.cfj(587952303)] = scrip;
 
                             if (flag == StringTable.cfj(587952026))

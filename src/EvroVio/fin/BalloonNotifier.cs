@@ -63,6 +63,8 @@ public sealed class BalloonNotifier
         }
     }
 
+    public void zu(string[] az) => Enqueue(az);
+
     public void Enqueue(string[] az)
     {
         object obj = this.queue;

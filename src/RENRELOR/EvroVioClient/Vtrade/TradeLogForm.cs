@@ -201,8 +201,8 @@ public sealed class TradeLogForm : BaseForm
         exctotal[StringTable.Get(587945875)] = lotSize;
         exctotal[StringTable.Get(587951937)] = ExchageQty;
         exctotal[StringTable.Get(587945910)] = avgp;
-        exctotal[StringTable.Get(587945892)] = ExchageQty - qty;
-        exctotal[StringTable.Get(587945897)] = avgp - lotSize;
+        exctotal[StringTable.Get(587945892)] = qty - ExchageQty;
+        exctotal[StringTable.Get(587945897)] = lotSize - avgp;
         exctotal[StringTable.Get(587945566)] = ExchageQty + qty;
         exctotal[StringTable.Get(587945537)] = avgp + lotSize;
         exctotal[StringTable.Get(587945588)] = Torder;

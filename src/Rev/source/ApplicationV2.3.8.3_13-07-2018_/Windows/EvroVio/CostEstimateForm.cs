@@ -98,6 +98,28 @@ public sealed class CostEstimateForm : BaseForm
 			owner.avl(string.Format(StringTable.cfj(587939243), scriptTextBox.Text));
 		}
 	}
+	// The script reply: one row a symbol, 'P' rows (the position) fill chainGrid and 'H' rows (the holding) summaryGrid, then both get their total rows.
+	public void LoadScript(string data)
+	{
+		lock (syncLock)
+		{
+			chainGrid.Rows.Count = 3;
+			summaryGrid.Rows.Count = 2;
+			foreach (string line in data.Split(new string[] { StringTable.cfj(587948584) }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				string[] fields = line.Split(new string[] { StringTable.cfj(587952018) }, StringSplitOptions.None);
+				C1.Win.C1FlexGrid.C1FlexGrid grid = fields[0] == "P" ? chainGrid : summaryGrid;
+				Row row = grid.Rows.Add();
+				for (int i = 1; i < fields.Length && i <= grid.Cols.Count; i++)
+				{
+					double number;
+					row[i - 1] = i > 1 && double.TryParse(fields[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out number) ? (object)number : fields[i];
+				}
+			}
+		}
+		ChainGrid_AfterSort(chainGrid, null);
+		SummaryGrid_AfterSort(summaryGrid, null);
+	}
 	private void ViewButton_Click(object sender, EventArgs e)
 	{
 		statusLabel.Text = string.Empty;
@@ -147,7 +169,7 @@ public sealed class CostEstimateForm : BaseForm
 				summaryGrid.Cols[8].Width = (int)((summaryGrid.Width) * 0.08);
 				summaryGrid.Cols[9].Width = (int)((summaryGrid.Width) * 0.08);
 				summaryGrid.Cols[10].Width = (int)((summaryGrid.Width) * 0.08);
-				summaryGrid.Cols[10].Width = (int)((summaryGrid.Width) * 0.08);
+				summaryGrid.Cols[11].Width = (int)((summaryGrid.Width) * 0.08);
 			}
 		}
 	}

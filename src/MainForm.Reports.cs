@@ -1,0 +1,135 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+using Vtrade.Properties;
+
+// MainForm's part for the reports: the trade log, trade reconciliation, message window, stock ledger and scrip-wise position.
+public sealed partial class MainForm
+{
+	// Shows the message window's position summaries as tray balloons while "Show Position Messages" (atg) is ticked.
+	public static BalloonNotifier alv;
+
+	// The session the report caches belong to (the server's token of the login).
+	private string reportSession;
+
+	// The check item the scrip-wise position reads to colour its buy and sell columns.
+	public ToolStripMenuItem auc => viewMenuItem6;
+
+	// The status label the message window's session messages write to.
+	public ToolStripStatusLabel auk => topStatusLabel14;
+
+	// The check item that lets position summaries show as balloons.
+	public ToolStripMenuItem atg => extraMenuItem5;
+
+	// Today's trades (double-click on the scrip-wise position's "Today" columns).
+	public void awd() => ShowScreen<TradelogForm>();
+
+	partial void RouteReportMessage(string key, string payload)
+	{
+		if (reportSession != SharedState.AuthToken)
+		{
+			StartReportSession();
+		}
+		switch (key)
+		{
+			case "TRADELOG":
+				LoadTradeLog(payload);
+				break;
+			case "TRADE":
+				AddTrade(payload.Split('|'));
+				break;
+			case "MESSAGE":
+				Screen<MessageLogForm>().AddOrderMessage(payload.Split('|'), payload);
+				break;
+			case "POSITION":
+				string[] parts = payload.Split('|');
+				Screen<MessageLogForm>().AddPositionMessage(new string[] { parts[1], payload, parts[5] }, payload);
+				Screen<MessageLogForm>().AddPosition(payload);
+				break;
+			case "RECON":
+				OpenScreen<TradeLogForm>()?.RunOnUiThread(payload);
+				break;
+			case "LEDGER":
+				OpenScreen<StockLedgerForm>()?.LoadRows(payload);
+				break;
+			case "SCRIPT":
+				OpenScreen<CostEstimateForm>()?.LoadScript(payload);
+				break;
+		}
+	}
+
+	// A new login: the trades of the last one are dropped and the balloons start for this one.
+	private void StartReportSession()
+	{
+		reportSession = SharedState.AuthToken;
+		CachedRecord.cct.Clear();
+		CachedRecord.ccs = string.Empty;
+		ShowMessageOptions();
+		alv = new BalloonNotifier(Icon, trayIcon, this);
+	}
+
+	// The trade-log reply: its trades join the cache; the first (whole) list is shown as it came, later ones re-filter the cache.
+	private void LoadTradeLog(string payload)
+	{
+		bool whole = CachedRecord.ccs.Length == 0;
+		string[] lines = payload.Split(new string[] { StringTable.Get(587948584) }, StringSplitOptions.RemoveEmptyEntries);
+		foreach (string line in lines)
+		{
+			string[] f = line.Split(new string[] { StringTable.Get(587952018) }, StringSplitOptions.None);
+			CachedRecord.cct[f[5]] = new CachedRecord { ccu = f[0], ccv = f[1], ccw = f[2], ccx = ParseNumber(f[3]), ccy = f[4], ccz = f[6], cda = f[8], cdb = f[9], cdd = f[11], cde = f[12], cdf = f[13], cdg = f[14], cdi = f[4] };
+		}
+		CachedRecord.ccs = ((whole ? 0 : int.Parse(CachedRecord.ccs, CultureInfo.InvariantCulture)) + lines.Length).ToString(CultureInfo.InvariantCulture);
+		TradelogForm form = OpenScreen<TradelogForm>();
+		if (form != null && whole)
+		{
+			form.LoadFromText(payload);
+		}
+		else if (form != null)
+		{
+			form.InvokeReload();
+		}
+	}
+
+	// A live trade: kept in the cache (in the bold style of its side) and added to the open trade log.
+	private void AddTrade(string[] f)
+	{
+		DateTime time;
+		string side = f[15].ToUpper();
+		string branch = f[11].Length == 10 ? (f[11].Substring(1, 3) == StringTable.Get(587950357) ? f[1] : f[11].Substring(1, 3)) : StringTable.Get(587939648);
+		DateTime.TryParseExact(f[13], StringTable.Get(587951922), CultureInfo.InvariantCulture, DateTimeStyles.None, out time);
+		CachedRecord.cct[f[2]] = new CachedRecord { ccu = f[1], ccv = f[12], ccw = f[8], ccx = ParseNumber(f[9]), ccy = side, ccz = time.AddHours(5.0).ToString(StringTable.Get(587952089)), cda = f[17], cdb = f[11], cdd = branch, cde = f[10], cdf = f[18], cdg = cgr(f[1]), cdi = side + "Bold" };
+		OpenScreen<TradelogForm>()?.AppendRecord(f);
+	}
+
+	private static double ParseNumber(string text)
+	{
+		double value;
+		double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
+		return value;
+	}
+
+	// The message window, with its Message Options menu while it is open.
+	private void ShowMessageWindow()
+	{
+		MessageLogForm form = ShowScreen<MessageLogForm>();
+		form.FormClosed -= OnMessageWindowClosed;
+		form.FormClosed += OnMessageWindowClosed;
+		ShowMessageOptions();
+		extraMenu.Visible = extraMenu.Enabled = true;
+	}
+
+	// The Message Options items show the settings they switch.
+	private void ShowMessageOptions()
+	{
+		extraMenuItem1.Checked = Settings.Default.mnuSaveMessages_Checked;
+		extraMenuItem2.Checked = Settings.Default.mnuBeepOnExecution_Checked;
+		extraMenuItem3.Checked = Settings.Default.mnuBeepOnCancel_Checked;
+		extraMenuItem4.Checked = Settings.Default.mnuScrollup_Checked;
+		extraMenuItem5.Checked = Settings.Default.mnuShowCaps_Checked;
+	}
+
+	private void OnMessageWindowClosed(object sender, FormClosedEventArgs e)
+	{
+		extraMenu.Visible = extraMenu.Enabled = false;
+	}
+}
