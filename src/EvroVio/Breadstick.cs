@@ -454,6 +454,7 @@ public sealed class TradelogForm : BaseForm
 					row[StringTable.cfj(587951937)] = shortQty;
 					row[StringTable.cfj(587951991)] = Math.Round(shortAmount, 2);
 					row[6] = ((shortQty != 0.0) ? Math.Round(shortAmount / shortQty, 2) : 0.0);
+					row[StringTable.cfj(587950367)] = string.Format(StringTable.cfj(587979098), Math.Round(shortAmount - longAmount, 2));
 					cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
 					cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
 				}
