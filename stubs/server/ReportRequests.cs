@@ -236,7 +236,7 @@ public sealed partial class TradingServer
 
 	private static string F(double value) => Math.Round(value, 2).ToString("0.00", Invariant);
 
-	private static DateTime ExchangeTime(DateTime local) => local.AddHours(-5);
+	private static DateTime ExchangeTime(DateTime local) => (local == default(DateTime) ? DateTime.Now : local).AddHours(-5);
 
 	private static string Unquote(string value) => value == "-" ? string.Empty : value.Trim('\'');
 
