@@ -10,13 +10,9 @@ public sealed partial class MainForm
 	private PasswordChangeForm passwordChange;
 	private string passwordBeforeChange;
 	private SettingsForm productGate;
-	private BalloonNotifier balloonNotifier;
 	private IdleMonitor idleMonitor;
 	private ActivityMonitor activityMonitor;
 	private bool toolsClosing;
-
-	// The notification toggle (View > Notice): the tray balloons show the server's alerts while it is checked.
-	public ToolStripMenuItem atg => viewMenuItem3;
 
 	// The idle monitor's keep-alive, sent from the UI thread while logged in.
 	public void ProcessServerMessages(string request)
@@ -46,7 +42,7 @@ public sealed partial class MainForm
 	private void StartTools()
 	{
 		amh.WriteFormatted("Log in {0} at {1}", new object[] { SharedState.UserName, sm_strSrv });
-		balloonNotifier = new BalloonNotifier(Icon, trayIcon, this);
+		alv = new BalloonNotifier(Icon, trayIcon, this);
 		idleMonitor = new IdleMonitor(this);
 		idleMonitor.Start();
 		activityMonitor = new ActivityMonitor(new MarketWatchForm(this));
@@ -91,7 +87,7 @@ public sealed partial class MainForm
 				break;
 			case "ALERT":
 				amh.WriteFormatted("Alert {0}", new object[] { payload });
-				balloonNotifier?.Enqueue(payload.Split('|'));
+				alv?.Enqueue(payload.Split('|'));
 				break;
 		}
 	}

@@ -305,6 +305,7 @@ public sealed class TradelogForm : BaseForm
 					grid[rowIndex, StringTable.cfj(587949900)] = extra;
 					recordCount++;
 					labelTotal.Text = StringTable.cfj(587940018) + recordCount;
+					Reload();
 					return;
 				}
 				catch
@@ -453,6 +454,7 @@ public sealed class TradelogForm : BaseForm
 					row[StringTable.cfj(587951937)] = shortQty;
 					row[StringTable.cfj(587951991)] = Math.Round(shortAmount, 2);
 					row[6] = ((shortQty != 0.0) ? Math.Round(shortAmount / shortQty, 2) : 0.0);
+					row[StringTable.cfj(587950367)] = string.Format(StringTable.cfj(587979098), Math.Round(shortAmount - longAmount, 2));
 					cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
 					cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
 				}
@@ -1170,8 +1172,8 @@ public sealed class TradelogForm : BaseForm
 			}
 			textWriter.Flush();
 			textWriter.Close();
+			MessageBox.Show(StringTable.cfj(587978986), StringTable.cfj(587935950));
 		}
-		MessageBox.Show(StringTable.cfj(587978986), StringTable.cfj(587935950));
 	}
 
 	private void printDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
