@@ -167,12 +167,12 @@ public class OrderTests
 			session.MenuItem("operationsMenuItem14").PerformClick();
 			LookupForm form = session.Child<LookupForm>();
 			C1FlexGrid grid = Control<C1FlexGrid>(form, "grdPositions");
-			Assert.True(TestSession.Pump(() => grid.Rows.Count == 6));
-			Assert.Equal(new[] { "OGDC", "HBL", "LUCK", "ENGRO", "TRG" }, Enumerable.Range(1, 5).Select(r => grid[r, "Ticker"]));
-			Assert.Equal("5000", grid[1, "QTY"]);
+			Assert.True(TestSession.Pump(() => grid.Rows.Count == 7));
+			Assert.Equal(new[] { "OGDC", "HBL", "LUCK", "ENGRO", "TRG", "HUBC" }, Enumerable.Range(1, 6).Select(r => grid[r, "Ticker"]));
+			Assert.Equal("6000", grid[1, "QTY"]);
 			Control<TextBox>(form, "txtTicker").Text = "ogdc";
 			Control<Button>(form, "btnGetPositionValue").PerformClick();
-			double value = Math.Round(5000 * session.Server.Market.Quotes["OGDC"].Last, 2);
+			double value = Math.Round(6000 * session.Server.Market.Quotes["OGDC"].Last, 2);
 			Assert.True(TestSession.Pump(() => Control<TextBox>(form, "txtPositionValue").Text == value.ToString("N8")));
 			Assert.Equal(new object[] { "Add To Account", "Place Order", "Select Market REG" }, Control<ComboBox>(form, "cmbTerminal").Items.Cast<object>());
 		}

@@ -23,6 +23,7 @@ public class ReportTests
 		session.Server.OnOrderChanged(order, null);
 		Trade trade = new Trade { Id = market.NewTradeId(), OrderId = order.Id, User = "TRADER1", Client = client, Symbol = symbol, Market = "REG", Side = side, Quantity = quantity, Price = tradePrice, Time = DateTime.Now };
 		market.Trades.Add(trade);
+		market.ApplyTrade(trade);
 		order.Filled = quantity;
 		order.Status = "FILLED";
 		session.Server.OnOrderChanged(order, trade);

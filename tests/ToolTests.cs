@@ -51,7 +51,7 @@ public class ToolTests
 			Assert.Equal(string.Format("{0:n2}", (decimal)quote.Volume), trading[7, 2]);
 			Assert.Equal(string.Format("{0:n2}", (decimal)quote.PreviousClose), trading[1, 2]);
 			Assert.Equal("A P", trading[12, 2]);
-			Assert.Equal(string.Format("{0:n2}", (decimal)((quote.Last - 112.40) * 5000)), valuation[1, 1]);
+			Assert.Equal(string.Format("{0:n2}", (decimal)(quote.Last * 6000 - (5000 * 112.40 + 1000 * 118.60))), valuation[1, 1]);
 			Assert.StartsWith("Market Cap: ", Field<ToolStripStatusLabel>(form, "marketCapLabel").Text);
 
 			Field<TextBox>(form, "codeTextBox").Text = "NOSUCH";

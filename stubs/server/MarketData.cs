@@ -57,7 +57,7 @@ public sealed class Order
 
 	public long Remaining => Quantity - Filled;
 
-	public bool IsBuy => Side == "BUY";
+	public bool IsBuy => MarketData.IsBuySide(Side);
 }
 
 public sealed class Trade
@@ -73,11 +73,12 @@ public sealed class Client
 	public string Code, Name, Firm, Trader;
 }
 
+// A client account's holding in a symbol: now, and at the start of the day (before today's trades).
 public sealed class Position
 {
 	public string User, Symbol;
-	public long Quantity;
-	public double AveragePrice;
+	public long Quantity, OpeningQuantity;
+	public double AveragePrice, OpeningPrice;
 }
 
 public sealed class MarketData
@@ -125,7 +126,7 @@ public sealed class MarketData
 		}
 		foreach (string[] f in Read(folder, "positions.txt"))
 		{
-			Positions.Add(new Position { User = f[0], Symbol = f[1], Quantity = (long)Number(f[2]), AveragePrice = Number(f[3]) });
+			Positions.Add(new Position { User = f[0], Symbol = f[1], Quantity = (long)Number(f[2]), AveragePrice = Number(f[3]), OpeningQuantity = (long)Number(f[2]), OpeningPrice = Number(f[3]) });
 		}
 		foreach (string[] f in Read(folder, "orders.txt"))
 		{
@@ -134,7 +135,9 @@ public sealed class MarketData
 		foreach (string[] f in Read(folder, "trades.txt"))
 		{
 			Quote q = Quotes[f[2]];
-			Trades.Add(new Trade { Id = NewTradeId(), OrderId = NewOrderId(), User = f[0], Client = f[1], Symbol = f[2], Market = q.Market, Side = f[3], Quantity = (long)Number(f[4]), Price = Number(f[5]), Time = DateTime.Today.Add(TimeSpan.Parse(f[6], CultureInfo.InvariantCulture)) });
+			Trade trade = new Trade { Id = NewTradeId(), OrderId = NewOrderId(), User = f[0], Client = f[1], Symbol = f[2], Market = q.Market, Side = f[3], Quantity = (long)Number(f[4]), Price = Number(f[5]), Time = DateTime.Today.Add(TimeSpan.Parse(f[6], CultureInfo.InvariantCulture)) };
+			Trades.Add(trade);
+			ApplyTrade(trade);
 		}
 	}
 
@@ -158,6 +161,33 @@ public sealed class MarketData
 		lock (this)
 		{
 			return (nextTrade++).ToString(CultureInfo.InvariantCulture);
+		}
+	}
+
+	// Every side but SELL and SHORT buys (BUY, MARGIN, FORWARD, CBUY, MTS).
+	public static bool IsBuySide(string side) => side != "SELL" && side != "SHORT";
+
+	// A trade moves its client's holding in the symbol, and the average price of what is held.
+	public void ApplyTrade(Trade trade)
+	{
+		long quantity = IsBuySide(trade.Side) ? trade.Quantity : -trade.Quantity;
+		lock (Positions)
+		{
+			Position position = Positions.FirstOrDefault(p => p.User == trade.Client && p.Symbol == trade.Symbol);
+			if (position == null)
+			{
+				Positions.Add(position = new Position { User = trade.Client, Symbol = trade.Symbol });
+			}
+			long total = position.Quantity + quantity;
+			if (Math.Sign(position.Quantity) == Math.Sign(quantity) || position.Quantity == 0)
+			{
+				position.AveragePrice = (position.AveragePrice * Math.Abs(position.Quantity) + trade.Price * Math.Abs(quantity)) / Math.Abs(total);
+			}
+			else if (Math.Sign(total) == Math.Sign(quantity))
+			{
+				position.AveragePrice = trade.Price;
+			}
+			position.Quantity = total;
 		}
 	}
 

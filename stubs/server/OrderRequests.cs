@@ -43,7 +43,6 @@ public sealed partial class TradingServer
 	// The client's RijndaelCipher initialisation vector (its StringTable 587981587); the key derives from the product name.
 	private const string CipherIV = "Vtrade@IV#2018!!";
 	private static readonly string[] OrderSides = { "BUY", "SELL", "MARGIN", "FORWARD", "SHORT", "CBUY", "MTS" };
-	private static readonly CultureInfo Invariant = CultureInfo.InvariantCulture;
 
 	// Exchange id -> current ClOrdId, and -> the ClOrdId of the row the clients show.
 	private readonly Dictionary<string, string> clOrdIds = new Dictionary<string, string>();
@@ -53,9 +52,6 @@ public sealed partial class TradingServer
 	private int nextClOrdId = 1;
 	private bool matching;
 
-	public static bool Buys(string side) => side != "SELL" && side != "SHORT";
-
-	private static string F(double value) => value.ToString("0.00", Invariant);
 
 	private static bool IsOpen(Order order) => order.Status == "OPEN" || order.Status == "PARTIAL";
 
@@ -280,9 +276,9 @@ public sealed partial class TradingServer
 			ask = quote.Ask;
 		}
 		bool market = order.Type == "MARKET";
-		if (Buys(order.Side) ? ask > 0 && (market || order.Price >= ask) : bid > 0 && (market || order.Price <= bid))
+		if (order.IsBuy ? ask > 0 && (market || order.Price >= ask) : bid > 0 && (market || order.Price <= bid))
 		{
-			Fill(order, quote, market || arriving ? (Buys(order.Side) ? ask : bid) : order.Price);
+			Fill(order, quote, market || arriving ? (order.IsBuy ? ask : bid) : order.Price);
 		}
 	}
 
@@ -296,7 +292,7 @@ public sealed partial class TradingServer
 		{
 			Market.Trades.Add(trade);
 		}
-		AddToPosition(order.User, order.Symbol, Buys(order.Side) ? quantity : -quantity, price);
+		Market.ApplyTrade(trade);
 		Market.AddTick(quote, price, quantity);
 		Broadcast("ORDREPLY", "OK|Order " + ClOrdId(order) + " filled: " + Describe(order, quantity, price), order.User);
 		OnOrderChanged(order, trade);
@@ -309,32 +305,6 @@ public sealed partial class TradingServer
 		finally
 		{
 			matching = nested;
-		}
-	}
-
-	private void AddToPosition(string user, string symbol, long quantity, double price)
-	{
-		lock (Market.Positions)
-		{
-			Position position = Market.Positions.FirstOrDefault(p => p.User == user && p.Symbol == symbol);
-			if (position == null)
-			{
-				Market.Positions.Add(position = new Position { User = user, Symbol = symbol });
-			}
-			long total = position.Quantity + quantity;
-			if (Math.Sign(position.Quantity) == Math.Sign(quantity) || position.Quantity == 0)
-			{
-				position.AveragePrice = (position.AveragePrice * Math.Abs(position.Quantity) + price * Math.Abs(quantity)) / Math.Abs(total);
-			}
-			else if (Math.Sign(total) == Math.Sign(quantity))
-			{
-				position.AveragePrice = price;
-			}
-			position.Quantity = total;
-			if (total == 0)
-			{
-				Market.Positions.Remove(position);
-			}
 		}
 	}
 
@@ -518,7 +488,7 @@ public sealed partial class TradingServer
 		StringBuilder reply = new StringBuilder();
 		lock (Market.Positions)
 		{
-			foreach (Position p in Market.Positions.Where(p => p.User == user))
+			foreach (Position p in Market.Positions.Where(p => p.User == user && p.Quantity != 0))
 			{
 				Quote q;
 				double last = Market.TryGetQuote(p.Symbol, out q) ? q.Last : p.AveragePrice;

@@ -28,8 +28,6 @@ using System.Text.RegularExpressions;
 
 public sealed partial class TradingServer
 {
-	private static readonly CultureInfo Invariant = CultureInfo.InvariantCulture;
-
 	[Request(@"TRADELOG\|(?:-|'(\d*)')")]
 	private void TradeLog(Session session, Match m)
 	{
@@ -63,7 +61,7 @@ public sealed partial class TradingServer
 		string client = Unquote(m.Groups[1].Value), symbol = Unquote(m.Groups[2].Value);
 		DateTime from = ParseDate(Unquote(m.Groups[3].Value), DateTime.MinValue), to = ParseDate(Unquote(m.Groups[4].Value), DateTime.MaxValue.Date);
 		IEnumerable<Trade> trades = TradesOf(session.User).Where(t => (client.Length == 0 || string.Equals(t.Client, client, StringComparison.OrdinalIgnoreCase)) && (symbol.Length == 0 || string.Equals(t.Symbol, symbol, StringComparison.OrdinalIgnoreCase)) && t.Time.Date >= from && t.Time.Date <= to);
-		session.Send("LEDGER", string.Join("*", trades.Select(t => string.Join("|", t.Client, t.Symbol, t.Quantity, F(t.Price), IsBuy(t.Side) ? "BUY" : "SELL", t.Time.ToString("dd-MMM-yyyy HH:mm:ss", Invariant), "Trade " + t.Id, OrderNumber(t.User, t.Client, t.OrderId), t.OrderId, t.Market, t.Side == "SHORT" ? "S" : t.Side == "CBUY" ? "C" : string.Empty))));
+		session.Send("LEDGER", string.Join("*", trades.Select(t => string.Join("|", t.Client, t.Symbol, t.Quantity, F(t.Price), MarketData.IsBuySide(t.Side) ? "BUY" : "SELL", t.Time.ToString("dd-MMM-yyyy HH:mm:ss", Invariant), "Trade " + t.Id, OrderNumber(t.User, t.Client, t.OrderId), t.OrderId, t.Market, t.Side == "SHORT" ? "S" : t.Side == "CBUY" ? "C" : string.Empty))));
 	}
 
 	[Request(@"SCRIPT\|(.*)")]
@@ -78,8 +76,8 @@ public sealed partial class TradingServer
 		var holdings = new List<string>();
 		foreach (string s in symbols)
 		{
-			double held = positions.Where(p => Same(p.Symbol, s)).Sum(p => (double)p.Quantity), heldValue = positions.Where(p => Same(p.Symbol, s)).Sum(p => p.Quantity * p.AveragePrice);
-			Trade[] buys = trades.Where(t => Same(t.Symbol, s) && IsBuy(t.Side)).ToArray(), sells = trades.Where(t => Same(t.Symbol, s) && !IsBuy(t.Side)).ToArray();
+			double held = positions.Where(p => Same(p.Symbol, s)).Sum(p => (double)p.OpeningQuantity), heldValue = positions.Where(p => Same(p.Symbol, s)).Sum(p => p.OpeningQuantity * p.OpeningPrice);
+			Trade[] buys = trades.Where(t => Same(t.Symbol, s) && MarketData.IsBuySide(t.Side)).ToArray(), sells = trades.Where(t => Same(t.Symbol, s) && !MarketData.IsBuySide(t.Side)).ToArray();
 			double todayBuy = buys.Sum(t => (double)t.Quantity), todaySell = sells.Sum(t => (double)t.Quantity);
 			double buyQty = held + todayBuy, buyRate = Ratio(heldValue + buys.Sum(t => t.Quantity * t.Price), buyQty);
 			double sellRate = AveragePrice(sells), net = buyQty - todaySell, netRate = Ratio(buyQty * buyRate - todaySell * sellRate, net);
@@ -91,7 +89,7 @@ public sealed partial class TradingServer
 			{
 				continue;
 			}
-			Order[] pendingSells = open.Where(o => Same(o.Symbol, s) && !IsBuy(o.Side)).ToArray();
+			Order[] pendingSells = open.Where(o => Same(o.Symbol, s) && !MarketData.IsBuySide(o.Side)).ToArray();
 			double pledged = pendingSells.Sum(o => (double)o.Remaining), pledgedRate = Ratio(pendingSells.Sum(o => o.Remaining * o.Price), pledged);
 			holdings.Add(string.Join("|", "H", s, net, F(buyRate), F(price), pledged, F(pledgedRate), todayBuy, F(AveragePrice(buys)), net - pledged - todayBuy, F(net * (price - buyRate)), F(net * price), F(net * buyRate)));
 		}
@@ -162,7 +160,7 @@ public sealed partial class TradingServer
 		f[13] = ExchangeTime(trade != null ? trade.Time : DateTime.Now).ToString("dd-MM-yy HH:mm:ss", Invariant);
 		f[14] = text;
 		f[15] = order.Side;
-		f[16] = order.IsBuy || order.Side == "CBUY" || order.Side == "MARGIN" ? "1" : "2";
+		f[16] = order.IsBuy ? "1" : "2";
 		f[17] = order.Market;
 		f[18] = order.Id;
 		f[38] = order.Id;
@@ -180,11 +178,11 @@ public sealed partial class TradingServer
 	{
 		Trade[] trades = Snapshot(Market.Trades).Where(t => t.Client == trade.Client).ToArray();
 		Position[] positions = Snapshot(Market.Positions).Where(p => p.User == trade.Client).ToArray();
-		Func<string, double> holding = s => positions.Where(p => Same(p.Symbol, s)).Sum(p => (double)p.Quantity) + trades.Where(t => Same(t.Symbol, s)).Sum(t => IsBuy(t.Side) ? t.Quantity : -t.Quantity);
-		double bought = positions.Where(p => Same(p.Symbol, trade.Symbol)).Sum(p => (double)p.Quantity) + trades.Where(t => Same(t.Symbol, trade.Symbol) && IsBuy(t.Side)).Sum(t => (double)t.Quantity);
-		double cost = positions.Where(p => Same(p.Symbol, trade.Symbol)).Sum(p => p.Quantity * p.AveragePrice) + trades.Where(t => Same(t.Symbol, trade.Symbol) && IsBuy(t.Side)).Sum(t => t.Quantity * t.Price);
+		Func<string, double> holding = s => positions.Where(p => Same(p.Symbol, s)).Sum(p => (double)p.Quantity);
+		double bought = positions.Where(p => Same(p.Symbol, trade.Symbol)).Sum(p => (double)p.OpeningQuantity) + trades.Where(t => Same(t.Symbol, trade.Symbol) && MarketData.IsBuySide(t.Side)).Sum(t => (double)t.Quantity);
+		double cost = positions.Where(p => Same(p.Symbol, trade.Symbol)).Sum(p => p.OpeningQuantity * p.OpeningPrice) + trades.Where(t => Same(t.Symbol, trade.Symbol) && MarketData.IsBuySide(t.Side)).Sum(t => t.Quantity * t.Price);
 		int open = positions.Select(p => p.Symbol).Concat(trades.Select(t => t.Symbol)).Distinct(StringComparer.OrdinalIgnoreCase).Count(s => holding(s) != 0);
-		return string.Join("|", trade.Symbol, IsBuy(trade.Side) ? "B" : "S", trade.Symbol, trade.Client, trade.Market, holding(trade.Symbol), open, F(Ratio(cost, bought)), trade.Client);
+		return string.Join("|", trade.Symbol, MarketData.IsBuySide(trade.Side) ? "B" : "S", trade.Symbol, trade.Client, trade.Market, holding(trade.Symbol), open, F(Ratio(cost, bought)), trade.Client);
 	}
 
 	// The trade log row of a trade (see the top of the file).
@@ -226,15 +224,12 @@ public sealed partial class TradingServer
 		return r;
 	}
 
-	private static bool IsBuy(string side) => side == "BUY" || side == "CBUY" || side == "MARGIN";
 
 	private static bool Same(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
 
 	private static double Ratio(double value, double quantity) => quantity == 0 ? 0 : value / quantity;
 
 	private static double AveragePrice(IEnumerable<Trade> trades) => Ratio(trades.Sum(t => t.Quantity * t.Price), trades.Sum(t => (double)t.Quantity));
-
-	private static string F(double value) => Math.Round(value, 2).ToString("0.00", Invariant);
 
 	private static DateTime ExchangeTime(DateTime local) => (local == default(DateTime) ? DateTime.Now : local).AddHours(-5);
 

@@ -82,6 +82,7 @@ public sealed partial class TradingServer
 	private readonly List<MethodInfo> quoteListeners = new List<MethodInfo>();
 	private TcpListener listener;
 	private Timer ticker;
+	private static readonly System.Globalization.CultureInfo Invariant = System.Globalization.CultureInfo.InvariantCulture;
 	public readonly MarketData Market;
 	public readonly TextWriter Log;
 	public readonly string DataFolder;
@@ -249,6 +250,9 @@ public sealed partial class TradingServer
 		}
 		Broadcast("INDEX", IndexLine());
 	}
+
+	// A price or amount as the replies write it.
+	private static string F(double value) => value.ToString("0.00", Invariant);
 
 	// Tells the clients of a quote's change, and every [OnQuote] method.
 	public void OnQuoteChanged(Quote quote)
