@@ -333,12 +333,25 @@ public sealed partial class MainForm
 	}
 
 	// Menu, toolbar and status-strip handlers.
+	// Connects to the server and sends the login off the UI thread, so that the window and its progress bar keep moving.
 	private void OnBackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
 	{
+		object[] login = (object[])e.Argument;
+		string reason = null;
+		TcpClient client = connection != null && connection.Connected ? connection : Open((string)login[0], (int)login[1], out reason);
+		BeginInvoke(new Action(() =>
+		{
+			if (Attach((string)login[0], client, reason))
+			{
+				avl((string)login[2]);
+			}
+		}));
 	}
 
+	// The connection state is green while connected, red otherwise.
 	private void OnBottomStatusInfoLabelTextChanged(object sender, EventArgs e)
 	{
+		bottomStatusInfoLabel.ForeColor = connection != null ? Color.Green : Color.Red;
 	}
 
 	private void OnExtraMenuItem1Click(object sender, EventArgs e)
@@ -373,10 +386,12 @@ public sealed partial class MainForm
 
 	private void OnHelpMenuItem2Click(object sender, EventArgs e)
 	{
+		MessageBox.Show(this, StringTable.Get(587935950) + " " + Application.ProductVersion + Environment.NewLine + SharedState.ProductName + " - " + SharedState.UserName + " @ " + sm_strSrv, helpMenuItem2.Text.Replace("&", string.Empty));
 	}
 
 	private void OnHelpMenuItem3Click(object sender, EventArgs e)
 	{
+		MessageBox.Show(this, "Support: " + SharedState.Phone, helpMenuItem3.Text.Replace("&", string.Empty));
 	}
 
 	private void OnLoginButtonClick(object sender, EventArgs e)
@@ -395,14 +410,19 @@ public sealed partial class MainForm
 			loginPasswordTextBox.Focus();
 			return;
 		}
+		if (amo)
+		{
+			Unlock(user, password);
+			return;
+		}
 		loginButton.Enabled = false;
 		loginProgressBar.Visible = true;
 		loginFooterLabel.Text = "Logging in...";
-		if (Connect(loginCodeTextBox))
-		{
-			avl("LOGIN|" + user + "|" + HexEncoder.ToXorHex(password));
-			SharedState.CurrentPassword = HexEncoder.ToXorHex(password);
-		}
+		SharedState.CurrentPassword = HexEncoder.ToXorHex(password);
+		string host;
+		int port;
+		Address(loginCodeTextBox, out host, out port);
+		backgroundWorker.RunWorkerAsync(new object[] { host, port, "LOGIN|" + user + "|" + SharedState.CurrentPassword });
 	}
 
 	private void OnLoginMenuItemClick(object sender, EventArgs e)
@@ -410,8 +430,10 @@ public sealed partial class MainForm
 		LogOut();
 	}
 
+	// "Click to read more": the news.
 	private void OnNoticeLabelClick(object sender, EventArgs e)
 	{
+		ShowScreen<PriceGridForm>();
 	}
 
 	private void OnOperationsMenuItem1Click(object sender, EventArgs e)
@@ -484,8 +506,10 @@ public sealed partial class MainForm
 		ShowScreen<LookupForm>();
 	}
 
+	// Client Balance Report: the ledger of a client's buys and sells with their totals.
 	private void OnOperationsMenuItem15Click(object sender, EventArgs e)
 	{
+		ShowScreen<StockLedgerForm>();
 	}
 
 	private void OnOperationsMenuItem16Click(object sender, EventArgs e)
@@ -503,8 +527,10 @@ public sealed partial class MainForm
 		ShowScreen<OutstandingOrdersForm>();
 	}
 
+	// Watch List: the market watch (its title is "Watch List").
 	private void OnOperationsMenuItem19Click(object sender, EventArgs e)
 	{
+		ShowScreen<MainGridForm>();
 	}
 
 	private void OnOperationsMenuItem20Click(object sender, EventArgs e)
@@ -522,8 +548,10 @@ public sealed partial class MainForm
 		AskSymbol(ShowScreen<RecordForm>());
 	}
 
+	// Refresh: the server sends the symbols, quotes and market figures again.
 	private void OnOperationsMenuItem23Click(object sender, EventArgs e)
 	{
+		avl("REFRESH");
 	}
 
 	private void OnOperationsMenuItem24Click(object sender, EventArgs e)
@@ -531,16 +559,22 @@ public sealed partial class MainForm
 		ShowProductGate();
 	}
 
+	// Show Alerts: the tray alerts' toggle.
 	private void OnOperationsMenuItem25Click(object sender, EventArgs e)
 	{
+		atg.PerformClick();
 	}
 
+	// Daily Report: today's trades.
 	private void OnOperationsSubMenuItem1Click(object sender, EventArgs e)
 	{
+		ShowScreen<TradelogForm>();
 	}
 
+	// Monthly Report: the ledger, between the dates the user chooses.
 	private void OnOperationsSubMenuItem2Click(object sender, EventArgs e)
 	{
+		ShowScreen<StockLedgerForm>();
 	}
 
 	private void OnOrderMenuItemClick(object sender, EventArgs e)
@@ -569,8 +603,14 @@ public sealed partial class MainForm
 		OpenOrderTicket((ToolStripItem)sender, "ODL");
 	}
 
+	// Lock: the login panel covers the screens until the user's password is typed again.
 	private void OnSystemMenuItem2Click(object sender, EventArgs e)
 	{
+		contentPanel.Visible = true;
+		mainMenuStrip.Enabled = false;
+		loginUserTextBox.Text = SharedState.UserName;
+		loginFooterLabel.Text = "Locked: enter your password";
+		ShowPanel(loginPanel);
 	}
 
 	private void OnSystemMenuItem3Click(object sender, EventArgs e)
@@ -584,32 +624,62 @@ public sealed partial class MainForm
 		SendPanelRequest("REGISTER", tertiaryFooterLabel, tertiaryCodeTextBox, tertiaryTextBox1, tertiaryTextBox2, tertiaryTextBox3, tertiaryTextBox4, tertiaryTextBox5);
 	}
 
+	// The clock: the server's date and time in the status strip.
 	private void OnToolbarButton2Click(object sender, EventArgs e)
 	{
+		bottomStatusLeftLabel.Text = "Server time: " + DateTime.Now.Subtract(alp).ToString("dd-MM-yyyy HH:mm:ss");
 	}
 
+	// Reconnect (shown while the link is lost): the same user logs in again.
 	private void OnToolbarButton11Click(object sender, EventArgs e)
 	{
+		string reason;
+		if (Attach(sm_strSrv, Open(sm_strSrv, Settings.Default.ServerPort, out reason), reason))
+		{
+			avl("LOGIN|" + SharedState.UserName + "|" + SharedState.CurrentPassword);
+		}
 	}
 
+	// The index button: the index watch.
 	private void OnTopSplitButtonClick(object sender, EventArgs e)
 	{
+		ShowScreen<RowGridForm>();
 	}
 
+	// A right click asks the server for the market figures again.
 	private void OnTopSplitButtonMouseUp(object sender, MouseEventArgs e)
 	{
+		if (e.Button == MouseButtons.Right)
+		{
+			avl("INDEX");
+		}
 	}
 
+	// A click on a tray balloon brings the main window up.
 	private void OnTrayIconBalloonTipClicked(object sender, EventArgs e)
 	{
+		if (WindowState == FormWindowState.Minimized)
+		{
+			WindowState = FormWindowState.Maximized;
+		}
+		Activate();
 	}
 
+	// Main Toolbar / Show Toolbar Buttons: the toolbar buttons show or hide.
 	private void OnViewMenuItem1Click(object sender, EventArgs e)
 	{
+		if (sender != viewMenuItem1)
+		{
+			viewMenuItem1.Checked = !viewMenuItem1.Checked;
+		}
+		viewMenuItem5.Checked = viewMenuItem1.Checked;
+		ShowToolbarButtons(viewMenuItem1.Checked && amo);
 	}
 
+	// Top Status Bar.
 	private void OnViewMenuItem2Click(object sender, EventArgs e)
 	{
+		topStatusStrip.Visible = viewMenuItem2.Checked;
 	}
 
 	// Shows or hides the notice strip.
@@ -619,16 +689,36 @@ public sealed partial class MainForm
 		noticePanel.Visible = viewMenuItem3.Checked && amo;
 	}
 
+	// Full Screen: the window without its frame.
 	private void OnViewMenuItem4Click(object sender, EventArgs e)
 	{
+		FormBorderStyle = viewMenuItem4.Checked ? FormBorderStyle.None : FormBorderStyle.Sizable;
+		WindowState = FormWindowState.Normal;
+		WindowState = FormWindowState.Maximized;
 	}
 
+	// Font Size: the grids' font.
 	private void OnViewMenuItem7Click(object sender, EventArgs e)
 	{
+		using (FontDialog dialog = new FontDialog { Font = amg.TitleFont })
+		{
+			if (dialog.ShowDialog(this) == DialogResult.OK)
+			{
+				amg.TitleFont = dialog.Font;
+				ApplyThemeToScreens();
+			}
+		}
 	}
 
+	// The utilities menu ticks the utilities that are open.
 	private void OnWindowMenuClick(object sender, EventArgs e)
 	{
+		windowMenuItem1.Checked = OpenScreen<ChartForm>() != null;
+		windowMenuItem2.Checked = OpenScreen<QuoteChartForm>() != null;
+		windowMenuItem3.Checked = OpenScreen<PivotReportForm>() != null;
+		windowMenuItem5.Checked = OpenScreen<MarginCalculatorForm>() != null;
+		windowMenuItem6.Checked = OpenScreen<CalculatorForm>() != null;
+		windowMenuItem7.Checked = OpenScreen<ThemeForm>() != null;
 	}
 
 	private void OnWindowMenuItem1Click(object sender, EventArgs e)
@@ -636,8 +726,10 @@ public sealed partial class MainForm
 		ShowScreen<ChartForm>();
 	}
 
+	// Quotes (toolbar: Quote Details): the quote and chart screen.
 	private void OnWindowMenuItem2Click(object sender, EventArgs e)
 	{
+		ShowScreen<QuoteChartForm>();
 	}
 
 	private void OnWindowMenuItem3Click(object sender, EventArgs e)
@@ -645,8 +737,10 @@ public sealed partial class MainForm
 		OnOperationsMenuItem8Click(sender, e);
 	}
 
+	// Web Portal: the company profile site (the id of its Name is the position viewer's second web site), for the symbol on the chart.
 	private void OnWindowMenuItem4Click(object sender, EventArgs e)
 	{
+		cgs(StringTable.Get(587938621) + mainCategory);
 	}
 
 	private void OnWindowMenuItem5Click(object sender, EventArgs e)
@@ -665,27 +759,57 @@ public sealed partial class MainForm
 	}
 
 	// Connects to the server if not connected, and starts the thread that receives its messages.
-	// The server address box of a login panel, when its check box is ticked, names another host[:port].
 	private bool Connect(TextBox addressBox)
 	{
 		if (connection != null && connection.Connected)
 		{
 			return true;
 		}
+		string host, reason;
+		int port;
+		Address(addressBox, out host, out port);
+		return Attach(host, Open(host, port, out reason), reason);
+	}
+
+	// The server: the host and port from Settings, or the host[:port] typed in a login panel's server address box when its check box is ticked.
+	private void Address(TextBox addressBox, out string host, out int port)
+	{
 		string[] address = (loginOptionCheckBox.Checked && addressBox.Text != (string)addressBox.Tag ? addressBox.Text.Trim() : string.Empty).Split(':');
-		int port = Settings.Default.ServerPort;
-		sm_strSrv = address[0].Length > 0 ? address[0] : Settings.Default.ServerHost;
+		host = address[0].Length > 0 ? address[0] : Settings.Default.ServerHost;
+		if (address.Length < 2 || !int.TryParse(address[1], out port))
+		{
+			port = Settings.Default.ServerPort;
+		}
+	}
+
+	private static TcpClient Open(string host, int port, out string reason)
+	{
+		reason = null;
 		try
 		{
-			connection = new TcpClient(sm_strSrv, address.Length > 1 && int.TryParse(address[1], out port) ? port : Settings.Default.ServerPort);
+			return new TcpClient(host, port);
 		}
 		catch (SocketException e)
 		{
-			connection = null;
-			ShowConnectionState(false, e.Message);
+			reason = e.Message;
+			return null;
+		}
+	}
+
+	// Makes an open link the server link and starts receiving on it; false (and the reason shown) when there is none.
+	private bool Attach(string host, TcpClient client, string reason)
+	{
+		sm_strSrv = host;
+		if (client == null)
+		{
+			ShowConnectionState(false, reason);
 			return false;
 		}
-		new Thread(Receive) { IsBackground = true }.Start(connection);
+		if (client != connection)
+		{
+			connection = client;
+			new Thread(Receive) { IsBackground = true }.Start(connection);
+		}
 		ShowConnectionState(true, null);
 		return true;
 	}
@@ -761,6 +885,7 @@ public sealed partial class MainForm
 		connectionOrb.SetBaseColor(connected ? Color.LimeGreen : Color.Red);
 		bottomStatusInfoLabel.Text = connected ? "Connected" : StringTable.Get(587933709);
 		SharedState.IsOnline = connected && amo;
+		toolbarButton11.Visible = !connected && amo;
 		if (!connected)
 		{
 			connection = null;
@@ -816,7 +941,30 @@ public sealed partial class MainForm
 	}
 
 	// The items the designer disables until the user has logged in.
-	private ToolStripItem[] LoggedInItems => new ToolStripItem[] { systemMenuItem2, systemMenuItem3, operationsMenu, operationsMenuItem13, operationsMenuItem15, operationsMenuItem21, operationsMenuItem23, operationsSubMenu, viewMenu, orderMenu, orderMenuItem6, windowMenu, helpMenuItem2, helpMenuItem3, toolbarButton1 };
+	private ToolStripItem[] LoggedInItems => new ToolStripItem[] { systemMenuItem2, systemMenuItem3, operationsMenu, operationsMenuItem13, operationsMenuItem15, operationsMenuItem21, operationsMenuItem23, operationsMenuItem24, operationsSubMenu, viewMenu, orderMenu, orderMenuItem6, windowMenu, helpMenuItem2, helpMenuItem3, toolbarButton1 };
+
+	// The toolbar buttons the designer hides until the toolbar is shown (View > Show Toolbar Buttons).
+	private void ShowToolbarButtons(bool visible)
+	{
+		foreach (ToolStripItem button in new ToolStripItem[] { toolbarButton3, toolbarButton4, toolbarButton5, toolbarButton6, toolbarButton7, toolbarButton8, toolbarButton9, toolbarButton10, toolbarButton13, toolbarButton14, toolbarButton15 })
+		{
+			button.Visible = visible;
+		}
+	}
+
+	// A locked terminal opens again for the logged-in user's password, without a new login.
+	private void Unlock(string user, string password)
+	{
+		if (user != SharedState.UserName || HexEncoder.ToXorHex(password) != SharedState.CurrentPassword)
+		{
+			loginFooterLabel.Text = "Invalid user ID or password";
+			return;
+		}
+		loginPasswordTextBox.Text = (string)loginPasswordTextBox.Tag;
+		loginFooterLabel.Text = string.Empty;
+		contentPanel.Visible = false;
+		mainMenuStrip.Enabled = true;
+	}
 
 	// The login reply: "OK|user|role|name|token|phone|region|currency|product|server time (yyyyMMddHHmmss)", or "ERR|reason".
 	private void OnLoginReply(string payload)
@@ -846,6 +994,11 @@ public sealed partial class MainForm
 		{
 			item.Enabled = true;
 		}
+		operationsMenuItem24.Visible = true;
+		ShowToolbarButtons(viewMenuItem1.Checked);
+		// The hidden login panel held the keyboard: the window takes it back, so that the shortcut keys work.
+		ActiveControl = null;
+		Focus();
 		bottomStatusRightLabel.Text = f[3] + " (" + f[1] + ")";
 		Text = StringTable.Get(587935950) + " - " + f[1];
 	}
@@ -878,6 +1031,8 @@ public sealed partial class MainForm
 		{
 			item.Enabled = false;
 		}
+		operationsMenuItem24.Visible = false;
+		ShowToolbarButtons(false);
 		connectionOrb.SetBaseColor(Color.Red);
 		loginPasswordTextBox.Text = (string)loginPasswordTextBox.Tag;
 		contentPanel.Visible = true;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -55,6 +56,51 @@ public class MainFormTests
 			session.Find<Button>("loginButton").PerformClick();
 			Assert.Equal("Enter your password", session.Find<Label>("statusLabel").Text);
 			Assert.Empty(session.Server.Sessions);
+		}
+	}
+}
+
+public class MenuTests
+{
+	[Fact]
+	public void EachMenuItemOpensItsScreenAndOnlyOnce()
+	{
+		using (TestSession session = new TestSession())
+		{
+			var screens = new System.Collections.Generic.Dictionary<string, System.Type>
+			{
+				{ "operationsMenuItem1", typeof(MainGridForm) }, { "operationsMenuItem2", typeof(RowGridForm) }, { "operationsMenuItem3", typeof(PriceGridForm) },
+				{ "operationsMenuItem4", typeof(MessageLogForm) }, { "symbolDetailsMenuItem", typeof(PriceGridForm2) }, { "symbolWindowMenuItem", typeof(TradeDetailForm) },
+				{ "operationsMenuItem7", typeof(QuoteChartForm) }, { "operationsMenuItem8", typeof(PivotReportForm) }, { "operationsMenuItem9", typeof(OutstandingTradesForm) },
+				{ "operationsMenuItem10", typeof(TradelogForm) }, { "operationsMenuItem11", typeof(StockLedgerForm) }, { "operationsMenuItem12", typeof(CostEstimateForm) },
+				{ "operationsMenuItem13", typeof(TradeLogForm) }, { "operationsMenuItem14", typeof(LookupForm) }, { "operationsMenuItem17", typeof(RecordsForm) },
+				{ "operationsMenuItem18", typeof(OutstandingOrdersForm) }, { "operationsMenuItem22", typeof(RecordForm) }, { "windowMenuItem1", typeof(ChartForm) },
+				{ "windowMenuItem5", typeof(MarginCalculatorForm) }, { "windowMenuItem6", typeof(CalculatorForm) }, { "windowMenuItem7", typeof(ThemeForm) }, { "helpMenuItem1", typeof(GridForm) },
+			};
+			foreach (var entry in screens)
+			{
+				session.MenuItem(entry.Key).PerformClick();
+				Assert.True(TestSession.Pump(() => session.Form.MdiChildren.Any(c => c.GetType() == entry.Value && c.Visible)), entry.Key);
+			}
+			int open = session.Form.MdiChildren.Length;
+			session.MenuItem("operationsMenuItem1").PerformClick();
+			Assert.True(TestSession.Pump(() => session.Form.ActiveMdiChild is MainGridForm));
+			Assert.Equal(open, session.Form.MdiChildren.Length);
+		}
+	}
+
+	[Fact]
+	public void ALockedTerminalOpensOnlyForTheUsersPassword()
+	{
+		using (TestSession session = new TestSession())
+		{
+			session.MenuItem("systemMenuItem2").PerformClick();
+			Assert.True(session.Find<Panel>("contentPanel").Visible);
+			session.LogIn("TRADER1", "wrong");
+			Assert.True(session.Find<Panel>("contentPanel").Visible);
+			session.LogIn("TRADER1", "Trade@123");
+			Assert.False(session.Find<Panel>("contentPanel").Visible);
+			Assert.True(MainForm.amo);
 		}
 	}
 }

@@ -30,12 +30,30 @@ public sealed partial class TradingServer
 		}
 		session.User = user.Name;
 		session.Send("LOGIN", string.Join("|", "OK", user.Name, user.Role, user.FullName, Guid.NewGuid().ToString("N").Substring(0, 16).ToUpperInvariant(), user.Phone, user.Region, user.Currency, user.Product, DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture)));
+		SendSessionData(session, user);
+	}
+
+	// What a client holds of the market after login: its accounts, the symbols, their quotes and the market figures.
+	private void SendSessionData(Session session, User user)
+	{
 		session.Send("CLIENTS", string.Join("\n", Market.Clients.Where(c => c.Trader == user.Name || user.Role == "A").Select(c => c.Code + "|" + c.Firm)));
 		session.Send("SYMBOLS", string.Join("\n", Market.Quotes.Values.Select(q => string.Join("|", q.Symbol, q.Name, q.Market, q.Currency))));
 		foreach (Quote quote in Market.Quotes.Values)
 		{
 			session.Send("QUOTE", quote.ToLine());
 		}
+		session.Send("INDEX", IndexLine());
+	}
+
+	[Request("REFRESH")]
+	private void Refresh(Session session, System.Text.RegularExpressions.Match m)
+	{
+		SendSessionData(session, Market.Users[session.User]);
+	}
+
+	[Request("INDEX")]
+	private void Index(Session session, System.Text.RegularExpressions.Match m)
+	{
 		session.Send("INDEX", IndexLine());
 	}
 
