@@ -21,8 +21,6 @@ public class ChartTests
 		return (double[])typeof(ChartDataArray).GetField("values", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(data);
 	}
 
-	private static T Control<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
-
 	[Fact]
 	public void TheIntradayChartDrawsTheTicksOfTheSymbolAndFollowsNewOnes()
 	{
@@ -32,9 +30,9 @@ public class ChartTests
 			session.MenuItem("windowMenuItem1").PerformClick();
 			ChartForm form = session.Child<ChartForm>();
 			Quote quote = session.Server.Market.Quotes["OGDC"];
-			Control<TextBox>(form, "txtUserID").Text = "OGDC";
-			Control<Button>(form, "btnShow").PerformClick();
-			C1Chart chart = Control<C1Chart>(form, "chart");
+			TestSession.Find<TextBox>(form, "txtUserID").Text = "OGDC";
+			TestSession.Find<Button>(form, "btnShow").PerformClick();
+			C1Chart chart = TestSession.Find<C1Chart>(form, "chart");
 			Assert.True(TestSession.Pump(() => Series(chart, 0, "Y").Length == quote.Ticks.Count), "price line");
 			Assert.Equal(quote.Ticks.Select(t => t.Price), Series(chart, 0, "Y"));
 			Assert.Equal(quote.Ticks.Select(t => t.Time.ToString("HH:mm:ss")), Series(chart, 0, "X").Select(x => System.DateTime.FromOADate(x).ToString("HH:mm:ss")));
@@ -45,7 +43,7 @@ public class ChartTests
 			Assert.True(TestSession.Pump(() => Series(chart, 0, "Y").Length == quote.Ticks.Count), "the new tick extends the line");
 			Assert.Equal(quote.Last, Series(chart, 0, "Y").Last());
 			Assert.Equal(700, Series(chart, 1, "Y").Last());
-			C1FlexGrid table = Control<C1FlexGrid>(form, "grid");
+			C1FlexGrid table = TestSession.Find<C1FlexGrid>(form, "grid");
 			Assert.Equal(quote.Ticks.Count + 1, table.Rows.Count);
 			Assert.Equal("700", table[quote.Ticks.Count, 2].ToString());
 		}
@@ -61,12 +59,12 @@ public class ChartTests
 			QuoteChartForm form = session.Child<QuoteChartForm>();
 			Quote quote = session.Server.Market.Quotes["PPL"];
 			Assert.True(TestSession.Pump(() => SharedState.QuoteMap.ContainsKey("PPL")), "catalogue");
-			Control<TextBox>(form, "txtAcao").Text = "PPL";
-			C1Chart chart = Control<C1Chart>(form, "chart1");
+			TestSession.Find<TextBox>(form, "txtAcao").Text = "PPL";
+			C1Chart chart = TestSession.Find<C1Chart>(form, "chart1");
 			Assert.True(TestSession.Pump(() => Series(chart, 0, "Y").Length == quote.Ticks.Count), "price line");
 			Assert.Equal(quote.Ticks.Select(t => t.Price), Series(chart, 0, "Y"));
-			Assert.Equal(string.Format("{0:0.00}", System.Math.Round((quote.High + quote.Low + quote.Last) / 3, 4)), Control<Label>(form, "label37").Text);
-			C1FlexGrid grid = Control<C1FlexGrid>(form, "c1FlexGrid1");
+			Assert.Equal(string.Format("{0:0.00}", System.Math.Round((quote.High + quote.Low + quote.Last) / 3, 4)), TestSession.Find<Label>(form, "label37").Text);
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(form, "c1FlexGrid1");
 			Assert.True(TestSession.Pump(() => grid[1, "Validade"] != null), "the user's order on PPL");
 			Assert.Equal("PPL (BUY 2000)", grid[1, "CódNomeAção"]);
 
@@ -84,8 +82,8 @@ public class ChartTests
 		{
 			session.MenuItem("windowMenuItem1").PerformClick();
 			ChartForm form = session.Child<ChartForm>();
-			Control<TextBox>(form, "txtUserID").Text = "XYZ";
-			Control<Button>(form, "btnShow").PerformClick();
+			TestSession.Find<TextBox>(form, "txtUserID").Text = "XYZ";
+			TestSession.Find<Button>(form, "btnShow").PerformClick();
 			ToolStripItem status = session.Find<StatusStrip>("bottomStatusStrip").Items["bottomStatusLeftLabel"];
 			Assert.True(TestSession.Pump(() => status.Text == "Unknown symbol XYZ"));
 			Assert.False(MainForm.aml.ContainsKey("XYZ"));

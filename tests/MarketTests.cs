@@ -8,8 +8,6 @@ using Xunit;
 // The market screens, opened from their menu items and fed by the server stand-in.
 public class MarketTests
 {
-	private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).First();
-
 	private static int RowOf(C1FlexGrid grid, int col, string text)
 	{
 		for (int row = 1; row < grid.Rows.Count; row++)
@@ -43,7 +41,7 @@ public class MarketTests
 		using (TestSession session = new TestSession())
 		{
 			session.MenuItem("toolbarButton1").PerformClick();
-			C1FlexGrid grid = Find<C1FlexGrid>(session.Child<MainGridForm>(), "grid");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<MainGridForm>(), "grid");
 			Assert.True(TestSession.Pump(() => RowOf(grid, 0, "OGDC") > 0));
 			Quote quote = Trade(session, "OGDC", 1.5);
 			int row = RowOf(grid, 0, "OGDC");
@@ -62,7 +60,7 @@ public class MarketTests
 		using (TestSession session = new TestSession())
 		{
 			session.MenuItem("operationsMenuItem2").PerformClick();
-			C1FlexGrid grid = Find<C1FlexGrid>(session.Child<RowGridForm>(), "grid");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<RowGridForm>(), "grid");
 			Assert.True(TestSession.Pump(() => RowOf(grid, 0, "HBL") > 0 && RowOf(grid, 0, "MCB") > 0));
 			Trade(session, "HBL", 2);
 			Quote down = Trade(session, "MCB", -2);
@@ -81,8 +79,8 @@ public class MarketTests
 		{
 			session.MenuItem("symbolDetailsMenuItem").PerformClick();
 			PriceGridForm2 book = session.Child<PriceGridForm2>();
-			C1FlexGrid grid = Find<C1FlexGrid>(book, "FormMBO");
-			Find<TextBox>(book, "status2").Text = "KEL";
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(book, "FormMBO");
+			TestSession.Find<TextBox>(book, "status2").Text = "KEL";
 			Assert.True(TestSession.Pump(() => Convert.ToString(grid[10, 4]) != string.Empty && Convert.ToString(grid[11, 1]) != string.Empty));
 			Order resting = session.Server.Market.Orders.Single(o => o.Symbol == "KEL");
 			int row = RowOf(grid, 3, resting.Id);
@@ -104,13 +102,13 @@ public class MarketTests
 		{
 			session.MenuItem("symbolWindowMenuItem").PerformClick();
 			TradeDetailForm book = session.Child<TradeDetailForm>();
-			C1FlexGrid grid = Find<C1FlexGrid>(book, "bhu");
-			TextBox code = Find<TextBox>(book, "bhv");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(book, "bhu");
+			TextBox code = TestSession.Find<TextBox>(book, "bhv");
 			code.Text = "PPL";
 			Assert.True(TestSession.Pump(() => Convert.ToString(grid[11, 0]) != string.Empty));
-			Assert.Equal("REG", Find<TextBox>(book, "bhw").Text);
+			Assert.Equal("REG", TestSession.Find<TextBox>(book, "bhw").Text);
 			Assert.Equal("10", grid[11, 5]);
-			Assert.True(TestSession.Pump(() => Find<Label>(book, "lblPrice1").Text == session.Server.Market.Quotes["PPL"].Last.ToString("#,##0.00")));
+			Assert.True(TestSession.Pump(() => TestSession.Find<Label>(book, "lblPrice1").Text == session.Server.Market.Quotes["PPL"].Last.ToString("#,##0.00")));
 			code.Text = "PPLX";
 			Assert.Equal(string.Empty, grid[1, 2]);
 			Assert.Equal(string.Empty, grid[11, 0]);
@@ -127,7 +125,7 @@ public class MarketTests
 			ToolStripMenuItem entry = (ToolStripMenuItem)session.MenuItem("operationsMenuItem17");
 			entry.PerformClick();
 			RecordsForm monitor = session.Child<RecordsForm>();
-			DataGridView grid = Find<DataGridView>(monitor, "GridView");
+			DataGridView grid = TestSession.Find<DataGridView>(monitor, "GridView");
 			Assert.True(TestSession.Pump(() => grid.Rows.Count == session.Server.Market.Quotes.Count));
 			Assert.True(entry.Checked);
 			Quote quote = Trade(session, "LUCK", 1);
@@ -145,16 +143,16 @@ public class MarketTests
 		{
 			session.MenuItem("operationsMenuItem22").PerformClick();
 			SearchForm search = session.Child<SearchForm>();
-			C1FlexGrid grid = Find<C1FlexGrid>(search, "grid");
-			Find<TextBox>(search, "txtSearch").Text = "PETROL";
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(search, "grid");
+			TestSession.Find<TextBox>(search, "txtSearch").Text = "PETROL";
 			Assert.True(TestSession.Pump(() => grid.Rows.Count == 3));
 			Assert.Equal("Pakistan Petroleum Ltd", grid[1, 0]);
 			Assert.Equal("Mari Petroleum Co", grid[2, 0]);
 			DoubleClickRow(grid, 2);
 			RecordForm record = session.Child<RecordForm>();
-			Assert.True(TestSession.Pump(() => Find<Label>(record, "isinLabel").Text == "PK0066701011"));
-			Assert.Equal("MARI", Find<Label>(record, "keyLabel").Text);
-			Assert.Equal("Previous close 2210.50, open 2215.00", Find<Label>(record, "detailLabel").Text);
+			Assert.True(TestSession.Pump(() => TestSession.Find<Label>(record, "isinLabel").Text == "PK0066701011"));
+			Assert.Equal("MARI", TestSession.Find<Label>(record, "keyLabel").Text);
+			Assert.Equal("Previous close 2210.50, open 2215.00", TestSession.Find<Label>(record, "detailLabel").Text);
 		}
 	}
 
@@ -165,7 +163,7 @@ public class MarketTests
 		{
 			session.MenuItem("windowMenuItem3").PerformClick();
 			SearchForm search = session.Child<SearchForm>();
-			C1FlexGrid grid = Find<C1FlexGrid>(search, "grid");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(search, "grid");
 			Assert.True(TestSession.Pump(() => RowOf(grid, 0, "Hub Power Co") > 0));
 			Trade(session, "HUBC", 3);
 			Quote quote = Trade(session, "HUBC", -4);
@@ -173,8 +171,8 @@ public class MarketTests
 			PivotReportForm pivots = session.Child<PivotReportForm>();
 			Assert.True(TestSession.Pump(() => pivots.Text == "Pivotpoints HUBC"));
 			double pivot = Math.Round((quote.High + quote.Low + quote.Last) / 3, 4);
-			Assert.Equal(pivot.ToString("#0.0000"), Find<TextBox>(pivots, "tbPv").Text);
-			Assert.Equal((2 * pivot - quote.Low).ToString("#0.0000"), Find<TextBox>(pivots, "tbRes1").Text);
+			Assert.Equal(pivot.ToString("#0.0000"), TestSession.Find<TextBox>(pivots, "tbPv").Text);
+			Assert.Equal((2 * pivot - quote.Low).ToString("#0.0000"), TestSession.Find<TextBox>(pivots, "tbRes1").Text);
 		}
 	}
 }

@@ -7,23 +7,19 @@ using Xunit;
 // The Orders area as the user drives it: the Order menu's ticket, the outstanding-order screens, modify, cancel, fills and positions.
 public class OrderTests
 {
-	private static T Control<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
-
-	private static int RowOf(C1FlexGrid grid, string column, string value) => Enumerable.Range(1, Math.Max(0, grid.Rows.Count - 1)).FirstOrDefault(r => Convert.ToString(grid[r, column]) == value);
-
 	// F6, then F4 on the PPL row: the ticket opens on PPL; Send with the given quantity and price.
 	private static OrderTicketForm SendOrder(TestSession session, string menuItem, string quantity, string price)
 	{
 		session.MenuItem("operationsMenuItem9").PerformClick();
-		C1FlexGrid grid = Control<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
-		Assert.True(TestSession.Pump(() => RowOf(grid, "Symbol", "PPL") > 0), "the outstanding orders are listed");
-		grid.Row = RowOf(grid, "Symbol", "PPL");
+		C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
+		Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "PPL") > 0), "the outstanding orders are listed");
+		grid.Row = TestSession.Row(grid, "Symbol", "PPL");
 		session.MenuItem(menuItem).PerformClick();
 		OrderTicketForm ticket = session.Child<OrderTicketForm>();
 		Assert.Equal("PPL", ticket.Symbol);
-		Control<TextBox>(ticket, "quantityTextBox").Text = quantity;
-		Control<TextBox>(ticket, "priceTextBox").Text = price;
-		Control<Button>(ticket, "sendButton").PerformClick();
+		TestSession.Find<TextBox>(ticket, "quantityTextBox").Text = quantity;
+		TestSession.Find<TextBox>(ticket, "priceTextBox").Text = price;
+		TestSession.Find<Button>(ticket, "sendButton").PerformClick();
 		return ticket;
 	}
 
@@ -35,21 +31,21 @@ public class OrderTests
 		using (TestSession session = new TestSession())
 		{
 			session.MenuItem("operationsMenuItem18").PerformClick();
-			C1FlexGrid acik = Control<C1FlexGrid>(session.Child<OutstandingOrdersForm>(), "G");
+			C1FlexGrid acik = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm>(), "G");
 			session.Form.avl(true);
-			C1FlexGrid list = Control<C1FlexGrid>(session.Child<OutstandingOrdersForm2>(), "grid");
+			C1FlexGrid list = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm2>(), "grid");
 			SendOrder(session, "orderMenuItem1", "700", "90.10");
-			C1FlexGrid grid = Control<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
 			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 700) != null));
 			string clOrdId = session.Server.ClOrdId(OrderOf(session, "PPL", 700));
-			Assert.True(TestSession.Pump(() => RowOf(grid, "OrderId", clOrdId) > 0 && RowOf(acik, "Emir_No", clOrdId) > 0 && RowOf(list, "OrderId", clOrdId) > 0));
-			int row = RowOf(grid, "OrderId", clOrdId);
+			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "OrderId", clOrdId) > 0 && TestSession.Row(acik, "Emir_No", clOrdId) > 0 && TestSession.Row(list, "OrderId", clOrdId) > 0));
+			int row = TestSession.Row(grid, "OrderId", clOrdId);
 			Assert.Equal("BUY", grid[row, "OrderType"]);
 			Assert.Equal("700", Convert.ToString(grid[row, "TradeQty"]));
 			Assert.Equal(90.1, Convert.ToDouble(grid[row, "TradeRt"]));
-			Assert.Equal("700", Convert.ToString(acik[RowOf(acik, "Emir_No", clOrdId), "AskQty"]));
-			Assert.Equal("NEW", acik[RowOf(acik, "Emir_No", clOrdId), "Type"]);
-			Assert.Equal("PPL", list[RowOf(list, "OrderId", clOrdId), "SYMBOL"]);
+			Assert.Equal("700", Convert.ToString(acik[TestSession.Row(acik, "Emir_No", clOrdId), "AskQty"]));
+			Assert.Equal("NEW", acik[TestSession.Row(acik, "Emir_No", clOrdId), "Type"]);
+			Assert.Equal("PPL", list[TestSession.Row(list, "OrderId", clOrdId), "SYMBOL"]);
 			Assert.True(MainForm.OwnOrders.ContainsKey(OrderOf(session, "PPL", 700).Id));
 		}
 	}
@@ -61,7 +57,7 @@ public class OrderTests
 		{
 			int orders = session.Server.Market.Orders.Count;
 			OrderTicketForm ticket = SendOrder(session, "orderMenuItem2", string.Empty, "95.00");
-			Assert.Equal("Enter the quantity", Control<Label>(ticket, "statusLabel").Text);
+			Assert.Equal("Enter the quantity", TestSession.Find<Label>(ticket, "statusLabel").Text);
 			TestSession.Pump(() => false, 300);
 			Assert.Equal(orders, session.Server.Market.Orders.Count);
 		}
@@ -73,21 +69,21 @@ public class OrderTests
 		using (TestSession session = new TestSession())
 		{
 			SendOrder(session, "orderMenuItem1", "600", "90.20").Close();
-			C1FlexGrid grid = Control<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
-			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 600) != null && RowOf(grid, "OrderId", session.Server.ClOrdId(OrderOf(session, "PPL", 600))) > 0));
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
+			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 600) != null && TestSession.Row(grid, "OrderId", session.Server.ClOrdId(OrderOf(session, "PPL", 600))) > 0));
 			Order order = OrderOf(session, "PPL", 600);
 			string before = session.Server.ClOrdId(order);
 			Assert.True(TestSession.Pump(() => session.Form.ActiveMdiChild is OutstandingTradesForm));
-			grid.Row = RowOf(grid, "OrderId", before);
+			grid.Row = TestSession.Row(grid, "OrderId", before);
 			session.MenuItem("orderMenuItem6").PerformClick();
 			OrderTicketForm ticket = session.Child<OrderTicketForm>();
-			Assert.Equal("600", Control<TextBox>(ticket, "quantityTextBox").Text);
-			Control<TextBox>(ticket, "quantityTextBox").Text = "800";
-			Control<TextBox>(ticket, "priceTextBox").Text = "89.90";
-			Control<Button>(ticket, "sendButton").PerformClick();
-			Assert.True(TestSession.Pump(() => order.Quantity == 800 && RowOf(grid, "OrderId", session.Server.ClOrdId(order)) > 0 && RowOf(grid, "OrderId", before) == 0));
+			Assert.Equal("600", TestSession.Find<TextBox>(ticket, "quantityTextBox").Text);
+			TestSession.Find<TextBox>(ticket, "quantityTextBox").Text = "800";
+			TestSession.Find<TextBox>(ticket, "priceTextBox").Text = "89.90";
+			TestSession.Find<Button>(ticket, "sendButton").PerformClick();
+			Assert.True(TestSession.Pump(() => order.Quantity == 800 && TestSession.Row(grid, "OrderId", session.Server.ClOrdId(order)) > 0 && TestSession.Row(grid, "OrderId", before) == 0));
 			Assert.Equal(89.9, order.Price);
-			Assert.Equal("800", Convert.ToString(grid[RowOf(grid, "OrderId", session.Server.ClOrdId(order)), "TradeQty"]));
+			Assert.Equal("800", Convert.ToString(grid[TestSession.Row(grid, "OrderId", session.Server.ClOrdId(order)), "TradeQty"]));
 		}
 	}
 
@@ -97,14 +93,14 @@ public class OrderTests
 		using (TestSession session = new TestSession())
 		{
 			session.MenuItem("operationsMenuItem9").PerformClick();
-			C1FlexGrid grid = Control<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
-			Assert.True(TestSession.Pump(() => RowOf(grid, "Symbol", "MCB") > 0 && MainForm.OwnOrders.Count > 0 && session.Form.ActiveMdiChild is OutstandingTradesForm));
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
+			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "MCB") > 0 && MainForm.OwnOrders.Count > 0 && session.Form.ActiveMdiChild is OutstandingTradesForm));
 			Order order = session.Server.Market.Orders.First(o => o.Symbol == "MCB");
-			grid.Row = RowOf(grid, "Symbol", "MCB");
+			grid.Row = TestSession.Row(grid, "Symbol", "MCB");
 			session.MenuItem("orderMenuItem7").PerformClick();
 			OrderTicketForm ticket = session.Child<OrderTicketForm>();
-			Control<Button>(ticket, "sendButton").PerformClick();
-			Assert.True(TestSession.Pump(() => RowOf(grid, "Symbol", "MCB") == 0));
+			TestSession.Find<Button>(ticket, "sendButton").PerformClick();
+			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "MCB") == 0));
 			Assert.Equal("CANCELLED", order.Status);
 			Assert.False(MainForm.OwnOrders.ContainsKey(order.Id));
 		}
@@ -117,13 +113,13 @@ public class OrderTests
 		{
 			session.MenuItem("operationsMenuItem9").PerformClick();
 			OutstandingTradesForm form = session.Child<OutstandingTradesForm>();
-			C1FlexGrid grid = Control<C1FlexGrid>(form, "flexGrid1");
-			Assert.True(TestSession.Pump(() => RowOf(grid, "Symbol", "KEL") > 0));
-			grid[RowOf(grid, "Symbol", "KEL"), "Select"] = true;
-			Control<Button>(form, "btnsaveformat").PerformClick();
-			Assert.True(TestSession.Pump(() => RowOf(grid, "Symbol", "KEL") == 0));
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(form, "flexGrid1");
+			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "KEL") > 0));
+			grid[TestSession.Row(grid, "Symbol", "KEL"), "Select"] = true;
+			TestSession.Find<Button>(form, "btnsaveformat").PerformClick();
+			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "KEL") == 0));
 			Assert.Equal("CANCELLED", session.Server.Market.Orders.First(o => o.Symbol == "KEL").Status);
-			Assert.True(RowOf(grid, "Symbol", "PPL") > 0);
+			Assert.True(TestSession.Row(grid, "Symbol", "PPL") > 0);
 		}
 	}
 
@@ -134,14 +130,14 @@ public class OrderTests
 		{
 			Quote quote = session.Server.Market.Quotes["PPL"];
 			OrderTicketForm ticket = SendOrder(session, "orderMenuItem1", "500", quote.Ask.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
-			Assert.True(TestSession.Pump(() => Control<Label>(ticket, "statusLabel").Text.Contains("filled")));
+			Assert.True(TestSession.Pump(() => TestSession.Find<Label>(ticket, "statusLabel").Text.Contains("filled")));
 			Order order = OrderOf(session, "PPL", 500);
 			Assert.Equal("FILLED", order.Status);
 			Trade trade = session.Server.Market.Trades.Single(t => t.OrderId == order.Id);
 			Assert.Equal(500, trade.Quantity);
 			Assert.Equal(500, session.Server.Market.Positions.Single(p => p.User == "TRADER1" && p.Symbol == "PPL").Quantity);
-			C1FlexGrid grid = Control<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
-			Assert.Equal(0, RowOf(grid, "OrderId", session.Server.ClOrdId(order)));
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
+			Assert.Equal(0, TestSession.Row(grid, "OrderId", session.Server.ClOrdId(order)));
 		}
 	}
 
@@ -166,15 +162,15 @@ public class OrderTests
 		{
 			session.MenuItem("operationsMenuItem14").PerformClick();
 			LookupForm form = session.Child<LookupForm>();
-			C1FlexGrid grid = Control<C1FlexGrid>(form, "grdPositions");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(form, "grdPositions");
 			Assert.True(TestSession.Pump(() => grid.Rows.Count == 7));
 			Assert.Equal(new[] { "OGDC", "HBL", "LUCK", "ENGRO", "TRG", "HUBC" }, Enumerable.Range(1, 6).Select(r => grid[r, "Ticker"]));
 			Assert.Equal("6000", grid[1, "QTY"]);
-			Control<TextBox>(form, "txtTicker").Text = "ogdc";
-			Control<Button>(form, "btnGetPositionValue").PerformClick();
+			TestSession.Find<TextBox>(form, "txtTicker").Text = "ogdc";
+			TestSession.Find<Button>(form, "btnGetPositionValue").PerformClick();
 			double value = Math.Round(6000 * session.Server.Market.Quotes["OGDC"].Last, 2);
-			Assert.True(TestSession.Pump(() => Control<TextBox>(form, "txtPositionValue").Text == value.ToString("N8")));
-			Assert.Equal(new object[] { "Add To Account", "Place Order", "Select Market REG" }, Control<ComboBox>(form, "cmbTerminal").Items.Cast<object>());
+			Assert.True(TestSession.Pump(() => TestSession.Find<TextBox>(form, "txtPositionValue").Text == value.ToString("N8")));
+			Assert.Equal(new object[] { "Add To Account", "Place Order", "Select Market REG" }, TestSession.Find<ComboBox>(form, "cmbTerminal").Items.Cast<object>());
 		}
 	}
 
@@ -185,24 +181,24 @@ public class OrderTests
 		{
 			session.MenuItem("operationsMenuItem14").PerformClick();
 			LookupForm form = session.Child<LookupForm>();
-			Control<TextBox>(form, "txtTicker").Text = "HBL";
-			Control<Button>(form, "btnGetPositionValue").PerformClick();
-			ComboBox terminal = Control<ComboBox>(form, "cmbTerminal");
+			TestSession.Find<TextBox>(form, "txtTicker").Text = "HBL";
+			TestSession.Find<Button>(form, "btnGetPositionValue").PerformClick();
+			ComboBox terminal = TestSession.Find<ComboBox>(form, "cmbTerminal");
 			Assert.True(TestSession.Pump(() => terminal.Items.Count == 3));
 			terminal.SelectedIndex = 1;
 			int orders = session.Server.Market.Orders.Count;
 			foreach (string refused in new[] { string.Empty, "999", "9999999" })
 			{
-				Control<TextBox>(form, "txtTxtQty").Text = refused;
-				Control<Button>(form, "btnPlaceOrder").PerformClick();
-				Assert.Equal("INVALID QTY", Control<Label>(form, "lblStatus").Text);
+				TestSession.Find<TextBox>(form, "txtTxtQty").Text = refused;
+				TestSession.Find<Button>(form, "btnPlaceOrder").PerformClick();
+				Assert.Equal("INVALID QTY", TestSession.Find<Label>(form, "lblStatus").Text);
 			}
 			TestSession.Pump(() => false, 300);
 			Assert.Equal(orders, session.Server.Market.Orders.Count);
 			Quote quote = session.Server.Market.Quotes["HBL"];
 			double bid = quote.Bid;
-			Control<TextBox>(form, "txtTxtQty").Text = "52000";
-			Control<Button>(form, "btnPlaceOrder").PerformClick();
+			TestSession.Find<TextBox>(form, "txtTxtQty").Text = "52000";
+			TestSession.Find<Button>(form, "btnPlaceOrder").PerformClick();
 			Assert.True(TestSession.Pump(() => session.Server.Market.Positions.Single(p => p.User == "TRADER1" && p.Symbol == "HBL").Quantity == 2500 - (long)Math.Floor(52000 / bid)));
 		}
 	}

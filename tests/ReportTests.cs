@@ -8,10 +8,6 @@ using Xunit;
 // The report screens as MainForm joins them: trade log, trade reconciliation, message window, stock ledger, scrip-wise position.
 public class ReportTests
 {
-	private static T Part<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
-
-	private static int RowWith(C1FlexGrid grid, string column, string text) => Enumerable.Range(1, grid.Rows.Count - 1).FirstOrDefault(r => Convert.ToString(grid[r, column]) == text);
-
 	private static double Number(object value) => Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
 
 	// An order of the user, filled by one trade at the given price, as the order book would report it.
@@ -36,21 +32,21 @@ public class ReportTests
 		{
 			session.MenuItem("operationsMenuItem10").PerformClick();
 			TradelogForm log = session.Child<TradelogForm>();
-			C1FlexGrid grid = Part<C1FlexGrid>(log, "grid");
-			Assert.True(TestSession.Pump(() => RowWith(grid, "Symbol", "Grand Total") > 0));
-			int total = RowWith(grid, "Symbol", "Grand Total");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(log, "grid");
+			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "Grand Total") > 0));
+			int total = TestSession.Row(grid, "Symbol", "Grand Total");
 			Assert.Equal(3, total - 1);
 			Assert.Equal(3000.0, Number(grid[total, "BuyQty"]));
 			Assert.Equal(1000 * 118.60 + 2000 * 82.80, Number(grid[total, "BuyRate"]), 2);
 			Assert.Equal(1500.0, Number(grid[total, "SellQty"]));
-			Assert.Equal("V001001005", grid[RowWith(grid, "Symbol", "HUBC"), "OrderNo"]);
+			Assert.Equal("V001001005", grid[TestSession.Row(grid, "Symbol", "HUBC"), "OrderNo"]);
 
-			Part<TextBox>(log, "txtUserID").Text = "TRG";
-			Part<Button>(log, "btnShow").PerformClick();
+			TestSession.Find<TextBox>(log, "txtUserID").Text = "TRG";
+			TestSession.Find<Button>(log, "btnShow").PerformClick();
 			Assert.True(TestSession.Pump(() => grid.Rows.Count == 3));
 			Assert.Equal("TRG", grid[1, "Symbol"]);
 			Assert.Equal(2000.0, Number(grid[2, "BuyQty"]));
-			Assert.Equal("Total:1", Part<Label>(log, "lblRecords").Text);
+			Assert.Equal("Total:1", TestSession.Find<Label>(log, "lblRecords").Text);
 		}
 	}
 
@@ -60,14 +56,14 @@ public class ReportTests
 		using (TestSession session = new TestSession())
 		{
 			session.MenuItem("operationsMenuItem10").PerformClick();
-			C1FlexGrid grid = Part<C1FlexGrid>(session.Child<TradelogForm>(), "grid");
-			Assert.True(TestSession.Pump(() => RowWith(grid, "Symbol", "Grand Total") > 0));
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<TradelogForm>(), "grid");
+			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "Grand Total") > 0));
 			Fill(session, "C10021", "PPL", "BUY", 2000, 91.50, 91.45);
-			Assert.True(TestSession.Pump(() => RowWith(grid, "Symbol", "PPL") > 0));
-			int total = RowWith(grid, "Symbol", "Grand Total");
+			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "PPL") > 0));
+			int total = TestSession.Row(grid, "Symbol", "Grand Total");
 			Assert.Equal(grid.Rows.Count - 1, total);
 			Assert.Equal(5000.0, Number(grid[total, "BuyQty"]));
-			Assert.Equal("VTF001", grid[RowWith(grid, "Symbol", "PPL"), "Firm"]);
+			Assert.Equal("VTF001", grid[TestSession.Row(grid, "Symbol", "PPL"), "Firm"]);
 		}
 	}
 
@@ -78,8 +74,8 @@ public class ReportTests
 		{
 			session.MenuItem("operationsMenuItem10").PerformClick();
 			TradelogForm log = session.Child<TradelogForm>();
-			C1FlexGrid grid = Part<C1FlexGrid>(log, "grid");
-			Assert.True(TestSession.Pump(() => RowWith(grid, "Symbol", "Grand Total") > 0));
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(log, "grid");
+			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "Grand Total") > 0));
 			string file = Path.Combine(Path.GetTempPath(), "ReportTests-" + Guid.NewGuid().ToString("N") + ".csv");
 			Timer answer = new Timer { Interval = 200 };
 			answer.Tick += (sender, e) =>
@@ -99,7 +95,7 @@ public class ReportTests
 				}
 			};
 			answer.Start();
-			Part<Button>(log, "buttonExportCsv").PerformClick();
+			TestSession.Find<Button>(log, "buttonExportCsv").PerformClick();
 			answer.Stop();
 			string[] lines = File.ReadAllLines(file);
 			File.Delete(file);
@@ -129,9 +125,9 @@ public class ReportTests
 		{
 			Fill(session, "C10022", "MCB", "BUY", 500, 166.00, 165.90);
 			session.MenuItem("operationsMenuItem13").PerformClick();
-			C1FlexGrid grid = Part<C1FlexGrid>(session.Child<TradeLogForm>(), "grid");
-			Assert.True(TestSession.Pump(() => RowWith(grid, "Symbol", "MCB") > 0));
-			int mcb = RowWith(grid, "Symbol", "MCB"), hubc = RowWith(grid, "Symbol", "HUBC"), total = grid.Rows.Count - 1;
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<TradeLogForm>(), "grid");
+			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "MCB") > 0));
+			int mcb = TestSession.Row(grid, "Symbol", "MCB"), hubc = TestSession.Row(grid, "Symbol", "HUBC"), total = grid.Rows.Count - 1;
 			Assert.Equal("C10022", grid[mcb, "Script"]);
 			Assert.Equal(0.0, Number(grid[mcb, "QtyDiff"]));
 			Assert.Equal((165.90 - 166.00) * 500, Number(grid[mcb, "PnL"]), 2);
@@ -171,26 +167,26 @@ public class ReportTests
 			Fill(session, "C10021", "PPL", "BUY", 2000, 91.50, 91.45);
 			session.MenuItem("operationsMenuItem11").PerformClick();
 			StockLedgerForm ledger = session.Child<StockLedgerForm>();
-			C1FlexGrid grid = Part<C1FlexGrid>(ledger, "grid");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(ledger, "grid");
 			Assert.True(TestSession.Pump(() => grid.Rows.Count == 6));
-			Part<TextBox>(ledger, "txtSymbol").Text = "C10021";
+			TestSession.Find<TextBox>(ledger, "txtSymbol").Text = "C10021";
 			Show(ledger, grid);
 			Assert.Equal(3, grid.Rows.Count);
 			Assert.Equal("PPL", grid[1, "Symbol"]);
 			Assert.Equal("V001" + session.Server.Market.Orders.Last().Id.PadLeft(6, '0'), grid[1, "OrderId"]);
 			Assert.Equal(string.Format("Total Buy {0:N2} / Sell {1:N2}", 2000 * 91.45, 0.0), grid[2, "Summary"]);
 
-			Part<DateTimePicker>(ledger, "_FromDate").Value = DateTime.Today.AddDays(1);
-			Part<DateTimePicker>(ledger, "_ToDate").Value = DateTime.Today.AddDays(2);
+			TestSession.Find<DateTimePicker>(ledger, "_FromDate").Value = DateTime.Today.AddDays(1);
+			TestSession.Find<DateTimePicker>(ledger, "_ToDate").Value = DateTime.Today.AddDays(2);
 			Show(ledger, grid);
 			Assert.Equal(2, grid.Rows.Count);
 
-			Part<DateTimePicker>(ledger, "_FromDate").Value = DateTime.Today;
-			Part<DateTimePicker>(ledger, "_ToDate").Value = DateTime.Today;
-			Part<TextBox>(ledger, "txtSeries").Text = "002";
+			TestSession.Find<DateTimePicker>(ledger, "_FromDate").Value = DateTime.Today;
+			TestSession.Find<DateTimePicker>(ledger, "_ToDate").Value = DateTime.Today;
+			TestSession.Find<TextBox>(ledger, "txtSeries").Text = "002";
 			Show(ledger, grid);
 			Assert.Equal(2, grid.Rows.Count);
-			Assert.Equal("0", Part<Label>(ledger, "lblRecords").Text);
+			Assert.Equal("0", TestSession.Find<Label>(ledger, "lblRecords").Text);
 		}
 	}
 
@@ -198,7 +194,7 @@ public class ReportTests
 	private static void Show(StockLedgerForm ledger, C1FlexGrid grid)
 	{
 		grid.Rows.Count = 1;
-		Part<Button>(ledger, "btnShow").PerformClick();
+		TestSession.Find<Button>(ledger, "btnShow").PerformClick();
 		Assert.True(TestSession.Pump(() => grid.Rows.Count > 1));
 	}
 
@@ -209,9 +205,9 @@ public class ReportTests
 		{
 			session.MenuItem("operationsMenuItem12").PerformClick();
 			CostEstimateForm viewer = session.Child<CostEstimateForm>();
-			C1FlexGrid chain = Part<C1FlexGrid>(viewer, "chainGrid"), summary = Part<C1FlexGrid>(viewer, "summaryGrid");
-			Part<TextBox>(viewer, "txtSymbol").Text = "ogdc";
-			Part<Button>(viewer, "btnShow").PerformClick();
+			C1FlexGrid chain = TestSession.Find<C1FlexGrid>(viewer, "chainGrid"), summary = TestSession.Find<C1FlexGrid>(viewer, "summaryGrid");
+			TestSession.Find<TextBox>(viewer, "txtSymbol").Text = "ogdc";
+			TestSession.Find<Button>(viewer, "btnShow").PerformClick();
 			Assert.True(TestSession.Pump(() => chain.Rows.Count == 5 && summary.Rows.Count == 4));
 			Assert.Equal("OGDC", chain[3, 0]);
 			Assert.Equal(6000.0, Number(chain[3, "BQty"]));
@@ -219,12 +215,12 @@ public class ReportTests
 			Assert.Equal("TOTAL", chain[4, 0]);
 			Assert.Equal(6000.0, Number(summary[2, "HoldQty"]));
 			Assert.Equal(5000.0, Number(summary[2, "Balance"]));
-			Assert.Equal("Oil & Gas Development Co", Part<Label>(viewer, "statusLabel").Text);
+			Assert.Equal("Oil & Gas Development Co", TestSession.Find<Label>(viewer, "statusLabel").Text);
 
-			Part<TextBox>(viewer, "txtSymbol").Text = "NOSUCH";
-			Part<Button>(viewer, "btnShow").PerformClick();
+			TestSession.Find<TextBox>(viewer, "txtSymbol").Text = "NOSUCH";
+			TestSession.Find<Button>(viewer, "btnShow").PerformClick();
 			TestSession.Pump(() => false, 500);
-			Assert.Equal("Invalid Script", Part<Label>(viewer, "statusLabel").Text);
+			Assert.Equal("Invalid Script", TestSession.Find<Label>(viewer, "statusLabel").Text);
 			Assert.Equal(3, chain.Rows.Count);
 			Assert.Equal(2, summary.Rows.Count);
 		}

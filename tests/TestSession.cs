@@ -38,7 +38,12 @@ public sealed class TestSession : IDisposable
 		Find<Button>("loginButton").PerformClick();
 	}
 
-	public T Find<T>(string name) where T : Control => (T)Form.Controls.Find(name, true).Single();
+	public T Find<T>(string name) where T : Control => Find<T>(Form, name);
+
+	public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).First();
+
+	// The first row below the fixed row whose cell in the column shows the text (0 when none does).
+	public static int Row(C1.Win.C1FlexGrid.C1FlexGrid grid, string column, string text) => Enumerable.Range(1, Math.Max(0, grid.Rows.Count - 1)).FirstOrDefault(r => Convert.ToString(grid[r, column]) == text);
 
 	public ToolStripItem MenuItem(string name) => Items(Form.MainMenuStrip.Items).Single(i => i.Name == name);
 

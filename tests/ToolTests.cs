@@ -11,8 +11,6 @@ public class ToolTests
 {
 	private static T Field<T>(object target, string name) => (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 
-	private static T Control<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
-
 	[Fact]
 	public void ThePriceCalculatorGivesCommissionTaxMarginAndTheNetResult()
 	{
@@ -88,11 +86,11 @@ public class ToolTests
 					return;
 				}
 				Application.Idle -= idle;
-				Control<TextBox>(dialog, "txtNewPassword").Text = Control<TextBox>(dialog, "txtReEnterNewPassword").Text = "abc12";
-				Control<Button>(dialog, "btnChange").PerformClick();
+				TestSession.Find<TextBox>(dialog, "txtNewPassword").Text = TestSession.Find<TextBox>(dialog, "txtReEnterNewPassword").Text = "abc12";
+				TestSession.Find<Button>(dialog, "btnChange").PerformClick();
 				refusal = Field<Label>(dialog, "lblConfirmVld").Text;
-				Control<TextBox>(dialog, "txtNewPassword").Text = Control<TextBox>(dialog, "txtReEnterNewPassword").Text = "Trade2025";
-				Control<Button>(dialog, "btnChange").PerformClick();
+				TestSession.Find<TextBox>(dialog, "txtNewPassword").Text = TestSession.Find<TextBox>(dialog, "txtReEnterNewPassword").Text = "Trade2025";
+				TestSession.Find<Button>(dialog, "btnChange").PerformClick();
 			};
 			Application.Idle += idle;
 			session.MenuItem("systemMenuItem3").PerformClick();
@@ -111,12 +109,12 @@ public class ToolTests
 			SettingsForm gate = Application.OpenForms.OfType<SettingsForm>().Single();
 			try
 			{
-				Control<TextBox>(gate, "txt_usr").Text = "wrong";
-				Control<Button>(gate, "txt_Login").PerformClick();
-				Assert.True(TestSession.Pump(() => Control<Label>(gate, "lbl_usr_err").Text == "Login or password incorrect."));
-				Control<TextBox>(gate, "txt_usr").Text = "Trade@123";
-				Control<Button>(gate, "txt_Login").PerformClick();
-				Assert.True(TestSession.Pump(() => Control<Label>(gate, "label8").Text.StartsWith("Your Trial Version VTRADE has expired")));
+				TestSession.Find<TextBox>(gate, "txt_usr").Text = "wrong";
+				TestSession.Find<Button>(gate, "txt_Login").PerformClick();
+				Assert.True(TestSession.Pump(() => TestSession.Find<Label>(gate, "lbl_usr_err").Text == "Login or password incorrect."));
+				TestSession.Find<TextBox>(gate, "txt_usr").Text = "Trade@123";
+				TestSession.Find<Button>(gate, "txt_Login").PerformClick();
+				Assert.True(TestSession.Pump(() => TestSession.Find<Label>(gate, "label8").Text.StartsWith("Your Trial Version VTRADE has expired")));
 				Assert.True(gate.Visible);
 			}
 			finally
@@ -140,7 +138,7 @@ public class ToolTests
 				ThemeForm themes = session.Child<ThemeForm>();
 				session.Form.amg.GetColorsByName("ButtonColors").SetColors(Color.FromArgb(255, 250, 240, 200), Color.FromArgb(255, 10, 20, 30));
 				session.Form.amg.GetColorsByName("GridColors").SetColors(Color.FromArgb(255, 1, 2, 3), Color.FromArgb(255, 40, 50, 60));
-				Control<Button>(themes, "saveButton").PerformClick();
+				TestSession.Find<Button>(themes, "saveButton").PerformClick();
 				ThemeSettings loaded = new ThemeSettings(1);
 				loaded.Load();
 				foreach (FieldInfo field in typeof(ThemeSettings).GetFields().Where(f => f.FieldType == typeof(ColorPair)))

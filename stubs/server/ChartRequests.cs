@@ -26,9 +26,8 @@ public sealed partial class TradingServer
 	private void Chart(Session session, Match m)
 	{
 		Quote quote;
-		if (!Market.TryGetQuote(m.Groups[1].Value, out quote))
+		if (!KnownQuote(session, m.Groups[1].Value, out quote))
 		{
-			session.Send("ERROR", "Unknown symbol " + m.Groups[1].Value);
 			return;
 		}
 		lock (chartWatch)
@@ -96,9 +95,8 @@ public sealed partial class TradingServer
 	private void ChartGrid(Session session, Match m)
 	{
 		Quote quote;
-		if (!Market.TryGetQuote(m.Groups[1].Value, out quote))
+		if (!KnownQuote(session, m.Groups[1].Value, out quote))
 		{
-			session.Send("ERROR", "Unknown symbol " + m.Groups[1].Value);
 			return;
 		}
 		Order[] orders;

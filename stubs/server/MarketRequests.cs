@@ -32,9 +32,8 @@ public sealed partial class TradingServer
 	private void MarketBook(Session session, Match m)
 	{
 		Quote quote;
-		if (!Market.TryGetQuote(m.Groups[2].Value.Trim(), out quote))
+		if (!KnownQuote(session, m.Groups[2].Value.Trim(), out quote))
 		{
-			session.Send("ERROR", "Unknown symbol " + m.Groups[2].Value);
 			return;
 		}
 		string kind = m.Groups[1].Value, market = m.Groups[3].Value.Trim();
@@ -184,9 +183,8 @@ public sealed partial class TradingServer
 	private void MarketDetail(Session session, Match m)
 	{
 		Quote quote;
-		if (!Market.TryGetQuote(m.Groups[1].Value.Trim(), out quote))
+		if (!KnownQuote(session, m.Groups[1].Value.Trim(), out quote))
 		{
-			session.Send("ERROR", "Unknown symbol " + m.Groups[1].Value);
 			return;
 		}
 		lock (this)
@@ -211,9 +209,8 @@ public sealed partial class TradingServer
 	private void MarketPivot(Session session, Match m)
 	{
 		Quote quote;
-		if (!Market.TryGetQuote(m.Groups[1].Value.Trim(), out quote))
+		if (!KnownQuote(session, m.Groups[1].Value.Trim(), out quote))
 		{
-			session.Send("ERROR", "Unknown symbol " + m.Groups[1].Value);
 			return;
 		}
 		CultureInfo c = CultureInfo.InvariantCulture;

@@ -21,9 +21,8 @@ public sealed partial class TradingServer
 	private void MarginFigures(Session session, Match m)
 	{
 		Quote q;
-		if (!Market.TryGetQuote(m.Groups[1].Value.Trim(), out q))
+		if (!KnownQuote(session, m.Groups[1].Value.Trim(), out q))
 		{
-			session.Send("ERROR", "Unknown symbol " + m.Groups[1].Value);
 			return;
 		}
 		User user = Market.Users[session.User];

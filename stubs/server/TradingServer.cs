@@ -251,6 +251,17 @@ public sealed partial class TradingServer
 		Broadcast("INDEX", IndexLine());
 	}
 
+	// The quote of a symbol a request names; an unknown symbol is refused with an ERROR.
+	private bool KnownQuote(Session session, string symbol, out Quote quote)
+	{
+		if (Market.TryGetQuote(symbol, out quote))
+		{
+			return true;
+		}
+		session.Send("ERROR", "Unknown symbol " + symbol);
+		return false;
+	}
+
 	// A price or amount as the replies write it.
 	private static string F(double value) => value.ToString("0.00", Invariant);
 
