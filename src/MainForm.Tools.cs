@@ -30,7 +30,16 @@ public sealed partial class MainForm
 		{
 			if (IsHandleCreated && !IsDisposed)
 			{
-				BeginInvoke(action);
+				BeginInvoke((MethodInvoker)delegate
+				{
+					Control focused = ContainsFocus ? ActiveControl : null;
+					action();
+					// On Mono the tray icon takes the keyboard when it shows or hides: the control that had it takes it back.
+					if (focused != null && !ContainsFocus)
+					{
+						focused.Focus();
+					}
+				});
 			}
 		}
 		catch (InvalidOperationException)

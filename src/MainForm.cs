@@ -998,8 +998,7 @@ public sealed partial class MainForm
 		ShowToolbarButtons(viewMenuItem1.Checked);
 		// The hidden login panel held the keyboard: the window takes it back, so that the shortcut keys work.
 		ActiveControl = null;
-		Activate();
-		Focus();
+		Controls.OfType<MdiClient>().First().Focus();
 		bottomStatusRightLabel.Text = f[3] + " (" + f[1] + ")";
 		Text = StringTable.Get(587935950) + " - " + f[1];
 	}
