@@ -351,7 +351,7 @@ public sealed partial class MainForm
 	// The connection state is green while connected, red otherwise.
 	private void OnBottomStatusInfoLabelTextChanged(object sender, EventArgs e)
 	{
-		bottomStatusInfoLabel.ForeColor = connection != null ? Color.Green : Color.Red;
+		bottomStatusInfoLabel.ForeColor = connectionOrb.GetBaseColor() == Color.Red ? Color.Red : Color.Green;
 	}
 
 	private void OnExtraMenuItem1Click(object sender, EventArgs e)
