@@ -6,6 +6,8 @@ using System.Windows.Forms;
 // screens and the monitor; depth, details and pivots asked for a symbol; the symbol search's hand-over.
 public sealed partial class MainForm
 {
+	// The latest quote of each symbol.
+	public static readonly Dictionary<string, QuoteData> LatestQuotes = new Dictionary<string, QuoteData>();
 	private SelectionTracker tracker;
 	// The screen that asked the symbol search for a symbol (null: the symbol's information is shown).
 	private Form symbolAsker;
@@ -59,6 +61,7 @@ public sealed partial class MainForm
 	{
 		string[] f = payload.Split('|');
 		QuoteData quote = new QuoteData(f);
+		LatestQuotes[quote.Symbol] = quote;
 		string[] values = { quote.Symbol, f[9], f[16], f.Length > 19 ? f[19] : "0", f[4], f[3], f[11] };
 		Measurement row;
 		if (MarketWatchForm.Quotes.TryGetValue(quote.Symbol, out row))

@@ -9,8 +9,7 @@ using C1.Win.C1FlexGrid;
 // stubs/server/OrderRequests.cs for their formats).
 public sealed partial class MainForm
 {
-	// The latest quote of each symbol (the order window's price), and the login whose own orders were asked for.
-	private static readonly Dictionary<string, QuoteData> orderQuotes = new Dictionary<string, QuoteData>();
+	// The login whose own orders were asked for.
 	private string ownOrdersLogin;
 
 	// OutstandingOrdersForm2, whose filter (tt) the trade log sets.
@@ -18,10 +17,11 @@ public sealed partial class MainForm
 
 	public static bool Buys(string side) => side != "SELL" && side != "SHORT";
 
+	// The latest quote of a symbol (the order window's price), null before the first.
 	public static QuoteData LastQuote(string symbol)
 	{
 		QuoteData quote;
-		return orderQuotes.TryGetValue(symbol ?? string.Empty, out quote) ? quote : null;
+		return LatestQuotes.TryGetValue(symbol ?? string.Empty, out quote) ? quote : null;
 	}
 
 	// Shows OutstandingOrdersForm2 to cancel (true) or to submit (false) the listed orders.
@@ -86,6 +86,7 @@ public sealed partial class MainForm
 		}
 	}
 
+	// The grids of a screen, those inside its panels included.
 	private static IEnumerable<C1FlexGrid> Grids(Control parent)
 	{
 		foreach (Control control in parent.Controls)
@@ -161,13 +162,6 @@ public sealed partial class MainForm
 		}
 		switch (key)
 		{
-			case "QUOTE":
-				string[] quote = payload.Split('|');
-				if (quote.Length >= 19)
-				{
-					orderQuotes[quote[0]] = new QuoteData(quote);
-				}
-				break;
 			case "OWNORDERS":
 				foreach (string line in payload.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
 				{

@@ -158,21 +158,11 @@ public sealed partial class MainForm
 	{
 		foreach (Form child in MdiChildren)
 		{
-			ApplyTheme(child);
-		}
-	}
-
-	private void ApplyTheme(Control parent)
-	{
-		foreach (Control control in parent.Controls)
-		{
-			C1FlexGrid grid = control as C1FlexGrid;
-			if (grid != null)
+			foreach (C1FlexGrid grid in Grids(child))
 			{
 				avl(grid);
 				grid.Invalidate();
 			}
-			ApplyTheme(control);
 		}
 	}
 }
