@@ -75,7 +75,7 @@ public sealed partial class MainForm
 		foreach (string line in lines)
 		{
 			string[] f = line.Split(new string[] { StringTable.Get(587952018) }, StringSplitOptions.None);
-			CachedRecord.cct[f[5]] = new CachedRecord { ccu = f[0], ccv = f[1], ccw = f[2], ccx = ParseNumber(f[3]), ccy = f[4], ccz = f[6], cda = f[8], cdb = f[9], cdd = f[11], cde = f[12], cdf = f[13], cdg = f[14], cdi = f[4] };
+			CachedRecord.cct[f[5]] = new CachedRecord { ccu = f[0], ccv = f[1], ccw = f[2], ccx = QuoteData.Number(f[3]), ccy = f[4], ccz = f[6], cda = f[8], cdb = f[9], cdd = f[11], cde = f[12], cdf = f[13], cdg = f[14], cdi = f[4] };
 		}
 		CachedRecord.ccs = ((whole ? 0 : int.Parse(CachedRecord.ccs, CultureInfo.InvariantCulture)) + lines.Length).ToString(CultureInfo.InvariantCulture);
 		TradelogForm form = OpenScreen<TradelogForm>();
@@ -96,15 +96,8 @@ public sealed partial class MainForm
 		string side = f[15].ToUpper();
 		string branch = f[11].Length == 10 ? (f[11].Substring(1, 3) == StringTable.Get(587950357) ? f[1] : f[11].Substring(1, 3)) : StringTable.Get(587939648);
 		DateTime.TryParseExact(f[13], StringTable.Get(587951922), CultureInfo.InvariantCulture, DateTimeStyles.None, out time);
-		CachedRecord.cct[f[2]] = new CachedRecord { ccu = f[1], ccv = f[12], ccw = f[8], ccx = ParseNumber(f[9]), ccy = side, ccz = time.AddHours(5.0).ToString(StringTable.Get(587952089)), cda = f[17], cdb = f[11], cdd = branch, cde = f[10], cdf = f[18], cdg = cgr(f[1]), cdi = side + "Bold" };
+		CachedRecord.cct[f[2]] = new CachedRecord { ccu = f[1], ccv = f[12], ccw = f[8], ccx = QuoteData.Number(f[9]), ccy = side, ccz = time.AddHours(5.0).ToString(StringTable.Get(587952089)), cda = f[17], cdb = f[11], cdd = branch, cde = f[10], cdf = f[18], cdg = cgr(f[1]), cdi = side + "Bold" };
 		OpenScreen<TradelogForm>()?.AppendRecord(f);
-	}
-
-	private static double ParseNumber(string text)
-	{
-		double value;
-		double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
-		return value;
 	}
 
 	// The message window, with its Message Options menu while it is open.

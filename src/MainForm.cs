@@ -1093,8 +1093,7 @@ public sealed partial class MainForm
 	private void ShowIndex(string payload)
 	{
 		string[] f = payload.Split('|');
-		double change;
-		double.TryParse(f[2], NumberStyles.Float, CultureInfo.InvariantCulture, out change);
+		double change = QuoteData.Number(f[2]);
 		topSplitButton.Text = f[0];
 		topStatusLabel4.Text = f[1];
 		topStatusLabel5.Text = f[2];

@@ -31,7 +31,8 @@ public sealed class QuoteData
 		Dividend = Number(f[18]);
 	}
 
-	private static double Number(string text)
+	// A number as the server writes it (0 when it is none).
+	public static double Number(string text)
 	{
 		double value;
 		double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
