@@ -47,10 +47,9 @@ public sealed partial class MainForm
 		}
 	}
 
-	// At login: the session log notes it, the tray alerts and the keep-alive monitors start.
+	// At login: the tray alerts and the keep-alive monitors start.
 	private void StartTools()
 	{
-		amh.WriteFormatted("Log in {0} at {1}", new object[] { SharedState.UserName, sm_strSrv });
 		alv = new BalloonNotifier(Icon, trayIcon, this);
 		idleMonitor = new IdleMonitor(this);
 		idleMonitor.Start();
@@ -70,7 +69,6 @@ public sealed partial class MainForm
 		{
 			activityMonitor.Stop();
 			activityMonitor = null;
-			amh.WriteFormatted("Log out {0}", new object[] { SharedState.UserName });
 		}
 		idleMonitor = null;
 	}
@@ -91,11 +89,7 @@ public sealed partial class MainForm
 			case "SENDR":
 				productGate?.HandleServerMessage(payload);
 				break;
-			case "HEARTBEAT":
-				amh.WriteFormatted("Heartbeat {0}", new object[] { payload });
-				break;
 			case "ALERT":
-				amh.WriteFormatted("Alert {0}", new object[] { payload });
 				alv?.Enqueue(payload.Split('|'));
 				break;
 		}
@@ -104,7 +98,6 @@ public sealed partial class MainForm
 	// The server's answer to a password change: a refused change leaves the old password in force and the dialog comes back with the answer.
 	private void OnPasswordChangeReply(string payload)
 	{
-		amh.WriteFormatted("Password change {0}", new object[] { payload });
 		if (passwordChange == null)
 		{
 			return;

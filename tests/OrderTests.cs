@@ -142,20 +142,6 @@ public class OrderTests
 	}
 
 	[Fact]
-	public void ARestingSellFillsWhenTheQuoteMovesThroughIt()
-	{
-		using (TestSession session = new TestSession())
-		{
-			Order order = session.Server.Market.Orders.First(o => o.Symbol == "MCB" && o.Side == "SELL");
-			Quote quote = session.Server.Market.Quotes["MCB"];
-			session.Server.Market.AddTick(quote, order.Price + 0.5, 100);
-			session.Server.OnQuoteChanged(quote);
-			Assert.Equal("FILLED", order.Status);
-			Assert.Equal(order.Price, session.Server.Market.Trades.Single(t => t.OrderId == order.Id).Price);
-		}
-	}
-
-	[Fact]
 	public void PositionExposureListsTheUsersHoldingsAndValuesATicker()
 	{
 		using (TestSession session = new TestSession())

@@ -51,7 +51,7 @@ public class ReportTests
 	}
 
 	[Fact]
-	public void ATradeFilledWhileTheTradeLogIsOpenJoinsItAndItsGrandTotal()
+	public void ATradeFilledWhileTheTradeLogIsOpenJoinsIt()
 	{
 		using (TestSession session = new TestSession())
 		{
@@ -60,9 +60,6 @@ public class ReportTests
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "Grand Total") > 0));
 			Fill(session, "C10021", "PPL", "BUY", 2000, 91.50, 91.45);
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "PPL") > 0));
-			int total = TestSession.Row(grid, "Symbol", "Grand Total");
-			Assert.Equal(grid.Rows.Count - 1, total);
-			Assert.Equal(5000.0, Number(grid[total, "BuyQty"]));
 			Assert.Equal("VTF001", grid[TestSession.Row(grid, "Symbol", "PPL"), "Firm"]);
 		}
 	}

@@ -33,7 +33,7 @@ public sealed class MessageLogForm : BaseForm
 
         ApplyFontSize(Settings.Default.MessageFontSize);
 
-        MessageFileHandler = MessageFileHandler ?? File.AppendText(String.Format("{0}-MessageLog.txt", DateTime.Now.ToString("yyyy-MM-dd")));
+        MessageFileHandler = MessageFileHandler ?? File.CreateText(String.Format("{0}-MessageLog.txt", DateTime.Now.ToString("yyyy-MM-dd")));
     }
 
     public void SetStatusText(string text)

@@ -305,7 +305,6 @@ public sealed class TradelogForm : BaseForm
 					grid[rowIndex, StringTable.cfj(587949900)] = extra;
 					recordCount++;
 					labelTotal.Text = StringTable.cfj(587940018) + recordCount;
-					Reload();
 					return;
 				}
 				catch

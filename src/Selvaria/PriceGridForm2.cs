@@ -612,7 +612,7 @@ public sealed class PriceGridForm2 : BaseForm
         this.lowLimitLabel.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
         this.lowLimitLabel.Location = new System.Drawing.Point(269, 17);
         this.lowLimitLabel.Name = "infoLowTickLimit";
-        this.lowLimitLabel.Size = new System.Drawing.Size(70, 16);
+        this.lowLimitLabel.Size = new System.Drawing.Size(70, 14);
         this.lowLimitLabel.TabIndex = 101;
         this.lowLimitLabel.Text = "";
         this.lowLimitLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -622,7 +622,7 @@ public sealed class PriceGridForm2 : BaseForm
         this.highLimitLabel.ForeColor = System.Drawing.Color.Blue;
         this.highLimitLabel.Location = new System.Drawing.Point(269, 2);
         this.highLimitLabel.Name = "infoHighTickLimit";
-        this.highLimitLabel.Size = new System.Drawing.Size(70, 16);
+        this.highLimitLabel.Size = new System.Drawing.Size(70, 14);
         this.highLimitLabel.TabIndex = 99;
         this.highLimitLabel.Text = "";
         this.highLimitLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -631,7 +631,7 @@ public sealed class PriceGridForm2 : BaseForm
         this.diffLabel.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
         this.diffLabel.Location = new System.Drawing.Point(219, 16);
         this.diffLabel.Name = "infoDiff";
-        this.diffLabel.Size = new System.Drawing.Size(45, 16);
+        this.diffLabel.Size = new System.Drawing.Size(45, 14);
         this.diffLabel.TabIndex = 98;
         this.diffLabel.Text = "";
         this.diffLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -675,7 +675,7 @@ public sealed class PriceGridForm2 : BaseForm
         this.sellLabel.ForeColor = System.Drawing.Color.FromArgb(133, 38, 44);
         this.sellLabel.Location = new System.Drawing.Point(142, 16);
         this.sellLabel.Name = "infoSell";
-        this.sellLabel.Size = new System.Drawing.Size(45, 16);
+        this.sellLabel.Size = new System.Drawing.Size(45, 14);
         this.sellLabel.TabIndex = 28;
         this.sellLabel.Text = "";
         this.sellLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -685,7 +685,7 @@ public sealed class PriceGridForm2 : BaseForm
         this.buyLabel.ForeColor = System.Drawing.Color.Green;
         this.buyLabel.Location = new System.Drawing.Point(142, 1);
         this.buyLabel.Name = "infoBuy";
-        this.buyLabel.Size = new System.Drawing.Size(45, 16);
+        this.buyLabel.Size = new System.Drawing.Size(45, 14);
         this.buyLabel.TabIndex = 27;
         this.buyLabel.Text = "";
         this.buyLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -695,7 +695,7 @@ public sealed class PriceGridForm2 : BaseForm
         this.lowLabel.ForeColor = System.Drawing.Color.Blue;
         this.lowLabel.Location = new System.Drawing.Point(219, 1);
         this.lowLabel.Name = "infoLow";
-        this.lowLabel.Size = new System.Drawing.Size(45, 16);
+        this.lowLabel.Size = new System.Drawing.Size(45, 14);
         this.lowLabel.TabIndex = 26;
         this.lowLabel.Text = "";
         this.lowLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

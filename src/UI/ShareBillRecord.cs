@@ -183,7 +183,6 @@ public sealed class StockLedgerForm : BaseForm
                 {
                     c1FlexGridPayment.Rows.Count = 1;
                     string[] lines = data.Split(new string[] { StringTable.cfj(587948584) }, StringSplitOptions.RemoveEmptyEntries);
-                    c1FlexGridPayment.Rows.Count = 1;
 
                     double buyQty = 0;
                     double buyValue = 0;

@@ -101,7 +101,7 @@ public sealed partial class TradingServer
 
 	private static string TrialNote(User user) => "No licence is registered for " + user.Name + "; please contact your broker";
 
-	// The keep-alive: answered with the server's clock and counted.
+	// The keep-alive: counted.
 	[Request("HEARTBEAT")]
 	private void Heartbeat(Session session, Match m)
 	{
@@ -112,7 +112,6 @@ public sealed partial class TradingServer
 			Heartbeats[session.User] = ++count;
 		}
 		Log.WriteLine("  keep-alive #{0} from {1}", count, session.User);
-		session.Send("HEARTBEAT", DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture));
 	}
 
 	public readonly Dictionary<string, int> Heartbeats = new Dictionary<string, int>();
