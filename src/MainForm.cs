@@ -603,12 +603,14 @@ public sealed partial class MainForm
 		OpenOrderTicket((ToolStripItem)sender, "ODL");
 	}
 
-	// Lock: the login panel covers the screens until the user's password is typed again.
+	// Lock: the login panel covers the screens until the user's password is typed again; the notice strip and the index button open nothing meanwhile.
 	private void OnSystemMenuItem2Click(object sender, EventArgs e)
 	{
 		contentPanel.Visible = true;
-		mainMenuStrip.Enabled = false;
+		mainMenuStrip.Enabled = noticePanel.Enabled = topSplitButton.Enabled = false;
 		loginUserTextBox.Text = SharedState.UserName;
+		loginPasswordTextBox.Text = (string)loginPasswordTextBox.Tag;
+		loginUserTextBox.Focus();
 		loginFooterLabel.Text = "Locked: enter your password";
 		ShowPanel(loginPanel);
 	}
@@ -963,7 +965,8 @@ public sealed partial class MainForm
 		loginPasswordTextBox.Text = (string)loginPasswordTextBox.Tag;
 		loginFooterLabel.Text = string.Empty;
 		contentPanel.Visible = false;
-		mainMenuStrip.Enabled = true;
+		mainMenuStrip.Enabled = noticePanel.Enabled = topSplitButton.Enabled = true;
+		FocusScreens();
 	}
 
 	// The login reply: "OK|user|role|name|token|phone|region|currency|product|server time (yyyyMMddHHmmss)", or "ERR|reason".
@@ -996,12 +999,20 @@ public sealed partial class MainForm
 		}
 		operationsMenuItem24.Visible = true;
 		ShowToolbarButtons(viewMenuItem1.Checked);
-		// The hidden login panel held the keyboard: the window takes it back, so that the shortcut keys work.
-		ActiveControl = null;
-		Controls.OfType<MdiClient>().First().Focus();
+		FocusScreens();
 		bottomStatusRightLabel.Text = f[3] + " (" + f[1] + ")";
 		Text = StringTable.Get(587935950) + " - " + f[1];
 	}
+
+	// The hidden login panel held the keyboard: the window takes it back, so that the shortcut keys work.
+	private void FocusScreens()
+	{
+		ActiveControl = null;
+		Controls.OfType<MdiClient>().First().Focus();
+	}
+
+	// While the login panel covers the screens (before login and while locked), the menus' shortcut keys open nothing.
+	protected override bool ProcessCmdKey(ref Message msg, Keys keyData) => !contentPanel.Visible && base.ProcessCmdKey(ref msg, keyData);
 
 	private void EndLogin(string message)
 	{

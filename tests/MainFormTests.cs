@@ -90,17 +90,33 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void ALockedTerminalOpensOnlyForTheUsersPassword()
+	public void ALockedTerminalAsksForThePasswordOpensOnlyForTheUsersOneAndOpensNoScreenMeanwhile()
 	{
 		using (TestSession session = new TestSession())
 		{
 			session.MenuItem("systemMenuItem2").PerformClick();
 			Assert.True(session.Find<Panel>("contentPanel").Visible);
+			TextBox password = session.Find<TextBox>("loginPasswordTextBox");
+			Assert.Equal("Password", password.Text);
+			session.Find<Button>("loginButton").PerformClick();
+			Assert.True(session.Find<Panel>("contentPanel").Visible);
+			Assert.False(PressKey(password, Keys.F2));
+			Application.DoEvents();
+			Assert.Empty(session.Form.MdiChildren);
 			session.LogIn("TRADER1", "wrong");
 			Assert.True(session.Find<Panel>("contentPanel").Visible);
 			session.LogIn("TRADER1", "Trade@123");
 			Assert.False(session.Find<Panel>("contentPanel").Visible);
 			Assert.True(MainForm.amo);
+			Assert.True(PressKey(session.Form.Controls.OfType<MdiClient>().First(), Keys.F2));
+			session.Child<MainGridForm>();
 		}
+	}
+
+	// A key pressed in the control, as the message loop hands it over before the control sees it.
+	private static bool PressKey(Control control, Keys key)
+	{
+		Message message = Message.Create(control.Handle, 0x100, (System.IntPtr)key, System.IntPtr.Zero);
+		return control.PreProcessMessage(ref message);
 	}
 }
