@@ -22,7 +22,7 @@ public sealed partial class MainForm
 
 	public IntradayFeed grdAcoesTrxGrouped => intradayFeed ?? (intradayFeed = new IntradayFeed(this));
 
-	public bool isCategoryFII(string code, out string market, out string name) => TryGetInstrumentInfo(code, out market, out name);
+	public bool isCategoryFII(string code, out string market, out string name) => avl(code, out market, out name);
 
 	public void updateLoadingStatus(string text)
 	{

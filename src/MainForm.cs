@@ -1051,7 +1051,7 @@ public sealed partial class MainForm
 		ShowPanel(loginPanel);
 	}
 
-	// The symbol list: one "symbol|name|exchange|currency" line a symbol.
+	// The symbol list: one "symbol|name|exchange|currency|tick size" line a symbol.
 	private void LoadSymbols(string payload)
 	{
 		foreach (string line in payload.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
@@ -1066,6 +1066,7 @@ public sealed partial class MainForm
 			symbol.Name = f[1];
 			symbol.Exchange = f[2];
 			symbol.Currency = f[3];
+			symbol.TickSize = f[4];
 		}
 	}
 
@@ -1178,16 +1179,19 @@ public sealed partial class MainForm
 	}
 
 	// The market and the name of a listed symbol.
-	public bool TryGetInstrumentInfo(string code, out string market, out string name)
+	public bool avl(string code, out string market, out string name) => FindInstrument(code, out market, out name, symbol => symbol.Name);
+
+	// The market and the tick size of a listed symbol (the order book's title).
+	public bool TryGetInstrumentInfo(string code, out string market, out string tickSize) => FindInstrument(code, out market, out tickSize, symbol => symbol.TickSize);
+
+	private bool FindInstrument(string code, out string market, out string value, Func<SymbolInfo, string> field)
 	{
 		SymbolInfo symbol;
 		bool found = amb.TryGetValue((code ?? string.Empty).Trim().ToUpperInvariant(), out symbol);
 		market = found ? symbol.Exchange : string.Empty;
-		name = found ? symbol.Name : string.Empty;
+		value = found ? field(symbol) : string.Empty;
 		return found;
 	}
-
-	public bool avl(string code, out string market, out string name) => TryGetInstrumentInfo(code, out market, out name);
 
 	// Opens a web page in the system's browser.
 	public static void cgs(string url)

@@ -32,7 +32,8 @@ public sealed class OrderTicketForm : BaseForm
 
 	// Fills the window. mode: N (new), M/B/Module (modify), C/BD/Cancel (cancel); an order number or exchange id
 	// of one of the user's orders (MainForm.OwnOrders) makes it a modification unless it is a cancellation, and
-	// that order fills in what the caller left out.
+	// that order fills in what the caller left out; its firm is the order's own (OutstandingOrdersForm hands on the
+	// participant code of the order number, which is the branch).
 	public void ShowOrder(string mode, string caption, string side, string symbol, string board, string client, string quantity, string price, string priceType, string validity, string orderNo, string exchangeId, string firm, string state)
 	{
 		string m = (mode ?? string.Empty).Trim().ToUpperInvariant();
@@ -50,7 +51,7 @@ public sealed class OrderTicketForm : BaseForm
 			price = Valid(price, own[8]);
 			quantity = Valid(quantity, own[9]);
 			validity = Valid(validity, own[10]);
-			firm = Valid(firm, own[12]);
+			firm = Valid(own[12], firm);
 		}
 		side = Sides.Contains(side) ? side : Sides[0];
 		symbol = (symbol ?? string.Empty).Trim().ToUpperInvariant();

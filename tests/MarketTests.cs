@@ -20,13 +20,6 @@ public class MarketTests
 		return -1;
 	}
 
-	// A symbol chosen in the symbol search by a double-click on its row, as the user does.
-	private static void DoubleClickRow(C1FlexGrid grid, int row)
-	{
-		int y = Enumerable.Range(0, grid.Height).First(i => grid.HitTest(10, i).Row == row);
-		typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, y, 0) });
-	}
-
 	private static Quote Trade(TestSession session, string symbol, double step)
 	{
 		Quote quote = session.Server.Market.Quotes[symbol];
@@ -91,7 +84,7 @@ public class MarketTests
 			Assert.Equal(total.ToString("#,###,###"), grid[11, 1]);
 			Assert.True(double.Parse((string)grid[1, 2]) >= double.Parse((string)grid[10, 2]), "best bid first");
 			Assert.True(double.Parse((string)grid[1, 4]) <= double.Parse((string)grid[10, 4]), "best ask first");
-			Assert.Equal("Order Book (Tick Size: K-Electric Ltd)", book.Text);
+			Assert.Equal("Order Book (Tick Size: 0.05)", book.Text);
 		}
 	}
 
@@ -148,7 +141,7 @@ public class MarketTests
 			Assert.True(TestSession.Pump(() => grid.Rows.Count == 3));
 			Assert.Equal("Pakistan Petroleum Ltd", grid[1, 0]);
 			Assert.Equal("Mari Petroleum Co", grid[2, 0]);
-			DoubleClickRow(grid, 2);
+			TestSession.DoubleClickRow(grid, 2);
 			RecordForm record = session.Child<RecordForm>();
 			Assert.True(TestSession.Pump(() => TestSession.Find<Label>(record, "isinLabel").Text == "PK0066701011"));
 			Assert.Equal("MARI", TestSession.Find<Label>(record, "keyLabel").Text);
@@ -167,7 +160,7 @@ public class MarketTests
 			Assert.True(TestSession.Pump(() => RowOf(grid, 0, "Hub Power Co") > 0));
 			Trade(session, "HUBC", 3);
 			Quote quote = Trade(session, "HUBC", -4);
-			DoubleClickRow(grid, RowOf(grid, 0, "Hub Power Co"));
+			TestSession.DoubleClickRow(grid, RowOf(grid, 0, "Hub Power Co"));
 			PivotReportForm pivots = session.Child<PivotReportForm>();
 			Assert.True(TestSession.Pump(() => pivots.Text == "Pivotpoints HUBC"));
 			double pivot = Math.Round((quote.High + quote.Low + quote.Last) / 3, 4);

@@ -88,6 +88,45 @@ public class OrderTests
 	}
 
 	[Fact]
+	public void MarginAndForwardBuysAreBuysInTheOutstandingOrdersAndTheirFillsJoinTheTradeLog()
+	{
+		using (TestSession session = new TestSession())
+		{
+			SendOrder(session, "orderMenuItem3", "500", "80.00").Close();
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
+			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 500) != null && TestSession.Row(grid, "OrderId", session.Server.ClOrdId(OrderOf(session, "PPL", 500))) > 0));
+			int row = TestSession.Row(grid, "OrderId", session.Server.ClOrdId(OrderOf(session, "PPL", 500)));
+			Assert.Equal("CBUY", grid[row, "OrderType"]);
+			Assert.Equal("500", Convert.ToString(grid[row, "TradeQty"]));
+			SendOrder(session, "orderMenuItem4", "300", "99.00").Close();
+			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 300)?.Status == "FILLED"));
+			session.MenuItem("operationsMenuItem10").PerformClick();
+			C1FlexGrid log = TestSession.Find<C1FlexGrid>(session.Child<TradelogForm>(), "grid");
+			Assert.True(TestSession.Pump(() => Enumerable.Range(1, log.Rows.Count - 1).Any(r => Convert.ToString(log[r, "Symbol"]) == "PPL" && Convert.ToString(log[r, "BuyQty"]) == "300")));
+		}
+	}
+
+	[Fact]
+	public void AnOpenPositionOpensInTheTicketWithItsFirmAndItsModificationIsReportedAsModified()
+	{
+		using (TestSession session = new TestSession())
+		{
+			session.MenuItem("operationsMenuItem18").PerformClick();
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm>(), "G");
+			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "SEMBOL", "MCB") > 0 && MainForm.OwnOrders.Count > 0));
+			TestSession.DoubleClickRow(grid, TestSession.Row(grid, "SEMBOL", "MCB"));
+			OrderTicketForm ticket = session.Child<OrderTicketForm>();
+			Assert.Equal("VTF001", TestSession.Find<TextBox>(ticket, "firmTextBox").Text);
+			TestSession.Find<TextBox>(ticket, "quantityTextBox").Text = "900";
+			TestSession.Find<Button>(ticket, "sendButton").PerformClick();
+			Order order = session.Server.Market.Orders.First(o => o.Symbol == "MCB");
+			MessageLogForm window = session.Form.Screen<MessageLogForm>();
+			Assert.True(TestSession.Pump(() => Enumerable.Range(0, window.messageGrid.Rows.Count).Any(r => Convert.ToString(window.messageGrid[r, 1]) == "Order " + order.Id + " modified: price 167.00, MCB, qty 900, client TRADER1")));
+			Assert.Equal("MODIFIED", order.Status);
+		}
+	}
+
+	[Fact]
 	public void CancelOnTheSelectedOrderRemovesItFromTheOutstandingOrders()
 	{
 		using (TestSession session = new TestSession())

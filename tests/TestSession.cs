@@ -45,6 +45,13 @@ public sealed class TestSession : IDisposable
 	// The first row below the fixed row whose cell in the column shows the text (0 when none does).
 	public static int Row(C1.Win.C1FlexGrid.C1FlexGrid grid, string column, string text) => Enumerable.Range(1, Math.Max(0, grid.Rows.Count - 1)).FirstOrDefault(r => Convert.ToString(grid[r, column]) == text);
 
+	// A double-click on a row of the grid, as the user does.
+	public static void DoubleClickRow(C1.Win.C1FlexGrid.C1FlexGrid grid, int row)
+	{
+		int y = Enumerable.Range(0, grid.Height).First(i => grid.HitTest(10, i).Row == row);
+		typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, y, 0) });
+	}
+
 	public ToolStripItem MenuItem(string name) => Items(Form.MainMenuStrip.Items).Single(i => i.Name == name);
 
 	private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)

@@ -102,7 +102,7 @@ public sealed partial class TradingServer
 		Order[] orders;
 		lock (Market.Orders)
 		{
-			orders = Market.Orders.Where(o => o.User == session.User && o.Symbol == quote.Symbol && o.Remaining > 0 && (o.Status == "OPEN" || o.Status == "PARTIAL")).OrderByDescending(o => o.Time).Take(3).ToArray();
+			orders = Market.Orders.Where(o => o.User == session.User && o.Symbol == quote.Symbol && o.Remaining > 0 && IsOpen(o)).OrderByDescending(o => o.Time).Take(3).ToArray();
 		}
 		CultureInfo c = CultureInfo.InvariantCulture;
 		session.Send("CHARTGRID", quote.Symbol + "\n" + string.Join("*", orders.Select(o => string.Join("|", (o.Remaining * o.Price).ToString("0.00", c), o.Symbol, o.Side + " " + o.Remaining.ToString(c), o.Price.ToString("0.00", c), o.Validity))));

@@ -37,7 +37,7 @@ public sealed partial class TradingServer
 	private void SendSessionData(Session session, User user)
 	{
 		session.Send("CLIENTS", string.Join("\n", Market.Clients.Where(c => c.Trader == user.Name || user.Role == "A").Select(c => c.Code + "|" + c.Firm)));
-		session.Send("SYMBOLS", string.Join("\n", Market.Quotes.Values.Select(q => string.Join("|", q.Symbol, q.Name, q.Market, q.Currency))));
+		session.Send("SYMBOLS", string.Join("\n", Market.Quotes.Values.Select(q => string.Join("|", q.Symbol, q.Name, q.Market, q.Currency, F(Quote.TickSize)))));
 		foreach (Quote quote in Market.Quotes.Values)
 		{
 			session.Send("QUOTE", quote.ToLine());

@@ -37,7 +37,9 @@ public sealed class Quote
 
 	private static string F(double value) => value.ToString("0.00", CultureInfo.InvariantCulture);
 
-	// Prices move in steps of 0.05.
+	// Prices move in steps of the tick size, 0.05.
+	public const double TickSize = 0.05;
+
 	public static double Round(double price) => Math.Round(price * 20, MidpointRounding.AwayFromZero) / 20;
 }
 
@@ -166,6 +168,9 @@ public sealed class MarketData
 
 	// Every side but SELL and SHORT buys (BUY, MARGIN, FORWARD, CBUY, MTS).
 	public static bool IsBuySide(string side) => side != "SELL" && side != "SHORT";
+
+	// The side the client's screens read: FORWARD counts as BUY, MARGIN as CBUY (the Order menu's families).
+	public static string ShownSide(string side) => side == "FORWARD" ? "BUY" : side == "MARGIN" ? "CBUY" : side;
 
 	// A trade moves its client's holding in the symbol, and the average price of what is held.
 	public void ApplyTrade(Trade trade)

@@ -53,7 +53,7 @@ public sealed partial class TradingServer
 	private bool matching;
 
 
-	private static bool IsOpen(Order order) => order.Status == "OPEN" || order.Status == "PARTIAL";
+	private static bool IsOpen(Order order) => order.Status == "OPEN" || order.Status == "PARTIAL" || order.Status == "MODIFIED";
 
 	// The live rows carry the exchange's UTC time, to which the screens add the five hours of Karachi (UTC+5), the
 	// terminal's zone; the lists carry Karachi time. This machine's clock stands for Karachi's.
@@ -197,6 +197,7 @@ public sealed partial class TradingServer
 			order.Type = type == "MARKET" ? "MARKET" : "LIMIT";
 			order.Price = order.Type == "MARKET" ? 0 : price;
 			order.Validity = f[8].Length > 0 ? f[8] : order.Validity;
+			order.Status = "MODIFIED";
 			order.Time = DateTime.Now;
 			lock (clOrdIds)
 			{
@@ -340,7 +341,7 @@ public sealed partial class TradingServer
 		Market.TryGetQuote(order.Symbol, out quote);
 		DateTime utc = UtcTime(order.Time);
 		return string.Join("|", "ORD", order.Client, order.User, order.Status, order.Type, order.Remaining.ToString(Invariant), F(order.Price), order.Filled.ToString(Invariant), order.Validity, FirmOf(order.Client), order.Id, ClOrdId(order), order.Symbol,
-			acik ? utc.ToString("yyMMddHHmmssfff", Invariant) : utc.ToString("yyyyMMdd-HH:mm:ss.fff", Invariant), order.Quantity.ToString(Invariant), acik ? (order.Filled > 0 ? "PART" : "NEW") : order.Side, quote?.Market ?? string.Empty,
+			acik ? utc.ToString("yyMMddHHmmssfff", Invariant) : utc.ToString("yyyyMMdd-HH:mm:ss.fff", Invariant), order.Quantity.ToString(Invariant), acik ? (order.Filled > 0 ? "PART" : "NEW") : MarketData.ShownSide(order.Side), quote?.Market ?? string.Empty,
 			acik ? order.User : order.Market, BranchOf(order.User), "N", order.Time.ToString("yyyyMMddHHmmssfffffff", Invariant));
 	}
 
@@ -406,13 +407,13 @@ public sealed partial class TradingServer
 		StringBuilder reply = new StringBuilder();
 		foreach (Order o in OrdersOf(session.User, true).OrderBy(o => o.Time))
 		{
-			string family = o.Side == "FORWARD" ? "BUY" : o.Side == "MARGIN" ? "CBUY" : o.Side;
+			string family = MarketData.ShownSide(o.Side);
 			if ((f[0] != "ALL" && f[0] != o.Market) || (f[1].Length > 0 && f[1] != o.Symbol) || (f[2].Length > 0 && f[2] != o.Client) || (f[3].Length > 0 && f[3] != FirmOf(o.Client))
 				|| (f[4].Length > 0 && f[4] != ClOrdId(o)) || (f[5].Length > 0 && f[5] != o.User) || !sides.Contains(family))
 			{
 				continue;
 			}
-			reply.Append(string.Join("|", o.Symbol, o.Market, F(o.Price), o.Remaining.ToString(Invariant), o.Client, ClOrdId(o), o.Side, o.Time.ToString("HH:mm:ss", Invariant), BranchOf(o.User), o.User, o.Id, FirmOf(o.Client), o.Validity, o.Side == "SHORT" ? "S" : "N")).Append('*');
+			reply.Append(string.Join("|", o.Symbol, o.Market, F(o.Price), o.Remaining.ToString(Invariant), o.Client, ClOrdId(o), family, o.Time.ToString("HH:mm:ss", Invariant), BranchOf(o.User), o.User, o.Id, FirmOf(o.Client), o.Validity, o.Side == "SHORT" ? "S" : "N")).Append('*');
 		}
 		session.Send("OUTSTANDING", reply.ToString());
 	}
@@ -471,7 +472,7 @@ public sealed partial class TradingServer
 				trades = Market.Trades.Where(t => t.OrderId == o.Id).ToList();
 			}
 			double price = open || trades.Count == 0 ? o.Price : trades.Sum(t => t.Price * t.Quantity) / trades.Sum(t => t.Quantity);
-			reply.Append(string.Join("|", o.Status, o.Symbol, (open ? o.Remaining : o.Filled).ToString(Invariant), F(price), o.Side, o.Time.ToString("HH:mm:ss", Invariant), o.Client, ClOrdId(o), o.Id)).Append('*');
+			reply.Append(string.Join("|", o.Status, o.Symbol, (open ? o.Remaining : o.Filled).ToString(Invariant), F(price), MarketData.ShownSide(o.Side), o.Time.ToString("HH:mm:ss", Invariant), o.Client, ClOrdId(o), o.Id)).Append('*');
 		}
 		return reply.ToString();
 	}

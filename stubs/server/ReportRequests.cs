@@ -61,7 +61,7 @@ public sealed partial class TradingServer
 		string client = Unquote(m.Groups[1].Value), symbol = Unquote(m.Groups[2].Value);
 		DateTime from = ParseDate(Unquote(m.Groups[3].Value), DateTime.MinValue), to = ParseDate(Unquote(m.Groups[4].Value), DateTime.MaxValue.Date);
 		IEnumerable<Trade> trades = TradesOf(session.User).Where(t => (client.Length == 0 || string.Equals(t.Client, client, StringComparison.OrdinalIgnoreCase)) && (symbol.Length == 0 || string.Equals(t.Symbol, symbol, StringComparison.OrdinalIgnoreCase)) && t.Time.Date >= from && t.Time.Date <= to);
-		session.Send("LEDGER", string.Join("*", trades.Select(t => string.Join("|", t.Client, t.Symbol, t.Quantity, F(t.Price), MarketData.IsBuySide(t.Side) ? "BUY" : "SELL", t.Time.ToString("dd-MMM-yyyy HH:mm:ss", Invariant), "Trade " + t.Id, OrderNumber(t.User, t.Client, t.OrderId), t.OrderId, t.Market, t.Side == "SHORT" ? "S" : t.Side == "CBUY" ? "C" : string.Empty))));
+		session.Send("LEDGER", string.Join("*", trades.Select(t => string.Join("|", t.Client, t.Symbol, t.Quantity, F(t.Price), MarketData.IsBuySide(t.Side) ? "BUY" : "SELL", t.Time.ToString("dd-MMM-yyyy HH:mm:ss", Invariant), "Trade " + t.Id, OrderNumber(t.User, t.Client, t.OrderId), t.OrderId, t.Market, t.Side == "SHORT" ? "S" : MarketData.ShownSide(t.Side) == "CBUY" ? "C" : string.Empty))));
 	}
 
 	[Request(@"SCRIPT\|(.*)")]
@@ -70,7 +70,7 @@ public sealed partial class TradingServer
 		string symbol = m.Groups[1].Value.Trim();
 		Position[] positions = Snapshot(Market.Positions).Where(p => p.User == session.User).ToArray();
 		Trade[] trades = TradesOf(session.User).ToArray();
-		Order[] open = Snapshot(Market.Orders).Where(o => o.User == session.User && o.Remaining > 0 && (o.Status == "OPEN" || o.Status == "PARTIAL" || o.Status == "MODIFIED")).ToArray();
+		Order[] open = Snapshot(Market.Orders).Where(o => o.User == session.User && o.Remaining > 0 && IsOpen(o)).ToArray();
 		IEnumerable<string> symbols = positions.Select(p => p.Symbol).Concat(trades.Select(t => t.Symbol)).Distinct(StringComparer.OrdinalIgnoreCase).Where(s => symbol.Length == 0 || string.Equals(s, symbol, StringComparison.OrdinalIgnoreCase)).OrderBy(s => s, StringComparer.Ordinal);
 		var chain = new List<string>();
 		var holdings = new List<string>();
@@ -114,7 +114,8 @@ public sealed partial class TradingServer
 
 	// The message window's order message: kind|client|code|type|status|price|qty|filled|trade price|trade qty|client|order id|symbol|time (dd-MM-yy HH:mm:ss)|
 	// status text|side|FIX side (1 buy, 2 sell)|market|order id|...|order id (field 38); a 10-character order number there would mean an expired contract's trade. The code and the status text say what happened:
-	// N new, M modified (accepted), T traded, R cancelled, REJ rejected (the status text is then the reason).
+	// N new (accepted), T traded, R cancelled, REJ rejected (the status text is then the reason). A modification (M) has no
+	// text of its own there: it comes as a notice (code 999, fewer than 10 fields), whose text the window shows as it is.
 	private string OrderMessage(Order order, Trade trade)
 	{
 		string code, text;
@@ -123,10 +124,14 @@ public sealed partial class TradingServer
 			code = "T";
 			text = "YöneticiPayBazındaGerçekleşme";
 		}
-		else if (order.Status == "OPEN" || order.Status == "MODIFIED")
+		else if (order.Status == "OPEN")
 		{
-			code = order.Status == "OPEN" ? "N" : "M";
+			code = "N";
 			text = "EmriGerçekleşmiştirESBAŞARI";
+		}
+		else if (order.Status == "MODIFIED")
+		{
+			return string.Join("|", "ORDER", order.Client, "999", "M", order.Status, string.Format(Invariant, "Order {0} modified: price {1}, {2}, qty {3}, client {4}", order.Id, F(order.Price), order.Symbol, order.Remaining, order.Client));
 		}
 		else if (order.Status == "CANCELLED")
 		{
@@ -159,7 +164,7 @@ public sealed partial class TradingServer
 		f[12] = order.Symbol;
 		f[13] = ExchangeTime(trade != null ? trade.Time : DateTime.Now).ToString("dd-MM-yy HH:mm:ss", Invariant);
 		f[14] = text;
-		f[15] = order.Side;
+		f[15] = MarketData.ShownSide(order.Side);
 		f[16] = order.IsBuy ? "1" : "2";
 		f[17] = order.Market;
 		f[18] = order.Id;
@@ -170,7 +175,7 @@ public sealed partial class TradingServer
 	// The trade log's live trade: kind|client|trade id|type|status|price|qty|filled|trade qty|trade price|user|order no|symbol|time (yyyyMMdd-HH:mm:ss.fff)|firm|side|validity|market|exchange order id.
 	private string TradeMessage(Order order, Trade trade)
 	{
-		return string.Join("|", "TRADE", trade.Client, trade.Id, order.Type, order.Status, F(order.Price), order.Quantity, order.Filled, trade.Quantity, F(trade.Price), trade.User, OrderNumber(trade.User, trade.Client, trade.OrderId), trade.Symbol, ExchangeTime(trade.Time).ToString("yyyyMMdd-HH:mm:ss.fff", Invariant), Firm(trade.Client), trade.Side, order.Validity, trade.Market, trade.OrderId);
+		return string.Join("|", "TRADE", trade.Client, trade.Id, order.Type, order.Status, F(order.Price), order.Quantity, order.Filled, trade.Quantity, F(trade.Price), trade.User, OrderNumber(trade.User, trade.Client, trade.OrderId), trade.Symbol, ExchangeTime(trade.Time).ToString("yyyyMMdd-HH:mm:ss.fff", Invariant), Firm(trade.Client), MarketData.ShownSide(trade.Side), order.Validity, trade.Market, trade.OrderId);
 	}
 
 	// The client's position after a trade: symbol|B or S (the trade's side)|symbol|client|market|holding|open positions of the client|average buy rate|client.
@@ -190,7 +195,7 @@ public sealed partial class TradingServer
 	{
 		string number = OrderNumber(t.User, t.Client, t.OrderId);
 		string branch = number.Substring(1, 3) == "20N" ? t.Client : number.Substring(1, 3);
-		return string.Join("|", t.Client, t.Symbol, t.Quantity, F(t.Price), t.Side, t.Id, t.Time.ToString("HH:mm:ss", Invariant), t.Time.ToString("yyyyMMdd", Invariant), t.Market, number, t.User, branch, t.User, t.OrderId, Firm(t.Client));
+		return string.Join("|", t.Client, t.Symbol, t.Quantity, F(t.Price), MarketData.ShownSide(t.Side), t.Id, t.Time.ToString("HH:mm:ss", Invariant), t.Time.ToString("yyyyMMdd", Invariant), t.Market, number, t.User, branch, t.User, t.OrderId, Firm(t.Client));
 	}
 
 	// The terminal's order number: 'V', the user's branch (20N when a client trades its own account), the last six digits of the order id.

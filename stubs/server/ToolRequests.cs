@@ -32,7 +32,7 @@ public sealed partial class TradingServer
 		double openBuys;
 		lock (Market.Orders)
 		{
-			openBuys = Market.Orders.Where(o => o.User == user.Name && o.Symbol == q.Symbol && o.IsBuy && o.Status == "OPEN").Sum(o => o.Remaining * o.Price);
+			openBuys = Market.Orders.Where(o => o.User == user.Name && o.Symbol == q.Symbol && o.IsBuy && IsOpen(o)).Sum(o => o.Remaining * o.Price);
 		}
 		string rating = q.Margin <= 25 ? "A+" : q.Margin <= 30 ? "AA" : "BOX MANOK";
 		lock (q)
