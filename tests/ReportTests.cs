@@ -157,6 +157,27 @@ public class ReportTests
 	}
 
 	[Fact]
+	public void TheMessageWindowKeepsTheDaysSavedMessagesWhenStartedAgainAndCtrlCWithNoMessageDoesNothing()
+	{
+		string file = DateTime.Now.ToString("yyyy-MM-dd") + "-MessageLog.txt";
+		System.Reflection.FieldInfo saved = typeof(MessageLogForm).GetField("MessageFileHandler", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+		((TextWriter)saved.GetValue(null))?.Dispose();
+		saved.SetValue(null, null); // as at a new start of the program
+		File.AppendAllText(file, "saved before the start" + Environment.NewLine);
+		using (TestSession session = new TestSession())
+		{
+			session.MenuItem("operationsMenuItem4").PerformClick();
+			MessageLogForm window = session.Child<MessageLogForm>();
+			using (StreamReader reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+			{
+				Assert.Contains("saved before the start", reader.ReadToEnd());
+			}
+			session.MenuItem("operationsMenuItem21").PerformClick();
+			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(window.messageGrid, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
+		}
+	}
+
+	[Fact]
 	public void TheStockLedgerShowsTheAccountsTradesForTheDatesAndABranchThatHasNoneLeavesNoRows()
 	{
 		using (TestSession session = new TestSession())

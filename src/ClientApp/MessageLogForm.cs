@@ -33,7 +33,7 @@ public sealed class MessageLogForm : BaseForm
 
         ApplyFontSize(Settings.Default.MessageFontSize);
 
-        MessageFileHandler = MessageFileHandler ?? File.CreateText(String.Format("{0}-MessageLog.txt", DateTime.Now.ToString("yyyy-MM-dd")));
+        MessageFileHandler = MessageFileHandler ?? File.AppendText(String.Format("{0}-MessageLog.txt", DateTime.Now.ToString("yyyy-MM-dd")));
     }
 
     public void SetStatusText(string text)
@@ -622,7 +622,7 @@ public sealed class MessageLogForm : BaseForm
                 // Get The Row in which the mouse up happened 
                 C1.Win.C1FlexGrid.HitTestInfo rowHitInfo = this.messageGrid.HitTest(e.X, e.Y);
 
-                if (rowHitInfo.Row == 0) return;
+                if (rowHitInfo.Row < 0) return;
                 int row = rowHitInfo.Row;
                 string text;
 
@@ -690,7 +690,7 @@ public sealed class MessageLogForm : BaseForm
             {
                 // Get The Row in which the mouse up happened 
                 C1.Win.C1FlexGrid.HitTestInfo rowHitInfo = this.messageGrid.HitTest(e.X, e.Y);
-                if (rowHitInfo.Row == 0) return;
+                if (rowHitInfo.Row < 0) return;
                 int row = rowHitInfo.Row;
                 string text;
 
@@ -745,7 +745,7 @@ public sealed class MessageLogForm : BaseForm
 
     private void messageGrid_KeyDown(object sender, KeyEventArgs e)
     {
-        if (e.Control && e.KeyCode == Keys.C)
+        if (e.Control && e.KeyCode == Keys.C && this.messageGrid.Row >= 0 && Convert.ToString(this.messageGrid[this.messageGrid.Row, 1]) != string.Empty)
         {
             Clipboard.SetText(this.messageGrid[this.messageGrid.Row, 1].ToString());
         }
