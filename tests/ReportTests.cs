@@ -61,6 +61,9 @@ public class ReportTests
 			Fill(session, "C10021", "PPL", "BUY", 2000, 91.50, 91.45);
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "PPL") > 0));
 			Assert.Equal("VTF001", grid[TestSession.Row(grid, "Symbol", "PPL"), "Firm"]);
+			int total = TestSession.Row(grid, "Symbol", "Grand Total");
+			Assert.True(TestSession.Row(grid, "Symbol", "PPL") < total);
+			Assert.Equal(3000.0 + 2000.0, Number(grid[total, "BuyQty"]));
 		}
 	}
 

@@ -305,6 +305,7 @@ public sealed class TradelogForm : BaseForm
 					grid[rowIndex, StringTable.cfj(587949900)] = extra;
 					recordCount++;
 					labelTotal.Text = StringTable.cfj(587940018) + recordCount;
+					Reload();
 					return;
 				}
 				catch
@@ -718,11 +719,11 @@ public sealed class TradelogForm : BaseForm
 				groupShortQty += shortQty;
 				groupLongAmount += Convert.ToDouble(grid[i, 3]) * (double)longQty;
 				groupShortAmount += Convert.ToDouble(grid[i, 5]) * (double)shortQty;
-				if (groupLongQty > 0)
+				if (longQty > 0)
 				{
 					longCount++;
 				}
-				if (groupShortQty > 0)
+				if (shortQty > 0)
 				{
 					shortCount++;
 				}
@@ -1204,7 +1205,6 @@ public sealed class TradelogForm : BaseForm
 		try
 		{
 			isLoaded = false;
-			Close();
 		}
 		finally
 		{
