@@ -237,6 +237,8 @@ public class ReportTests
 			Assert.Equal(6000.0, Number(summary[2, "HoldQty"]));
 			Assert.Equal(5000.0, Number(summary[2, "Balance"]));
 			Assert.Equal("Oil & Gas Development Co", TestSession.Find<Label>(viewer, "statusLabel").Text);
+			TestSession.DoubleClickRow(chain, 1);
+			Assert.DoesNotContain(session.Form.MdiChildren, f => f is OrderTicketForm && f.Visible);
 
 			TestSession.Find<TextBox>(viewer, "txtSymbol").Text = "NOSUCH";
 			TestSession.Find<Button>(viewer, "btnShow").PerformClick();

@@ -556,6 +556,7 @@ public sealed class CostEstimateForm : BaseForm
 	}
 	private void ChainGrid_MouseDoubleClick(object sender, MouseEventArgs e)
 	{
+		if (chainGrid.HitTest(e.X, e.Y).Row < chainGrid.Rows.Fixed || chainGrid.Row < chainGrid.Rows.Fixed) return;
 		if (chainGrid.Row > 1 && chainGrid.Col > 10)
 		{
 			owner.awd();
@@ -670,6 +671,7 @@ System.Drawing.FontStyle.Underline);
 				top = top + 15;
 				if (top >= e.MarginBounds.Bottom)
 				{
+					callPrintRow++;
 					e.HasMorePages = true;
 					return;
 				}
@@ -755,6 +757,7 @@ System.Drawing.FontStyle.Underline);
 			top = top + 15;
 			if (top >= e.MarginBounds.Bottom)
 			{
+				putPrintRow++;
 				e.HasMorePages = true;
 				return;
 			}
