@@ -467,7 +467,7 @@ public sealed class TradeLogForm : BaseForm
         rdwn1[StringTable.Get(587952267)] = rdwn1[StringTable.Get(587954159)] = string.Format(StringTable.Get(587945569), gqty);
         rdwn1[StringTable.Get(587950438)] = rdwn1[StringTable.Get(587949900)] = string.Format(StringTable.Get(587945503), gavgp);
         rdwn1[StringTable.Get(587950367)] = rdwn1[StringTable.Get(587954091)] = string.Format(StringTable.Get(587945526), (gavgp - gqty));
-        rdwn1[StringTable.Get(587950649)] = rdwn1[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), (gqty - gavgp));
+        rdwn1[StringTable.Get(587950649)] = rdwn1[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), (grdtradeqty - grdexecqty));
         rdwn1[StringTable.Get(587945700)] = exchTok;
 
         cr = C1VtradeDetails.GetCellRange(C1VtradeDetails.Rows.Count - 1, 0, C1VtradeDetails.Rows.Count - 1, C1VtradeDetails.Cols.Count - 1);
@@ -572,10 +572,10 @@ public sealed class TradeLogForm : BaseForm
                     C1VtradeDetails[order_last_row + 1, 1] = Math.Round(ogqty, 2);
 
                     C1VtradeDetails[order_last_row + 1, 2] = oqty;
-                    C1VtradeDetails[order_last_row + 1, 3] = (oqty == 0 ? 0.0 : Math.Round(ogqty / oqty));
+                    C1VtradeDetails[order_last_row + 1, 3] = (oqty == 0 ? 0.0 : Math.Round(ogqty / oqty, 2));
 
                     C1VtradeDetails[order_last_row + 1, 4] = oavgp;
-                    C1VtradeDetails[order_last_row + 1, 5] = (oavgp == 0 ? 0.0 : Math.Round(ogavgp / oavgp));
+                    C1VtradeDetails[order_last_row + 1, 5] = (oavgp == 0 ? 0.0 : Math.Round(ogavgp / oavgp, 2));
 
                     C1VtradeDetails[order_last_row + 1, 6] = Math.Round(ogavgp, 2);
                     C1VtradeDetails[order_last_row + 1, StringTable.Get(587950438)] = ti_rows;
@@ -769,6 +769,7 @@ public sealed class TradeLogForm : BaseForm
                 line_offset = line_offset + 15;
                 if (line_offset >= e.MarginBounds.Bottom)
                 {
+                    Rcount++;
                     e.HasMorePages = true;
                     return;
                 }
@@ -825,6 +826,7 @@ public sealed class TradeLogForm : BaseForm
                     line_offset = line_offset + 15;
                     if (line_offset >= e.MarginBounds.Bottom)
                     {
+                        Rcount++;
                         e.HasMorePages = true;
                         return;
                     }
