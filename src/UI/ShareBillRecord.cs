@@ -75,7 +75,6 @@ public sealed class StockLedgerForm : BaseForm
         double sellValue = 0;
 
         c1FlexGridPayment.Rows.Count = records + 1;
-        lblRecords.Text = "Total Records : " + records;
 
         int drow = 0;
         foreach (DictionaryEntry entry in tb)
@@ -131,6 +130,8 @@ public sealed class StockLedgerForm : BaseForm
                 }
             }
         }
+        c1FlexGridPayment.Rows.Count = drow + 1;
+        lblRecords.Text = "Total Records : " + drow;
 
         Row totaldata = c1FlexGridPayment.Rows.Add();
         totaldata[StringTable.cfj(587953808)] = StringTable.cfj(587945695);
@@ -621,6 +622,7 @@ public sealed class StockLedgerForm : BaseForm
 
                 if (Y >= e.MarginBounds.Bottom)
                 {
+                    printRecords++;
                     e.HasMorePages = true;
                     return;
                 }
@@ -667,6 +669,7 @@ public sealed class StockLedgerForm : BaseForm
                     Y = Y + 15;
                     if (Y >= e.MarginBounds.Bottom)
                     {
+                        printRecords++;
                         e.HasMorePages = true;
                         return;
                     }
