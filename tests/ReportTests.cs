@@ -61,6 +61,9 @@ public class ReportTests
 			Fill(session, "C10021", "PPL", "BUY", 2000, 91.50, 91.45);
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "PPL") > 0));
 			Assert.Equal("VTF001", grid[TestSession.Row(grid, "Symbol", "PPL"), "Firm"]);
+			int total = TestSession.Row(grid, "Symbol", "Grand Total");
+			Assert.True(TestSession.Row(grid, "Symbol", "PPL") < total);
+			Assert.Equal(3000.0 + 2000.0, Number(grid[total, "BuyQty"]));
 		}
 	}
 
@@ -157,6 +160,27 @@ public class ReportTests
 	}
 
 	[Fact]
+	public void TheMessageWindowKeepsTheDaysSavedMessagesWhenStartedAgainAndCtrlCWithNoMessageDoesNothing()
+	{
+		string file = DateTime.Now.ToString("yyyy-MM-dd") + "-MessageLog.txt";
+		System.Reflection.FieldInfo saved = typeof(MessageLogForm).GetField("MessageFileHandler", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+		((TextWriter)saved.GetValue(null))?.Dispose();
+		saved.SetValue(null, null); // as at a new start of the program
+		File.AppendAllText(file, "saved before the start" + Environment.NewLine);
+		using (TestSession session = new TestSession())
+		{
+			session.MenuItem("operationsMenuItem4").PerformClick();
+			MessageLogForm window = session.Child<MessageLogForm>();
+			using (StreamReader reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+			{
+				Assert.Contains("saved before the start", reader.ReadToEnd());
+			}
+			session.MenuItem("operationsMenuItem21").PerformClick();
+			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(window.messageGrid, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
+		}
+	}
+
+	[Fact]
 	public void TheStockLedgerShowsTheAccountsTradesForTheDatesAndABranchThatHasNoneLeavesNoRows()
 	{
 		using (TestSession session = new TestSession())
@@ -213,6 +237,8 @@ public class ReportTests
 			Assert.Equal(6000.0, Number(summary[2, "HoldQty"]));
 			Assert.Equal(5000.0, Number(summary[2, "Balance"]));
 			Assert.Equal("Oil & Gas Development Co", TestSession.Find<Label>(viewer, "statusLabel").Text);
+			TestSession.DoubleClickRow(chain, 1);
+			Assert.DoesNotContain(session.Form.MdiChildren, f => f is OrderTicketForm && f.Visible);
 
 			TestSession.Find<TextBox>(viewer, "txtSymbol").Text = "NOSUCH";
 			TestSession.Find<Button>(viewer, "btnShow").PerformClick();
