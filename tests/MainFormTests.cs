@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -56,6 +57,32 @@ public class MainFormTests
 			session.Find<Button>("loginButton").PerformClick();
 			Assert.Equal("Enter your password", session.Find<Label>("statusLabel").Text);
 			Assert.Empty(session.Server.Sessions);
+		}
+	}
+
+	[Fact]
+	public void TheFuturesStoreReadsBackEveryRowAndTheFirstAndLatestDateOfAnAsset()
+	{
+		string file = MainForm.als + "ContrFutAdj.txt";
+		try
+		{
+			LocalDataStore store = new LocalDataStore();
+			for (int day = 1; day <= 200; day++)
+			{
+				store.UpsertRecord("WIN" + day % 4, "1", "125000", "150", "0.12", "300", new System.DateTime(2024, 1, 1).AddDays(day).ToString("yyyyMMdd"));
+			}
+			store.SaveToFile();
+			LocalDataStore loaded = new LocalDataStore();
+			loaded.LoadFromFile();
+			Assert.Equal(50, loaded.FindRows("WIN1").Length);
+			string first, last;
+			Assert.True(loaded.TryGetDates("WIN1", out first, out last));
+			Assert.Equal("01-02-2024", first);
+			Assert.Equal("07-16-2024", last);
+		}
+		finally
+		{
+			File.Delete(file);
 		}
 	}
 }

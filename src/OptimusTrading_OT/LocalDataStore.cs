@@ -16,8 +16,8 @@ public sealed class LocalDataStore
         lock (objectValue)
         {
             this.table = new DataTable("CotacoesFutAdj");
-            DataColumn column = new DataColumn("Data", Type.GetType("System.DateTime"));
-            DataColumn column2 = new DataColumn("Ativo", Type.GetType("System.DateTime"));
+            DataColumn column = new DataColumn("Data", Type.GetType("System.String"));
+            DataColumn column2 = new DataColumn("Ativo", Type.GetType("System.String"));
             DataColumn column3 = new DataColumn("Sinal", Type.GetType("System.Double"));
             DataColumn column4 = new DataColumn("Referencia", Type.GetType("System.Double"));
             DataColumn column5 = new DataColumn("DifAbs", Type.GetType("System.Double"));
@@ -111,7 +111,7 @@ public sealed class LocalDataStore
             {
                 firstDate = "00000000";
             }
-            DataRow[] rowArray = this.dataSet.Tables[0].Select(string.Format("Ativo='{0}'", EscapeFilterValue(assetName)));
+            DataRow[] rowArray = this.dataSet.Tables[0].Select(string.Format("Ativo='{0}'", EscapeFilterValue(assetName)), "Data DESC");
             if (rowArray.Length > 0)
             {
                 lastDate = DateTime.ParseExact(rowArray[0]["Data"].ToString(), "yyyyMMdd", CultureInfo.InvariantCulture).ToString("MM-dd-yyyy");
