@@ -40,7 +40,8 @@ public sealed class RijndaelCipher
 		MemoryStream memoryStream = new MemoryStream(cipherBytes);
 		CryptoStream cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read);
 		byte[] plainBytes = new byte[cipherBytes.Length];
-		int byteCount = cryptoStream.Read(plainBytes, 0, plainBytes.Length);
+		int byteCount = 0;
+		for (int n; (n = cryptoStream.Read(plainBytes, byteCount, plainBytes.Length - byteCount)) > 0; byteCount += n) { }
 		memoryStream.Close();
 		cryptoStream.Close();
 		return Encoding.UTF8.GetString(plainBytes, 0, byteCount);

@@ -36,7 +36,7 @@ internal sealed class Compressor
             ms.Position = 0;
             using (GZipStream tnv = new GZipStream(ms, CompressionMode.Decompress))
             {
-                tnv.Read(faq, 0, faq.Length);
+                for (int got = 0, n; got < faq.Length && (n = tnv.Read(faq, got, faq.Length - got)) > 0; got += n) { }
             }
             return Encoding.UTF8.GetString(faq);
         }
