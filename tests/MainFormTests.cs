@@ -85,6 +85,18 @@ public class MainFormTests
 			File.Delete(file);
 		}
 	}
+
+	[Fact]
+	public void TheConnectionOrbBlinksWhileItsBlinkRuns()
+	{
+		using (TestSession session = new TestSession(logIn: false))
+		{
+			StatusOrb orb = session.Find<StatusStrip>("bottomStatusStrip").Items.OfType<StatusOrb>().Single();
+			orb.StartBlink(50);
+			Assert.True(TestSession.Pump(() => !orb.IsBordered()));
+			Assert.True(TestSession.Pump(() => orb.IsBordered()));
+		}
+	}
 }
 
 public class MenuTests

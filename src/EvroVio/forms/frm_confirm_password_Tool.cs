@@ -13,7 +13,7 @@ public sealed class StatusOrb : ToolStripItem
     private Color[] highlightSurroundColors = new Color[] { Color.FromArgb(0, 255, 255, 255) };
     private Timer blinkTimer = new Timer();
 
-    public StatusOrb() : base() { }
+    public StatusOrb() : base() { blinkTimer.Tick += (sender, e) => SetBordered(!IsBordered()); }
 
     //S: public support properties
     public Color GetBaseColor()
@@ -64,7 +64,7 @@ public sealed class StatusOrb : ToolStripItem
     #region OVERRIDE METHODS
     protected override void OnPaint(PaintEventArgs e)
     {
-        Bitmap bmp = new Bitmap(Width, Height);
+        using (Bitmap bmp = new Bitmap(Width, Height))
         using (Graphics G = Graphics.FromImage(bmp))
         {
             G.SmoothingMode = SmoothingMode.HighQuality;
@@ -86,7 +86,7 @@ public sealed class StatusOrb : ToolStripItem
         d = Math.Max(d - 1, 1);
         Rectangle R = new Rectangle(Padding.Left, Padding.Top, d, d);
 
-        G.FillEllipse(new SolidBrush(brushColor), R);
+        using (SolidBrush brush = new SolidBrush(brushColor)) G.FillEllipse(brush, R);
 
         GraphicsPath Gp = new GraphicsPath();
         Gp.AddEllipse(R);
@@ -101,16 +101,17 @@ public sealed class StatusOrb : ToolStripItem
         Rectangle r = new Rectangle(R.X - m, R.Y - m, s, s);
         GraphicsPath p = new GraphicsPath();
         p.AddEllipse(r);
-        PathGradientBrush Hb = new PathGradientBrush(Gp);
+        PathGradientBrush Hb = new PathGradientBrush(p);
         Hb.CenterColor = highlightColor;
         Hb.SurroundColors = highlightSurroundColors;
         G.FillEllipse(Hb, r);
+        Hb.Dispose(); p.Dispose(); Pgb.Dispose(); Gp.Dispose();
 
-        G.SetClip(Bounds);
+        G.SetClip(new Rectangle(Point.Empty, Size));
 
         if (IsBordered())
         {
-            G.DrawEllipse(new Pen(Color.FromArgb(85, Color.Black), 1), R);
+            using (Pen pen = new Pen(Color.FromArgb(85, Color.Black), 1)) G.DrawEllipse(pen, R);
         }
     }
 
