@@ -19,7 +19,12 @@ internal sealed class ActivityMonitor
 		if (!this.IsRunning)
 		{
 			this.IsRunning = true;
-			this.thread.Start();
+			if (!this.thread.IsAlive)
+			{
+				this.thread = new Thread(new ThreadStart(this.Run));
+				this.thread.IsBackground = true;
+				this.thread.Start();
+			}
 		}
 	}
 	public void ResetActivity()
@@ -35,7 +40,7 @@ internal sealed class ActivityMonitor
 		while (this.IsRunning)
 		{
 			this.elapsedMilliseconds = (DateTime.Now.Ticks - this.lastActivity.Ticks) / 10000L;
-			if (30000L - this.elapsedMilliseconds < 0L)
+			if (this.elapsedMilliseconds < 0L || 30000L - this.elapsedMilliseconds < 0L)
 			{
 				this.elapsedMilliseconds = 30000L;
 			}

@@ -27,7 +27,7 @@ internal sealed class IdleMonitor
 		while (MainForm.IsRunning)
 		{
 			this.elapsedMilliseconds = (DateTime.Now.Ticks - this.lastActivity.Ticks) / 10000L;
-			if (30000L - this.elapsedMilliseconds < 0L)
+			if (this.elapsedMilliseconds < 0L || 30000L - this.elapsedMilliseconds < 0L)
 			{
 				this.elapsedMilliseconds = 30000L;
 			}
