@@ -54,8 +54,10 @@ internal static class AppStartup
 		{
             Application.Run(new MainForm());
         }
-        catch
+        catch (Exception e)
         {
+            MessageBox.Show(e.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Environment.ExitCode = 1;
             Application.Exit();
         }
 
