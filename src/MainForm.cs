@@ -48,8 +48,9 @@ public sealed partial class MainForm
 	private BackgroundWorker backgroundWorker;
 	private PictureBox logoPictureBox;
 
-	// The server's host (from Settings) and the link to it.
+	// The server's host (from Settings), the port of the last link and the link to it.
 	public static string sm_strSrv = Settings.Default.ServerHost;
+	private int serverPort;
 	private TcpClient connection;
 	// True while logged in; the background loops run while it is set.
 	public static bool amo;
@@ -636,7 +637,7 @@ public sealed partial class MainForm
 	private void OnToolbarButton11Click(object sender, EventArgs e)
 	{
 		string reason;
-		if (Attach(sm_strSrv, Open(sm_strSrv, Settings.Default.ServerPort, out reason), reason))
+		if (Attach(sm_strSrv, Open(sm_strSrv, serverPort, out reason), reason))
 		{
 			avl("LOGIN|" + SharedState.UserName + "|" + SharedState.CurrentPassword);
 		}
@@ -810,6 +811,7 @@ public sealed partial class MainForm
 		if (client != connection)
 		{
 			connection = client;
+			serverPort = ((System.Net.IPEndPoint)client.Client.RemoteEndPoint).Port;
 			new Thread(Receive) { IsBackground = true }.Start(connection);
 		}
 		ShowConnectionState(true, null);
@@ -890,6 +892,7 @@ public sealed partial class MainForm
 		toolbarButton11.Visible = !connected && amo;
 		if (!connected)
 		{
+			connection?.Close();
 			connection = null;
 			bottomStatusLeftLabel.Text = "Disconnected from " + sm_strSrv + (reason != null ? ": " + reason : string.Empty);
 			if (!loginButton.Enabled)
