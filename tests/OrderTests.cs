@@ -25,6 +25,16 @@ public class OrderTests
 
 	private static Order OrderOf(TestSession session, string symbol, long quantity) => session.Server.Market.Orders.LastOrDefault(o => o.Symbol == symbol && o.Quantity == quantity);
 
+	// A click on a column's caption, as the user sorts by it.
+	private static void ClickCaption(C1FlexGrid grid, string column)
+	{
+		int[] xs = Enumerable.Range(0, grid.Width).Where(x => grid.HitTest(x, 5).Column == grid.Cols[column].Index).ToArray();
+		foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+		{
+			typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, xs[xs.Length / 2], 5, 0) });
+		}
+	}
+
 	[Fact]
 	public void ABuySentFromTheTicketShowsInTheThreeOutstandingScreens()
 	{
@@ -159,6 +169,26 @@ public class OrderTests
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "KEL") == 0));
 			Assert.Equal("CANCELLED", session.Server.Market.Orders.First(o => o.Symbol == "KEL").Status);
 			Assert.True(TestSession.Row(grid, "Symbol", "PPL") > 0);
+		}
+	}
+
+	[Fact]
+	public void OpenPositionsSortedBySymbolTakeANewOrderAndClearEveryTickedOrderAndItsRow()
+	{
+		using (TestSession session = new TestSession())
+		{
+			session.MenuItem("operationsMenuItem18").PerformClick();
+			OutstandingOrdersForm form = session.Child<OutstandingOrdersForm>();
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(form, "G");
+			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "SEMBOL", "MCB") > 0 && TestSession.Row(grid, "SEMBOL", "PPL") > 0));
+			ClickCaption(grid, "SEMBOL");
+			Assert.True(TestSession.Row(grid, "SEMBOL", "-> MCB <-") > 0);
+			SendOrder(session, "orderMenuItem1", "700", "90.10").Close();
+			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 700) != null && TestSession.Row(grid, "Emir_No", session.Server.ClOrdId(OrderOf(session, "PPL", 700))) > 0));
+			TestSession.Find<CheckBox>(form, "Catcher").Checked = true;
+			TestSession.Find<Button>(form, "button1").PerformClick();
+			Assert.True(TestSession.Pump(() => session.Server.Market.Orders.Where(o => o.User == "TRADER1").All(o => o.Status == "CANCELLED" || o.Status == "FILLED")));
+			Assert.True(TestSession.Pump(() => Enumerable.Range(1, grid.Rows.Count - 1).All(r => grid[r, "Emir_No"] == null)));
 		}
 	}
 

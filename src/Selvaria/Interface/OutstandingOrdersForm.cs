@@ -69,7 +69,7 @@ public sealed class OutstandingOrdersForm : BaseForm
     }
     private string OzelListGonder()
     {
-        StringBuilder strList = new StringBuilder("'");
+        StringBuilder strList = new StringBuilder();
         if (sendFortis.Checked)
         {
             strList.Append("29,");
@@ -102,7 +102,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                 {
                     for (int i = 1; i < G.Rows.Count; i++)
                     {
-                        if (!((G[i, "SEMBOL"]).ToString().Contains("HEADER")))
+                        if (!((G[i, "SEMBOL"]).ToString().Contains("<")))
                         {
                             if (((G[i, "Emir_No"])).ToString() == Ara)
                             {
@@ -138,7 +138,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                     #region Varsa Eski Tr Sil
                     for (int i = 1; i < G.Rows.Count; i++)
                     {
-                        if (!((G[i, "SEMBOL"]).ToString().Contains("HEADER")))
+                        if (!((G[i, "SEMBOL"]).ToString().Contains("<")))
                         {
                             string GridEmirNo = (G[i, "Emir_No"]).ToString();
                             string strAracMarka = (G[i, "Konum"]).ToString();
@@ -149,6 +149,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                             if (strAracMarka == Dizi[10])
                             {
                                 G.Rows.Remove(i);
+                                i--;
                             }
                         }
                     }
@@ -1063,7 +1064,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                     int ii = Konum.Row;
                     if (ii > 0)
                     {
-                        if (((G[ii, "SEMBOL"])).ToString().Contains("HEADER")) return;
+                        if (((G[ii, "SEMBOL"])).ToString().Contains("<")) return;
                         string ADAkodu = ((G[ii, "SEMBOL"])).ToString();
                         string durum = ((G[ii, "Type"])).ToString();
                         try
@@ -1147,7 +1148,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                     try
                     {
                         bool secilmedi = !(bool)G[j, "Catcher"];
-                        if (Button.Contains("HEADER") | secilmedi) continue;
+                        if (Button.Contains("<") | secilmedi) continue;
                     }
                     catch
                     {
@@ -1233,7 +1234,7 @@ public sealed class OutstandingOrdersForm : BaseForm
             for (int ii = 0; ii < G.Rows.Count - 1; ii++)
             {
                 string Button = ((G[ii + 1, "SEMBOL"])).ToString();
-                if (!Button.Contains("HEADER"))
+                if (!Button.Contains("<"))
                 {
                     string emirsiz = Convert.ToString(G[ii + 1, "Emirsiz"]);
                     string emirNo = ((G[ii + 1, "Emir_No"])).ToString();
@@ -1315,7 +1316,6 @@ public sealed class OutstandingOrdersForm : BaseForm
         lock (syncLock)
         {
             Visiblity = false;
-            Close();
         }
     }
     private void tbAdet_Validating(object sender, CancelEventArgs e)
