@@ -200,7 +200,7 @@ public sealed class OutstandingOrdersForm2 : BaseForm
                     int ind = hti.Row;
                     if (ind > 0)
                     {
-                        if (grid[ind, StringTable.cfj(587953808)].ToString().Contains(StringTable.cfj(587952263))) { return; }
+                        if (grid[ind, StringTable.cfj(587953808)] == null || grid[ind, StringTable.cfj(587953808)].ToString().Contains(StringTable.cfj(587952263))) { return; }
                         string rid = grid[ind, StringTable.cfj(587953808)].ToString(); string sym = grid[ind, StringTable.cfj(587951887)].ToString(); try { if ((grid[ind, StringTable.cfj(587950345)].ToString() ?? string.Empty) != StringTable.cfj(587953526)) { return; } }
                         catch { }
                         string qty = grid[ind, StringTable.cfj(587954788)].ToString(); grid[ind, StringTable.cfj(587950438)].ToString(); string rate = grid[ind, StringTable.cfj(587951897)].ToString();
@@ -415,7 +415,6 @@ public sealed class OutstandingOrdersForm2 : BaseForm
         lock (syncLock)
         {
             isLoaded = false;
-            Close();
         }
     }
     /// <summary>
