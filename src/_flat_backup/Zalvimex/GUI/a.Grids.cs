@@ -144,6 +144,7 @@ public sealed partial class OutstandingTradesForm : BaseForm
                             else if (recvClOrdId == arr[10])
                             {
                                 flexGrid1.Rows.Remove(i);
+                                i--;
                             }
                         }
                     }
@@ -1027,7 +1028,6 @@ public sealed partial class OutstandingTradesForm : BaseForm
         lock (syncLock)
         {
             b = false;
-            Close();
         }
     }
 
