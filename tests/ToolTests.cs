@@ -31,6 +31,11 @@ public class ToolTests
 			Assert.Equal("10", Field<Label>(calculator, "taxResultLabel").Text);
 			Assert.Equal("0.48", Field<Label>(calculator, "marginResultLabel").Text);
 			Assert.Equal("99.13", Field<TextBox>(calculator, "resultTextBox").Text);
+			// Unchecked, the commission and the tax take no part.
+			Field<CheckBox>(calculator, "commissionCheckBox").Checked = false;
+			Field<CheckBox>(calculator, "taxCheckBox").Checked = false;
+			Field<Button>(calculator, "calculateButton").PerformClick();
+			Assert.Equal("109.52", Field<TextBox>(calculator, "resultTextBox").Text);
 		}
 	}
 
@@ -50,6 +55,7 @@ public class ToolTests
 			Assert.Equal(string.Format("{0:n2}", (decimal)quote.PreviousClose), trading[1, 2]);
 			Assert.Equal("A P", trading[12, 2]);
 			Assert.Equal(string.Format("{0:n2}", (decimal)(quote.Last * 6000 - (5000 * 112.40 + 1000 * 118.60))), valuation[1, 1]);
+			Assert.Equal(trading[15, 3], valuation[10, 1]);
 			Assert.StartsWith("Market Cap: ", Field<ToolStripStatusLabel>(form, "marketCapLabel").Text);
 
 			Field<TextBox>(form, "codeTextBox").Text = "NOSUCH";

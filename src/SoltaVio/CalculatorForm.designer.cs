@@ -84,10 +84,12 @@ public sealed class CalculatorForm : BaseForm
 	private void CommissionCheckBox_CheckedChanged(object e, System.EventArgs x)
 	{
 		this.commissionRateTextBox.Enabled = this.commissionCheckBox.Checked;
+		this.commissionRateTextBox.Text = this.commissionCheckBox.Checked ? this.commissionRateTextBox.Text : StringTable.Get(587954968);
 	}
 	private void TaxCheckBox_CheckedChanged(object e, System.EventArgs x)
 	{
 		this.taxRateTextBox.Enabled = this.taxCheckBox.Checked;
+		this.taxRateTextBox.Text = this.taxCheckBox.Checked ? this.taxRateTextBox.Text : StringTable.Get(587954968);
 	}
 	private void MarginCheckBox_CheckedChanged(object e, System.EventArgs x)
 	{

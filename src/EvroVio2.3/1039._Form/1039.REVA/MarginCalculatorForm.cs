@@ -133,7 +133,7 @@ public sealed partial class MarginCalculatorForm : BaseForm {
 			valuationGrid[7, 1] = string.Format(format, baseLoan + pesoLoan + dollarLoan);
 			valuationGrid[8, 1] = string.Format(format, bookValue);
 			valuationGrid[9, 1] = string.Format(format, pesoMarginValue);
-			valuationGrid[10, 1] = string.Format(format, pesoMarginValue);
+			valuationGrid[10, 1] = string.Format(format, dollarMarginValue);
 			valuationGrid[11, 1] = string.Format(@"{0:n0}%", marginRatio);
 		}
 	}
