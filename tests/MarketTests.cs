@@ -102,6 +102,13 @@ public class MarketTests
 			Assert.Equal("REG", TestSession.Find<TextBox>(book, "bhw").Text);
 			Assert.Equal("10", grid[11, 5]);
 			Assert.True(TestSession.Pump(() => TestSession.Find<Label>(book, "lblPrice1").Text == session.Server.Market.Quotes["PPL"].Last.ToString("#,##0.00")));
+			// The day's limits to the cent: 36.80 + 2.76 and 118.40 - 8.88.
+			Label upper = (Label)typeof(TradeDetailForm).GetField("upperLimitLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(book);
+			Label lower = (Label)typeof(TradeDetailForm).GetField("lowerLimitLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(book);
+			code.Text = "NBP";
+			Assert.True(TestSession.Pump(() => upper.Text == "39.56"), upper.Text);
+			code.Text = "OGDC";
+			Assert.True(TestSession.Pump(() => lower.Text == "109.52"), lower.Text);
 			code.Text = "PPLX";
 			Assert.Equal(string.Empty, grid[1, 2]);
 			Assert.Equal(string.Empty, grid[11, 0]);
