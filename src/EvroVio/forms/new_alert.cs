@@ -82,7 +82,7 @@ public sealed class RecordForm : BaseForm
 	        regionLabel.Text = SharedState.Region;
 
                 string[] values = data.Split('|');
-                if (values.Length > 5)
+                if (values.Length > 12)
                 {
                     keyLabel.Text = values[1];
                     if (MainForm.amb.ContainsKey(values[1]))

@@ -276,7 +276,7 @@ public sealed class TradeDetailForm : BaseForm
 				if (marketTextBox.Text == "Main Board" && s == "KOSPI")
 				{
 				}
-				else if (marketTextBox.Text == "KOSDAQ 300" && s == "KOSPI")
+				else if (marketTextBox.Text == "KOSPI200" && s == "KOSPI")
 				{
 				}
 				else
