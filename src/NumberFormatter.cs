@@ -21,6 +21,6 @@ internal static class NumberFormatter
 	private static string Format(string text, string format)
 	{
 		double value;
-		return double.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out value) || double.TryParse(text, NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value.ToString(format) : text;
+		return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) || double.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out value) ? value.ToString(format) : text;
 	}
 }

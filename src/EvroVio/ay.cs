@@ -358,6 +358,8 @@ public sealed class ChartForm : BaseForm
             Graphics g = chart.CreateGraphics();
             Pen p = new Pen(Color.Blue, (float)0.5);
             g.DrawLine(p, dragStart.X, dragStart.Y, x.X, x.Y);
+            p.Dispose();
+            g.Dispose();
             dragEnd.X = x.X;
             dragEnd.Y = x.Y;
             chart.Invalidate();
@@ -380,6 +382,7 @@ public sealed class ChartForm : BaseForm
         Graphics g = x.Graphics;
         Pen p = new Pen(Color.Blue, (float)0.5);
         g.DrawLine(p, dragStart.X, dragStart.Y, dragEnd.X, dragEnd.Y);
+        p.Dispose();
 
         for (int i = 0; i < lineStarts.Count; i++)
         {
@@ -387,6 +390,7 @@ public sealed class ChartForm : BaseForm
             Graphics gp = x.Graphics;
             p = new Pen(Color.Blue, (float)0.5);
             gp.DrawLine(p, lineStarts[i].X, lineStarts[i].Y, lineEnds[i].X, lineEnds[i].Y);
+            p.Dispose();
 
         }
 

@@ -29,12 +29,12 @@ public sealed class SampleLog
  {
   try
   {
-   this.row = this.table.NewRow();
-   this.row[StringTable.cfj(587946207)] = value;
-   this.row[StringTable.cfj(587946239)] = firstText;
-   this.row[StringTable.cfj(587949929)] = secondText;
    lock (this.dataSet)
    {
+    this.row = this.table.NewRow();
+    this.row[StringTable.cfj(587946207)] = value;
+    this.row[StringTable.cfj(587946239)] = firstText;
+    this.row[StringTable.cfj(587949929)] = secondText;
     this.dataSet.Tables[0].Rows.Add(this.row);
    }
    return true;
