@@ -336,7 +336,7 @@ public sealed class PriceGridForm2 : BaseForm
             double num4 = 0.0;
             if (hitTestInfo.Column < 3)
             {
-                for (int i = 1; i <= hitTestInfo.Row; i++)
+                for (int i = 1; i <= hitTestInfo.Row && i < priceGrid.Rows.Count - 1; i++)
                 {
                     double.TryParse(priceGrid[i, 1].ToString(), out num);
                     double.TryParse(priceGrid[i, 2].ToString(), out num2);
@@ -346,7 +346,7 @@ public sealed class PriceGridForm2 : BaseForm
             }
             else
             {
-                for (int j = 1; j <= hitTestInfo.Row; j++)
+                for (int j = 1; j <= hitTestInfo.Row && j < priceGrid.Rows.Count - 1; j++)
                 {
                     double.TryParse(priceGrid[j, 5].ToString(), out num);
                     double.TryParse(priceGrid[j, 4].ToString(), out num2);
