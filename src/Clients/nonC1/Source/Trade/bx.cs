@@ -96,8 +96,6 @@ public sealed class TradeDetailForm : BaseForm
 			if (codeTextBox.Text == fields[1])
 			{
 				priceLabel.Text = NumberFormatter.cec(fields[3]);
-				lowerLimitLabel.Text = NumberFormatter.cec(fields[3]);
-				upperLimitLabel.Text = NumberFormatter.cec(fields[3]);
 			}
 		}
 	}
