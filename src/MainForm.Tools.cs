@@ -105,6 +105,7 @@ public sealed partial class MainForm
 		if (payload == StringTable.Get(587947582))
 		{
 			SharedState.CurrentPassword = passwordBeforeChange;
+			passwordChange.Dispose();
 			passwordChange = new PasswordChangeForm(this);
 			passwordChange.SetStatusFor(payload);
 			passwordChange.ShowDialog(this);
@@ -118,6 +119,7 @@ public sealed partial class MainForm
 	private void ShowPasswordChange()
 	{
 		passwordBeforeChange = SharedState.CurrentPassword;
+		passwordChange?.Dispose();
 		passwordChange = new PasswordChangeForm(this);
 		passwordChange.ShowDialog(this);
 	}

@@ -72,11 +72,11 @@ public class ToolTests
 	}
 
 	[Fact]
-	public void ATooShortPasswordIsRefusedAndAGoodOneIsStoredByTheServer()
+	public void ATooShortOrDigitlessPasswordIsRefusedWithItsReasonAndAGoodOneIsStoredByTheServer()
 	{
 		using (TestSession session = new TestSession())
 		{
-			string refusal = null;
+			string refusal = null, digitless = null;
 			EventHandler idle = null;
 			idle = (sender, e) =>
 			{
@@ -89,12 +89,16 @@ public class ToolTests
 				TestSession.Find<TextBox>(dialog, "txtNewPassword").Text = TestSession.Find<TextBox>(dialog, "txtReEnterNewPassword").Text = "abc12";
 				TestSession.Find<Button>(dialog, "btnChange").PerformClick();
 				refusal = Field<Label>(dialog, "lblConfirmVld").Text;
+				TestSession.Find<TextBox>(dialog, "txtNewPassword").Text = TestSession.Find<TextBox>(dialog, "txtReEnterNewPassword").Text = "abcdefgh";
+				TestSession.Find<Button>(dialog, "btnChange").PerformClick();
+				digitless = Field<Label>(dialog, "lblConfirmVld").Text;
 				TestSession.Find<TextBox>(dialog, "txtNewPassword").Text = TestSession.Find<TextBox>(dialog, "txtReEnterNewPassword").Text = "Trade2025";
 				TestSession.Find<Button>(dialog, "btnChange").PerformClick();
 			};
 			Application.Idle += idle;
 			session.MenuItem("systemMenuItem3").PerformClick();
 			Assert.Equal("Password must be at least 8 characters", refusal);
+			Assert.Equal("Password must contain letters and digits only", digitless);
 			Assert.True(TestSession.Pump(() => session.Server.Market.Users["TRADER1"].Password == "Trade2025"), "stored");
 			Assert.True(TestSession.Pump(() => session.Find<StatusStrip>("bottomStatusStrip").Items["bottomStatusLeftLabel"].Text == "Password has been changed"));
 		}

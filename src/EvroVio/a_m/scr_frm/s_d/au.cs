@@ -168,7 +168,7 @@ return;
 }
 if(!ValidatePassword(txtNewPassword.Text,out message))
 {
-if(message!=string.Empty)
+if(message==string.Empty)
 {
 message=StringTable.cfj(587947694);
 }
@@ -486,7 +486,7 @@ string[]parts=names.Split(new char[]{'|'});
 for(int i=0;i<parts.Length;i++){
 for(int row=1;row<grid.Rows.Count;row++)
 {
-if(parts[i]==grid[row,0].ToString())
+if(parts[i]==grid[row,0]?.ToString())
 {
 grid[row,StringTable.cfj(587948370)]=StringTable.cfj(587942732);
 break;
