@@ -1,5 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
@@ -59,7 +65,7 @@ public class UpdateTests
 	[Fact]
 	public void DownloadLatestUpdatesBringsTheNewestPackageWholeIntoTheDownloadFolder()
 	{
-		FileService service = new FileService(Path.Combine(Data, "files"), 0, null);
+		FileService service = new FileService(Path.Combine(Data, "files"), 50, null);
 		service.Start(5000);
 		try
 		{
@@ -68,13 +74,77 @@ public class UpdateTests
 				string target = Path.Combine(MainForm.lo_src, "Vtrade-1.0.2.zip");
 				File.Delete(target);
 				session.MenuItem("operationsMenuItem20").PerformClick();
+				List<Thread> dialogThreads = new List<Thread>();
+				TransferForm dialog = Application.OpenForms.OfType<TransferForm>().Single();
+				dialog.Controls["label1"].TextChanged += (sender, e) => dialogThreads.Add(Thread.CurrentThread);
+				dialog.FormClosed += (sender, e) => dialogThreads.Add(Thread.CurrentThread);
 				Assert.True(TestSession.Pump(() => !Application.OpenForms.OfType<TransferForm>().Any()), "the download dialog closes when the file is in");
 				Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "files", "Vtrade-1.0.2.zip")), File.ReadAllBytes(target));
+				Assert.True(dialogThreads.Count > 1, "the progress is shown");
+				Assert.All(dialogThreads, thread => Assert.Same(Thread.CurrentThread, thread));
 			}
 		}
 		finally
 		{
 			service.Stop();
+		}
+	}
+
+	// A file service that takes the dialog's greeting and closes the connection; with a file, it first announces 100000 bytes and sends 3000.
+	private static Thread CuttingService(bool withFile)
+	{
+		TcpListener listener = new TcpListener(IPAddress.Loopback, 5000);
+		listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+		listener.Start();
+		Thread service = new Thread(() =>
+		{
+			using (Socket client = listener.AcceptSocket())
+			{
+				byte[] buffer = new byte[1024];
+				client.Receive(buffer);
+				if (withFile)
+				{
+					client.Send(Encoding.ASCII.GetBytes("WELCOME"));
+					client.Receive(buffer);
+					client.Send(Encoding.ASCII.GetBytes("FILE Vtrade-9.9.9.zip 100000"));
+					client.Receive(buffer);
+					client.Send(new byte[3000]);
+				}
+			}
+			listener.Stop();
+		}) { IsBackground = true };
+		service.Start();
+		return service;
+	}
+
+	[Fact]
+	public void ADownloadWhoseConnectionClosesStopsListeningOrReportsTheErrorAndCloses()
+	{
+		using (TestSession session = new TestSession())
+		{
+			StringWriter output = new StringWriter();
+			TextWriter console = Console.Out;
+			Console.SetOut(output);
+			try
+			{
+				Thread service = CuttingService(false);
+				session.MenuItem("operationsMenuItem20").PerformClick();
+				Assert.True(service.Join(5000));
+				TestSession.Pump(() => false, 500);
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+			Assert.DoesNotContain("Action : ", output.ToString());
+
+			CuttingService(true);
+			session.MenuItem("operationsMenuItem20").PerformClick();
+			Form box = null;
+			Assert.True(TestSession.Pump(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null), "the error is shown");
+			box.BeginInvoke((MethodInvoker)box.Close);
+			Assert.True(TestSession.Pump(() => Application.OpenForms.OfType<TransferForm>().Count() == 1), "the cut download's dialog closes");
+			File.Delete(Path.Combine(MainForm.lo_src, "Vtrade-9.9.9.zip"));
 		}
 	}
 }

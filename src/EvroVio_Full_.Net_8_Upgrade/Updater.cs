@@ -363,7 +363,8 @@ public sealed class GradientPainter
                                                                        new Point(0, panel.Height),
                                                                        Color.FromArgb(200, 235, 235, 235),
                                                                        Color.FromArgb(100, 175, 175, 175));
-        new Pen(myBrush);
+        new Pen(myBrush).Dispose();
         e.Graphics.FillRectangle(myBrush, 0, 0, panel.Width, panel.Height);
+        myBrush.Dispose();
     }
 }

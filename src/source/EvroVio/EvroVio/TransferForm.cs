@@ -101,6 +101,11 @@ public sealed class TransferForm : Form
                 strUsername = String.Empty;
                 Byte[] RecvBytes = new Byte[s.ReceiveBufferSize];
                 Int32 bytes = s.Receive(RecvBytes, s.ReceiveBufferSize, 0);
+                //The server has closed the connection
+                if (bytes == 0)
+                {
+                    break;
+                }
                 String strRetPoint = Encoding.ASCII.GetString(RecvBytes);
                 strRetPoint = strRetPoint.Substring(0, bytes);
                 strArr = null;
@@ -176,7 +181,7 @@ public sealed class TransferForm : Form
                     s.Send(bytesSent, bytesSent.Length, 0);
                     mth_ReceiveFile(s);
                     Thread.Sleep(200);
-                    Close();
+                    OnDialogThread(Close);
                     break;
                 }
                 else if (strAction == StringTable.cfj(587943438))
@@ -196,7 +201,7 @@ public sealed class TransferForm : Form
         {
             MessageBox.Show(ex.Message);
             Thread.Sleep(200);
-            Close();
+            OnDialogThread(Close);
         }
     }
 
@@ -206,10 +211,11 @@ public sealed class TransferForm : Form
     /// </summary>
     private void mth_ReceiveFile(Socket s)
     {
+        FileStream fileStrWriter = null;
         try
         {
             Socket clientSock = s;
-            FileStream fileStrWriter = new FileStream(destinationFolder + StringTable.cfj(587943465) + m_requestSt, FileMode.Create, FileAccess.Write);
+            fileStrWriter = new FileStream(destinationFolder + StringTable.cfj(587943465) + m_requestSt, FileMode.Create, FileAccess.Write);
             NetworkStream sockNetStr = new NetworkStream(clientSock);
             long iTotalBytesReceived = int.Parse(m_strCachedData);
 
@@ -220,6 +226,11 @@ public sealed class TransferForm : Form
                 //Receive the data in chunks..
                 Byte[] received_bytes = new Byte[1024];
                 int bytes_Received = sockNetStr.Read(received_bytes, 0, received_bytes.Length);
+                //The connection has closed before the whole file came
+                if (bytes_Received == 0)
+                {
+                    throw new EndOfStreamException();
+                }
                 fileStrWriter.Write(received_bytes, 0, bytes_Received);
                 iBytesReceived += bytes_Received;
 
@@ -228,11 +239,11 @@ public sealed class TransferForm : Form
 
                 string strPercent = iPercent.ToString() + "%";
 
-                label1.Text = m_filename + " " + strPercent;
+                OnDialogThread(() => label1.Text = m_filename + " " + strPercent);
                 //Progess bar
                 if (iPercent <= 100)
                 {
-                    progressBar1.Value = iPercent;
+                    OnDialogThread(() => progressBar1.Value = iPercent);
                 }
             }
 
@@ -246,9 +257,24 @@ public sealed class TransferForm : Form
         }
         catch (Exception ex)
         {
+            fileStrWriter?.Close();
             MessageBox.Show("An Error Has Occured During Download, Contact Support:" + ex.ToString());
         }
 
+    }
+
+    /// <summary>
+    /// Runs a change of the dialog on the dialog's own thread (the transfer runs on a thread of its own); nothing once the dialog is gone.
+    /// </summary>
+    private void OnDialogThread(MethodInvoker action)
+    {
+        try
+        {
+            Invoke(action);
+        }
+        catch (InvalidOperationException)
+        {
+        }
     }
 
     protected override void Dispose(bool disposing)
