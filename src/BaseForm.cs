@@ -8,7 +8,7 @@ public class BaseForm : Form
 	protected readonly object syncLock = new object();
 
 	// Gives the default button the theme's colours, makes it the form's accept button and puts the caret in the input box.
-	protected void gb(TextBox input, Button button)
+	protected void SetDefaultControls(TextBox input, Button button)
 	{
 		if (button != null)
 		{
@@ -21,14 +21,6 @@ public class BaseForm : Form
 			ActiveControl = input;
 		}
 	}
-
-	protected void ApplyTheme(TextBox input, Button button) => gb(input, button);
-
-	protected void SetDefaultControls(TextBox input, Button button) => gb(input, button);
-
-	protected void ConfigureDefaults(TextBox input, Button button) => gb(input, button);
-
-	protected void SetupInputs(TextBox input, Button button) => gb(input, button);
 
 	// Keeps the settings a screen changed for the next start.
 	protected void SaveFormSettings()

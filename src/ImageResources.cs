@@ -22,17 +22,17 @@ internal static class ImageResources
 
 	public static Bitmap ImageNavyAlt() => Blank(507, 354);
 
-	public static Bitmap ceu() => Blank(507, 239);
+	public static Bitmap SplashTopImage() => Blank(507, 239);
 
-	public static Bitmap cet() => Blank(507, 354);
+	public static Bitmap SplashBottomImage() => Blank(507, 354);
 
-	public static Bitmap cey() => Blank(16, 16);
+	public static Bitmap SymbolIcon() => Blank(16, 16);
 
-	public static Bitmap ceo() => Blank(16, 16);
+	public static Bitmap FirstChartIcon() => Blank(16, 16);
 
-	public static Bitmap cej() => Blank(16, 16);
+	public static Bitmap SecondChartIcon() => Blank(16, 16);
 
-	public static Bitmap cek() => Blank(16, 16);
+	public static Bitmap WebsiteIcon() => Blank(16, 16);
 
 	public static Bitmap GetBrowserIcon() => Blank(16, 16);
 

@@ -1,4 +1,4 @@
-// What QuoteChartForm's code box drives (MainForm.grdAcoesTrxGrouped): the code the chart screen shows,
+// What QuoteChartForm's code box drives (MainForm.IntradayFeed): the code the chart screen shows,
 // the server requests for its ticks and the user's orders on it, and the chart and quote panel fed
 // from what has arrived.
 public sealed class IntradayFeed
@@ -15,9 +15,9 @@ public sealed class IntradayFeed
 	public void hideCodeActionGrid(string code, string market)
 	{
 		this.code = code;
-		int level = MainForm.listEventsByCode.ContainsKey(code) ? MainForm.listEventsByCode[code].GetLevel() : 0;
-		owner.avl(string.Format(StringTable.cfj(587942059), code, level));
-		owner.avl("CHARTGRID|" + code);
+		int level = MainForm.IntradayLogs.ContainsKey(code) ? MainForm.IntradayLogs[code].GetLevel() : 0;
+		owner.SendRequest(string.Format(StringTable.Get(587942059), code, level));
+		owner.SendRequest("CHARTGRID|" + code);
 	}
 
 	// The chart screen shows the code's ticks held so far and its latest quote.
@@ -29,7 +29,7 @@ public sealed class IntradayFeed
 			return;
 		}
 		SampleLog log;
-		if (MainForm.listEventsByCode.TryGetValue(code, out log))
+		if (MainForm.IntradayLogs.TryGetValue(code, out log))
 		{
 			form.ReloadData(log);
 		}

@@ -3,26 +3,24 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 
-// The chart screens' part of MainForm: the two chart windows, each symbol's ticks (aml) kept from the
-// server's CHART messages, the chart catalogue (SharedState.QuoteMap, ResponseMap) and the quotes the
+// The chart screens' part of MainForm: the two chart windows, each symbol's ticks (IntradayLogs) kept from the
+// server's CHART messages, the chart catalogue (SharedState.ChartCatalog, ChartMarkets) and the quotes the
 // chart screen shows.
 public sealed partial class MainForm
 {
 	// The latest quote of each symbol, its market named as the chart screen lists it.
 	public static Dictionary<string, QuoteData> ChartQuotes = new Dictionary<string, QuoteData>();
-	// The lot size of each symbol; tFetch is their total.
+	// The lot size of each symbol; TotalLotSize is their total.
 	private static readonly Dictionary<string, double> lotSizes = new Dictionary<string, double>();
 	private bool catalogAsked;
 	private IntradayFeed intradayFeed;
 
 	// The chart with the quote panel (Trading > Charts) and the tick chart with its table (Utilities > Intraday).
-	public QuoteChartForm anm => Screen<QuoteChartForm>();
+	public QuoteChartForm QuoteChart => Screen<QuoteChartForm>();
 
-	public ChartForm anl => Screen<ChartForm>();
+	public ChartForm TickChart => Screen<ChartForm>();
 
-	public IntradayFeed grdAcoesTrxGrouped => intradayFeed ?? (intradayFeed = new IntradayFeed(this));
-
-	public bool isCategoryFII(string code, out string market, out string name) => avl(code, out market, out name);
+	public IntradayFeed IntradayFeed => intradayFeed ?? (intradayFeed = new IntradayFeed(this));
 
 	public void updateLoadingStatus(string text)
 	{
@@ -45,7 +43,7 @@ public sealed partial class MainForm
 			case "CHARTGRID":
 				QuoteChartForm form = OpenScreen<QuoteChartForm>();
 				int cut = payload.IndexOf('\n');
-				if (form != null && cut > 0 && payload.Substring(0, cut) == mainCategory)
+				if (form != null && cut > 0 && payload.Substring(0, cut) == ChartSymbol)
 				{
 					form.FillGrid(payload.Substring(cut + 1));
 				}
@@ -62,15 +60,15 @@ public sealed partial class MainForm
 		string symbol = head[0];
 		int index = int.Parse(head[1], CultureInfo.InvariantCulture);
 		SampleLog log;
-		if (!aml.TryGetValue(symbol, out log))
+		if (!IntradayLogs.TryGetValue(symbol, out log))
 		{
-			aml[symbol] = log = new SampleLog(symbol);
+			IntradayLogs[symbol] = log = new SampleLog(symbol);
 		}
 		int level = log.GetLevel();
 		if (index > level)
 		{
 			// Ticks before these are missing: ask for all from the first one lacking.
-			avl(string.Format(StringTable.cfj(587942059), symbol, level));
+			SendRequest(string.Format(StringTable.Get(587942059), symbol, level));
 			return;
 		}
 		for (int i = 1; i < lines.Length; i++, index++)
@@ -89,9 +87,9 @@ public sealed partial class MainForm
 		{
 			chart.LoadQuotes(log);
 		}
-		if (mainCategory == symbol)
+		if (ChartSymbol == symbol)
 		{
-			grdAcoesTrxGrouped.updateChart();
+			IntradayFeed.updateChart();
 		}
 	}
 
@@ -101,13 +99,13 @@ public sealed partial class MainForm
 		if (!catalogAsked)
 		{
 			catalogAsked = true;
-			avl("CATALOG");
+			SendRequest("CATALOG");
 		}
 		QuoteData quote = new QuoteData(payload.Split('|'));
 		ListedMarket(quote);
 		ChartQuotes[quote.Symbol] = quote;
 		lotSizes[quote.Symbol] = quote.SplitRatio;
-		tFetch = lotSizes.Values.Sum();
+		TotalLotSize = lotSizes.Values.Sum();
 		QuoteChartForm form = OpenScreen<QuoteChartForm>();
 		if (form != null)
 		{
@@ -121,8 +119,8 @@ public sealed partial class MainForm
 		foreach (string line in payload.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
 		{
 			string[] f = line.Split('|');
-			SharedState.QuoteMap[f[0]] = new CatalogEntry { Code = f[1], CategoryKey = f[2] };
-			SharedState.ResponseMap[f[2]] = new RecordFields { FirstValue = f[2], SecondValue = f[3], ThirdValue = f[4] };
+			SharedState.ChartCatalog[f[0]] = new CatalogEntry { Code = f[1], CategoryKey = f[2] };
+			SharedState.ChartMarkets[f[2]] = new RecordFields { Key = f[2], Description = f[3], ListedName = f[4] };
 		}
 		foreach (QuoteData quote in ChartQuotes.Values)
 		{
@@ -134,9 +132,9 @@ public sealed partial class MainForm
 	private static void ListedMarket(QuoteData quote)
 	{
 		RecordFields market;
-		if (SharedState.ResponseMap.TryGetValue(quote.Name, out market))
+		if (SharedState.ChartMarkets.TryGetValue(quote.Name, out market))
 		{
-			quote.Name = market.ThirdValue;
+			quote.Name = market.ListedName;
 		}
 	}
 }

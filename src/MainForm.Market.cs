@@ -12,15 +12,13 @@ public sealed partial class MainForm
 	// The screen that asked the symbol search for a symbol (null: the symbol's information is shown).
 	private Form symbolAsker;
 
-	public SelectionTracker amw => tracker ?? (tracker = new SelectionTracker(this, new Dictionary<string, ToolStripMenuItem> { { "Monitor", operationsMenuItem17 } }));
-
-	public SelectionTracker SelectionTracker => amw;
+	public SelectionTracker SelectionTracker => tracker ?? (tracker = new SelectionTracker(this, new Dictionary<string, ToolStripMenuItem> { { "Monitor", operationsMenuItem17 } }));
 
 	// The market-by-price screen.
-	public TradeDetailForm amz => Screen<TradeDetailForm>();
+	public TradeDetailForm MarketByPrice => Screen<TradeDetailForm>();
 
 	// Opens the market-by-order screen on a symbol.
-	public void avm(string symbol, string market)
+	public void ShowMarketByOrder(string symbol, string market)
 	{
 		ShowScreen<PriceGridForm2>().SetCodeAndSide(symbol, market);
 	}
@@ -83,7 +81,7 @@ public sealed partial class MainForm
 	{
 		PageRecord record = new PageRecord();
 		record.Parse(payload);
-		amm[record.Category] = record;
+		PageRecords[record.Category] = record;
 		OpenScreen<RecordsForm>()?.AddRecord(record);
 		OpenScreen<PriceGridForm2>()?.UpdateDetails(record);
 		OpenScreen<TradeDetailForm>()?.ApplyRange(record);
@@ -93,8 +91,8 @@ public sealed partial class MainForm
 	private void ShowMonitor()
 	{
 		ShowScreen<RecordsForm>();
-		amw.Check("Monitor", true);
-		avl("RECORDS");
+		SelectionTracker.Check("Monitor", true);
+		SendRequest("RECORDS");
 	}
 
 	// Shows a screen that needs a symbol, and the symbol search to choose it.
@@ -107,7 +105,7 @@ public sealed partial class MainForm
 	// The symbol chosen in the search (by its name or code) goes to the screen that asked for it.
 	private void HandOverSymbol(string chosen)
 	{
-		SymbolInfo symbol = amb.Values.FirstOrDefault(s => s.Name == chosen || s.Symbol == chosen);
+		SymbolInfo symbol = Symbols.Values.FirstOrDefault(s => s.Name == chosen || s.Symbol == chosen);
 		if (symbol == null)
 		{
 			return;
@@ -115,23 +113,23 @@ public sealed partial class MainForm
 		Form asker = symbolAsker != null && !symbolAsker.IsDisposed && symbolAsker.Visible ? symbolAsker : null;
 		if (asker is PriceGridForm2 byOrder)
 		{
-			avl(asker);
+			ShowChild(asker);
 			byOrder.SetCodeAndSide(symbol.Symbol, symbol.Exchange);
 		}
 		else if (asker is TradeDetailForm byPrice)
 		{
-			avl(asker);
+			ShowChild(asker);
 			byPrice.SetCodes(symbol.Symbol, symbol.Exchange);
 		}
 		else if (asker is PivotReportForm)
 		{
-			avl(asker);
-			avl("PIVOT|" + symbol.Symbol);
+			ShowChild(asker);
+			SendRequest("PIVOT|" + symbol.Symbol);
 		}
 		else
 		{
 			ShowScreen<RecordForm>().ShowRecord(symbol);
-			avl("DETAIL|" + symbol.Symbol);
+			SendRequest("DETAIL|" + symbol.Symbol);
 		}
 	}
 }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 
 // MainForm's Orders area: the order window opened from the Order menu and toolbar, the outstanding-order and
-// position screens, the user's own orders (OwnOrders, mydic) and the server's order messages (see
+// position screens, the user's own orders (OwnOrders, OwnOrderRows) and the server's order messages (see
 // stubs/server/OrderRequests.cs for their formats).
 public sealed partial class MainForm
 {
@@ -13,7 +13,7 @@ public sealed partial class MainForm
 	private string ownOrdersLogin;
 
 	// OutstandingOrdersForm2, whose filter (tt) the trade log sets.
-	public OutstandingOrdersForm2 anf => Screen<OutstandingOrdersForm2>();
+	public OutstandingOrdersForm2 OrderList => Screen<OutstandingOrdersForm2>();
 
 	public static bool Buys(string side) => side != "SELL" && side != "SHORT";
 
@@ -25,18 +25,18 @@ public sealed partial class MainForm
 	}
 
 	// Shows OutstandingOrdersForm2 to cancel (true) or to submit (false) the listed orders.
-	public void avl(bool cancelMode)
+	public void ShowOrderList(bool cancelMode)
 	{
-		avl(anf);
-		anf.SetSearchMode(cancelMode);
+		ShowChild(OrderList);
+		OrderList.SetSearchMode(cancelMode);
 	}
 
 	// The Order menu and the B/S buttons: a new order on the item's side (its Tag) for the symbol chosen in the active screen.
 	private void OpenOrderTicket(ToolStripItem item, string board)
 	{
 		string caption = !string.IsNullOrEmpty(item.ToolTipText) ? item.ToolTipText : item.Text.Replace("&", string.Empty) + " Order";
-		ann.ShowOrder("N", caption, (string)item.Tag, SelectedSymbol(), board, null, null, null, null, null, null, null, null, null);
-		awg();
+		OrderTicket.ShowOrder("N", caption, (string)item.Tag, SelectedSymbol(), board, null, null, null, null, null, null, null, null, null);
+		ShowOrderTicket();
 	}
 
 	// Modify and Cancel: the ticket for the user's order selected in the active screen; with none selected, the screen to pick one from.
@@ -48,7 +48,7 @@ public sealed partial class MainForm
 			bottomStatusLeftLabel.Text = cancel ? "Tick the orders to cancel, or select one and press F11" : "Select an order and press F10";
 			if (cancel)
 			{
-				avl(true);
+				ShowOrderList(true);
 			}
 			else
 			{
@@ -56,8 +56,8 @@ public sealed partial class MainForm
 			}
 			return;
 		}
-		OrderManager.SendOrderMessage(cancel ? "Cancel" : "Module", order[1], order[2], order[11], order[6], order[3], order[4], order[5], order[8], order[9], order[0], order[7]);
-		RefreshOrderViews();
+		OrderTicket.SendOrderMessage(cancel ? "Cancel" : "Module", order[1], order[2], order[11], order[6], order[3], order[4], order[5], order[8], order[9], order[0], order[7]);
+		ShowOrderTicket();
 	}
 
 	// The grid of the active screen (the focused one first) and the text of its current row.
@@ -108,7 +108,7 @@ public sealed partial class MainForm
 		{
 			return ticket.Symbol;
 		}
-		return SelectedRowValues().FirstOrDefault(value => amb.ContainsKey(value)) ?? string.Empty;
+		return SelectedRowValues().FirstOrDefault(value => Symbols.ContainsKey(value)) ?? string.Empty;
 	}
 
 	// The user's order whose ClOrdId (the order number every outstanding screen shows) is in the selected row.
@@ -128,7 +128,7 @@ public sealed partial class MainForm
 	// An open order of the user, from a live row (0 ORD, 1 client, 2 user, 3 status, 4 type, 5 open qty, 6 price,
 	// 8 validity, 9 firm, 10 exchange id, 11 ClOrdId, 12 symbol, 15 side, 17 board), under its exchange id:
 	// OwnOrders {exchange id, user, symbol, board, client, ClOrdId, type, side, price, qty, validity, status, firm};
-	// mydic as OutstandingTradesForm keeps it {client, symbol, side, board, exchange id, ClOrdId, qty, user, price}.
+	// OwnOrderRows as OutstandingTradesForm keeps it {client, symbol, side, board, exchange id, ClOrdId, qty, user, price}.
 	private static void KeepOwnOrder(string[] f)
 	{
 		if (f.Length < 18)
@@ -136,7 +136,7 @@ public sealed partial class MainForm
 			return;
 		}
 		OwnOrders[f[10]] = new[] { f[10], f[2], f[12], f[17], f[1], f[11], f[4], f[15], f[6], f[5], f[8], f[3], f[9] };
-		mydic[f[10]] = new[] { f[1], f[12], f[15], f[17], f[10], f[11], f[5], f[2], f[6] };
+		OwnOrderRows[f[10]] = new[] { f[1], f[12], f[15], f[17], f[10], f[11], f[5], f[2], f[6] };
 	}
 
 	private static void DropOwnOrder(string clOrdId)
@@ -145,20 +145,20 @@ public sealed partial class MainForm
 		{
 			OwnOrders.Remove(key);
 		}
-		foreach (string key in mydic.Where(o => o.Value.Length > 5 && o.Value[5] == clOrdId).Select(o => o.Key).ToList())
+		foreach (string key in OwnOrderRows.Where(o => o.Value.Length > 5 && o.Value[5] == clOrdId).Select(o => o.Key).ToList())
 		{
-			mydic.Remove(key);
+			OwnOrderRows.Remove(key);
 		}
 	}
 
 	partial void RouteOrderMessage(string key, string payload)
 	{
-		if (amo && ownOrdersLogin != SharedState.AuthToken)
+		if (IsRunning && ownOrdersLogin != SharedState.AuthToken)
 		{
 			ownOrdersLogin = SharedState.AuthToken;
 			OwnOrders.Clear();
-			mydic.Clear();
-			avl("OWNORDERS");
+			OwnOrderRows.Clear();
+			SendRequest("OWNORDERS");
 		}
 		switch (key)
 		{

@@ -6,23 +6,23 @@ using Vtrade.Properties;
 // MainForm's part for the reports: the trade log, trade reconciliation, message window, stock ledger and scrip-wise position.
 public sealed partial class MainForm
 {
-	// The tray balloons: the server's alerts and the message window's position summaries, while "Show Position Messages" (atg) is ticked.
-	public static BalloonNotifier alv;
+	// The tray balloons: the server's alerts and the message window's position summaries, while "Show Position Messages" (ShowPositionMessagesMenuItem) is ticked.
+	public static BalloonNotifier TrayBalloons;
 
 	// The session the report caches belong to (the server's token of the login).
 	private string reportSession;
 
 	// The check item the scrip-wise position reads to colour its buy and sell columns.
-	public ToolStripMenuItem auc => viewMenuItem6;
+	public ToolStripMenuItem ColourSidesMenuItem => viewMenuItem6;
 
 	// The status label the message window's session messages write to.
-	public ToolStripStatusLabel auk => topStatusLabel14;
+	public ToolStripStatusLabel SessionMessageLabel => topStatusLabel14;
 
 	// The check item that lets position summaries show as balloons.
-	public ToolStripMenuItem atg => extraMenuItem5;
+	public ToolStripMenuItem ShowPositionMessagesMenuItem => extraMenuItem5;
 
 	// Today's trades (double-click on the scrip-wise position's "Today" columns).
-	public void awd() => ShowScreen<TradelogForm>();
+	public void ShowTodaysTrades() => ShowScreen<TradelogForm>();
 
 	partial void RouteReportMessage(string key, string payload)
 	{
@@ -96,7 +96,7 @@ public sealed partial class MainForm
 		string side = f[15].ToUpper();
 		string branch = f[11].Length == 10 ? (f[11].Substring(1, 3) == StringTable.Get(587950357) ? f[1] : f[11].Substring(1, 3)) : StringTable.Get(587939648);
 		DateTime.TryParseExact(f[13], StringTable.Get(587951922), CultureInfo.InvariantCulture, DateTimeStyles.None, out time);
-		CachedRecord.cct[f[2]] = new CachedRecord { ccu = f[1], ccv = f[12], ccw = f[8], ccx = QuoteData.Number(f[9]), ccy = side, ccz = time.AddHours(5.0).ToString(StringTable.Get(587952089)), cda = f[17], cdb = f[11], cdd = branch, cde = f[10], cdf = f[18], cdg = cgr(f[1]), cdi = side + "Bold" };
+		CachedRecord.cct[f[2]] = new CachedRecord { ccu = f[1], ccv = f[12], ccw = f[8], ccx = QuoteData.Number(f[9]), ccy = side, ccz = time.AddHours(5.0).ToString(StringTable.Get(587952089)), cda = f[17], cdb = f[11], cdd = branch, cde = f[10], cdf = f[18], cdg = GetClientFirm(f[1]), cdi = side + "Bold" };
 		OpenScreen<TradelogForm>()?.AppendRecord(f);
 	}
 

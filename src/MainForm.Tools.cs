@@ -15,11 +15,11 @@ public sealed partial class MainForm
 	private bool toolsClosing;
 
 	// The idle monitor's keep-alive, sent from the UI thread while logged in.
-	public void ProcessServerMessages(string request)
+	public void SendKeepAlive(string request)
 	{
-		if (amo)
+		if (IsRunning)
 		{
-			RunOnUiThread(() => avl(request));
+			RunOnUiThread(() => SendRequest(request));
 		}
 	}
 
@@ -50,7 +50,7 @@ public sealed partial class MainForm
 	// At login: the tray alerts and the keep-alive monitors start.
 	private void StartTools()
 	{
-		alv = new BalloonNotifier(Icon, trayIcon, this);
+		TrayBalloons = new BalloonNotifier(Icon, trayIcon, this);
 		idleMonitor = new IdleMonitor(this);
 		idleMonitor.Start();
 		activityMonitor = new ActivityMonitor(new MarketWatchForm(this));
@@ -90,7 +90,7 @@ public sealed partial class MainForm
 				productGate?.HandleServerMessage(payload);
 				break;
 			case "ALERT":
-				alv?.Enqueue(payload.Split('|'));
+				TrayBalloons?.Enqueue(payload.Split('|'));
 				break;
 		}
 	}
@@ -145,7 +145,7 @@ public sealed partial class MainForm
 		{
 			calculator = new CalculatorForm();
 		}
-		avl(calculator);
+		ShowChild(calculator);
 	}
 
 	// Draws the grids of the open screens in the theme.
@@ -155,7 +155,7 @@ public sealed partial class MainForm
 		{
 			foreach (C1FlexGrid grid in Grids(child))
 			{
-				avl(grid);
+				ApplyGridTheme(grid);
 				grid.Invalidate();
 			}
 		}

@@ -49,61 +49,43 @@ public sealed partial class MainForm
 	private PictureBox logoPictureBox;
 
 	// The server's host (from Settings), the port of the last link and the link to it.
-	public static string sm_strSrv = Settings.Default.ServerHost;
+	public static string ServerHost = Settings.Default.ServerHost;
 	private int serverPort;
 	private TcpClient connection;
 	// True while logged in; the background loops run while it is set.
-	public static bool amo;
+	public static bool IsRunning;
 	// The symbol list and the latest quote of each symbol, from the server.
-	public static Dictionary<string, SymbolInfo> amb = new Dictionary<string, SymbolInfo>();
+	public static Dictionary<string, SymbolInfo> Symbols = new Dictionary<string, SymbolInfo>();
 	// Local time less the server's time.
-	public static TimeSpan alp;
+	public static TimeSpan ServerTimeOffset;
 
 	// The application's data folder (ends with a separator) and the download folder.
-	public static string als = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-	public static string lo_src = Path.Combine(als, "Downloads");
+	public static string DataFolder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+	public static string DownloadFolder = Path.Combine(DataFolder, "Downloads");
 	// Per symbol: its market record, its intraday history; the user's own orders by order number; the outstanding orders by exchange id.
-	public static Dictionary<string, PageRecord> amm = new Dictionary<string, PageRecord>();
-	public static Dictionary<string, SampleLog> aml = new Dictionary<string, SampleLog>();
+	public static Dictionary<string, PageRecord> PageRecords = new Dictionary<string, PageRecord>();
+	public static Dictionary<string, SampleLog> IntradayLogs = new Dictionary<string, SampleLog>();
 	public static Dictionary<string, string[]> OwnOrders = new Dictionary<string, string[]>();
-	public static Dictionary<string, string[]> mydic = new Dictionary<string, string[]>();
+	public static Dictionary<string, string[]> OwnOrderRows = new Dictionary<string, string[]>();
 	// The symbol the chart screen shows, and the divisor of its lot ratio.
-	public static string mainCategory = string.Empty;
-	public static double tFetch;
+	public static string ChartSymbol = string.Empty;
+	public static double TotalLotSize;
 	// The session log.
-	public static FileLogger amh;
+	public static FileLogger SessionLog;
 	// The theme the grids are drawn in.
-	public ThemeSettings amg = new ThemeSettings(0);
+	public ThemeSettings Theme = new ThemeSettings(0);
 	// The firm of each client account.
 	public static Dictionary<string, string> ClientFirms = new Dictionary<string, string>();
 	// The screens, one instance of each.
 	private readonly Dictionary<Type, Form> screens = new Dictionary<Type, Form>();
 
-	public static Dictionary<string, PageRecord> PageRecords => amm;
-
-	public static Dictionary<string, SampleLog> listEventsByCode => aml;
-
-	public static FileLogger globalErrorLog => amh;
-
-	public static FileLogger Log => amh;
-
-	public ThemeSettings Props => amg;
-
-	public ThemeSettings Appearance => amg;
-
-	public static bool IsRunning
-	{
-		get { return amo; }
-		set { amo = value; }
-	}
-
 	public MainForm()
 	{
 		InitializeComponent();
-		amg.Load();
-		if (amh == null)
+		Theme.Load();
+		if (SessionLog == null)
 		{
-			amh = new FileLogger("session");
+			SessionLog = new FileLogger("session");
 		}
 	}
 
@@ -254,8 +236,8 @@ public sealed partial class MainForm
 	// The accent colour of the selected skin.
 	public static Color ThemeAccent => AppStartup.SelectedTheme != null && AppStartup.SelectedTheme.AccentColor != Color.Transparent ? AppStartup.SelectedTheme.AccentColor : Color.SteelBlue;
 
-	// Theme painters: a header gradient (cgy) and a form background gradient (cgz), in the colours of the selected skin.
-	public static void cgy(object sender, PaintEventArgs e)
+	// Theme painters: a header gradient (PaintHeader) and a form background gradient (PaintBackground), in the colours of the selected skin.
+	public static void PaintHeader(object sender, PaintEventArgs e)
 	{
 		Control control = sender as Control;
 		Rectangle bounds = control != null ? control.ClientRectangle : Rectangle.Round(e.Graphics.VisibleClipBounds);
@@ -270,7 +252,7 @@ public sealed partial class MainForm
 		}
 	}
 
-	public static void cgz(object sender, PaintEventArgs e)
+	public static void PaintBackground(object sender, PaintEventArgs e)
 	{
 		Control control = sender as Control;
 		Rectangle bounds = control != null ? control.ClientRectangle : Rectangle.Round(e.Graphics.VisibleClipBounds);
@@ -284,14 +266,6 @@ public sealed partial class MainForm
 			e.Graphics.FillRectangle(brush, bounds);
 		}
 	}
-
-	public static void PaintPanel(object sender, PaintEventArgs e) => cgy(sender, e);
-
-	public static void paintingArgs(object sender, PaintEventArgs e) => cgy(sender, e);
-
-	public static void PaintBorder(object sender, PaintEventArgs e) => cgy(sender, e);
-
-	public static void PaintBackground(object sender, PaintEventArgs e) => cgz(sender, e);
 
 	// The strips keep their own rendering; only an accent line is drawn along their edge.
 	private void OnBottomStatusStripPaint(object sender, PaintEventArgs e)
@@ -320,17 +294,17 @@ public sealed partial class MainForm
 
 	private void OnNoticePanelPaint(object sender, PaintEventArgs e)
 	{
-		cgy(sender, e);
+		PaintHeader(sender, e);
 	}
 
 	private void OnLoginPanelPaint(object sender, PaintEventArgs e)
 	{
-		cgz(sender, e);
+		PaintBackground(sender, e);
 	}
 
 	private void OnSecondaryPanelPaint(object sender, PaintEventArgs e)
 	{
-		cgz(sender, e);
+		PaintBackground(sender, e);
 	}
 
 	// Menu, toolbar and status-strip handlers.
@@ -344,7 +318,7 @@ public sealed partial class MainForm
 		{
 			if (Attach((string)login[0], client, reason))
 			{
-				avl((string)login[2]);
+				SendRequest((string)login[2]);
 			}
 		}));
 	}
@@ -387,7 +361,7 @@ public sealed partial class MainForm
 
 	private void OnHelpMenuItem2Click(object sender, EventArgs e)
 	{
-		MessageBox.Show(this, StringTable.Get(587935950) + " " + Application.ProductVersion + Environment.NewLine + SharedState.ProductName + " - " + SharedState.UserName + " @ " + sm_strSrv, helpMenuItem2.Text.Replace("&", string.Empty));
+		MessageBox.Show(this, StringTable.Get(587935950) + " " + Application.ProductVersion + Environment.NewLine + SharedState.ProductName + " - " + SharedState.UserName + " @ " + ServerHost, helpMenuItem2.Text.Replace("&", string.Empty));
 	}
 
 	private void OnHelpMenuItem3Click(object sender, EventArgs e)
@@ -411,7 +385,7 @@ public sealed partial class MainForm
 			loginPasswordTextBox.Focus();
 			return;
 		}
-		if (amo)
+		if (IsRunning)
 		{
 			Unlock(user, password);
 			return;
@@ -464,7 +438,7 @@ public sealed partial class MainForm
 
 	private void OnOperationsMenuItem6Click(object sender, EventArgs e)
 	{
-		avl(amz);
+		ShowChild(MarketByPrice);
 	}
 
 	private void OnOperationsMenuItem7Click(object sender, EventArgs e)
@@ -552,7 +526,7 @@ public sealed partial class MainForm
 	// Refresh: the server sends the symbols, quotes and market figures again.
 	private void OnOperationsMenuItem23Click(object sender, EventArgs e)
 	{
-		avl("REFRESH");
+		SendRequest("REFRESH");
 	}
 
 	private void OnOperationsMenuItem24Click(object sender, EventArgs e)
@@ -563,7 +537,7 @@ public sealed partial class MainForm
 	// Show Alerts: the tray alerts' toggle.
 	private void OnOperationsMenuItem25Click(object sender, EventArgs e)
 	{
-		atg.PerformClick();
+		ShowPositionMessagesMenuItem.PerformClick();
 	}
 
 	// Daily Report: today's trades.
@@ -630,16 +604,16 @@ public sealed partial class MainForm
 	// The clock: the server's date and time in the status strip.
 	private void OnToolbarButton2Click(object sender, EventArgs e)
 	{
-		bottomStatusLeftLabel.Text = "Server time: " + DateTime.Now.Subtract(alp).ToString("dd-MM-yyyy HH:mm:ss");
+		bottomStatusLeftLabel.Text = "Server time: " + DateTime.Now.Subtract(ServerTimeOffset).ToString("dd-MM-yyyy HH:mm:ss");
 	}
 
 	// Reconnect (shown while the link is lost): the same user logs in again.
 	private void OnToolbarButton11Click(object sender, EventArgs e)
 	{
 		string reason;
-		if (Attach(sm_strSrv, Open(sm_strSrv, serverPort, out reason), reason))
+		if (Attach(ServerHost, Open(ServerHost, serverPort, out reason), reason))
 		{
-			avl("LOGIN|" + SharedState.UserName + "|" + SharedState.CurrentPassword);
+			SendRequest("LOGIN|" + SharedState.UserName + "|" + SharedState.CurrentPassword);
 		}
 	}
 
@@ -654,7 +628,7 @@ public sealed partial class MainForm
 	{
 		if (e.Button == MouseButtons.Right)
 		{
-			avl("INDEX");
+			SendRequest("INDEX");
 		}
 	}
 
@@ -676,7 +650,7 @@ public sealed partial class MainForm
 			viewMenuItem1.Checked = !viewMenuItem1.Checked;
 		}
 		viewMenuItem5.Checked = viewMenuItem1.Checked;
-		ShowToolbarButtons(viewMenuItem1.Checked && amo);
+		ShowToolbarButtons(viewMenuItem1.Checked && IsRunning);
 	}
 
 	// Top Status Bar.
@@ -689,7 +663,7 @@ public sealed partial class MainForm
 	private void OnViewMenuItem3Click(object sender, EventArgs e)
 	{
 		viewMenuItem3.Checked = !viewMenuItem3.Checked;
-		noticePanel.Visible = viewMenuItem3.Checked && amo;
+		noticePanel.Visible = viewMenuItem3.Checked && IsRunning;
 	}
 
 	// Full Screen: the window without its frame.
@@ -703,11 +677,11 @@ public sealed partial class MainForm
 	// Font Size: the grids' font.
 	private void OnViewMenuItem7Click(object sender, EventArgs e)
 	{
-		using (FontDialog dialog = new FontDialog { Font = amg.TitleFont })
+		using (FontDialog dialog = new FontDialog { Font = Theme.TitleFont })
 		{
 			if (dialog.ShowDialog(this) == DialogResult.OK)
 			{
-				amg.TitleFont = dialog.Font;
+				Theme.TitleFont = dialog.Font;
 				ApplyThemeToScreens();
 			}
 		}
@@ -743,7 +717,7 @@ public sealed partial class MainForm
 	// Web Portal: the company profile site (the id of its Name is the position viewer's second web site), for the symbol on the chart.
 	private void OnWindowMenuItem4Click(object sender, EventArgs e)
 	{
-		cgs(StringTable.Get(587938621) + mainCategory);
+		OpenWebPage(StringTable.Get(587938621) + ChartSymbol);
 	}
 
 	private void OnWindowMenuItem5Click(object sender, EventArgs e)
@@ -802,7 +776,7 @@ public sealed partial class MainForm
 	// Makes an open link the server link and starts receiving on it; false (and the reason shown) when there is none.
 	private bool Attach(string host, TcpClient client, string reason)
 	{
-		sm_strSrv = host;
+		ServerHost = host;
 		if (client == null)
 		{
 			ShowConnectionState(false, reason);
@@ -819,7 +793,7 @@ public sealed partial class MainForm
 	}
 
 	// Sends one request: its text, then a NUL byte.
-	public void avl(string request)
+	public void SendRequest(string request)
 	{
 		if (connection == null || !connection.Connected)
 		{
@@ -840,12 +814,6 @@ public sealed partial class MainForm
 			ShowConnectionState(false, e.Message);
 		}
 	}
-
-	public void SendViaTCP(string request) => avl(request);
-
-	public void CmdProvider(string request) => avl(request);
-
-	public void UpdateCuromLog(string request) => avl(request);
 
 	// Reads the server's messages ("KEY\npayload", each ended by a NUL byte) and hands each to the UI thread.
 	private void Receive(object state)
@@ -888,21 +856,21 @@ public sealed partial class MainForm
 	{
 		connectionOrb.SetBaseColor(connected ? Color.LimeGreen : Color.Red);
 		bottomStatusInfoLabel.Text = connected ? "Connected" : StringTable.Get(587933709);
-		SharedState.IsOnline = connected && amo;
-		toolbarButton11.Visible = !connected && amo;
+		SharedState.IsOnline = connected && IsRunning;
+		toolbarButton11.Visible = !connected && IsRunning;
 		if (!connected)
 		{
 			connection?.Close();
 			connection = null;
-			bottomStatusLeftLabel.Text = "Disconnected from " + sm_strSrv + (reason != null ? ": " + reason : string.Empty);
+			bottomStatusLeftLabel.Text = "Disconnected from " + ServerHost + (reason != null ? ": " + reason : string.Empty);
 			if (!loginButton.Enabled)
 			{
-				EndLogin("Cannot reach the server " + sm_strSrv);
+				EndLogin("Cannot reach the server " + ServerHost);
 			}
 		}
 		else
 		{
-			bottomStatusLeftLabel.Text = "Connected to " + sm_strSrv;
+			bottomStatusLeftLabel.Text = "Connected to " + ServerHost;
 		}
 	}
 
@@ -989,8 +957,8 @@ public sealed partial class MainForm
 		SharedState.Region = f[6];
 		SharedState.Currency = f[7];
 		SharedState.ProductName = f[8];
-		alp = DateTime.Now.Subtract(DateTime.ParseExact(f[9], "yyyyMMddHHmmss", CultureInfo.InvariantCulture));
-		amo = true;
+		ServerTimeOffset = DateTime.Now.Subtract(DateTime.ParseExact(f[9], "yyyyMMddHHmmss", CultureInfo.InvariantCulture));
+		IsRunning = true;
 		SharedState.IsOnline = true;
 		EndLogin(string.Empty);
 		StartTools();
@@ -1027,12 +995,12 @@ public sealed partial class MainForm
 	// Logs out: the server link closes, the screens close and the login panel comes back.
 	private void LogOut()
 	{
-		amo = false;
+		IsRunning = false;
 		StopTools();
 		SharedState.IsOnline = false;
 		if (connection != null)
 		{
-			avl("LOGOUT");
+			SendRequest("LOGOUT");
 			TcpClient old = connection;
 			connection = null;
 			old.Close();
@@ -1061,9 +1029,9 @@ public sealed partial class MainForm
 		{
 			string[] f = line.Split('|');
 			SymbolInfo symbol;
-			if (!amb.TryGetValue(f[0], out symbol))
+			if (!Symbols.TryGetValue(f[0], out symbol))
 			{
-				amb[f[0]] = symbol = new SymbolInfo();
+				Symbols[f[0]] = symbol = new SymbolInfo();
 			}
 			symbol.Symbol = f[0];
 			symbol.Name = f[1];
@@ -1087,7 +1055,7 @@ public sealed partial class MainForm
 		}
 		if (!Connect(addressBox))
 		{
-			footer.Text = "Cannot reach the server " + sm_strSrv;
+			footer.Text = "Cannot reach the server " + ServerHost;
 			return;
 		}
 		footer.Text = "Please wait...";
@@ -1096,7 +1064,7 @@ public sealed partial class MainForm
 		{
 			request += "|" + field.Text.Trim();
 		}
-		avl(request);
+		SendRequest(request);
 	}
 
 	private void EndRequest(Label footer, string answer)
@@ -1148,12 +1116,12 @@ public sealed partial class MainForm
 	public T ShowScreen<T>() where T : Form
 	{
 		T form = Screen<T>();
-		avl(form);
+		ShowChild(form);
 		return form;
 	}
 
 	// Shows a screen inside the main window and brings it to the front.
-	public void avl(Form form)
+	public void ShowChild(Form form)
 	{
 		if (!form.IsMdiChild && !form.Modal)
 		{
@@ -1169,20 +1137,20 @@ public sealed partial class MainForm
 	}
 
 	// Draws a grid in the theme: grid font, row colours and grid lines.
-	public void avl(C1FlexGrid grid)
+	public void ApplyGridTheme(C1FlexGrid grid)
 	{
-		grid.Styles.Normal.Font = amg.GridFont;
-		grid.Styles.Normal.BackColor = amg.NormalRow.BackColor;
-		grid.Styles.Normal.ForeColor = amg.NormalRow.ForeColor;
-		grid.Styles.Normal.Border.Color = amg.GridLine.ForeColor;
-		grid.Styles.Alternate.BackColor = amg.AlterRow.BackColor;
-		grid.Styles.Alternate.ForeColor = amg.AlterRow.ForeColor;
-		grid.Styles.Highlight.BackColor = amg.Select.BackColor;
-		grid.Styles.Fixed.Border.Color = amg.GridLine.ForeColor;
+		grid.Styles.Normal.Font = Theme.GridFont;
+		grid.Styles.Normal.BackColor = Theme.NormalRow.Background;
+		grid.Styles.Normal.ForeColor = Theme.NormalRow.Foreground;
+		grid.Styles.Normal.Border.Color = Theme.GridLine.Foreground;
+		grid.Styles.Alternate.BackColor = Theme.AlterRow.Background;
+		grid.Styles.Alternate.ForeColor = Theme.AlterRow.Foreground;
+		grid.Styles.Highlight.BackColor = Theme.Select.Background;
+		grid.Styles.Fixed.Border.Color = Theme.GridLine.Foreground;
 	}
 
 	// The market and the name of a listed symbol.
-	public bool avl(string code, out string market, out string name) => FindInstrument(code, out market, out name, symbol => symbol.Name);
+	public bool TryGetInstrumentName(string code, out string market, out string name) => FindInstrument(code, out market, out name, symbol => symbol.Name);
 
 	// The market and the tick size of a listed symbol (the order book's title).
 	public bool TryGetInstrumentInfo(string code, out string market, out string tickSize) => FindInstrument(code, out market, out tickSize, symbol => symbol.TickSize);
@@ -1190,14 +1158,14 @@ public sealed partial class MainForm
 	private bool FindInstrument(string code, out string market, out string value, Func<SymbolInfo, string> field)
 	{
 		SymbolInfo symbol;
-		bool found = amb.TryGetValue((code ?? string.Empty).Trim().ToUpperInvariant(), out symbol);
+		bool found = Symbols.TryGetValue((code ?? string.Empty).Trim().ToUpperInvariant(), out symbol);
 		market = found ? symbol.Exchange : string.Empty;
 		value = found ? field(symbol) : string.Empty;
 		return found;
 	}
 
 	// Opens a web page in the system's browser.
-	public static void cgs(string url)
+	public static void OpenWebPage(string url)
 	{
 		try
 		{
@@ -1205,7 +1173,7 @@ public sealed partial class MainForm
 		}
 		catch (Exception e)
 		{
-			amh?.WriteEntry("cgs", e.Message);
+			SessionLog?.WriteEntry("cgs", e.Message);
 		}
 	}
 
@@ -1233,31 +1201,19 @@ public sealed partial class MainForm
 	}
 
 	// The firm of a client account (empty when the account is not known).
-	public string cgr(string client)
+	public string GetClientFirm(string client)
 	{
 		string firm;
 		return ClientFirms.TryGetValue(client ?? string.Empty, out firm) ? firm : string.Empty;
 	}
 
-	public string GetExchangeFromSymbol(string client) => cgr(client);
+	// The order window; ShowOrderTicket shows it once it is filled.
+	public OrderTicketForm OrderTicket => Screen<OrderTicketForm>();
 
-	// The order window, under the names the screens use; awg, LoadBot and RefreshOrderViews show it once it is filled.
-	public OrderTicketForm ann => Screen<OrderTicketForm>();
-
-	public OrderTicketForm anp => ann;
-
-	public OrderTicketForm orderpagebot => ann;
-
-	public OrderTicketForm OrderManager => ann;
-
-	public void awg() => avl(ann);
-
-	public void LoadBot() => awg();
-
-	public void RefreshOrderViews() => awg();
+	public void ShowOrderTicket() => ShowChild(OrderTicket);
 
 	// A symbol chosen in a screen: the active screen asks the server for that symbol's data.
-	public void avp(string code)
+	public void ChooseSymbol(string code)
 	{
 		Form screen = ActiveMdiChild;
 		if (screen is SearchForm)
@@ -1268,13 +1224,13 @@ public sealed partial class MainForm
 		(screen as QuoteChartForm)?.aei(code, 0);
 		if (screen is MarginCalculatorForm)
 		{
-			avl("MARGIN|" + code);
+			SendRequest("MARGIN|" + code);
 		}
 		(screen as OrderTicketForm)?.SetSymbol(code);
 		if (screen is CostEstimateForm)
 		{
-			SharedState2.SharedValue = code;
-			avl(string.Format(StringTable.Get(587939243), code));
+			SharedState2.ScriptSymbol = code;
+			SendRequest(string.Format(StringTable.Get(587939243), code));
 		}
 	}
 }

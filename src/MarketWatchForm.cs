@@ -14,6 +14,6 @@ public sealed class MarketWatchForm
 
 	public void Send(string request)
 	{
-		owner.avl(request);
+		owner.SendRequest(request);
 	}
 }

@@ -11,12 +11,6 @@ internal static class NumberFormatter
 
 	public static string FormatNumber(double value) => value.ToString("#,##0.##");
 
-	public static string cec(string text) => FormatPrice(text);
-
-	public static string ced(string text) => FormatNumber(text);
-
-	public static string ced(double value) => FormatNumber(value);
-
 	// Text that is not a number is shown as it is.
 	private static string Format(string text, string format)
 	{

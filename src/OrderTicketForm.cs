@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 // The order-entry window: a new order, or the modification or cancellation of one of the user's orders. The screens
 // fill it under several names (bms, oi, logon, SendOrderMessage), each with its own order of arguments, and then
-// show it (MainForm.awg, LoadBot, RefreshOrderViews); Send sends the order to the server
+// show it (MainForm.ShowOrderTicket); Send sends the order to the server
 // (ORDNEW|ORDMOD|ORDCXL|product|side|board|qty|symbol|price|client|type|validity|user|clOrdId|exchId), whose
 // answer (ORDREPLY: OK|text or ERR|text) shows in the status line.
 public sealed class OrderTicketForm : BaseForm
@@ -70,7 +70,7 @@ public sealed class OrderTicketForm : BaseForm
 		}
 		orderNoTextBox.Text = request == "ORDNEW" ? string.Empty : orderNo ?? string.Empty;
 		exchangeIdTextBox.Text = request == "ORDNEW" ? string.Empty : exchangeId ?? string.Empty;
-		firmTextBox.Text = Valid(firm, owner.cgr(clientTextBox.Text));
+		firmTextBox.Text = Valid(firm, owner.GetClientFirm(clientTextBox.Text));
 		Text = Valid(caption, request == "ORDCXL" ? "Cancel Order" : request == "ORDMOD" ? "Modify Order" : side.Substring(0, 1) + side.Substring(1).ToLowerInvariant() + " Order") + (string.IsNullOrEmpty(state) ? string.Empty : " [" + state + "]");
 		BackColor = MainForm.Buys(side) ? Color.FromArgb(167, 220, 246) : Color.FromArgb(227, 211, 162);
 		sideComboBox.Enabled = boardComboBox.Enabled = symbolTextBox.Enabled = clientTextBox.Enabled = request == "ORDNEW";
@@ -97,7 +97,7 @@ public sealed class OrderTicketForm : BaseForm
 	// PriceGridForm2 and the Order menu's Modify/Cancel, from MainForm.OwnOrders: action (Module modify, Cancel), user, symbol, status, price type, board, client, order number, price, quantity, exchange id, side.
 	public void SendOrderMessage(string action, string user, string symbol, string status, string priceType, string board, string client, string orderNo, string price, string quantity, string exchangeId, string side) => ShowOrder(action, null, side, symbol, board, client, quantity, price, priceType, null, orderNo, exchangeId, null, status);
 
-	// A symbol chosen in another screen (MainForm.avp) while a new order is open.
+	// A symbol chosen in another screen (MainForm.ChooseSymbol) while a new order is open.
 	public void SetSymbol(string code)
 	{
 		if (request == "ORDNEW")
@@ -149,7 +149,7 @@ public sealed class OrderTicketForm : BaseForm
 	{
 		string symbol, name;
 		QuoteData quote = MainForm.LastQuote(Symbol);
-		SharedState.ep(Symbol, out symbol, out name);
+		SharedState.TryParseSymbol(Symbol, out symbol, out name);
 		quoteLabel.Text = name + (quote == null ? string.Empty : string.Format(CultureInfo.InvariantCulture, "   Last {0:0.00}   Ask {1:0.00}   Chg {2:0.00}", quote.Bid, quote.Ask, quote.ProfitLoss));
 	}
 
@@ -158,7 +158,7 @@ public sealed class OrderTicketForm : BaseForm
 		string symbol, name;
 		long quantity;
 		double price;
-		bool known = SharedState.ep(symbolTextBox.Text, out symbol, out name);
+		bool known = SharedState.TryParseSymbol(symbolTextBox.Text, out symbol, out name);
 		bool market = (string)priceTypeComboBox.SelectedItem == "MARKET";
 		string error = request == "ORDNEW" && !known ? "Unknown symbol"
 			: request != "ORDCXL" && quantityTextBox.Text.Trim().Length == 0 ? "Enter the quantity"
@@ -173,7 +173,7 @@ public sealed class OrderTicketForm : BaseForm
 			return;
 		}
 		symbolTextBox.Text = symbol;
-		owner.avl(string.Join("|", request, SharedState.ProductName, sideComboBox.SelectedItem, boardComboBox.Text.Trim().ToUpperInvariant(), quantityTextBox.Text.Trim(), symbol, market ? "0" : priceTextBox.Text.Trim(), clientTextBox.Text.Trim().ToUpperInvariant(), priceTypeComboBox.SelectedItem, validityComboBox.SelectedItem, SharedState.UserName, orderNoTextBox.Text, exchangeIdTextBox.Text));
+		owner.SendRequest(string.Join("|", request, SharedState.ProductName, sideComboBox.SelectedItem, boardComboBox.Text.Trim().ToUpperInvariant(), quantityTextBox.Text.Trim(), symbol, market ? "0" : priceTextBox.Text.Trim(), clientTextBox.Text.Trim().ToUpperInvariant(), priceTypeComboBox.SelectedItem, validityComboBox.SelectedItem, SharedState.UserName, orderNoTextBox.Text, exchangeIdTextBox.Text));
 		statusLabel.ForeColor = Color.Black;
 		statusLabel.Text = "Sent, waiting for the server...";
 	}
@@ -196,7 +196,7 @@ public sealed class OrderTicketForm : BaseForm
 
 	private void OnClientLeave(object sender, EventArgs e)
 	{
-		firmTextBox.Text = owner.cgr(clientTextBox.Text.Trim().ToUpperInvariant());
+		firmTextBox.Text = owner.GetClientFirm(clientTextBox.Text.Trim().ToUpperInvariant());
 	}
 
 	// Digits only (and a decimal point in the price).
@@ -207,7 +207,7 @@ public sealed class OrderTicketForm : BaseForm
 
 	private void OnFormLoad(object sender, EventArgs e)
 	{
-		gb(quantityTextBox, sendButton);
+		SetDefaultControls(quantityTextBox, sendButton);
 		closeButton.BackColor = sendButton.BackColor;
 		closeButton.ForeColor = sendButton.ForeColor;
 	}

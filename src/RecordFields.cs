@@ -1,6 +1,6 @@
 public sealed class RecordFields
 {
-	public string FirstValue;
-	public string SecondValue;
-	public string ThirdValue;
+	public string Key;
+	public string Description;
+	public string ListedName;
 }

@@ -17,10 +17,8 @@ public sealed class SelectionTracker
 	// A depth screen shows a symbol: the book by price for TradeDetailForm ("bx"), by order for the others.
 	public void Update(string code, string market, string screen)
 	{
-		owner.avl((screen == "bx" ? "MBP|" : "MBO|") + code.Trim() + "|" + market.Trim());
+		owner.SendRequest((screen == "bx" ? "MBP|" : "MBO|") + code.Trim() + "|" + market.Trim());
 	}
-
-	public void bei(string code, string market, string screen) => Update(code, market, screen);
 
 	// A screen is shown or hidden: its menu entry (by the screen's title) is ticked or not.
 	public void Check(string screen, bool shown)
@@ -32,5 +30,5 @@ public sealed class SelectionTracker
 		}
 	}
 
-	public void ben(string screen) => Check(screen, false);
+	public void Uncheck(string screen) => Check(screen, false);
 }

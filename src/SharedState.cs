@@ -16,26 +16,22 @@ internal static class SharedState
 	public static bool IsOnline;
 	public static bool IsDebugMode;
 	// Quotes by symbol for the chart screen, and the market of each category key.
-	public static Dictionary<string, CatalogEntry> QuoteMap = new Dictionary<string, CatalogEntry>();
-	public static Dictionary<string, RecordFields> ResponseMap = new Dictionary<string, RecordFields>();
+	public static Dictionary<string, CatalogEntry> ChartCatalog = new Dictionary<string, CatalogEntry>();
+	public static Dictionary<string, RecordFields> ChartMarkets = new Dictionary<string, RecordFields>();
 
 	// A typed code (client, login or symbol) in its stored form: trimmed and in capitals; false when there is none or it holds more than letters, digits, '-' and '.'.
-	public static bool ep(string text, out string code)
+	public static bool TryParseCode(string text, out string code)
 	{
 		code = (text ?? string.Empty).Trim().ToUpperInvariant();
 		return code.Length > 0 && code.All(c => char.IsLetterOrDigit(c) || c == '-' || c == '.');
 	}
 
 	// A typed symbol checked against the server's symbol list: its stored form and its name; false when it is not listed.
-	public static bool ep(string text, out string symbol, out string name)
+	public static bool TryParseSymbol(string text, out string symbol, out string name)
 	{
 		SymbolInfo info;
-		ep(text, out symbol);
-		name = MainForm.amb.TryGetValue(symbol, out info) ? info.Name : string.Empty;
+		TryParseCode(text, out symbol);
+		name = MainForm.Symbols.TryGetValue(symbol, out info) ? info.Name : string.Empty;
 		return info != null;
 	}
-
-	public static bool VAlidatingStr(string text, out string code) => ep(text, out code);
-
-	public static bool TryResolveSymbol(string text, out string code) => ep(text, out code);
 }

@@ -1,4 +1,4 @@
 internal sealed class SharedState2
 {
-	public static string SharedValue = string.Empty;
+	public static string ScriptSymbol = string.Empty;
 }

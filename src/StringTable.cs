@@ -1,4 +1,4 @@
-// String table for the StringTable.Get / StringTable.cfj ids used by the program (one entry per id).
+// String table for the StringTable.Get ids used by the program (one entry per id).
 using System.Collections.Generic;
 
 internal static class StringTable
@@ -987,6 +987,4 @@ internal static class StringTable
 	{
 		return table[id];
 	}
-
-	public static string cfj(int id) => Get(id);
 }

@@ -1,4 +1,4 @@
-// One instrument of the server's symbol list (MainForm.amb); the details arrive later with the detail line.
+// One instrument of the server's symbol list (MainForm.Symbols); the details arrive later with the detail line.
 public sealed class SymbolInfo
 {
 	public string Symbol, Name, Exchange, Currency, TickSize;

@@ -37,7 +37,7 @@ public sealed class ThemeForm : BaseForm
 		reloadButton = NewButton("reloadButton", "Reload", 278, 156, OnReloadButtonClick);
 		statusLabel = new Label { Name = "statusLabel", Location = new Point(168, 190), Size = new Size(212, 30) };
 		Controls.AddRange(new Control[] { pairList, sampleLabel, backButton, foreButton, fontButton, fontLabel, saveButton, reloadButton, statusLabel });
-		Paint += MainForm.cgz;
+		Paint += MainForm.PaintBackground;
 		pairList.SelectedIndex = 0;
 	}
 
@@ -48,15 +48,15 @@ public sealed class ThemeForm : BaseForm
 		return button;
 	}
 
-	private ColorPair SelectedPair => owner.amg.GetColorsByName((string)pairList.SelectedItem);
+	private ColorPair SelectedPair => owner.Theme.GetColorsByName((string)pairList.SelectedItem);
 
 	private void ShowTheme()
 	{
 		ColorPair pair = SelectedPair;
 		sampleLabel.BackColor = pair.Background;
 		sampleLabel.ForeColor = pair.Foreground;
-		sampleLabel.Font = owner.amg.TitleFont;
-		fontLabel.Text = owner.amg.FontToString(owner.amg.TitleFont);
+		sampleLabel.Font = owner.Theme.TitleFont;
+		fontLabel.Text = owner.Theme.FontToString(owner.Theme.TitleFont);
 	}
 
 	private Color PickColor(Color color)
@@ -83,11 +83,11 @@ public sealed class ThemeForm : BaseForm
 
 	private void OnFontButtonClick(object sender, EventArgs e)
 	{
-		using (FontDialog dialog = new FontDialog { Font = owner.amg.TitleFont })
+		using (FontDialog dialog = new FontDialog { Font = owner.Theme.TitleFont })
 		{
 			if (dialog.ShowDialog(this) == DialogResult.OK)
 			{
-				owner.amg.TitleFont = dialog.Font;
+				owner.Theme.TitleFont = dialog.Font;
 			}
 		}
 		ShowTheme();
@@ -95,14 +95,14 @@ public sealed class ThemeForm : BaseForm
 
 	private void OnSaveButtonClick(object sender, EventArgs e)
 	{
-		owner.amg.Save();
+		owner.Theme.Save();
 		OnReloadButtonClick(sender, e);
 		statusLabel.Text = "Saved to " + StringTable.Get(587927903);
 	}
 
 	private void OnReloadButtonClick(object sender, EventArgs e)
 	{
-		owner.amg.Load();
+		owner.Theme.Load();
 		owner.ApplyThemeToScreens();
 		ShowTheme();
 		statusLabel.Text = "Loaded from " + StringTable.Get(587927903);

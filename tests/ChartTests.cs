@@ -24,7 +24,7 @@ public class ChartTests
 	[Fact]
 	public void TheIntradayChartDrawsTheTicksOfTheSymbolAndFollowsNewOnes()
 	{
-		MainForm.aml.Clear();
+		MainForm.IntradayLogs.Clear();
 		using (TestSession session = new TestSession())
 		{
 			session.MenuItem("windowMenuItem1").PerformClick();
@@ -52,13 +52,13 @@ public class ChartTests
 	[Fact]
 	public void TheChartsScreenDrawsTheTicksAndShowsThePivotsAndTheUsersOrders()
 	{
-		MainForm.aml.Clear();
+		MainForm.IntradayLogs.Clear();
 		using (TestSession session = new TestSession())
 		{
 			session.MenuItem("operationsMenuItem7").PerformClick();
 			QuoteChartForm form = session.Child<QuoteChartForm>();
 			Quote quote = session.Server.Market.Quotes["PPL"];
-			Assert.True(TestSession.Pump(() => SharedState.QuoteMap.ContainsKey("PPL")), "catalogue");
+			Assert.True(TestSession.Pump(() => SharedState.ChartCatalog.ContainsKey("PPL")), "catalogue");
 			TestSession.Find<TextBox>(form, "txtAcao").Text = "PPL";
 			C1Chart chart = TestSession.Find<C1Chart>(form, "chart1");
 			Assert.True(TestSession.Pump(() => Series(chart, 0, "Y").Length == quote.Ticks.Count), "price line");
@@ -86,7 +86,7 @@ public class ChartTests
 			TestSession.Find<Button>(form, "btnShow").PerformClick();
 			ToolStripItem status = session.Find<StatusStrip>("bottomStatusStrip").Items["bottomStatusLeftLabel"];
 			Assert.True(TestSession.Pump(() => status.Text == "Unknown symbol XYZ"));
-			Assert.False(MainForm.aml.ContainsKey("XYZ"));
+			Assert.False(MainForm.IntradayLogs.ContainsKey("XYZ"));
 		}
 	}
 }

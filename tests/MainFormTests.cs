@@ -30,7 +30,7 @@ public class MainFormTests
 			Assert.True(session.MenuItem("operationsMenu").Enabled);
 			Assert.True(session.MenuItem("orderMenu").Enabled);
 			Assert.Equal("TRADER1", SharedState.UserName);
-			Assert.True(MainForm.amb.ContainsKey("OGDC"));
+			Assert.True(MainForm.Symbols.ContainsKey("OGDC"));
 			Assert.True(TestSession.Pump(() => ((StatusStrip)session.Form.Controls.Find("topStatusStrip", true)[0]).Items["topStatusLabel4"].Text != "..."));
 		}
 	}
@@ -63,7 +63,7 @@ public class MainFormTests
 	[Fact]
 	public void TheFuturesStoreReadsBackEveryRowAndTheFirstAndLatestDateOfAnAsset()
 	{
-		string file = MainForm.als + "ContrFutAdj.txt";
+		string file = MainForm.DataFolder + "ContrFutAdj.txt";
 		try
 		{
 			LocalDataStore store = new LocalDataStore();
@@ -146,7 +146,7 @@ public class MenuTests
 			Assert.True(session.Find<Panel>("contentPanel").Visible);
 			session.LogIn("TRADER1", "Trade@123");
 			Assert.False(session.Find<Panel>("contentPanel").Visible);
-			Assert.True(MainForm.amo);
+			Assert.True(MainForm.IsRunning);
 			Assert.True(PressKey(session.Form.Controls.OfType<MdiClient>().First(), Keys.F2));
 			session.Child<MainGridForm>();
 		}

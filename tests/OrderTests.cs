@@ -42,7 +42,7 @@ public class OrderTests
 		{
 			session.MenuItem("operationsMenuItem18").PerformClick();
 			C1FlexGrid acik = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm>(), "G");
-			session.Form.avl(true);
+			session.Form.ShowOrderList(true);
 			C1FlexGrid list = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm2>(), "grid");
 			SendOrder(session, "orderMenuItem1", "700", "90.10");
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");

@@ -14,13 +14,12 @@ public class StringTableTests
 		string src = Path.Combine(Path.GetDirectoryName(ThisFile()), "..", "src");
 		var ids = Directory.GetFiles(src, "*.cs", SearchOption.AllDirectories)
 			.Where(f => !f.StartsWith(Path.Combine(src, "obj")) && !f.StartsWith(Path.Combine(src, "bin")))
-			.SelectMany(f => Regex.Matches(File.ReadAllText(f), @"StringTable\.(?:Get|cfj)\((\d+)\)").Cast<Match>())
+			.SelectMany(f => Regex.Matches(File.ReadAllText(f), @"StringTable\.Get\((\d+)\)").Cast<Match>())
 			.Select(m => int.Parse(m.Groups[1].Value)).Distinct().ToList();
 		Assert.Equal(976, ids.Count);
 		foreach (int id in ids)
 		{
 			Assert.False(string.IsNullOrEmpty(StringTable.Get(id)), "id " + id);
-			Assert.Equal(StringTable.Get(id), StringTable.cfj(id));
 		}
 	}
 }

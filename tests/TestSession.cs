@@ -25,7 +25,7 @@ public sealed class TestSession : IDisposable
 		if (logIn)
 		{
 			LogIn(user, password);
-			Assert.True(Pump(() => MainForm.amo), "logged in");
+			Assert.True(Pump(() => MainForm.IsRunning), "logged in");
 		}
 	}
 
@@ -97,6 +97,6 @@ public sealed class TestSession : IDisposable
 		Form.Close();
 		Form.Dispose();
 		Server.Stop();
-		MainForm.amo = false;
+		MainForm.IsRunning = false;
 	}
 }

@@ -146,16 +146,16 @@ public class ToolTests
 				C1FlexGrid grid = Field<C1FlexGrid>(session.Child<GridForm>(), "grid");
 				session.MenuItem("windowMenuItem7").PerformClick();
 				ThemeForm themes = session.Child<ThemeForm>();
-				session.Form.amg.GetColorsByName("ButtonColors").SetColors(Color.FromArgb(255, 250, 240, 200), Color.FromArgb(255, 10, 20, 30));
-				session.Form.amg.GetColorsByName("GridColors").SetColors(Color.FromArgb(255, 1, 2, 3), Color.FromArgb(255, 40, 50, 60));
+				session.Form.Theme.GetColorsByName("ButtonColors").SetColors(Color.FromArgb(255, 250, 240, 200), Color.FromArgb(255, 10, 20, 30));
+				session.Form.Theme.GetColorsByName("GridColors").SetColors(Color.FromArgb(255, 1, 2, 3), Color.FromArgb(255, 40, 50, 60));
 				TestSession.Find<Button>(themes, "saveButton").PerformClick();
 				ThemeSettings loaded = new ThemeSettings(1);
 				loaded.Load();
 				foreach (FieldInfo field in typeof(ThemeSettings).GetFields().Where(f => f.FieldType == typeof(ColorPair)))
 				{
-					Assert.Equal(session.Form.amg.GetColorsByName(field.Name).ToConfigString(), loaded.GetColorsByName(field.Name).ToConfigString());
+					Assert.Equal(session.Form.Theme.GetColorsByName(field.Name).ToConfigString(), loaded.GetColorsByName(field.Name).ToConfigString());
 				}
-				Assert.Equal(session.Form.amg.TitleFont.Size, loaded.TitleFont.Size);
+				Assert.Equal(session.Form.Theme.TitleFont.Size, loaded.TitleFont.Size);
 				Assert.Equal(Color.FromArgb(255, 250, 240, 200).ToArgb(), grid.Styles.Normal.BackColor.ToArgb());
 				Assert.Equal(Color.FromArgb(255, 40, 50, 60).ToArgb(), grid.Styles.Normal.Border.Color.ToArgb());
 			}
@@ -171,7 +171,7 @@ public class ToolTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			Assert.True(session.Form.atg.Checked);
+			Assert.True(session.Form.ShowPositionMessagesMenuItem.Checked);
 			Quote quote = session.Server.Market.Quotes["KEL"];
 			session.Server.Market.AddTick(quote, quote.PreviousClose + 0.5, 100);
 			session.Server.OnQuoteChanged(quote);

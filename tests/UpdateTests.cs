@@ -37,9 +37,9 @@ public class UpdateTests
 				Assert.Equal(articles, Enumerable.Range(1, articles.Length).Select(r => grid[r, "ARTICLE"]));
 				Assert.Equal(new object[] { "LUCK", "PSX", "2024-06-13", "15:45", "RELEASED", "LUCK results announced", "http://127.0.0.1/notices/N-2401" }, new[] { "SYM", "RECD", "WHEN", "TIME", "TYPE", "HEADLINE", "LINK" }.Select(c => grid[5, c]));
 				Assert.StartsWith("Quarterly profit", (string)grid[5, "DES"]);
-				Assert.Equal(session.Form.Props.Warning.ForeColor, grid.Rows[1].Style.ForeColor);
-				Assert.Equal(session.Form.Props.Released.ForeColor, grid.Rows[2].Style.ForeColor);
-				Assert.Equal(session.Form.Props.Critical.ForeColor, grid.Rows[4].Style.ForeColor);
+				Assert.Equal(session.Form.Theme.Warning.Foreground, grid.Rows[1].Style.ForeColor);
+				Assert.Equal(session.Form.Theme.Released.Foreground, grid.Rows[2].Style.ForeColor);
+				Assert.Equal(session.Form.Theme.Critical.Foreground, grid.Rows[4].Style.ForeColor);
 			}
 		}
 		finally
@@ -71,7 +71,7 @@ public class UpdateTests
 		{
 			using (TestSession session = new TestSession())
 			{
-				string target = Path.Combine(MainForm.lo_src, "Vtrade-1.0.2.zip");
+				string target = Path.Combine(MainForm.DownloadFolder, "Vtrade-1.0.2.zip");
 				File.Delete(target);
 				session.MenuItem("operationsMenuItem20").PerformClick();
 				List<Thread> dialogThreads = new List<Thread>();
@@ -144,7 +144,7 @@ public class UpdateTests
 			Assert.True(TestSession.Pump(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null), "the error is shown");
 			box.BeginInvoke((MethodInvoker)box.Close);
 			Assert.True(TestSession.Pump(() => Application.OpenForms.OfType<TransferForm>().Count() == 1), "the cut download's dialog closes");
-			File.Delete(Path.Combine(MainForm.lo_src, "Vtrade-9.9.9.zip"));
+			File.Delete(Path.Combine(MainForm.DownloadFolder, "Vtrade-9.9.9.zip"));
 		}
 	}
 }

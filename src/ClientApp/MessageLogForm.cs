@@ -54,7 +54,7 @@ public sealed class MessageLogForm : BaseForm
             }
 
             cellRange = this.messageGrid.GetCellRange(i - 1, 0, i - 1, this.messageGrid.Cols.Count - 1);
-            cellRange.Style = this.messageGrid.Styles[StringTable.cfj(587924369)];
+            cellRange.Style = this.messageGrid.Styles[StringTable.Get(587924369)];
 
             this.messageGrid.Row = i - 1;
         }
@@ -83,7 +83,7 @@ public sealed class MessageLogForm : BaseForm
                     this.messageGrid.Row = this.messageGrid.Rows.Count - 1;
                 }
 
-                row.Style = this.messageGrid.Styles[StringTable.cfj(587924369)];
+                row.Style = this.messageGrid.Styles[StringTable.Get(587924369)];
 
                 row[0] = String.Empty;
                 row[1] = text;
@@ -106,7 +106,7 @@ public sealed class MessageLogForm : BaseForm
 
                     string format = null;
 
-                    if (fields[0] == StringTable.cfj(587936860))
+                    if (fields[0] == StringTable.Get(587936860))
                         format = "Dönem yanı açık pozisyon : {0} yapılan alım işlemi sonucu {1} kağıdından {2} adet olmuştur.";
                     else
                         format = "Dönem yanı açık pozisyon : {0} yapılan satım işlemi sonucu {1} kağıdından {2} adet olmuştur.";
@@ -115,7 +115,7 @@ public sealed class MessageLogForm : BaseForm
                     parts[0] = parts[0].Trim();
 
                     string market, securityName;
-                    owner.avl(parts[0], out market, out securityName);
+                    owner.TryGetInstrumentName(parts[0], out market, out securityName);
 
                     row[0] = DateTime.Now.ToString("dd-MM-yy HH:mm:ss");
 
@@ -154,23 +154,23 @@ public sealed class MessageLogForm : BaseForm
                     if (fields[3] == "C011")
                     {
                         string[] words = fields[5].Split(new char[] { ' ' });
-                        owner.auk.Text = words[words.Length - 2];
+                        owner.SessionMessageLabel.Text = words[words.Length - 2];
                     }
                     row[0] = String.Empty;
                     row[1] = fields[5];
 
                     cellRange = this.messageGrid.GetCellRange(i - 1, 0, i - 1, this.messageGrid.Cols.Count - 1);
-                    cellRange.Style = this.messageGrid.Styles[StringTable.cfj(587924369)];
+                    cellRange.Style = this.messageGrid.Styles[StringTable.Get(587924369)];
                     this.messageGrid.Row = i - 1;
 
                     return;
                 }
 
-                if (fields[0] == StringTable.cfj(587924089))
+                if (fields[0] == StringTable.Get(587924089))
                 {
                     time = DateTime.Now;
                     cellRange = this.messageGrid.GetCellRange(i - 1, 0, i - 1, this.messageGrid.Cols.Count - 1);
-                    cellRange.Style = this.messageGrid.Styles[StringTable.cfj(587924089)];
+                    cellRange.Style = this.messageGrid.Styles[StringTable.Get(587924089)];
                     message = String.Format("Yeni vade eklendi {0} {1}", fields[6], fields[9], fields[8], fields[10], fields[11], fields[2]);
 
                     row[0] = time.ToString("dd-MM-yy HH:mm:ss");
@@ -189,7 +189,7 @@ public sealed class MessageLogForm : BaseForm
                     row[0] = time.ToString("dd-MM-yy HH:mm:ss");
 
                     cellRange = this.messageGrid.GetCellRange(i - 1, 0, i - 1, this.messageGrid.Cols.Count - 1);
-                    cellRange.Style = this.messageGrid.Styles[StringTable.cfj(587924089)];
+                    cellRange.Style = this.messageGrid.Styles[StringTable.Get(587924089)];
 
                     message = String.Format("Vade silindi {0} {1}", fields[6], fields[8]);
                     row[1] = message;
@@ -199,13 +199,13 @@ public sealed class MessageLogForm : BaseForm
 
                 string orderType = fields[15];
                 string styleKey = fields[15];
-                if (fields[15] == StringTable.cfj(587954944))
+                if (fields[15] == StringTable.Get(587954944))
                     orderType = "Pay Bazında - WMW";
-                else if (fields[15] == StringTable.cfj(587955005))
+                else if (fields[15] == StringTable.Get(587955005))
                     orderType = "Derivative Bazında - WMW";
-                else if (fields[15] == StringTable.cfj(587954954))
+                else if (fields[15] == StringTable.Get(587954954))
                     orderType = "Pay Bazında - WMW";
-                else if (fields[15] == StringTable.cfj(587955141))
+                else if (fields[15] == StringTable.Get(587955141))
                     orderType = "Derivative Bazında - WMW";
 
                 timeText = fields[13];
@@ -216,7 +216,7 @@ public sealed class MessageLogForm : BaseForm
                     time = DateTime.ParseExact(timeText, "dd-MM-yy HH:mm:ss", null);
                     time = time.AddHours(5);
                     DateTime now = DateTime.Now;
-                    MainForm.alp = now.Subtract(time);
+                    MainForm.ServerTimeOffset = now.Subtract(time);
                 }
                 catch
                 {
@@ -236,16 +236,16 @@ public sealed class MessageLogForm : BaseForm
                 }
 
                 string code = fields[2];
-                bool isOrderEvent = code == StringTable.cfj(587953206)
-                    || code == StringTable.cfj(587936544)
-                    || code == StringTable.cfj(587930213)
+                bool isOrderEvent = code == StringTable.Get(587953206)
+                    || code == StringTable.Get(587936544)
+                    || code == StringTable.Get(587930213)
                     || code == "999"
-                    || code == StringTable.cfj(587953166)
-                    || code == StringTable.cfj(587954960)
-                    || code == StringTable.cfj(587953190);
-                bool isRejection = code == StringTable.cfj(587924098)
-                    || code == StringTable.cfj(587924106)
-                    || code == StringTable.cfj(587924156);
+                    || code == StringTable.Get(587953166)
+                    || code == StringTable.Get(587954960)
+                    || code == StringTable.Get(587953190);
+                bool isRejection = code == StringTable.Get(587924098)
+                    || code == StringTable.Get(587924106)
+                    || code == StringTable.Get(587924156);
 
                 if (isOrderEvent)
                 {
@@ -258,7 +258,7 @@ public sealed class MessageLogForm : BaseForm
                         else
                             row.Style = this.messageGrid.Styles[styleKey];
 
-                        message = String.Format(StringTable.cfj(587923795), orderType, fields[11], fields[8].Replace("/09 ", String.Empty), fields[12], fields[9], fields[7].Replace("/09 ", String.Empty), fields[1], detail, expiryNote, fields[17]);
+                        message = String.Format(StringTable.Get(587923795), orderType, fields[11], fields[8].Replace("/09 ", String.Empty), fields[12], fields[9], fields[7].Replace("/09 ", String.Empty), fields[1], detail, expiryNote, fields[17]);
                         row[1] = message;
                         if (Settings.Default.mnuBeepOnExecution_Checked)
                             System.Console.Beep(810, 50);
@@ -266,86 +266,86 @@ public sealed class MessageLogForm : BaseForm
 
                     if (fields[14].Contains("EmriGerçekleşmiştirESBAŞARI"))
                     {
-                        row.Style = this.messageGrid.Styles[styleKey + StringTable.cfj(587923745)];
-                        message = String.Format(StringTable.cfj(587923755), orderType, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote, fields[17]);
+                        row.Style = this.messageGrid.Styles[styleKey + StringTable.Get(587923745)];
+                        message = String.Format(StringTable.Get(587923755), orderType, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote, fields[17]);
                     }
 
                     if (fields[14].Contains("EmriGerçekleştirilmemiştir"))
                     {
-                        row.Style = this.messageGrid.Styles[styleKey + StringTable.cfj(587923745)];
-                        string quota = fields[16] == StringTable.cfj(587935268) ? "[İŞLEM KOTASI]" : "[MESAJ KOTASI]";
-                        message = String.Format(StringTable.cfj(587923900), orderType + quota, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote);
+                        row.Style = this.messageGrid.Styles[styleKey + StringTable.Get(587923745)];
+                        string quota = fields[16] == StringTable.Get(587935268) ? "[İŞLEM KOTASI]" : "[MESAJ KOTASI]";
+                        message = String.Format(StringTable.Get(587923900), orderType + quota, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote);
                     }
 
                     if (fields[14].Contains("İşlemGönderimShutDowna"))
                     {
-                        row.Style = this.messageGrid.Styles[StringTable.cfj(587924089)];
-                        message = String.Format(StringTable.cfj(587923563), orderType, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote, fields[17]);
+                        row.Style = this.messageGrid.Styles[StringTable.Get(587924089)];
+                        message = String.Format(StringTable.Get(587923563), orderType, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote, fields[17]);
                     }
 
                     if (fields[14].Contains("EmiriN011PGİptalEttinizdateNow"))
                     {
-                        row.Style = this.messageGrid.Styles[styleKey + StringTable.cfj(587923745)];
+                        row.Style = this.messageGrid.Styles[styleKey + StringTable.Get(587923745)];
 
-                        string quota = fields[16] == StringTable.cfj(587935268) ? "[İŞLEM KOTASI]" : "[MESAJ KOTASI]";
+                        string quota = fields[16] == StringTable.Get(587935268) ? "[İŞLEM KOTASI]" : "[MESAJ KOTASI]";
 
-                        message = String.Format(StringTable.cfj(587923697), orderType + quota, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote);
+                        message = String.Format(StringTable.Get(587923697), orderType + quota, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote);
                     }
 
                     if (fields[14].Contains("PRİMARİAYRIŞMAPAZARIGENELEMRİ"))
                     {
-                        row.Style = this.messageGrid.Styles[styleKey + StringTable.cfj(587943091)];
+                        row.Style = this.messageGrid.Styles[styleKey + StringTable.Get(587943091)];
 
                         if (fields[11].Length == 10)
                         {
                             string expiry = fields[11].Substring(1, 3);
                             if (expiry == "20N")
                                 expiry = fields[1];
-                            expiryNote = String.Format(StringTable.cfj(587923642), expiry);
+                            expiryNote = String.Format(StringTable.Get(587923642), expiry);
                         }
 
-                        message = String.Format(StringTable.cfj(587988816), orderType, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote, fields[17]);
+                        message = String.Format(StringTable.Get(587988816), orderType, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote, fields[17]);
                     }
 
                     if (fields[14].Contains("EmriGerçekleşmemiştirRESNedeniSuresiDolan"))
                     {
-                        row.Style = this.messageGrid.Styles[styleKey + StringTable.cfj(587943091)];
-                        message = String.Format(StringTable.cfj(587988797), orderType, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote);
+                        row.Style = this.messageGrid.Styles[styleKey + StringTable.Get(587943091)];
+                        message = String.Format(StringTable.Get(587988797), orderType, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote);
                     }
 
                     if (fields[14].Contains("EmriGerçekleşmemiştirRESNedeniSeansKapalı"))
                     {
-                        row.Style = this.messageGrid.Styles[styleKey + StringTable.cfj(587943091)];
-                        message = String.Format(StringTable.cfj(587988882), orderType, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote);
+                        row.Style = this.messageGrid.Styles[styleKey + StringTable.Get(587943091)];
+                        message = String.Format(StringTable.Get(587988882), orderType, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote);
                     }
 
                     if (fields[14].Contains("EmriiptalediniziseansKapalı"))
                     {
-                        row.Style = this.messageGrid.Styles[styleKey + StringTable.cfj(587943091)];
-                        message = String.Format(StringTable.cfj(587988599), orderType, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote);
+                        row.Style = this.messageGrid.Styles[styleKey + StringTable.Get(587943091)];
+                        message = String.Format(StringTable.Get(587988599), orderType, fields[11], fields[5].Replace("/09 ", String.Empty), fields[12], fields[6], fields[1], detail, expiryNote);
                     }
 
                     if (fields[14].Contains("İptaliptaldieminiziseansKapalı"))
                     {
-                        row.Style = this.messageGrid.Styles[styleKey + StringTable.cfj(587988673)];
-                        message = String.Format(StringTable.cfj(587988726), orderType, fields[11], fields[7], fields[12], fields[6], fields[1], detail, expiryNote, fields[17]);
+                        row.Style = this.messageGrid.Styles[styleKey + StringTable.Get(587988673)];
+                        message = String.Format(StringTable.Get(587988726), orderType, fields[11], fields[7], fields[12], fields[6], fields[1], detail, expiryNote, fields[17]);
                     }
 
                     if (fields[14].Contains("İptaliptaldieminiziseansKapalıYdk305"))
                     {
-                        row.Style = this.messageGrid.Styles[styleKey + StringTable.cfj(587988673)];
+                        row.Style = this.messageGrid.Styles[styleKey + StringTable.Get(587988673)];
 
                         if (fields[18] == fields[11])
-                            expiryNote = String.Format(StringTable.cfj(587988294), "");
+                            expiryNote = String.Format(StringTable.Get(587988294), "");
                         else if (fields[11].Length == 10)
                         {
                             string cancelledExpiry = fields[18].Substring(1, 3);
                             if (cancelledExpiry == "20N")
                                 cancelledExpiry = fields[1];
-                            expiryNote = String.Format(StringTable.cfj(587988294), cancelledExpiry);
+                            expiryNote = String.Format(StringTable.Get(587988294), cancelledExpiry);
                         }
 
-                        message = String.Format(StringTable.cfj(587988327), orderType, fields[11], fields[7], fields[12], fields[6], fields[1], detail, expiryNote, fields[17]);
+                        message = String.Format(StringTable.Get(587988327), orderType, fields[11], fields[7], fields[12], fields[6], fields[1], detail, expiryNote, fields[17]);
 
                         if (Settings.Default.mnuBeepOnCancel_Checked)
                             System.Console.Beep(250, 55);
@@ -359,7 +359,7 @@ public sealed class MessageLogForm : BaseForm
                 }
                 else if (isRejection)
                 {
-                    row.Style = this.messageGrid.Styles[StringTable.cfj(587924089)];
+                    row.Style = this.messageGrid.Styles[StringTable.Get(587924089)];
 
                     if (fields[14].Length > 55)
                     {
@@ -375,13 +375,13 @@ public sealed class MessageLogForm : BaseForm
                             fields[14] = fields[14].Substring(0, index) + "Satışçı: ";
                         }
 
-                        message = String.Format(StringTable.cfj(587988411), orderType, fields[11], fields[5], fields[12], fields[6], fields[1], fields[14], fields[17]);
+                        message = String.Format(StringTable.Get(587988411), orderType, fields[11], fields[5], fields[12], fields[6], fields[1], fields[14], fields[17]);
                         row[1] = message;
                         row.Height = 40;
                     }
                     else
                     {
-                        message = String.Format(StringTable.cfj(587987995), orderType, fields[11], fields[5], fields[12], fields[6], fields[1], fields[14], fields[17]);
+                        message = String.Format(StringTable.Get(587987995), orderType, fields[11], fields[5], fields[12], fields[6], fields[1], fields[14], fields[17]);
                         row[1] = message;
                     }
                 }
@@ -474,7 +474,7 @@ public sealed class MessageLogForm : BaseForm
                     row[5] = String.Format("Toplam {0} , {1} Açık Pozisyon bulunmaktadır.", parts[4].Trim(), parts[5].Trim());
                 }
 
-                MainForm.alv.zu(parts);
+                MainForm.TrayBalloons.Enqueue(parts);
                 this.summaryGrid.Tree.Column = 5;
 
                 cellRange2 = this.summaryGrid.GetCellRange(0, 0, 0, this.summaryGrid.Cols.Count - 1);
@@ -507,12 +507,12 @@ public sealed class MessageLogForm : BaseForm
         cellStyle2.BackColor = System.Drawing.Color.White;
         cellStyle2.ForeColor = System.Drawing.Color.Black;
 
-        cellStyle = this.messageGrid.Styles.Add(StringTable.cfj(587954944));
+        cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587954944));
         cellStyle.BackColor = System.Drawing.Color.FromArgb(167, 220, 246);
         cellStyle.ForeColor = System.Drawing.Color.FromArgb(13, 81, 115);
         cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
 
-        cellStyle = this.messageGrid.Styles.Add(StringTable.cfj(587955005), cellStyle);
+        cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587955005), cellStyle);
         cellStyle = this.messageGrid.Styles.Add("BANKER");
         cellStyle.BackColor = System.Drawing.Color.FromArgb(167, 220, 246);
         cellStyle.ForeColor = System.Drawing.Color.FromArgb(0, 0, 255);
@@ -523,12 +523,12 @@ public sealed class MessageLogForm : BaseForm
         cellStyle.ForeColor = System.Drawing.Color.FromArgb(207, 64, 56);
         cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
 
-        cellStyle = this.messageGrid.Styles.Add(StringTable.cfj(587954954));
+        cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587954954));
         cellStyle.BackColor = System.Drawing.Color.FromArgb(227, 211, 162);
         cellStyle.ForeColor = System.Drawing.Color.FromArgb(89, 75, 29);
         cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
 
-        cellStyle = this.messageGrid.Styles.Add(StringTable.cfj(587955141), cellStyle);
+        cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587955141), cellStyle);
 
         cellStyle = this.messageGrid.Styles.Add("ORO");
         cellStyle.BackColor = System.Drawing.Color.FromArgb(192, 192, 192);
@@ -568,12 +568,12 @@ public sealed class MessageLogForm : BaseForm
 
         cellStyle = this.messageGrid.Styles.Add("RED1CHO", cellStyle);
 
-        cellStyle = this.messageGrid.Styles.Add(StringTable.cfj(587924089));
+        cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587924089));
         cellStyle.ForeColor = System.Drawing.Color.Black;
         cellStyle.BackColor = System.Drawing.Color.AliceBlue;
         cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
 
-        cellStyle = this.messageGrid.Styles.Add(StringTable.cfj(587924369));
+        cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587924369));
         cellStyle.ForeColor = System.Drawing.Color.FromArgb(225, 225, 0);
         cellStyle.BackColor = System.Drawing.Color.FromArgb(36, 83, 125);
         cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
@@ -588,7 +588,7 @@ public sealed class MessageLogForm : BaseForm
         cellStyle.BackColor = System.Drawing.Color.White;
         cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
 
-        cellStyle = this.messageGrid.Styles.Add(StringTable.cfj(587936860));
+        cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587936860));
         cellStyle.ForeColor = System.Drawing.Color.FromArgb(5, 60, 160);
         cellStyle.BackColor = System.Drawing.Color.White;
         cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
@@ -667,7 +667,7 @@ public sealed class MessageLogForm : BaseForm
                     ips = "B";
                 else if (data[16] == "2")
                     ips = "S";
-                else if (data[16] == StringTable.cfj(587935268))
+                else if (data[16] == StringTable.Get(587935268))
                     ips = "C";
 
                 if (ips != "B")
@@ -675,9 +675,9 @@ public sealed class MessageLogForm : BaseForm
                     return;
                 }
 
-                owner.ann.bms("B", vade, ayarla, StringTable.cfj(587935276), ips, tip, client, dur, pricest, prce.ToString("f4"), msgiid, islem);
+                owner.OrderTicket.bms("B", vade, ayarla, StringTable.Get(587935276), ips, tip, client, dur, pricest, prce.ToString("f4"), msgiid, islem);
 
-                owner.awg();
+                owner.ShowOrderTicket();
             }
         }
     }
@@ -733,12 +733,12 @@ public sealed class MessageLogForm : BaseForm
                     ips = "B";
                 else if (data[16] == "2")
                     ips = "S";
-                else if (data[16] == StringTable.cfj(587935268))
+                else if (data[16] == StringTable.Get(587935268))
                     ips = "C";
 
-                owner.ann.bms("BD", vade, ayarla, StringTable.cfj(587935455), ips, tip, client, dur, pricest, prce.ToString("f4"), msgiid, islem);
+                owner.OrderTicket.bms("BD", vade, ayarla, StringTable.Get(587935455), ips, tip, client, dur, pricest, prce.ToString("f4"), msgiid, islem);
 
-                owner.awg();
+                owner.ShowOrderTicket();
             }
         }
     }
@@ -780,7 +780,7 @@ public sealed class MessageLogForm : BaseForm
             if (!this.summaryGrid.Rows[hitTest.Row].IsNode)
             {
                 string security = this.summaryGrid[hitTest.Row, 1].ToString();
-                MainForm.cgs(StringTable.cfj(587987549) + security);
+                MainForm.OpenWebPage(StringTable.Get(587987549) + security);
             }
         }
         catch
@@ -790,7 +790,7 @@ public sealed class MessageLogForm : BaseForm
 
     internal void ShowPositionTabIfNeeded()
     {
-        if (MainForm.amo)
+        if (MainForm.IsRunning)
         {
             this.tabControl1.SelectedIndex = 1;
         }

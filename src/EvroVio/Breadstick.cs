@@ -111,7 +111,7 @@ public sealed class TradelogForm : BaseForm
 		double shortQty = 0.0;
 		double shortAmount = 0.0;
 		grid.Rows.Count = count + 1;
-		labelTotal.Text = StringTable.cfj(587940018) + count;
+		labelTotal.Text = StringTable.Get(587940018) + count;
 		recordCount = count;
 		count = 0;
 		foreach (DictionaryEntry item in records)
@@ -121,64 +121,64 @@ public sealed class TradelogForm : BaseForm
 			{
 				continue;
 			}
-			if (textBoxKey.Text != record.ccv || labelMatchMode.Text != StringTable.cfj(587945982))
+			if (textBoxKey.Text != record.ccv || labelMatchMode.Text != StringTable.Get(587945982))
 			{
-				if (!(textBoxKey.Text == string.Empty || (record.ccv.StartsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.cfj(587945958)) || (textBoxKey.Text == string.Empty || (record.ccv.EndsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.cfj(587952287)) || textBoxKey.Text == string.Empty)))
+				if (!(textBoxKey.Text == string.Empty || (record.ccv.StartsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587945958)) || (textBoxKey.Text == string.Empty || (record.ccv.EndsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587952287)) || textBoxKey.Text == string.Empty)))
 				{
 					continue;
 				}
 			}
-			if ((textBoxLevel.Text != record.cdg && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != record.cda && comboBoxLogType.Text != StringTable.cfj(587950638)) || (textBoxSource.Text != record.cde && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != record.cdd && textBoxAccuracy.Text != string.Empty) || (!(checkBoxLS.Checked && record.ccy == StringTable.cfj(587954944)) && (!(checkBoxSL.Checked && record.ccy == StringTable.cfj(587954954)) && (!(checkBoxLL.Checked && record.ccy == StringTable.cfj(587955005)) && !(checkBoxSS.Checked && record.ccy == StringTable.cfj(587955141))))))
+			if ((textBoxLevel.Text != record.cdg && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != record.cda && comboBoxLogType.Text != StringTable.Get(587950638)) || (textBoxSource.Text != record.cde && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != record.cdd && textBoxAccuracy.Text != string.Empty) || (!(checkBoxLS.Checked && record.ccy == StringTable.Get(587954944)) && (!(checkBoxSL.Checked && record.ccy == StringTable.Get(587954954)) && (!(checkBoxLL.Checked && record.ccy == StringTable.Get(587955005)) && !(checkBoxSS.Checked && record.ccy == StringTable.Get(587955141))))))
 			{
 				continue;
 			}
 			count++;
-			grid[count, StringTable.cfj(587952303)] = record.ccv;
+			grid[count, StringTable.Get(587952303)] = record.ccv;
 			grid.Rows[count].Style = grid.Styles[record.cdi];
-			if (record.ccy == StringTable.cfj(587954944) || record.ccy == StringTable.cfj(587955005))
+			if (record.ccy == StringTable.Get(587954944) || record.ccy == StringTable.Get(587955005))
 			{
-				grid[count, StringTable.cfj(587951937)] = StringTable.cfj(587954968);
-				grid[count, StringTable.cfj(587951991)] = StringTable.cfj(587954968);
-				grid[count, StringTable.cfj(587951974)] = record.ccw;
-				grid[count, StringTable.cfj(587951979)] = record.ccx;
+				grid[count, StringTable.Get(587951937)] = StringTable.Get(587954968);
+				grid[count, StringTable.Get(587951991)] = StringTable.Get(587954968);
+				grid[count, StringTable.Get(587951974)] = record.ccw;
+				grid[count, StringTable.Get(587951979)] = record.ccx;
 				longQty += Convert.ToInt32(record.ccw);
 				longAmount += Convert.ToDouble(record.ccw) * record.ccx;
 			}
 			else
 			{
-				grid[count, StringTable.cfj(587951937)] = record.ccw;
-				grid[count, StringTable.cfj(587951991)] = record.ccx;
-				grid[count, StringTable.cfj(587951974)] = StringTable.cfj(587954968);
-				grid[count, StringTable.cfj(587951979)] = StringTable.cfj(587954968);
+				grid[count, StringTable.Get(587951937)] = record.ccw;
+				grid[count, StringTable.Get(587951991)] = record.ccx;
+				grid[count, StringTable.Get(587951974)] = StringTable.Get(587954968);
+				grid[count, StringTable.Get(587951979)] = StringTable.Get(587954968);
 				shortQty += Convert.ToDouble(record.ccw);
 				shortAmount += Convert.ToDouble(record.ccw) * record.ccx;
 			}
-			grid[count, StringTable.cfj(587950438)] = record.ccu;
-			grid[count, StringTable.cfj(587945312)] = record.ccy;
-			grid[count, StringTable.cfj(587945330)] = record.cdb;
-			grid[count, StringTable.cfj(587950367)] = record.cdd;
-			grid[count, StringTable.cfj(587954091)] = record.cde;
-			grid[count, StringTable.cfj(587953489)] = record.cda;
-			grid[count, StringTable.cfj(587945323)] = record.ccz;
-			grid[count, StringTable.cfj(587950649)] = record.cdg;
-			grid[count, StringTable.cfj(587949900)] = record.cdf;
+			grid[count, StringTable.Get(587950438)] = record.ccu;
+			grid[count, StringTable.Get(587945312)] = record.ccy;
+			grid[count, StringTable.Get(587945330)] = record.cdb;
+			grid[count, StringTable.Get(587950367)] = record.cdd;
+			grid[count, StringTable.Get(587954091)] = record.cde;
+			grid[count, StringTable.Get(587953489)] = record.cda;
+			grid[count, StringTable.Get(587945323)] = record.ccz;
+			grid[count, StringTable.Get(587950649)] = record.cdg;
+			grid[count, StringTable.Get(587949900)] = record.cdf;
 		}
 		Row row = grid.Rows.Add();
 		row.AllowMerging = true;
-		row[StringTable.cfj(587953808)] = StringTable.cfj(587945695);
-		row[StringTable.cfj(587953489)] = StringTable.cfj(587945695);
-		row[StringTable.cfj(587951974)] = longQty;
-		row[StringTable.cfj(587951979)] = ((longQty != 0) ? Math.Round(longAmount / (double)longQty, 2) : 0.0);
-		row[StringTable.cfj(587951937)] = shortQty;
-		row[StringTable.cfj(587951991)] = ((shortQty != 0.0) ? Math.Round(shortAmount / shortQty, 2) : 0.0);
+		row[StringTable.Get(587953808)] = StringTable.Get(587945695);
+		row[StringTable.Get(587953489)] = StringTable.Get(587945695);
+		row[StringTable.Get(587951974)] = longQty;
+		row[StringTable.Get(587951979)] = ((longQty != 0) ? Math.Round(longAmount / (double)longQty, 2) : 0.0);
+		row[StringTable.Get(587951937)] = shortQty;
+		row[StringTable.Get(587951991)] = ((shortQty != 0.0) ? Math.Round(shortAmount / shortQty, 2) : 0.0);
 		double roundedLong = Math.Round(longAmount, 2);
 		double roundedShort = Math.Round(shortAmount, 2);
-		row[StringTable.cfj(587945330)] = (row[StringTable.cfj(587954159)] = string.Format(StringTable.cfj(587979395), roundedLong));
-		row[StringTable.cfj(587950438)] = (row[StringTable.cfj(587949900)] = string.Format(StringTable.cfj(587979430), roundedShort));
-		row[StringTable.cfj(587950367)] = (row[StringTable.cfj(587954091)] = string.Format(StringTable.cfj(587979098), (roundedShort - roundedLong).ToString(StringTable.cfj(587953399))));
-		row[StringTable.cfj(587950649)] = (row[StringTable.cfj(587952086)] = string.Format(StringTable.cfj(587945516), longQty - shortQty));
+		row[StringTable.Get(587945330)] = (row[StringTable.Get(587954159)] = string.Format(StringTable.Get(587979395), roundedLong));
+		row[StringTable.Get(587950438)] = (row[StringTable.Get(587949900)] = string.Format(StringTable.Get(587979430), roundedShort));
+		row[StringTable.Get(587950367)] = (row[StringTable.Get(587954091)] = string.Format(StringTable.Get(587979098), (roundedShort - roundedLong).ToString(StringTable.Get(587953399))));
+		row[StringTable.Get(587950649)] = (row[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), longQty - shortQty));
 		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
-		cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+		cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 	}
 
 	private void AddAutoComplete(string[] values)
@@ -193,9 +193,9 @@ public sealed class TradelogForm : BaseForm
 		try
 		{
 			grid.Rows.MinSize = 25;
-			string query = string.Format(StringTable.cfj(587979133), CachedRecord.ccs);
-			query = query.Replace(StringTable.cfj(587952329), StringTable.cfj(587955988));
-			owner.avl(query);
+			string query = string.Format(StringTable.Get(587979133), CachedRecord.ccs);
+			query = query.Replace(StringTable.Get(587952329), StringTable.Get(587955988));
+			owner.SendRequest(query);
 		}
 		finally
 		{
@@ -205,24 +205,24 @@ public sealed class TradelogForm : BaseForm
 
 	private string BuildTypeFilter()
 	{
-		StringBuilder stringBuilder = new StringBuilder(StringTable.cfj(587952370));
+		StringBuilder stringBuilder = new StringBuilder(StringTable.Get(587952370));
 		if (checkBoxLS.Checked)
 		{
-			stringBuilder.Append(StringTable.cfj(587952356));
+			stringBuilder.Append(StringTable.Get(587952356));
 		}
 		if (checkBoxLL.Checked)
 		{
-			stringBuilder.Append(StringTable.cfj(587950428));
+			stringBuilder.Append(StringTable.Get(587950428));
 		}
 		if (checkBoxSL.Checked)
 		{
-			stringBuilder.Append(StringTable.cfj(587952361));
+			stringBuilder.Append(StringTable.Get(587952361));
 		}
 		if (checkBoxSS.Checked)
 		{
-			stringBuilder.Append(StringTable.cfj(587950455));
+			stringBuilder.Append(StringTable.Get(587950455));
 		}
-		return stringBuilder.Append(StringTable.cfj(587952287)).ToString();
+		return stringBuilder.Append(StringTable.Get(587952287)).ToString();
 	}
 
 	public void AppendRecord(string[] fields)
@@ -239,7 +239,7 @@ public sealed class TradelogForm : BaseForm
 					{
 						return;
 					}
-					string level = owner.cgr(fields[1]);
+					string level = owner.GetClientFirm(fields[1]);
 					if (textBoxLevel.Text.Trim() != string.Empty && textBoxLevel.Text.Trim() != level)
 					{
 						return;
@@ -252,59 +252,59 @@ public sealed class TradelogForm : BaseForm
 					DateTime dateTime = default(DateTime);
 					try
 					{
-						dateTime = DateTime.ParseExact(fields[13].ToString(), StringTable.cfj(587951922), null);
+						dateTime = DateTime.ParseExact(fields[13].ToString(), StringTable.Get(587951922), null);
 						dateTime = dateTime.AddHours(5.0);
 					}
 					catch
 					{
 					}
-					string timeText = dateTime.ToString(StringTable.cfj(587952089));
+					string timeText = dateTime.ToString(StringTable.Get(587952089));
 					string logType = fields[17];
 					string orderText = fields[11];
-					string accuracy = StringTable.cfj(587939648);
+					string accuracy = StringTable.Get(587939648);
 					if (fields[11].Length == 10)
 					{
 						string prefix = fields[11].Substring(1, 3);
-						accuracy = ((prefix == StringTable.cfj(587950357)) ? fields[1] : prefix);
+						accuracy = ((prefix == StringTable.Get(587950357)) ? fields[1] : prefix);
 					}
 					else
 					{
-						accuracy = StringTable.cfj(587939648);
+						accuracy = StringTable.Get(587939648);
 					}
 					string source = string.Empty;
 					string extra = fields[18];
 					grid.Rows.Add();
 					int rowIndex = grid.Rows.Count - 1;
-					grid[rowIndex, StringTable.cfj(587952303)] = key;
-					if (!(side == StringTable.cfj(587954944)) && !(side == StringTable.cfj(587955005)))
+					grid[rowIndex, StringTable.Get(587952303)] = key;
+					if (!(side == StringTable.Get(587954944)) && !(side == StringTable.Get(587955005)))
 					{
 						cellRange = grid.GetCellRange(rowIndex, 0, rowIndex, grid.Cols.Count - 1);
-						cellRange.Style = grid.Styles[StringTable.cfj(587954954)];
-						grid[rowIndex, StringTable.cfj(587951937)] = quantity;
-						grid[rowIndex, StringTable.cfj(587951991)] = price;
-						grid[rowIndex, StringTable.cfj(587951974)] = StringTable.cfj(587954968);
-						grid[rowIndex, StringTable.cfj(587951979)] = StringTable.cfj(587954968);
+						cellRange.Style = grid.Styles[StringTable.Get(587954954)];
+						grid[rowIndex, StringTable.Get(587951937)] = quantity;
+						grid[rowIndex, StringTable.Get(587951991)] = price;
+						grid[rowIndex, StringTable.Get(587951974)] = StringTable.Get(587954968);
+						grid[rowIndex, StringTable.Get(587951979)] = StringTable.Get(587954968);
 					}
 					else
 					{
 						cellRange = grid.GetCellRange(rowIndex, 0, rowIndex, grid.Cols.Count - 1);
-						cellRange.Style = grid.Styles[StringTable.cfj(587954944)];
-						grid[rowIndex, StringTable.cfj(587951937)] = StringTable.cfj(587954968);
-						grid[rowIndex, StringTable.cfj(587951991)] = StringTable.cfj(587954968);
-						grid[rowIndex, StringTable.cfj(587951974)] = quantity;
-						grid[rowIndex, StringTable.cfj(587951979)] = price;
+						cellRange.Style = grid.Styles[StringTable.Get(587954944)];
+						grid[rowIndex, StringTable.Get(587951937)] = StringTable.Get(587954968);
+						grid[rowIndex, StringTable.Get(587951991)] = StringTable.Get(587954968);
+						grid[rowIndex, StringTable.Get(587951974)] = quantity;
+						grid[rowIndex, StringTable.Get(587951979)] = price;
 					}
-					grid[rowIndex, StringTable.cfj(587950438)] = code;
-					grid[rowIndex, StringTable.cfj(587945312)] = side;
-					grid[rowIndex, StringTable.cfj(587945330)] = orderText;
-					grid[rowIndex, StringTable.cfj(587950367)] = accuracy;
-					grid[rowIndex, StringTable.cfj(587954091)] = source;
-					grid[rowIndex, StringTable.cfj(587953489)] = logType;
-					grid[rowIndex, StringTable.cfj(587945323)] = timeText;
-					grid[rowIndex, StringTable.cfj(587950649)] = level;
-					grid[rowIndex, StringTable.cfj(587949900)] = extra;
+					grid[rowIndex, StringTable.Get(587950438)] = code;
+					grid[rowIndex, StringTable.Get(587945312)] = side;
+					grid[rowIndex, StringTable.Get(587945330)] = orderText;
+					grid[rowIndex, StringTable.Get(587950367)] = accuracy;
+					grid[rowIndex, StringTable.Get(587954091)] = source;
+					grid[rowIndex, StringTable.Get(587953489)] = logType;
+					grid[rowIndex, StringTable.Get(587945323)] = timeText;
+					grid[rowIndex, StringTable.Get(587950649)] = level;
+					grid[rowIndex, StringTable.Get(587949900)] = extra;
 					recordCount++;
-					labelTotal.Text = StringTable.cfj(587940018) + recordCount;
+					labelTotal.Text = StringTable.Get(587940018) + recordCount;
 					Reload();
 					return;
 				}
@@ -330,51 +330,51 @@ public sealed class TradelogForm : BaseForm
 		foreach (KeyValuePair<string, CachedRecord> entry in CachedRecord.cct)
 		{
 			CachedRecord value = entry.Value;
-			if ((textBoxCode.Text != value.ccu && textBoxCode.Text != string.Empty) || (textBoxKey.Text != value.ccv && textBoxKey.Text != string.Empty) || (textBoxLevel.Text != value.cdg && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != value.cda && comboBoxLogType.Text != StringTable.cfj(587950638)) || (textBoxSource.Text != value.cde && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != value.cdd && textBoxAccuracy.Text != string.Empty))
+			if ((textBoxCode.Text != value.ccu && textBoxCode.Text != string.Empty) || (textBoxKey.Text != value.ccv && textBoxKey.Text != string.Empty) || (textBoxLevel.Text != value.cdg && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != value.cda && comboBoxLogType.Text != StringTable.Get(587950638)) || (textBoxSource.Text != value.cde && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != value.cdd && textBoxAccuracy.Text != string.Empty))
 			{
 				continue;
 			}
 			Row row = grid.Rows.Add();
-			row[StringTable.cfj(587952303)] = value.ccv;
+			row[StringTable.Get(587952303)] = value.ccv;
 			row.Style = grid.Styles[value.ccy];
-			if (value.ccy == StringTable.cfj(587954944) || value.ccy == StringTable.cfj(587955005))
+			if (value.ccy == StringTable.Get(587954944) || value.ccy == StringTable.Get(587955005))
 			{
-				row[StringTable.cfj(587951937)] = StringTable.cfj(587954968);
-				row[StringTable.cfj(587951991)] = StringTable.cfj(587954968);
-				row[StringTable.cfj(587951974)] = value.ccw;
-				row[StringTable.cfj(587951979)] = value.ccx;
+				row[StringTable.Get(587951937)] = StringTable.Get(587954968);
+				row[StringTable.Get(587951991)] = StringTable.Get(587954968);
+				row[StringTable.Get(587951974)] = value.ccw;
+				row[StringTable.Get(587951979)] = value.ccx;
 				longQty += Convert.ToDouble(value.ccw);
 				longAmount += Convert.ToDouble(value.ccw) * value.ccx;
 			}
 			else
 			{
-				row[StringTable.cfj(587951937)] = value.ccw;
-				row[StringTable.cfj(587951991)] = value.ccx;
-				row[StringTable.cfj(587951974)] = StringTable.cfj(587954968);
-				row[StringTable.cfj(587951979)] = StringTable.cfj(587954968);
+				row[StringTable.Get(587951937)] = value.ccw;
+				row[StringTable.Get(587951991)] = value.ccx;
+				row[StringTable.Get(587951974)] = StringTable.Get(587954968);
+				row[StringTable.Get(587951979)] = StringTable.Get(587954968);
 				shortQty += Convert.ToDouble(value.ccw);
 				shortAmount += Convert.ToDouble(value.ccw) * value.ccx;
 			}
-			row[StringTable.cfj(587950438)] = value.ccu;
-			row[StringTable.cfj(587945312)] = value.ccy;
-			row[StringTable.cfj(587945330)] = value.cdb;
-			row[StringTable.cfj(587950367)] = value.cdd;
-			row[StringTable.cfj(587954091)] = value.cde;
-			row[StringTable.cfj(587953489)] = value.cda;
-			row[StringTable.cfj(587945323)] = value.ccz;
-			row[StringTable.cfj(587950649)] = value.cdg;
-			row[StringTable.cfj(587949900)] = value.cdf;
+			row[StringTable.Get(587950438)] = value.ccu;
+			row[StringTable.Get(587945312)] = value.ccy;
+			row[StringTable.Get(587945330)] = value.cdb;
+			row[StringTable.Get(587950367)] = value.cdd;
+			row[StringTable.Get(587954091)] = value.cde;
+			row[StringTable.Get(587953489)] = value.cda;
+			row[StringTable.Get(587945323)] = value.ccz;
+			row[StringTable.Get(587950649)] = value.cdg;
+			row[StringTable.Get(587949900)] = value.cdf;
 		}
 		Row totalRow = grid.Rows.Add();
-		totalRow[StringTable.cfj(587953808)] = StringTable.cfj(587945695);
-		totalRow[StringTable.cfj(587953489)] = ((longQty != 0.0) ? Math.Round(longAmount / longQty, 2) : 0.0);
-		totalRow[StringTable.cfj(587951974)] = longQty;
-		totalRow[StringTable.cfj(587951979)] = Math.Round(longAmount, 2);
-		totalRow[StringTable.cfj(587951937)] = shortQty;
-		totalRow[StringTable.cfj(587951991)] = Math.Round(shortAmount, 2);
-		totalRow[StringTable.cfj(587945330)] = ((shortQty != 0.0) ? Math.Round(shortAmount / shortQty, 2) : 0.0);
+		totalRow[StringTable.Get(587953808)] = StringTable.Get(587945695);
+		totalRow[StringTable.Get(587953489)] = ((longQty != 0.0) ? Math.Round(longAmount / longQty, 2) : 0.0);
+		totalRow[StringTable.Get(587951974)] = longQty;
+		totalRow[StringTable.Get(587951979)] = Math.Round(longAmount, 2);
+		totalRow[StringTable.Get(587951937)] = shortQty;
+		totalRow[StringTable.Get(587951991)] = Math.Round(shortAmount, 2);
+		totalRow[StringTable.Get(587945330)] = ((shortQty != 0.0) ? Math.Round(shortAmount / shortQty, 2) : 0.0);
 		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
-		cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+		cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 		grid.Visible = true;
 	}
 
@@ -394,7 +394,7 @@ public sealed class TradelogForm : BaseForm
 				try
 				{
 					grid.Rows.Count = 1;
-					string[] lines = text.Split(new string[1] { StringTable.cfj(587948584) }, StringSplitOptions.RemoveEmptyEntries);
+					string[] lines = text.Split(new string[1] { StringTable.Get(587948584) }, StringSplitOptions.RemoveEmptyEntries);
 					grid.Rows.Count = lines.Length + 1;
 					double longQty = 0.0;
 					double longAmount = 0.0;
@@ -402,7 +402,7 @@ public sealed class TradelogForm : BaseForm
 					double shortAmount = 0.0;
 					for (int i = 0; i < lines.Length; i++)
 					{
-						string[] parts = lines[i].Split(new string[1] { StringTable.cfj(587952018) }, StringSplitOptions.None);
+						string[] parts = lines[i].Split(new string[1] { StringTable.Get(587952018) }, StringSplitOptions.None);
 						string code = parts[0];
 						string key = parts[1];
 						string quantity = parts[2];
@@ -415,48 +415,48 @@ public sealed class TradelogForm : BaseForm
 						string source = parts[12];
 						string extra = parts[13];
 						string level = parts[14];
-						grid[i + 1, StringTable.cfj(587952303)] = key;
+						grid[i + 1, StringTable.Get(587952303)] = key;
 						cellRange = grid.GetCellRange(i + 1, 0, i + 1, grid.Cols.Count - 1);
 						cellRange.Style = grid.Styles[side];
-						if (side == StringTable.cfj(587954944) || side == StringTable.cfj(587955005))
+						if (side == StringTable.Get(587954944) || side == StringTable.Get(587955005))
 						{
-							grid[i + 1, StringTable.cfj(587951937)] = StringTable.cfj(587954968);
-							grid[i + 1, StringTable.cfj(587951991)] = StringTable.cfj(587954968);
-							grid[i + 1, StringTable.cfj(587951974)] = quantity;
-							grid[i + 1, StringTable.cfj(587951979)] = price;
+							grid[i + 1, StringTable.Get(587951937)] = StringTable.Get(587954968);
+							grid[i + 1, StringTable.Get(587951991)] = StringTable.Get(587954968);
+							grid[i + 1, StringTable.Get(587951974)] = quantity;
+							grid[i + 1, StringTable.Get(587951979)] = price;
 							longQty += Convert.ToDouble(quantity);
 							longAmount += Convert.ToDouble(quantity) * Convert.ToDouble(price);
 						}
 						else
 						{
-							grid[i + 1, StringTable.cfj(587951937)] = quantity;
-							grid[i + 1, StringTable.cfj(587951991)] = price;
-							grid[i + 1, StringTable.cfj(587951974)] = StringTable.cfj(587954968);
-							grid[i + 1, StringTable.cfj(587951979)] = StringTable.cfj(587954968);
+							grid[i + 1, StringTable.Get(587951937)] = quantity;
+							grid[i + 1, StringTable.Get(587951991)] = price;
+							grid[i + 1, StringTable.Get(587951974)] = StringTable.Get(587954968);
+							grid[i + 1, StringTable.Get(587951979)] = StringTable.Get(587954968);
 							shortQty += Convert.ToDouble(quantity);
 							shortAmount += Convert.ToDouble(quantity) * Convert.ToDouble(price);
 						}
-						grid[i + 1, StringTable.cfj(587950438)] = code;
-						grid[i + 1, StringTable.cfj(587945312)] = side;
-						grid[i + 1, StringTable.cfj(587945330)] = orderText;
-						grid[i + 1, StringTable.cfj(587950367)] = accuracy;
-						grid[i + 1, StringTable.cfj(587954091)] = source;
-						grid[i + 1, StringTable.cfj(587953489)] = logType;
-						grid[i + 1, StringTable.cfj(587945323)] = timeText;
-						grid[i + 1, StringTable.cfj(587950649)] = level;
-						grid[i + 1, StringTable.cfj(587949900)] = extra;
+						grid[i + 1, StringTable.Get(587950438)] = code;
+						grid[i + 1, StringTable.Get(587945312)] = side;
+						grid[i + 1, StringTable.Get(587945330)] = orderText;
+						grid[i + 1, StringTable.Get(587950367)] = accuracy;
+						grid[i + 1, StringTable.Get(587954091)] = source;
+						grid[i + 1, StringTable.Get(587953489)] = logType;
+						grid[i + 1, StringTable.Get(587945323)] = timeText;
+						grid[i + 1, StringTable.Get(587950649)] = level;
+						grid[i + 1, StringTable.Get(587949900)] = extra;
 					}
 					Row row = grid.Rows.Add();
-					row[StringTable.cfj(587953808)] = StringTable.cfj(587945695);
-					row[StringTable.cfj(587953489)] = ((longQty != 0.0) ? Math.Round(longAmount / longQty, 2) : 0.0);
-					row[StringTable.cfj(587951974)] = longQty;
-					row[StringTable.cfj(587951979)] = Math.Round(longAmount, 2);
-					row[StringTable.cfj(587951937)] = shortQty;
-					row[StringTable.cfj(587951991)] = Math.Round(shortAmount, 2);
+					row[StringTable.Get(587953808)] = StringTable.Get(587945695);
+					row[StringTable.Get(587953489)] = ((longQty != 0.0) ? Math.Round(longAmount / longQty, 2) : 0.0);
+					row[StringTable.Get(587951974)] = longQty;
+					row[StringTable.Get(587951979)] = Math.Round(longAmount, 2);
+					row[StringTable.Get(587951937)] = shortQty;
+					row[StringTable.Get(587951991)] = Math.Round(shortAmount, 2);
 					row[6] = ((shortQty != 0.0) ? Math.Round(shortAmount / shortQty, 2) : 0.0);
-					row[StringTable.cfj(587950367)] = string.Format(StringTable.cfj(587979098), Math.Round(shortAmount - longAmount, 2));
+					row[StringTable.Get(587950367)] = string.Format(StringTable.Get(587979098), Math.Round(shortAmount - longAmount, 2));
 					cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
-					cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+					cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 				}
 				catch (Exception)
 				{
@@ -477,14 +477,14 @@ public sealed class TradelogForm : BaseForm
 		Monitor.Enter(syncRoot);
 		try
 		{
-			grid.Cols[StringTable.cfj(587945700)].Visible = false;
-			gb(textBoxCode, buttonPrint);
+			grid.Cols[StringTable.Get(587945700)].Visible = false;
+			SetDefaultControls(textBoxCode, buttonPrint);
 			buttonPreview.BackColor = buttonPrint.BackColor;
 			buttonPreview.ForeColor = buttonPrint.ForeColor;
 			buttonExportCsv.BackColor = buttonPrint.BackColor;
 			buttonExportCsv.ForeColor = buttonPrint.ForeColor;
 			comboBoxLogType.SelectedIndex = 0;
-			labelTotal.Text = StringTable.cfj(587951684);
+			labelTotal.Text = StringTable.Get(587951684);
 			ApplyFontSize(Vtrade.Properties.Settings.Default.TradelogFontSize);
 			isLoaded = true;
 			grid.AllowMerging = AllowMergingEnum.Free;
@@ -513,31 +513,31 @@ public sealed class TradelogForm : BaseForm
 		cellStyle.BackColor = Color.DarkRed;
 		cellStyle.ForeColor = Color.White;
 		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
-		cellStyle = grid.Styles.Add(StringTable.cfj(587954954));
+		cellStyle = grid.Styles.Add(StringTable.Get(587954954));
 		cellStyle.BackColor = Color.FromArgb(227, 211, 162);
 		cellStyle.ForeColor = Color.FromArgb(126, 95, 1);
 		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
-		cellStyle = grid.Styles.Add(StringTable.cfj(587955141), cellStyle);
-		cellStyle = grid.Styles.Add(StringTable.cfj(587988134));
+		cellStyle = grid.Styles.Add(StringTable.Get(587955141), cellStyle);
+		cellStyle = grid.Styles.Add(StringTable.Get(587988134));
 		cellStyle.BackColor = Color.FromArgb(227, 211, 162);
 		cellStyle.ForeColor = Color.FromArgb(207, 64, 56);
 		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
-		cellStyle = grid.Styles.Add(StringTable.cfj(587979119), cellStyle);
-		cellStyle = grid.Styles.Add(StringTable.cfj(587954944));
+		cellStyle = grid.Styles.Add(StringTable.Get(587979119), cellStyle);
+		cellStyle = grid.Styles.Add(StringTable.Get(587954944));
 		cellStyle.BackColor = Color.FromArgb(167, 220, 246);
 		cellStyle.ForeColor = Color.FromArgb(9, 116, 168);
 		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
-		cellStyle = grid.Styles.Add(StringTable.cfj(587955005), cellStyle);
-		cellStyle = grid.Styles.Add(StringTable.cfj(587988144));
+		cellStyle = grid.Styles.Add(StringTable.Get(587955005), cellStyle);
+		cellStyle = grid.Styles.Add(StringTable.Get(587988144));
 		cellStyle.BackColor = Color.FromArgb(167, 220, 246);
 		cellStyle.ForeColor = Color.FromArgb(0, 0, 255);
 		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
-		cellStyle = grid.Styles.Add(StringTable.cfj(587979039), cellStyle);
-		cellStyle = grid.Styles.Add(StringTable.cfj(587951694));
+		cellStyle = grid.Styles.Add(StringTable.Get(587979039), cellStyle);
+		cellStyle = grid.Styles.Add(StringTable.Get(587951694));
 		cellStyle.ForeColor = Color.Black;
 		cellStyle.BackColor = Color.LightGray;
 		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
-		cellStyle = grid.Styles.Add(StringTable.cfj(587951737));
+		cellStyle = grid.Styles.Add(StringTable.Get(587951737));
 		cellStyle.ForeColor = Color.Black;
 		cellStyle.BackColor = Color.LightGray;
 		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
@@ -547,7 +547,7 @@ public sealed class TradelogForm : BaseForm
 	{
 		for (int i = 1; i < grid.Rows.Count; i++)
 		{
-			if (grid[i, 0].ToString().Contains(StringTable.cfj(587952263)) || grid[i, 0].ToString().Contains(StringTable.cfj(587951837)))
+			if (grid[i, 0].ToString().Contains(StringTable.Get(587952263)) || grid[i, 0].ToString().Contains(StringTable.Get(587951837)))
 			{
 				grid.Rows.Remove(i);
 				i--;
@@ -559,7 +559,7 @@ public sealed class TradelogForm : BaseForm
 	{
 		int groupLongCount = 0;
 		int groupShortCount = 0;
-		int codeIndex = grid.Cols[StringTable.cfj(587950438)].Index;
+		int codeIndex = grid.Cols[StringTable.Get(587950438)].Index;
 		grid.Sort(SortFlags.Ascending, codeIndex);
 		grid.Sort(SortFlags.Ascending, 0);
 		if (grid.Rows.Count < 2)
@@ -567,8 +567,8 @@ public sealed class TradelogForm : BaseForm
 			return;
 		}
 		grid.Rows.Add();
-		grid[grid.Rows.Count - 1, 0] = StringTable.cfj(587951837);
-		grid[grid.Rows.Count - 1, codeIndex] = StringTable.cfj(587951837);
+		grid[grid.Rows.Count - 1, 0] = StringTable.Get(587951837);
+		grid[grid.Rows.Count - 1, codeIndex] = StringTable.Get(587951837);
 		string currentKey = grid[1, 0].ToString();
 		int groupLongQty = 0;
 		int groupShortQty = 0;
@@ -587,19 +587,19 @@ public sealed class TradelogForm : BaseForm
 				grid.AllowMerging = AllowMergingEnum.Free;
 				Row row = grid.Rows.Insert(i);
 				cellRange = grid.GetCellRange(i, 0, i, grid.Cols.Count - 1);
-				cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+				cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 				row.AllowMerging = true;
-				row[StringTable.cfj(587953808)] = (row[StringTable.cfj(587953489)] = string.Format(StringTable.cfj(587950558), previousKey));
-				row[2] = string.Format(StringTable.cfj(587935935), groupLongQty, groupLongCount);
+				row[StringTable.Get(587953808)] = (row[StringTable.Get(587953489)] = string.Format(StringTable.Get(587950558), previousKey));
+				row[2] = string.Format(StringTable.Get(587935935), groupLongQty, groupLongCount);
 				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
-				row[4] = string.Format(StringTable.cfj(587935935), groupShortQty, groupShortCount);
+				row[4] = string.Format(StringTable.Get(587935935), groupShortQty, groupShortCount);
 				row[5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / (double)groupShortQty), 2);
 				double longRounded = Math.Round(groupLongAmount, 2);
 				double shortRounded = Math.Round(groupShortAmount, 2);
-				row[StringTable.cfj(587945330)] = (row[StringTable.cfj(587954159)] = string.Format(StringTable.cfj(587979395), longRounded));
-				row[StringTable.cfj(587950438)] = (row[StringTable.cfj(587949900)] = string.Format(StringTable.cfj(587979430), shortRounded));
-				row[StringTable.cfj(587950367)] = (row[StringTable.cfj(587954091)] = string.Format(StringTable.cfj(587979098), shortRounded - longRounded));
-				row[StringTable.cfj(587950649)] = (row[StringTable.cfj(587952086)] = string.Format(StringTable.cfj(587979022), groupLongQty - groupShortQty, groupLongCount + groupShortCount));
+				row[StringTable.Get(587945330)] = (row[StringTable.Get(587954159)] = string.Format(StringTable.Get(587979395), longRounded));
+				row[StringTable.Get(587950438)] = (row[StringTable.Get(587949900)] = string.Format(StringTable.Get(587979430), shortRounded));
+				row[StringTable.Get(587950367)] = (row[StringTable.Get(587954091)] = string.Format(StringTable.Get(587979098), shortRounded - longRounded));
+				row[StringTable.Get(587950649)] = (row[StringTable.Get(587952086)] = string.Format(StringTable.Get(587979022), groupLongQty - groupShortQty, groupLongCount + groupShortCount));
 				groupLongQty = 0;
 				groupShortQty = 0;
 				groupLongAmount = 0.0;
@@ -633,17 +633,17 @@ public sealed class TradelogForm : BaseForm
 		}
 		Row totalRow = grid.Rows[grid.Rows.Count - 1];
 		totalRow.AllowMerging = true;
-		totalRow[StringTable.cfj(587953808)] = (totalRow[StringTable.cfj(587953489)] = StringTable.cfj(587945695));
-		totalRow[StringTable.cfj(587951979)] = Math.Round((totalLongQty == 0) ? 0.0 : (totalLongAmount / (double)totalLongQty), 2);
-		totalRow[StringTable.cfj(587951991)] = Math.Round((totalShortQty == 0) ? 0.0 : (totalShortAmount / (double)totalShortQty), 2);
-		totalRow[StringTable.cfj(587951974)] = totalLongQty;
-		totalRow[StringTable.cfj(587951937)] = totalShortQty;
-		totalRow[StringTable.cfj(587945330)] = (totalRow[StringTable.cfj(587954159)] = string.Format(StringTable.cfj(587979395), totalLongAmount));
-		totalRow[StringTable.cfj(587950438)] = (totalRow[StringTable.cfj(587949900)] = string.Format(StringTable.cfj(587979430), totalShortAmount));
-		totalRow[StringTable.cfj(587950367)] = (totalRow[StringTable.cfj(587954091)] = string.Format(StringTable.cfj(587979098), totalShortAmount - totalLongAmount));
-		totalRow[StringTable.cfj(587950649)] = (totalRow[StringTable.cfj(587952086)] = string.Format(StringTable.cfj(587945516), totalLongQty - totalShortQty));
+		totalRow[StringTable.Get(587953808)] = (totalRow[StringTable.Get(587953489)] = StringTable.Get(587945695));
+		totalRow[StringTable.Get(587951979)] = Math.Round((totalLongQty == 0) ? 0.0 : (totalLongAmount / (double)totalLongQty), 2);
+		totalRow[StringTable.Get(587951991)] = Math.Round((totalShortQty == 0) ? 0.0 : (totalShortAmount / (double)totalShortQty), 2);
+		totalRow[StringTable.Get(587951974)] = totalLongQty;
+		totalRow[StringTable.Get(587951937)] = totalShortQty;
+		totalRow[StringTable.Get(587945330)] = (totalRow[StringTable.Get(587954159)] = string.Format(StringTable.Get(587979395), totalLongAmount));
+		totalRow[StringTable.Get(587950438)] = (totalRow[StringTable.Get(587949900)] = string.Format(StringTable.Get(587979430), totalShortAmount));
+		totalRow[StringTable.Get(587950367)] = (totalRow[StringTable.Get(587954091)] = string.Format(StringTable.Get(587979098), totalShortAmount - totalLongAmount));
+		totalRow[StringTable.Get(587950649)] = (totalRow[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), totalLongQty - totalShortQty));
 		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
-		cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+		cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 	}
 
 	private void GroupByCode()
@@ -651,7 +651,7 @@ public sealed class TradelogForm : BaseForm
 		int keyIndex = 0;
 		int longCount = 0;
 		int shortCount = 0;
-		int codeIndex = grid.Cols[StringTable.cfj(587950438)].Index;
+		int codeIndex = grid.Cols[StringTable.Get(587950438)].Index;
 		grid.AllowMerging = AllowMergingEnum.Free;
 		grid.Sort(SortFlags.Ascending, keyIndex);
 		grid.Sort(SortFlags.Ascending, codeIndex);
@@ -661,9 +661,9 @@ public sealed class TradelogForm : BaseForm
 		}
 		Row totalRow = grid.Rows.Add();
 		totalRow.AllowMerging = true;
-		grid[grid.Rows.Count - 1, keyIndex] = StringTable.cfj(587945673);
-		grid[grid.Rows.Count - 1, codeIndex] = StringTable.cfj(587951837);
-		grid[grid.Rows.Count - 1, StringTable.cfj(587945700)] = StringTable.cfj(587951837);
+		grid[grid.Rows.Count - 1, keyIndex] = StringTable.Get(587945673);
+		grid[grid.Rows.Count - 1, codeIndex] = StringTable.Get(587951837);
+		grid[grid.Rows.Count - 1, StringTable.Get(587945700)] = StringTable.Get(587951837);
 		string currentKey = grid[1, keyIndex].ToString();
 		string currentCode = grid[1, codeIndex].ToString();
 		int groupLongQty = 0;
@@ -683,19 +683,19 @@ public sealed class TradelogForm : BaseForm
 				Row row = grid.Rows.Insert(i);
 				row.AllowMerging = true;
 				cellRange = grid.GetCellRange(i, keyIndex, i, grid.Cols.Count - 1);
-				cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
-				row[0] = (row[1] = string.Format(StringTable.cfj(587950558), previousKey));
+				cellRange.Style = grid.Styles[StringTable.Get(587951737)];
+				row[0] = (row[1] = string.Format(StringTable.Get(587950558), previousKey));
 				row[2] = groupLongQty;
 				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
 				row[4] = groupShortQty;
 				row[5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / (double)groupShortQty), 2);
 				double longRounded = Math.Round(groupLongAmount, 2);
 				double shortRounded = Math.Round(groupShortAmount, 2);
-				row[StringTable.cfj(587945330)] = (row[StringTable.cfj(587954159)] = string.Format(StringTable.cfj(587979046), longRounded, longCount));
-				row[StringTable.cfj(587950438)] = (row[StringTable.cfj(587949900)] = string.Format(StringTable.cfj(587979230), shortRounded, shortCount));
-				row[StringTable.cfj(587950367)] = (row[StringTable.cfj(587954091)] = string.Format(StringTable.cfj(587979255), shortRounded - longRounded, longCount + shortCount));
-				row[StringTable.cfj(587950649)] = (row[StringTable.cfj(587952086)] = string.Format(StringTable.cfj(587979022), groupLongQty - groupShortQty, longCount + shortCount));
-				row[StringTable.cfj(587945700)] = currentCode;
+				row[StringTable.Get(587945330)] = (row[StringTable.Get(587954159)] = string.Format(StringTable.Get(587979046), longRounded, longCount));
+				row[StringTable.Get(587950438)] = (row[StringTable.Get(587949900)] = string.Format(StringTable.Get(587979230), shortRounded, shortCount));
+				row[StringTable.Get(587950367)] = (row[StringTable.Get(587954091)] = string.Format(StringTable.Get(587979255), shortRounded - longRounded, longCount + shortCount));
+				row[StringTable.Get(587950649)] = (row[StringTable.Get(587952086)] = string.Format(StringTable.Get(587979022), groupLongQty - groupShortQty, longCount + shortCount));
+				row[StringTable.Get(587945700)] = currentCode;
 				i++;
 				currentCode = grid[i, codeIndex].ToString();
 				int longQty = 0;
@@ -736,45 +736,45 @@ public sealed class TradelogForm : BaseForm
 		int groupRow = 0;
 		for (int j = 1; j < grid.Rows.Count; j++)
 		{
-			if (grid[j, 0].ToString().Contains(StringTable.cfj(587951656)))
+			if (grid[j, 0].ToString().Contains(StringTable.Get(587951656)))
 			{
-				currentCode = grid[j, StringTable.cfj(587945700)].ToString();
+				currentCode = grid[j, StringTable.Get(587945700)].ToString();
 				groupRow = j;
 				break;
 			}
 		}
 		for (int k = 1; k < grid.Rows.Count; k++)
 		{
-			if (!grid[k, 0].ToString().Contains(StringTable.cfj(587945673)))
+			if (!grid[k, 0].ToString().Contains(StringTable.Get(587945673)))
 			{
 				continue;
 			}
-			if (currentCode != grid[k, StringTable.cfj(587945700)].ToString())
+			if (currentCode != grid[k, StringTable.Get(587945700)].ToString())
 			{
 				string previousCode = currentCode;
 				currentKey = grid[k, keyIndex].ToString();
 				Row row = grid.Rows.Insert(groupRow + 1);
 				row.AllowMerging = true;
 				cellRange = grid.GetCellRange(groupRow + 1, 0, groupRow + 1, grid.Cols.Count - 1);
-				cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
-				row[0] = (row[1] = string.Format(StringTable.cfj(587951764), previousCode));
+				cellRange.Style = grid.Styles[StringTable.Get(587951737)];
+				row[0] = (row[1] = string.Format(StringTable.Get(587951764), previousCode));
 				row[2] = groupLongQty;
 				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
 				row[4] = groupShortQty;
 				row[5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / (double)groupShortQty), 2);
 				double longRounded = Math.Round(groupLongAmount, 2);
 				double shortRounded = Math.Round(groupShortAmount, 2);
-				row[StringTable.cfj(587945330)] = (row[StringTable.cfj(587954159)] = string.Format(StringTable.cfj(587979395), longRounded));
-				row[StringTable.cfj(587950438)] = (row[StringTable.cfj(587949900)] = string.Format(StringTable.cfj(587979430), shortRounded));
-				row[StringTable.cfj(587950367)] = (row[StringTable.cfj(587954091)] = string.Format(StringTable.cfj(587979098), shortRounded - longRounded));
-				row[StringTable.cfj(587950649)] = (row[StringTable.cfj(587952086)] = string.Format(StringTable.cfj(587945516), groupLongQty - groupShortQty));
-				row[StringTable.cfj(587945700)] = currentCode;
+				row[StringTable.Get(587945330)] = (row[StringTable.Get(587954159)] = string.Format(StringTable.Get(587979395), longRounded));
+				row[StringTable.Get(587950438)] = (row[StringTable.Get(587949900)] = string.Format(StringTable.Get(587979430), shortRounded));
+				row[StringTable.Get(587950367)] = (row[StringTable.Get(587954091)] = string.Format(StringTable.Get(587979098), shortRounded - longRounded));
+				row[StringTable.Get(587950649)] = (row[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), groupLongQty - groupShortQty));
+				row[StringTable.Get(587945700)] = currentCode;
 				groupLongQty = 0;
 				groupShortQty = 0;
 				groupLongAmount = 0.0;
 				groupShortAmount = 0.0;
 				k++;
-				currentCode = grid[k, StringTable.cfj(587945700)].ToString();
+				currentCode = grid[k, StringTable.Get(587945700)].ToString();
 				groupRow = k;
 			}
 			else
@@ -788,18 +788,18 @@ public sealed class TradelogForm : BaseForm
 			groupLongAmount += Convert.ToDouble(grid[k, 3]) * (double)rowLongQty;
 			groupShortAmount += Convert.ToDouble(grid[k, 5]) * (double)rowShortQty;
 		}
-		totalRow[0] = (totalRow[1] = StringTable.cfj(587945695));
+		totalRow[0] = (totalRow[1] = StringTable.Get(587945695));
 		totalRow[2] = totalLongQty;
 		totalRow[3] = Math.Round((totalLongQty == 0) ? 0.0 : (totalLongAmount / (double)totalLongQty), 2);
 		totalRow[4] = totalShortQty;
 		totalRow[5] = Math.Round((totalShortQty == 0) ? 0.0 : (totalShortAmount / (double)totalShortQty), 2);
-		totalRow[StringTable.cfj(587945330)] = (totalRow[StringTable.cfj(587954159)] = string.Format(StringTable.cfj(587979395), totalLongAmount));
-		totalRow[StringTable.cfj(587950438)] = (totalRow[StringTable.cfj(587949900)] = string.Format(StringTable.cfj(587979430), totalShortAmount));
-		totalRow[StringTable.cfj(587950367)] = (totalRow[StringTable.cfj(587954091)] = string.Format(StringTable.cfj(587979098), totalShortAmount - totalLongAmount));
-		totalRow[StringTable.cfj(587950649)] = (totalRow[StringTable.cfj(587952086)] = string.Format(StringTable.cfj(587945516), totalLongAmount - totalShortAmount));
-		totalRow[StringTable.cfj(587945700)] = currentCode;
+		totalRow[StringTable.Get(587945330)] = (totalRow[StringTable.Get(587954159)] = string.Format(StringTable.Get(587979395), totalLongAmount));
+		totalRow[StringTable.Get(587950438)] = (totalRow[StringTable.Get(587949900)] = string.Format(StringTable.Get(587979430), totalShortAmount));
+		totalRow[StringTable.Get(587950367)] = (totalRow[StringTable.Get(587954091)] = string.Format(StringTable.Get(587979098), totalShortAmount - totalLongAmount));
+		totalRow[StringTable.Get(587950649)] = (totalRow[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), totalLongAmount - totalShortAmount));
+		totalRow[StringTable.Get(587945700)] = currentCode;
 		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
-		cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+		cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 	}
 
 	private void GroupBySource()
@@ -813,8 +813,8 @@ public sealed class TradelogForm : BaseForm
 			return;
 		}
 		grid.Rows.Add();
-		grid[grid.Rows.Count - 1, keyIndex] = StringTable.cfj(587945673);
-		grid[grid.Rows.Count - 1, sourceIndex] = StringTable.cfj(587951837);
+		grid[grid.Rows.Count - 1, keyIndex] = StringTable.Get(587945673);
+		grid[grid.Rows.Count - 1, sourceIndex] = StringTable.Get(587951837);
 		string currentKey = grid[1, keyIndex].ToString();
 		string currentSource = grid[1, sourceIndex].ToString();
 		int groupLongQty = 0;
@@ -833,8 +833,8 @@ public sealed class TradelogForm : BaseForm
 				currentKey = grid[i, keyIndex].ToString();
 				grid.Rows.Insert(i);
 				cellRange = grid.GetCellRange(i, keyIndex, i, grid.Cols.Count - 1);
-				cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
-				grid[i, 0] = string.Format(StringTable.cfj(587950558), previousKey);
+				cellRange.Style = grid.Styles[StringTable.Get(587951737)];
+				grid[i, 0] = string.Format(StringTable.Get(587950558), previousKey);
 				grid[i, 1] = Math.Round(groupLongAmount, 2);
 				grid[i, 2] = groupLongQty;
 				grid[i, 4] = groupShortQty;
@@ -872,7 +872,7 @@ public sealed class TradelogForm : BaseForm
 		int groupRow = 0;
 		for (int j = 1; j < grid.Rows.Count; j++)
 		{
-			if (grid[j, 0].ToString().Contains(StringTable.cfj(587951656)))
+			if (grid[j, 0].ToString().Contains(StringTable.Get(587951656)))
 			{
 				currentSource = grid[j, sourceIndex].ToString();
 				groupRow = j;
@@ -881,7 +881,7 @@ public sealed class TradelogForm : BaseForm
 		}
 		for (int k = 1; k < grid.Rows.Count; k++)
 		{
-			if (!grid[k, 0].ToString().Contains(StringTable.cfj(587945673)))
+			if (!grid[k, 0].ToString().Contains(StringTable.Get(587945673)))
 			{
 				continue;
 			}
@@ -891,15 +891,15 @@ public sealed class TradelogForm : BaseForm
 				currentKey = grid[k, keyIndex].ToString();
 				grid.Rows.Insert(groupRow + 1);
 				cellRange = grid.GetCellRange(groupRow + 1, 0, groupRow + 1, grid.Cols.Count - 1);
-				cellRange.Style = grid.Styles[StringTable.cfj(587951694)];
-				grid[groupRow + 1, 0] = string.Format(StringTable.cfj(587951764), previousSource);
+				cellRange.Style = grid.Styles[StringTable.Get(587951694)];
+				grid[groupRow + 1, 0] = string.Format(StringTable.Get(587951764), previousSource);
 				grid[groupRow + 1, 1] = Math.Round(groupLongAmount, 2);
 				grid[groupRow + 1, 2] = groupLongQty;
 				grid[groupRow + 1, 3] = ((groupLongQty != 0) ? Math.Round(groupLongAmount / (double)groupLongQty) : 0.0);
 				grid[groupRow + 1, 4] = groupShortQty;
 				grid[groupRow + 1, 5] = ((groupShortQty != 0) ? Math.Round(groupShortAmount / (double)groupShortQty) : 0.0);
 				grid[groupRow + 1, 6] = Math.Round(groupShortAmount, 2);
-				grid[groupRow + 1, StringTable.cfj(587950438)] = previousSource;
+				grid[groupRow + 1, StringTable.Get(587950438)] = previousSource;
 				groupLongQty = 0;
 				groupShortQty = 0;
 				groupLongAmount = 0.0;
@@ -919,16 +919,16 @@ public sealed class TradelogForm : BaseForm
 			groupLongAmount += Convert.ToDouble(grid[k, 3]) * (double)rowLongQty;
 			groupShortAmount += Convert.ToDouble(grid[k, 5]) * (double)rowShortQty;
 		}
-		grid[grid.Rows.Count - 1, StringTable.cfj(587953808)] = StringTable.cfj(587945695);
-		grid[grid.Rows.Count - 1, 1] = NumberFormatter.ced((totalLongQty == 0) ? StringTable.cfj(587954968) : (totalLongAmount / (double)totalLongQty + string.Empty));
-		grid[grid.Rows.Count - 1, 2] = string.Format(StringTable.cfj(587979247), totalLongQty);
-		grid[grid.Rows.Count - 1, 4] = string.Format(StringTable.cfj(587979247), totalShortQty);
-		grid[grid.Rows.Count - 1, 3] = string.Format(StringTable.cfj(587979247), totalLongAmount);
-		grid[grid.Rows.Count - 1, 5] = string.Format(StringTable.cfj(587979247), totalShortAmount);
-		grid[grid.Rows.Count - 1, 6] = NumberFormatter.ced((totalShortQty == 0) ? StringTable.cfj(587954968) : (totalShortAmount / (double)totalShortQty + string.Empty));
-		grid[grid.Rows.Count - 1, StringTable.cfj(587950438)] = StringTable.cfj(587945706);
+		grid[grid.Rows.Count - 1, StringTable.Get(587953808)] = StringTable.Get(587945695);
+		grid[grid.Rows.Count - 1, 1] = NumberFormatter.FormatNumber((totalLongQty == 0) ? StringTable.Get(587954968) : (totalLongAmount / (double)totalLongQty + string.Empty));
+		grid[grid.Rows.Count - 1, 2] = string.Format(StringTable.Get(587979247), totalLongQty);
+		grid[grid.Rows.Count - 1, 4] = string.Format(StringTable.Get(587979247), totalShortQty);
+		grid[grid.Rows.Count - 1, 3] = string.Format(StringTable.Get(587979247), totalLongAmount);
+		grid[grid.Rows.Count - 1, 5] = string.Format(StringTable.Get(587979247), totalShortAmount);
+		grid[grid.Rows.Count - 1, 6] = NumberFormatter.FormatNumber((totalShortQty == 0) ? StringTable.Get(587954968) : (totalShortAmount / (double)totalShortQty + string.Empty));
+		grid[grid.Rows.Count - 1, StringTable.Get(587950438)] = StringTable.Get(587945706);
 		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
-		cellRange.Style = grid.Styles[StringTable.cfj(587951737)];
+		cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 	}
 
 	private void grid_AfterSort(object sender, SortColEventArgs e)
@@ -942,11 +942,11 @@ public sealed class TradelogForm : BaseForm
 			{
 				GroupByFirstColumn();
 			}
-			if (e.Col == grid.Cols[StringTable.cfj(587950438)].Index)
+			if (e.Col == grid.Cols[StringTable.Get(587950438)].Index)
 			{
 				GroupByCode();
 			}
-			if (e.Col == grid.Cols[StringTable.cfj(587954091)].Index)
+			if (e.Col == grid.Cols[StringTable.Get(587954091)].Index)
 			{
 				GroupBySource();
 			}
@@ -1013,44 +1013,44 @@ public sealed class TradelogForm : BaseForm
 		int titleLeft = (e.MarginBounds.Width - (int)size.Width) / 2;
 		e.Graphics.DrawString(SharedState.Phone, font, brush, titleLeft + 100, top);
 		top += 15;
-		e.Graphics.DrawString(StringTable.cfj(587945628), font, brush, left, top);
+		e.Graphics.DrawString(StringTable.Get(587945628), font, brush, left, top);
 		top += 15;
-		e.Graphics.DrawString(StringTable.cfj(587945661) + DateTime.Now, font, brush, left, top);
+		e.Graphics.DrawString(StringTable.Get(587945661) + DateTime.Now, font, brush, left, top);
 		top += 15;
-		e.Graphics.DrawString(StringTable.cfj(587945640), font, brush, left, top);
+		e.Graphics.DrawString(StringTable.Get(587945640), font, brush, left, top);
 		top += 15;
-		e.Graphics.DrawString(StringTable.cfj(587953808), font, brush, left, top);
-		e.Graphics.DrawString(StringTable.cfj(587953489), font, brush, left + 90, top);
-		e.Graphics.DrawString(StringTable.cfj(587952086), font, brush, left + 150, top);
-		e.Graphics.DrawString(StringTable.cfj(587950162), font, brush, left + 220, top);
-		e.Graphics.DrawString(StringTable.cfj(587945330), font, brush, left + 300, top);
-		e.Graphics.DrawString(StringTable.cfj(587954159), font, brush, left + 410, top);
-		e.Graphics.DrawString(StringTable.cfj(587953802), font, brush, left + 470, top);
-		e.Graphics.DrawString(StringTable.cfj(587949937), font, brush, left + 545, top);
-		e.Graphics.DrawString(StringTable.cfj(587953723), font, brush, left + 610, top);
-		e.Graphics.DrawString(StringTable.cfj(587954091), font, brush, left + 680, top);
+		e.Graphics.DrawString(StringTable.Get(587953808), font, brush, left, top);
+		e.Graphics.DrawString(StringTable.Get(587953489), font, brush, left + 90, top);
+		e.Graphics.DrawString(StringTable.Get(587952086), font, brush, left + 150, top);
+		e.Graphics.DrawString(StringTable.Get(587950162), font, brush, left + 220, top);
+		e.Graphics.DrawString(StringTable.Get(587945330), font, brush, left + 300, top);
+		e.Graphics.DrawString(StringTable.Get(587954159), font, brush, left + 410, top);
+		e.Graphics.DrawString(StringTable.Get(587953802), font, brush, left + 470, top);
+		e.Graphics.DrawString(StringTable.Get(587949937), font, brush, left + 545, top);
+		e.Graphics.DrawString(StringTable.Get(587953723), font, brush, left + 610, top);
+		e.Graphics.DrawString(StringTable.Get(587954091), font, brush, left + 680, top);
 		top += 6;
-		e.Graphics.DrawString(StringTable.cfj(587945640), font, brush, left, top);
+		e.Graphics.DrawString(StringTable.Get(587945640), font, brush, left, top);
 		top += 15;
 		while (printRowIndex < grid.Rows.Count - 1)
 		{
-			string key = grid[printRowIndex + 1, StringTable.cfj(587952303)].ToString();
-			if (!key.Contains(StringTable.cfj(587952263)))
+			string key = grid[printRowIndex + 1, StringTable.Get(587952303)].ToString();
+			if (!key.Contains(StringTable.Get(587952263)))
 			{
 				font = new System.Drawing.Font(base.Font.FontFamily, 10f);
-				string logType = grid[printRowIndex + 1, StringTable.cfj(587953489)].ToString();
-				string orderText = grid[printRowIndex + 1, StringTable.cfj(587945330)].ToString();
-				string accuracy = grid[printRowIndex + 1, StringTable.cfj(587950367)].ToString();
-				string quantity = grid[printRowIndex + 1, StringTable.cfj(587951974)].ToString();
-				string side = grid[printRowIndex + 1, StringTable.cfj(587945312)].ToString();
-				string timeText = grid[printRowIndex + 1, StringTable.cfj(587945323)].ToString();
-				string price = NumberFormatter.cec(grid[printRowIndex + 1, StringTable.cfj(587951979)].ToString());
-				string code = grid[printRowIndex + 1, StringTable.cfj(587950438)].ToString();
-				string source = grid[printRowIndex + 1, StringTable.cfj(587954091)].ToString();
-				if (side == StringTable.cfj(587954954) || side == StringTable.cfj(587955141))
+				string logType = grid[printRowIndex + 1, StringTable.Get(587953489)].ToString();
+				string orderText = grid[printRowIndex + 1, StringTable.Get(587945330)].ToString();
+				string accuracy = grid[printRowIndex + 1, StringTable.Get(587950367)].ToString();
+				string quantity = grid[printRowIndex + 1, StringTable.Get(587951974)].ToString();
+				string side = grid[printRowIndex + 1, StringTable.Get(587945312)].ToString();
+				string timeText = grid[printRowIndex + 1, StringTable.Get(587945323)].ToString();
+				string price = NumberFormatter.FormatPrice(grid[printRowIndex + 1, StringTable.Get(587951979)].ToString());
+				string code = grid[printRowIndex + 1, StringTable.Get(587950438)].ToString();
+				string source = grid[printRowIndex + 1, StringTable.Get(587954091)].ToString();
+				if (side == StringTable.Get(587954954) || side == StringTable.Get(587955141))
 				{
-					quantity = grid[printRowIndex + 1, StringTable.cfj(587951937)].ToString();
-					price = NumberFormatter.cec(grid[printRowIndex + 1, StringTable.cfj(587951991)].ToString());
+					quantity = grid[printRowIndex + 1, StringTable.Get(587951937)].ToString();
+					price = NumberFormatter.FormatPrice(grid[printRowIndex + 1, StringTable.Get(587951991)].ToString());
 				}
 				e.Graphics.DrawString(key, font, brush, left, top);
 				e.Graphics.DrawString(logType, font, brush, left + 100, top);
@@ -1077,15 +1077,15 @@ public sealed class TradelogForm : BaseForm
 			else
 			{
 				top += 3;
-				if (key.Contains(StringTable.cfj(587952263)))
+				if (key.Contains(StringTable.Get(587952263)))
 				{
 					font = new System.Drawing.Font(base.Font.FontFamily, 10f, FontStyle.Bold);
-					string longText = string.Format(StringTable.cfj(587945246), grid[printRowIndex + 1, 2], grid[printRowIndex + 1, 3]);
-					string shortText = string.Format(StringTable.cfj(587945246), grid[printRowIndex + 1, 4], grid[printRowIndex + 1, 5]);
+					string longText = string.Format(StringTable.Get(587945246), grid[printRowIndex + 1, 2], grid[printRowIndex + 1, 3]);
+					string shortText = string.Format(StringTable.Get(587945246), grid[printRowIndex + 1, 4], grid[printRowIndex + 1, 5]);
 					string column6 = grid[printRowIndex + 1, 6].ToString();
-					string column8 = ((grid[printRowIndex + 1, 8] == null) ? StringTable.cfj(587952072) : grid[printRowIndex + 1, 8].ToString());
+					string column8 = ((grid[printRowIndex + 1, 8] == null) ? StringTable.Get(587952072) : grid[printRowIndex + 1, 8].ToString());
 					string column10 = grid[printRowIndex + 1, 10].ToString();
-					string column12 = ((grid[printRowIndex + 1, 12] == null) ? StringTable.cfj(587952072) : grid[printRowIndex + 1, 12].ToString());
+					string column12 = ((grid[printRowIndex + 1, 12] == null) ? StringTable.Get(587952072) : grid[printRowIndex + 1, 12].ToString());
 					e.Graphics.DrawString(key, font, brush, left, top);
 					e.Graphics.DrawString(longText, font, brush, left + 200, top);
 					e.Graphics.DrawString(shortText, font, brush, left + 200 + 200, top);
@@ -1095,7 +1095,7 @@ public sealed class TradelogForm : BaseForm
 					e.Graphics.DrawString(column8, font, brush, left + 400, top);
 					e.Graphics.DrawString(column10, font, brush, left + 600, top);
 					top += 5;
-					top = ((key.Contains(StringTable.cfj(587945224))) ? (top + 10) : (top + 3));
+					top = ((key.Contains(StringTable.Get(587945224))) ? (top + 10) : (top + 3));
 					top += 15;
 					if (top >= e.MarginBounds.Bottom)
 					{
@@ -1113,66 +1113,66 @@ public sealed class TradelogForm : BaseForm
 
 	private void buttonExportCsv_Click(object sender, EventArgs e)
 	{
-		string dateText = DateTime.Now.ToString(StringTable.cfj(587979167)) + StringTable.cfj(587979136) + DateTime.Now.ToString(StringTable.cfj(587979144)) + StringTable.cfj(587979136) + DateTime.Now.ToString(StringTable.cfj(587979185));
-		string header = StringTable.cfj(587979172) + dateText + StringTable.cfj(587951362) + dateText + StringTable.cfj(587951572) + DateTime.Now.ToString(StringTable.cfj(587951581)) + StringTable.cfj(587952072);
+		string dateText = DateTime.Now.ToString(StringTable.Get(587979167)) + StringTable.Get(587979136) + DateTime.Now.ToString(StringTable.Get(587979144)) + StringTable.Get(587979136) + DateTime.Now.ToString(StringTable.Get(587979185));
+		string header = StringTable.Get(587979172) + dateText + StringTable.Get(587951362) + dateText + StringTable.Get(587951572) + DateTime.Now.ToString(StringTable.Get(587951581)) + StringTable.Get(587952072);
 		SaveFileDialog saveFileDialog = new SaveFileDialog();
-		saveFileDialog.Filter = StringTable.cfj(587978847);
+		saveFileDialog.Filter = StringTable.Get(587978847);
 		saveFileDialog.RestoreDirectory = true;
-		saveFileDialog.DefaultExt = StringTable.cfj(587951513);
-		saveFileDialog.FileName = StringTable.cfj(587978825) + DateTime.Now.ToString(StringTable.cfj(587952489)) + StringTable.cfj(587978873);
+		saveFileDialog.DefaultExt = StringTable.Get(587951513);
+		saveFileDialog.FileName = StringTable.Get(587978825) + DateTime.Now.ToString(StringTable.Get(587952489)) + StringTable.Get(587978873);
 		if (DialogResult.OK == saveFileDialog.ShowDialog())
 		{
 			TextWriter textWriter = File.CreateText(saveFileDialog.FileName);
 			textWriter.WriteLine(header);
 			for (int i = 0; i < grid.Rows.Count - 1; i++)
 			{
-				string key = grid[i + 1, StringTable.cfj(587952303)].ToString();
-				if (key.Contains(StringTable.cfj(587952263)))
+				string key = grid[i + 1, StringTable.Get(587952303)].ToString();
+				if (key.Contains(StringTable.Get(587952263)))
 				{
 					continue;
 				}
-				string logType = grid[i + 1, StringTable.cfj(587953489)].ToString();
-				string orderText = grid[i + 1, StringTable.cfj(587945330)].ToString();
-				string quantity = grid[i + 1, StringTable.cfj(587951974)].ToString();
-				string side = grid[i + 1, StringTable.cfj(587945312)].ToString();
-				string timeText = grid[i + 1, StringTable.cfj(587945323)].ToString();
-				string price = NumberFormatter.cec(grid[i + 1, StringTable.cfj(587951979)].ToString());
-				string code = grid[i + 1, StringTable.cfj(587950438)].ToString();
-				string source = grid[i + 1, StringTable.cfj(587954091)].ToString();
-				string extra = grid[i + 1, StringTable.cfj(587949900)].ToString();
-				if (side == StringTable.cfj(587954954) || side == StringTable.cfj(587955141))
+				string logType = grid[i + 1, StringTable.Get(587953489)].ToString();
+				string orderText = grid[i + 1, StringTable.Get(587945330)].ToString();
+				string quantity = grid[i + 1, StringTable.Get(587951974)].ToString();
+				string side = grid[i + 1, StringTable.Get(587945312)].ToString();
+				string timeText = grid[i + 1, StringTable.Get(587945323)].ToString();
+				string price = NumberFormatter.FormatPrice(grid[i + 1, StringTable.Get(587951979)].ToString());
+				string code = grid[i + 1, StringTable.Get(587950438)].ToString();
+				string source = grid[i + 1, StringTable.Get(587954091)].ToString();
+				string extra = grid[i + 1, StringTable.Get(587949900)].ToString();
+				if (side == StringTable.Get(587954954) || side == StringTable.Get(587955141))
 				{
-					quantity = grid[i + 1, StringTable.cfj(587951937)].ToString();
-					price = NumberFormatter.cec(grid[i + 1, StringTable.cfj(587951991)].ToString());
+					quantity = grid[i + 1, StringTable.Get(587951937)].ToString();
+					price = NumberFormatter.FormatPrice(grid[i + 1, StringTable.Get(587951991)].ToString());
 				}
-				if (logType == StringTable.cfj(587954373))
+				if (logType == StringTable.Get(587954373))
 				{
-					logType = StringTable.cfj(587978859);
+					logType = StringTable.Get(587978859);
 				}
-				if (side == StringTable.cfj(587954944))
+				if (side == StringTable.Get(587954944))
 				{
-					side = StringTable.cfj(587951032);
+					side = StringTable.Get(587951032);
 				}
-				else if (side == StringTable.cfj(587955005))
+				else if (side == StringTable.Get(587955005))
 				{
-					side = StringTable.cfj(587950511);
+					side = StringTable.Get(587950511);
 				}
-				else if (side == StringTable.cfj(587954954))
+				else if (side == StringTable.Get(587954954))
 				{
-					side = StringTable.cfj(587950976);
+					side = StringTable.Get(587950976);
 				}
-				else if (side == StringTable.cfj(587955141))
+				else if (side == StringTable.Get(587955141))
 				{
-					side = StringTable.cfj(587931877);
+					side = StringTable.Get(587931877);
 				}
 				string amount = Convert.ToDouble(quantity) * Convert.ToDouble(price) + string.Empty;
 				string line = string.Empty;
-				line = string.Format(StringTable.cfj(587978781), SharedState.AuthToken, logType, key, code, timeText, orderText, side, quantity, quantity, quantity, price, extra, amount, source);
+				line = string.Format(StringTable.Get(587978781), SharedState.AuthToken, logType, key, code, timeText, orderText, side, quantity, quantity, quantity, price, extra, amount, source);
 				textWriter.WriteLine(line.Replace('\'', '"'));
 			}
 			textWriter.Flush();
 			textWriter.Close();
-			MessageBox.Show(StringTable.cfj(587978986), StringTable.cfj(587935950));
+			MessageBox.Show(StringTable.Get(587978986), StringTable.Get(587935950));
 		}
 	}
 
@@ -1181,7 +1181,7 @@ public sealed class TradelogForm : BaseForm
 		if (!printDocument.PrintController.IsPreview)
 		{
 			System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
-			printDocument.DocumentName = StringTable.cfj(587953224);
+			printDocument.DocumentName = StringTable.Get(587953224);
 			printDialog.Document = printDocument;
 			printDialog.AllowSelection = false;
 			printDialog.AllowSomePages = true;
@@ -1214,7 +1214,7 @@ public sealed class TradelogForm : BaseForm
 
 	private void textBoxCode_Validating(object sender, CancelEventArgs e)
 	{
-		if (SharedState.ep(textBoxCode.Text, out var resolved))
+		if (SharedState.TryParseCode(textBoxCode.Text, out var resolved))
 		{
 			textBoxCode.Text = resolved;
 		}
@@ -1238,13 +1238,13 @@ public sealed class TradelogForm : BaseForm
 
 	private void panelTop_Paint(object sender, PaintEventArgs e)
 	{
-		MainForm.cgy(sender, e);
+		MainForm.PaintHeader(sender, e);
 	}
 
 	private void SaveColumnLayout()
 	{
 		string columnInfo = grid.ColumnInfo;
-		System.IO.FileInfo fileInfo = new System.IO.FileInfo(StringTable.cfj(587978888));
+		System.IO.FileInfo fileInfo = new System.IO.FileInfo(StringTable.Get(587978888));
 		StreamWriter streamWriter = fileInfo.CreateText();
 		streamWriter.WriteLine(columnInfo);
 		streamWriter.Close();
@@ -1252,9 +1252,9 @@ public sealed class TradelogForm : BaseForm
 
 	private void LoadColumnLayout()
 	{
-		if (System.IO.File.Exists(StringTable.cfj(587978888)))
+		if (System.IO.File.Exists(StringTable.Get(587978888)))
 		{
-			System.IO.FileInfo fileInfo = new System.IO.FileInfo(StringTable.cfj(587978888));
+			System.IO.FileInfo fileInfo = new System.IO.FileInfo(StringTable.Get(587978888));
 			StreamReader streamReader = fileInfo.OpenText();
 			string columnInfo = streamReader.ReadLine();
 			streamReader.Close();
@@ -1272,17 +1272,17 @@ public sealed class TradelogForm : BaseForm
 
 	private void buttonExpand_Click(object sender, EventArgs e)
 	{
-		timeStart.Text = StringTable.cfj(587934126);
-		timeEnd.Text = StringTable.cfj(587978920);
+		timeStart.Text = StringTable.Get(587934126);
+		timeEnd.Text = StringTable.Get(587978920);
 		if (panelTop.Height == 40)
 		{
 			panelTop.Height = 80;
-			buttonExpand.Text = StringTable.cfj(587938094);
+			buttonExpand.Text = StringTable.Get(587938094);
 		}
 		else
 		{
 			panelTop.Height = 40;
-			buttonExpand.Text = StringTable.cfj(587938263);
+			buttonExpand.Text = StringTable.Get(587938263);
 		}
 	}
 
@@ -1316,15 +1316,15 @@ public sealed class TradelogForm : BaseForm
 			try
 			{
 				string name = grid.Cols[col].Name;
-				if (grid[row, StringTable.cfj(587953808)].ToString().Contains(StringTable.cfj(587952263)))
+				if (grid[row, StringTable.Get(587953808)].ToString().Contains(StringTable.Get(587952263)))
 				{
 					return;
 				}
-				if ((name == StringTable.cfj(587949900) || name == StringTable.cfj(587945330)) && grid[row, StringTable.cfj(587953489)].ToString() != StringTable.cfj(587978591))
+				if ((name == StringTable.Get(587949900) || name == StringTable.Get(587945330)) && grid[row, StringTable.Get(587953489)].ToString() != StringTable.Get(587978591))
 				{
 					string stockNo = grid[row, name].ToString();
-					owner.avl(true);
-					owner.anf.tt(name, stockNo);
+					owner.ShowOrderList(true);
+					owner.OrderList.tt(name, stockNo);
 				}
 			}
 			catch
@@ -1345,15 +1345,15 @@ public sealed class TradelogForm : BaseForm
 		try
 		{
 			string name = grid.Cols[col].Name;
-			if (!grid[row, StringTable.cfj(587953808)].ToString().Contains(StringTable.cfj(587952263)))
+			if (!grid[row, StringTable.Get(587953808)].ToString().Contains(StringTable.Get(587952263)))
 			{
-				string sideText = grid[row, StringTable.cfj(587954159)].ToString();
-				string logType = grid[row, StringTable.cfj(587953489)].ToString();
-				if ((name == StringTable.cfj(587949900) || name == StringTable.cfj(587945330)) && sideText == StringTable.cfj(587954954) && logType == StringTable.cfj(587955102))
+				string sideText = grid[row, StringTable.Get(587954159)].ToString();
+				string logType = grid[row, StringTable.Get(587953489)].ToString();
+				if ((name == StringTable.Get(587949900) || name == StringTable.Get(587945330)) && sideText == StringTable.Get(587954954) && logType == StringTable.Get(587955102))
 				{
 					string stockNo = grid[row, name].ToString();
-					owner.avl(false);
-					owner.anf.tt(name, stockNo);
+					owner.ShowOrderList(false);
+					owner.OrderList.tt(name, stockNo);
 				}
 			}
 		}
@@ -1446,7 +1446,7 @@ public sealed class TradelogForm : BaseForm
 		panelTop.Controls.Add(buttonPrint);
 		panelTop.Dock = System.Windows.Forms.DockStyle.Top;
 		panelTop.Location = new System.Drawing.Point(0, 0);
-		panelTop.Name = StringTable.cfj(587951055);
+		panelTop.Name = StringTable.Get(587951055);
 		panelTop.Size = new System.Drawing.Size(895, 40);
 		panelTop.TabIndex = 0;
 		panelTop.Paint += new System.Windows.Forms.PaintEventHandler(panelTop_Paint);
@@ -1454,81 +1454,81 @@ public sealed class TradelogForm : BaseForm
 		panelTotal.Controls.Add(labelTotal);
 		panelTotal.Dock = System.Windows.Forms.DockStyle.Right;
 		panelTotal.Location = new System.Drawing.Point(816, 0);
-		panelTotal.Name = StringTable.cfj(587954383);
+		panelTotal.Name = StringTable.Get(587954383);
 		panelTotal.Size = new System.Drawing.Size(79, 40);
 		panelTotal.TabIndex = 216;
 		buttonPreview.BackColor = System.Drawing.Color.Transparent;
 		buttonPreview.Dock = System.Windows.Forms.DockStyle.Bottom;
-		buttonPreview.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		buttonPreview.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		buttonPreview.Location = new System.Drawing.Point(0, 17);
-		buttonPreview.Name = StringTable.cfj(587951010);
+		buttonPreview.Name = StringTable.Get(587951010);
 		buttonPreview.Size = new System.Drawing.Size(79, 23);
 		buttonPreview.TabIndex = 20;
-		buttonPreview.Text = StringTable.cfj(587950673);
+		buttonPreview.Text = StringTable.Get(587950673);
 		buttonPreview.UseVisualStyleBackColor = false;
 		buttonPreview.Click += new System.EventHandler(buttonPreview_Click);
 		labelTotal.AutoSize = true;
 		labelTotal.BackColor = System.Drawing.Color.Transparent;
 		labelTotal.Dock = System.Windows.Forms.DockStyle.Top;
-		labelTotal.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelTotal.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		labelTotal.Location = new System.Drawing.Point(0, 0);
-		labelTotal.Name = StringTable.cfj(587950598);
+		labelTotal.Name = StringTable.Get(587950598);
 		labelTotal.Size = new System.Drawing.Size(40, 13);
 		labelTotal.TabIndex = 21;
-		labelTotal.Text = StringTable.cfj(587950645);
-		timeEnd.CustomFormat = StringTable.cfj(587952089);
-		timeEnd.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold);
+		labelTotal.Text = StringTable.Get(587950645);
+		timeEnd.CustomFormat = StringTable.Get(587952089);
+		timeEnd.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold);
 		timeEnd.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
 		timeEnd.Location = new System.Drawing.Point(137, 57);
-		timeEnd.Name = StringTable.cfj(587978561);
+		timeEnd.Name = StringTable.Get(587978561);
 		timeEnd.ShowUpDown = true;
 		timeEnd.Size = new System.Drawing.Size(73, 20);
 		timeEnd.TabIndex = 215;
 		timeEnd.Value = new System.DateTime(2020, 9, 15, 23, 59, 59, 0);
-		timeStart.CustomFormat = StringTable.cfj(587952089);
-		timeStart.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold);
+		timeStart.CustomFormat = StringTable.Get(587952089);
+		timeStart.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold);
 		timeStart.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
 		timeStart.Location = new System.Drawing.Point(60, 57);
-		timeStart.Name = StringTable.cfj(587978609);
+		timeStart.Name = StringTable.Get(587978609);
 		timeStart.ShowUpDown = true;
 		timeStart.Size = new System.Drawing.Size(73, 20);
 		timeStart.TabIndex = 214;
 		timeStart.Value = new System.DateTime(2020, 9, 15, 0, 0, 0, 0);
 		labelTimeEnd.AutoSize = true;
 		labelTimeEnd.BackColor = System.Drawing.Color.Transparent;
-		labelTimeEnd.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelTimeEnd.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		labelTimeEnd.Location = new System.Drawing.Point(154, 42);
-		labelTimeEnd.Name = StringTable.cfj(587954345);
+		labelTimeEnd.Name = StringTable.Get(587954345);
 		labelTimeEnd.Size = new System.Drawing.Size(22, 13);
 		labelTimeEnd.TabIndex = 213;
-		labelTimeEnd.Text = StringTable.cfj(587980252);
+		labelTimeEnd.Text = StringTable.Get(587980252);
 		labelTime.AutoSize = true;
 		labelTime.BackColor = System.Drawing.Color.Transparent;
-		labelTime.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelTime.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		labelTime.Location = new System.Drawing.Point(83, 42);
-		labelTime.Name = StringTable.cfj(587953984);
+		labelTime.Name = StringTable.Get(587953984);
 		labelTime.Size = new System.Drawing.Size(34, 13);
 		labelTime.TabIndex = 212;
-		labelTime.Text = StringTable.cfj(587980073);
+		labelTime.Text = StringTable.Get(587980073);
 		labelBegin.AutoSize = true;
 		labelBegin.BackColor = System.Drawing.Color.Transparent;
-		labelBegin.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelBegin.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		labelBegin.Location = new System.Drawing.Point(21, 60);
-		labelBegin.Name = StringTable.cfj(587953934);
+		labelBegin.Name = StringTable.Get(587953934);
 		labelBegin.Size = new System.Drawing.Size(34, 13);
 		labelBegin.TabIndex = 209;
-		labelBegin.Text = StringTable.cfj(587952086);
+		labelBegin.Text = StringTable.Get(587952086);
 		buttonExpand.FlatAppearance.BorderColor = System.Drawing.SystemColors.Control;
 		buttonExpand.FlatAppearance.MouseDownBackColor = System.Drawing.SystemColors.Control;
 		buttonExpand.FlatAppearance.MouseOverBackColor = System.Drawing.SystemColors.Control;
 		buttonExpand.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-		buttonExpand.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		buttonExpand.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		buttonExpand.ForeColor = System.Drawing.Color.Blue;
 		buttonExpand.Location = new System.Drawing.Point(365, 14);
-		buttonExpand.Name = StringTable.cfj(587978595);
+		buttonExpand.Name = StringTable.Get(587978595);
 		buttonExpand.Size = new System.Drawing.Size(22, 22);
 		buttonExpand.TabIndex = 208;
-		buttonExpand.Text = StringTable.cfj(587938263);
+		buttonExpand.Text = StringTable.Get(587938263);
 		buttonExpand.UseVisualStyleBackColor = true;
 		buttonExpand.Click += new System.EventHandler(buttonExpand_Click);
 		labelMatchMode.AutoSize = true;
@@ -1536,135 +1536,135 @@ public sealed class TradelogForm : BaseForm
 		labelMatchMode.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 		labelMatchMode.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 		labelMatchMode.Location = new System.Drawing.Point(183, 2);
-		labelMatchMode.Name = StringTable.cfj(587945434);
+		labelMatchMode.Name = StringTable.Get(587945434);
 		labelMatchMode.Size = new System.Drawing.Size(15, 15);
 		labelMatchMode.TabIndex = 23;
-		labelMatchMode.Text = StringTable.cfj(587945982);
+		labelMatchMode.Text = StringTable.Get(587945982);
 		labelMatchMode.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		labelMatchMode.Click += new System.EventHandler(labelMatchMode_Click);
 		checkBoxSS.AutoSize = true;
 		checkBoxSS.BackColor = System.Drawing.Color.Transparent;
 		checkBoxSS.Checked = true;
 		checkBoxSS.CheckState = System.Windows.Forms.CheckState.Checked;
-		checkBoxSS.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		checkBoxSS.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		checkBoxSS.ForeColor = System.Drawing.Color.OrangeRed;
 		checkBoxSS.Location = new System.Drawing.Point(464, 20);
-		checkBoxSS.Name = StringTable.cfj(587950470);
+		checkBoxSS.Name = StringTable.Get(587950470);
 		checkBoxSS.Size = new System.Drawing.Size(56, 17);
 		checkBoxSS.TabIndex = 207;
-		checkBoxSS.Text = StringTable.cfj(587950517);
+		checkBoxSS.Text = StringTable.Get(587950517);
 		checkBoxSS.UseVisualStyleBackColor = false;
 		checkBoxSL.AutoSize = true;
 		checkBoxSL.BackColor = System.Drawing.Color.Transparent;
 		checkBoxSL.Checked = true;
 		checkBoxSL.CheckState = System.Windows.Forms.CheckState.Checked;
-		checkBoxSL.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		checkBoxSL.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		checkBoxSL.ForeColor = System.Drawing.Color.OrangeRed;
 		checkBoxSL.Location = new System.Drawing.Point(464, 2);
-		checkBoxSL.Name = StringTable.cfj(587950994);
+		checkBoxSL.Name = StringTable.Get(587950994);
 		checkBoxSL.Size = new System.Drawing.Size(47, 17);
 		checkBoxSL.TabIndex = 206;
-		checkBoxSL.Text = StringTable.cfj(587950976);
+		checkBoxSL.Text = StringTable.Get(587950976);
 		checkBoxSL.UseVisualStyleBackColor = false;
 		checkBoxLL.AutoSize = true;
 		checkBoxLL.BackColor = System.Drawing.Color.Transparent;
 		checkBoxLL.Checked = true;
 		checkBoxLL.CheckState = System.Windows.Forms.CheckState.Checked;
-		checkBoxLL.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		checkBoxLL.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		checkBoxLL.ForeColor = System.Drawing.Color.Blue;
 		checkBoxLL.Location = new System.Drawing.Point(408, 21);
-		checkBoxLL.Name = StringTable.cfj(587950521);
+		checkBoxLL.Name = StringTable.Get(587950521);
 		checkBoxLL.Size = new System.Drawing.Size(54, 17);
 		checkBoxLL.TabIndex = 205;
-		checkBoxLL.Text = StringTable.cfj(587950511);
+		checkBoxLL.Text = StringTable.Get(587950511);
 		checkBoxLL.UseVisualStyleBackColor = false;
 		checkBoxLS.AutoSize = true;
 		checkBoxLS.BackColor = System.Drawing.Color.Transparent;
 		checkBoxLS.Checked = true;
 		checkBoxLS.CheckState = System.Windows.Forms.CheckState.Checked;
-		checkBoxLS.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		checkBoxLS.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		checkBoxLS.ForeColor = System.Drawing.Color.Blue;
 		checkBoxLS.Location = new System.Drawing.Point(408, 3);
-		checkBoxLS.Name = StringTable.cfj(587950987);
+		checkBoxLS.Name = StringTable.Get(587950987);
 		checkBoxLS.Size = new System.Drawing.Size(47, 17);
 		checkBoxLS.TabIndex = 204;
-		checkBoxLS.Text = StringTable.cfj(587951032);
+		checkBoxLS.Text = StringTable.Get(587951032);
 		checkBoxLS.UseVisualStyleBackColor = false;
 		labelSource.AutoSize = true;
 		labelSource.BackColor = System.Drawing.Color.Transparent;
-		labelSource.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelSource.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		labelSource.Location = new System.Drawing.Point(309, 3);
-		labelSource.Name = StringTable.cfj(587953718);
+		labelSource.Name = StringTable.Get(587953718);
 		labelSource.Size = new System.Drawing.Size(50, 13);
 		labelSource.TabIndex = 203;
-		labelSource.Text = StringTable.cfj(587954091);
+		labelSource.Text = StringTable.Get(587954091);
 		textBoxSource.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-		textBoxSource.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxSource.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		textBoxSource.Location = new System.Drawing.Point(308, 17);
-		textBoxSource.Name = StringTable.cfj(587953765);
+		textBoxSource.Name = StringTable.Get(587953765);
 		textBoxSource.Size = new System.Drawing.Size(53, 20);
 		textBoxSource.TabIndex = 16;
 		textBoxSource.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
 		labelAccuracy.AutoSize = true;
 		labelAccuracy.BackColor = System.Drawing.Color.Transparent;
-		labelAccuracy.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelAccuracy.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		labelAccuracy.Location = new System.Drawing.Point(261, 3);
-		labelAccuracy.Name = StringTable.cfj(587953705);
+		labelAccuracy.Name = StringTable.Get(587953705);
 		labelAccuracy.Size = new System.Drawing.Size(43, 13);
 		labelAccuracy.TabIndex = 199;
-		labelAccuracy.Text = StringTable.cfj(587950162);
+		labelAccuracy.Text = StringTable.Get(587950162);
 		labelLevel.AutoSize = true;
 		labelLevel.BackColor = System.Drawing.Color.Transparent;
-		labelLevel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelLevel.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		labelLevel.Location = new System.Drawing.Point(212, 3);
-		labelLevel.Name = StringTable.cfj(587953891);
+		labelLevel.Name = StringTable.Get(587953891);
 		labelLevel.Size = new System.Drawing.Size(44, 13);
 		labelLevel.TabIndex = 199;
-		labelLevel.Text = StringTable.cfj(587950649);
+		labelLevel.Text = StringTable.Get(587950649);
 		labelCode.AutoSize = true;
 		labelCode.BackColor = System.Drawing.Color.Transparent;
-		labelCode.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelCode.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		labelCode.Location = new System.Drawing.Point(59, 3);
-		labelCode.Name = StringTable.cfj(587953797);
+		labelCode.Name = StringTable.Get(587953797);
 		labelCode.Size = new System.Drawing.Size(54, 13);
 		labelCode.TabIndex = 199;
-		labelCode.Text = StringTable.cfj(587953723);
+		labelCode.Text = StringTable.Get(587953723);
 		labelKey.AutoSize = true;
 		labelKey.BackColor = System.Drawing.Color.Transparent;
-		labelKey.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelKey.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		labelKey.Location = new System.Drawing.Point(130, 3);
-		labelKey.Name = StringTable.cfj(587953855);
+		labelKey.Name = StringTable.Get(587953855);
 		labelKey.Size = new System.Drawing.Size(47, 13);
 		labelKey.TabIndex = 199;
-		labelKey.Text = StringTable.cfj(587953808);
+		labelKey.Text = StringTable.Get(587953808);
 		labelLogType.AutoSize = true;
 		labelLogType.BackColor = System.Drawing.Color.Transparent;
-		labelLogType.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelLogType.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		labelLogType.Location = new System.Drawing.Point(6, 3);
-		labelLogType.Name = StringTable.cfj(587955953);
+		labelLogType.Name = StringTable.Get(587955953);
 		labelLogType.Size = new System.Drawing.Size(46, 13);
 		labelLogType.TabIndex = 199;
-		labelLogType.Text = StringTable.cfj(587953489);
+		labelLogType.Text = StringTable.Get(587953489);
 		comboBoxLogType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-		comboBoxLogType.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		comboBoxLogType.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		comboBoxLogType.FormattingEnabled = true;
-		comboBoxLogType.Items.AddRange(new object[10] { StringTable.cfj(587950638), StringTable.cfj(587954373), StringTable.cfj(587955102), StringTable.cfj(587954217), StringTable.cfj(587952430), StringTable.cfj(587978591), StringTable.cfj(587953429), StringTable.cfj(587950800), StringTable.cfj(587954387), StringTable.cfj(587985465) });
+		comboBoxLogType.Items.AddRange(new object[10] { StringTable.Get(587950638), StringTable.Get(587954373), StringTable.Get(587955102), StringTable.Get(587954217), StringTable.Get(587952430), StringTable.Get(587978591), StringTable.Get(587953429), StringTable.Get(587950800), StringTable.Get(587954387), StringTable.Get(587985465) });
 		comboBoxLogType.Location = new System.Drawing.Point(6, 17);
-		comboBoxLogType.Name = StringTable.cfj(587950810);
+		comboBoxLogType.Name = StringTable.Get(587950810);
 		comboBoxLogType.Size = new System.Drawing.Size(49, 21);
 		comboBoxLogType.TabIndex = 11;
 		textBoxAccuracy.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-		textBoxAccuracy.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxAccuracy.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		textBoxAccuracy.Location = new System.Drawing.Point(259, 17);
-		textBoxAccuracy.Name = StringTable.cfj(587950151);
+		textBoxAccuracy.Name = StringTable.Get(587950151);
 		textBoxAccuracy.Size = new System.Drawing.Size(46, 20);
 		textBoxAccuracy.TabIndex = 15;
 		textBoxAccuracy.Enter += new System.EventHandler(TextBox_Enter);
 		textBoxAccuracy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
 		textBoxLevel.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-		textBoxLevel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxLevel.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		textBoxLevel.Location = new System.Drawing.Point(211, 17);
-		textBoxLevel.Name = StringTable.cfj(587950799);
+		textBoxLevel.Name = StringTable.Get(587950799);
 		textBoxLevel.Size = new System.Drawing.Size(46, 20);
 		textBoxLevel.TabIndex = 14;
 		textBoxLevel.Enter += new System.EventHandler(TextBox_Enter);
@@ -1672,9 +1672,9 @@ public sealed class TradelogForm : BaseForm
 		textBoxCode.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
 		textBoxCode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
 		textBoxCode.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-		textBoxCode.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxCode.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		textBoxCode.Location = new System.Drawing.Point(56, 17);
-		textBoxCode.Name = StringTable.cfj(587950847);
+		textBoxCode.Name = StringTable.Get(587950847);
 		textBoxCode.Size = new System.Drawing.Size(61, 20);
 		textBoxCode.TabIndex = 12;
 		textBoxCode.Enter += new System.EventHandler(TextBox_Enter);
@@ -1683,29 +1683,29 @@ public sealed class TradelogForm : BaseForm
 		textBoxKey.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
 		textBoxKey.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
 		textBoxKey.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-		textBoxKey.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxKey.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		textBoxKey.Location = new System.Drawing.Point(118, 17);
-		textBoxKey.Name = StringTable.cfj(587953907);
+		textBoxKey.Name = StringTable.Get(587953907);
 		textBoxKey.Size = new System.Drawing.Size(91, 20);
 		textBoxKey.TabIndex = 13;
 		textBoxKey.Enter += new System.EventHandler(TextBox_Enter);
 		textBoxKey.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
 		buttonExportCsv.BackColor = System.Drawing.Color.Transparent;
-		buttonExportCsv.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		buttonExportCsv.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		buttonExportCsv.Location = new System.Drawing.Point(596, 9);
-		buttonExportCsv.Name = StringTable.cfj(587978526);
+		buttonExportCsv.Name = StringTable.Get(587978526);
 		buttonExportCsv.Size = new System.Drawing.Size(54, 23);
 		buttonExportCsv.TabIndex = 18;
-		buttonExportCsv.Text = StringTable.cfj(587942344);
+		buttonExportCsv.Text = StringTable.Get(587942344);
 		buttonExportCsv.UseVisualStyleBackColor = false;
 		buttonExportCsv.Click += new System.EventHandler(buttonExportCsv_Click);
 		buttonPrint.BackColor = System.Drawing.Color.Transparent;
-		buttonPrint.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		buttonPrint.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		buttonPrint.Location = new System.Drawing.Point(532, 9);
-		buttonPrint.Name = StringTable.cfj(587950954);
+		buttonPrint.Name = StringTable.Get(587950954);
 		buttonPrint.Size = new System.Drawing.Size(63, 23);
 		buttonPrint.TabIndex = 17;
-		buttonPrint.Text = StringTable.cfj(587950875);
+		buttonPrint.Text = StringTable.Get(587950875);
 		buttonPrint.UseVisualStyleBackColor = false;
 		buttonPrint.Click += new System.EventHandler(RequestQuery);
 		printPreviewDialog.AutoScrollMargin = new System.Drawing.Size(0, 0);
@@ -1713,8 +1713,8 @@ public sealed class TradelogForm : BaseForm
 		printPreviewDialog.ClientSize = new System.Drawing.Size(400, 300);
 		printPreviewDialog.Document = printDocument;
 		printPreviewDialog.Enabled = true;
-		printPreviewDialog.Icon = (System.Drawing.Icon)componentResourceManager.GetObject(StringTable.cfj(587950929));
-		printPreviewDialog.Name = StringTable.cfj(587950960);
+		printPreviewDialog.Icon = (System.Drawing.Icon)componentResourceManager.GetObject(StringTable.Get(587950929));
+		printPreviewDialog.Name = StringTable.Get(587950960);
 		printPreviewDialog.Visible = false;
 		printDocument.BeginPrint += new System.Drawing.Printing.PrintEventHandler(printDocument_BeginPrint);
 		printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDocument_PrintPage);
@@ -1724,44 +1724,44 @@ public sealed class TradelogForm : BaseForm
 		grid.AutoSearch = C1.Win.C1FlexGrid.AutoSearchEnum.FromTop;
 		grid.AutoSearchDelay = 2.0;
 		grid.BackColor = System.Drawing.SystemColors.HighlightText;
-		grid.ColumnInfo = componentResourceManager.GetString(StringTable.cfj(587950911));
+		grid.ColumnInfo = componentResourceManager.GetString(StringTable.Get(587950911));
 		grid.Dock = System.Windows.Forms.DockStyle.Fill;
 		grid.ExtendLastCol = true;
 		grid.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.Heavy;
-		grid.Font = new System.Drawing.Font(StringTable.cfj(587955523), 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		grid.Font = new System.Drawing.Font(StringTable.Get(587955523), 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		grid.ForeColor = System.Drawing.SystemColors.WindowText;
 		grid.HighLight = C1.Win.C1FlexGrid.HighLightEnum.WithFocus;
 		grid.Location = new System.Drawing.Point(0, 40);
-		grid.Name = StringTable.cfj(587951060);
+		grid.Name = StringTable.Get(587951060);
 		grid.Rows.Count = 1;
 		grid.Rows.MinSize = 25;
 		grid.ScrollTips = true;
 		grid.ShowCursor = true;
 		grid.ShowSort = false;
 		grid.Size = new System.Drawing.Size(895, 499);
-		grid.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(componentResourceManager.GetString(StringTable.cfj(587951070)));
+		grid.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(componentResourceManager.GetString(StringTable.Get(587951070)));
 		grid.TabIndex = 22;
 		grid.AfterSort += new C1.Win.C1FlexGrid.SortColEventHandler(grid_AfterSort);
 		grid.AfterResizeColumn += new C1.Win.C1FlexGrid.RowColEventHandler(grid_AfterResizeColumn);
 		grid.MouseClick += new System.Windows.Forms.MouseEventHandler(grid_MouseClick);
 		grid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(grid_MouseDoubleClick);
 		contextMenuMatch.Items.AddRange(new System.Windows.Forms.ToolStripItem[3] { menuItemMatchExact, menuItemMatchStart, menuItemMatchEnd });
-		contextMenuMatch.Name = StringTable.cfj(587945461);
+		contextMenuMatch.Name = StringTable.Get(587945461);
 		contextMenuMatch.Size = new System.Drawing.Size(140, 70);
-		contextMenuMatch.Text = StringTable.cfj(587945448);
+		contextMenuMatch.Text = StringTable.Get(587945448);
 		menuItemMatchExact.Checked = true;
 		menuItemMatchExact.CheckState = System.Windows.Forms.CheckState.Checked;
-		menuItemMatchExact.Name = StringTable.cfj(587945349);
+		menuItemMatchExact.Name = StringTable.Get(587945349);
 		menuItemMatchExact.Size = new System.Drawing.Size(139, 22);
-		menuItemMatchExact.Text = StringTable.cfj(587945396);
+		menuItemMatchExact.Text = StringTable.Get(587945396);
 		menuItemMatchExact.Click += new System.EventHandler(menuItemMatch_Click);
-		menuItemMatchStart.Name = StringTable.cfj(587945403);
+		menuItemMatchStart.Name = StringTable.Get(587945403);
 		menuItemMatchStart.Size = new System.Drawing.Size(139, 22);
-		menuItemMatchStart.Text = StringTable.cfj(587945386);
+		menuItemMatchStart.Text = StringTable.Get(587945386);
 		menuItemMatchStart.Click += new System.EventHandler(menuItemMatch_Click);
-		menuItemMatchEnd.Name = StringTable.cfj(587945031);
+		menuItemMatchEnd.Name = StringTable.Get(587945031);
 		menuItemMatchEnd.Size = new System.Drawing.Size(139, 22);
-		menuItemMatchEnd.Text = StringTable.cfj(587945076);
+		menuItemMatchEnd.Text = StringTable.Get(587945076);
 		menuItemMatchEnd.Click += new System.EventHandler(menuItemMatch_Click);
 		base.AcceptButton = buttonPrint;
 		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
@@ -1769,8 +1769,8 @@ public sealed class TradelogForm : BaseForm
 		base.ClientSize = new System.Drawing.Size(895, 539);
 		base.Controls.Add(grid);
 		base.Controls.Add(panelTop);
-		base.Name = StringTable.cfj(587953224);
-		base.Text = StringTable.cfj(587945628);
+		base.Name = StringTable.Get(587953224);
+		base.Text = StringTable.Get(587945628);
 		base.FormClosing += new System.Windows.Forms.FormClosingEventHandler(TradelogForm_FormClosing);
 		base.Load += new System.EventHandler(TradelogForm_Load);
 		base.VisibleChanged += new System.EventHandler(TradelogForm_VisibleChanged);
@@ -1798,7 +1798,7 @@ public sealed class TradelogForm : BaseForm
 					foreach (KeyValuePair<string, CachedRecord> entry in CachedRecord.cct)
 					{
 						CachedRecord value = entry.Value;
-						if ((textBoxCode.Text != value.ccu && textBoxCode.Text != string.Empty) || !((textBoxKey.Text == value.ccv && labelMatchMode.Text == StringTable.cfj(587945982)) || textBoxKey.Text == string.Empty || (value.ccv.StartsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.cfj(587945958)) || (value.ccv.EndsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.cfj(587952287))) || (textBoxLevel.Text != value.cdg && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != value.cda && comboBoxLogType.Text != StringTable.cfj(587950638)) || (textBoxSource.Text != value.cde && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != value.cdd && textBoxAccuracy.Text != string.Empty) || ((!checkBoxLS.Checked || !(value.ccy == StringTable.cfj(587954944))) && (!checkBoxSL.Checked || !(value.ccy == StringTable.cfj(587954954))) && (!checkBoxLL.Checked || !(value.ccy == StringTable.cfj(587955005))) && (!checkBoxSS.Checked || !(value.ccy == StringTable.cfj(587955141)))) || value.ccz.CompareTo(timeStart.Text) < 0 || value.ccz.CompareTo(timeEnd.Text) > 0)
+						if ((textBoxCode.Text != value.ccu && textBoxCode.Text != string.Empty) || !((textBoxKey.Text == value.ccv && labelMatchMode.Text == StringTable.Get(587945982)) || textBoxKey.Text == string.Empty || (value.ccv.StartsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587945958)) || (value.ccv.EndsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587952287))) || (textBoxLevel.Text != value.cdg && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != value.cda && comboBoxLogType.Text != StringTable.Get(587950638)) || (textBoxSource.Text != value.cde && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != value.cdd && textBoxAccuracy.Text != string.Empty) || ((!checkBoxLS.Checked || !(value.ccy == StringTable.Get(587954944))) && (!checkBoxSL.Checked || !(value.ccy == StringTable.Get(587954954))) && (!checkBoxLL.Checked || !(value.ccy == StringTable.Get(587955005))) && (!checkBoxSS.Checked || !(value.ccy == StringTable.Get(587955141)))) || value.ccz.CompareTo(timeStart.Text) < 0 || value.ccz.CompareTo(timeEnd.Text) > 0)
 						{
 							continue;
 						}

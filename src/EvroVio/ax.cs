@@ -7,7 +7,7 @@ internal sealed class HexEncoder
 	public static string ToXorHex(string text)
 	{
 		string result = string.Empty;
-		string key = StringTable.cfj(587942830);
+		string key = StringTable.Get(587942830);
 		int keyChar = 0;
 
 		{
@@ -21,7 +21,7 @@ internal sealed class HexEncoder
 				hex = System.Convert.ToString(c ^ keyChar, 16);
 				if (hex.Length == 1)
 				{
-					hex = StringTable.cfj(587954968) + hex;
+					hex = StringTable.Get(587954968) + hex;
 				}
 
 				result += hex;

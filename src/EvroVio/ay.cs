@@ -28,17 +28,17 @@ public sealed class ChartForm : BaseForm
     private C1.Win.C1Chart.ChartDataSeries priceSeries;
     private C1.Win.C1Chart.ChartDataSeries volumeSeries;
     private Hashtable intervalNames = new Hashtable();
-    private string firstTime = StringTable.cfj(587942045);
-    private string lastTime = StringTable.cfj(587942028);
+    private string firstTime = StringTable.Get(587942045);
+    private string lastTime = StringTable.Get(587942028);
     public ChartForm(MainForm e)
     {
         lock (this.syncLock)
         {
             this.owner = e;
             InitializeComponent();
-            this.intervalNames.Add(0, StringTable.cfj(587954968));
-            this.intervalNames.Add(1, StringTable.cfj(587942612));
-            this.intervalNames.Add(2, StringTable.cfj(587942620));
+            this.intervalNames.Add(0, StringTable.Get(587954968));
+            this.intervalNames.Add(1, StringTable.Get(587942612));
+            this.intervalNames.Add(2, StringTable.Get(587942620));
             SetupChart();
         }
     }
@@ -48,10 +48,10 @@ public sealed class ChartForm : BaseForm
         string e = this.symbolBox.Text.ToUpper();
         string x = string.Empty;
         string y = this.symbolBox.Text.ToUpper();
-        if (this.owner.avl(y, out x, out e) == true)
+        if (this.owner.TryGetInstrumentName(y, out x, out e) == true)
         {
             chart.Header.Text = this.symbolBox.Text.ToUpper();
-            y = string.Format(StringTable.cfj(587954233), this.symbolBox.Text, e);
+            y = string.Format(StringTable.Get(587954233), this.symbolBox.Text, e);
         }
 
         if (this.minPrice == this.maxPrice)
@@ -84,7 +84,7 @@ public sealed class ChartForm : BaseForm
 
         chart.ChartArea.AxisX.Thickness = 1;
         chart.ChartArea.AxisX.AnnoFormat = C1.Win.C1Chart.FormatEnum.DateManual;
-        chart.ChartArea.AxisX.AnnoFormatString = StringTable.cfj(587942143);
+        chart.ChartArea.AxisX.AnnoFormatString = StringTable.Get(587942143);
         ((C1.Win.C1Chart.ChartLineStyle)chart.ChartArea.AxisX.GridMajor).Color = Color.DarkGray;
         ((C1.Win.C1Chart.ChartLineStyle)chart.ChartArea.AxisX.GridMajor).Pattern = C1.Win.C1Chart.LinePatternEnum.Dash;
         chart.ChartArea.AxisX.GridMajor.Visible = true;
@@ -95,11 +95,11 @@ public sealed class ChartForm : BaseForm
         ((C1.Win.C1Chart.ChartLineStyle)chart.ChartArea.AxisY.GridMajor).Color = Color.DarkGray;
         ((C1.Win.C1Chart.ChartLineStyle)chart.ChartArea.AxisY.GridMajor).Pattern = C1.Win.C1Chart.LinePatternEnum.Solid;
         chart.ChartArea.AxisY.GridMajor.Visible = true;
-        chart.ChartArea.AxisY.Text = StringTable.cfj(587942115);
+        chart.ChartArea.AxisY.Text = StringTable.Get(587942115);
 
         chart.ChartArea.AxisY2.Thickness = 1;
         chart.ChartArea.AxisY2.Min = 0;
-        chart.ChartArea.AxisY2.Text = StringTable.cfj(587953802);
+        chart.ChartArea.AxisY2.Text = StringTable.Get(587953802);
         chart.ChartArea.AxisY2.Visible = true;
 
         chart.ChartArea.PlotArea.Boxed = true;
@@ -135,16 +135,16 @@ public sealed class ChartForm : BaseForm
         for (int y = 0; y < e.Length; y++)
         {
             int z = 0;
-            int v = System.Convert.ToInt32(e[y][StringTable.cfj(587949929)]);
+            int v = System.Convert.ToInt32(e[y][StringTable.Get(587949929)]);
             z = v - x;
 
             if (z > 0)
             {
-                this.opens.Add(double.Parse(e[y][StringTable.cfj(587946207)].ToString()));
-                this.highs.Add(double.Parse(e[y][StringTable.cfj(587946207)].ToString()));
-                this.lows.Add(double.Parse(e[y][StringTable.cfj(587946207)].ToString()));
-                this.closes.Add(double.Parse(e[y][StringTable.cfj(587946207)].ToString()));
-                this.times.Add(DateTime.Parse(e[y][StringTable.cfj(587946239)].ToString()));
+                this.opens.Add(double.Parse(e[y][StringTable.Get(587946207)].ToString()));
+                this.highs.Add(double.Parse(e[y][StringTable.Get(587946207)].ToString()));
+                this.lows.Add(double.Parse(e[y][StringTable.Get(587946207)].ToString()));
+                this.closes.Add(double.Parse(e[y][StringTable.Get(587946207)].ToString()));
+                this.times.Add(DateTime.Parse(e[y][StringTable.Get(587946239)].ToString()));
                 this.volumes.Add(double.Parse(z.ToString()));
             }
             x = v;
@@ -192,7 +192,7 @@ public sealed class ChartForm : BaseForm
                     grid.Rows.Count = rows.Length + 1;
                     for (int i = 0; i < rows.Length; i++)
                     {
-                        int total = System.Convert.ToInt32(rows[i][StringTable.cfj(587949929)]);
+                        int total = System.Convert.ToInt32(rows[i][StringTable.Get(587949929)]);
                         int step = total - lastTotal;
 
                         if (step > 0)
@@ -200,7 +200,7 @@ public sealed class ChartForm : BaseForm
                             if (first)
                             {
                                 first = false;
-                                this.firstTime = rows[i][StringTable.cfj(587946239)].ToString();
+                                this.firstTime = rows[i][StringTable.Get(587946239)].ToString();
                             }
 
                             if (step > maxStep)
@@ -211,12 +211,12 @@ public sealed class ChartForm : BaseForm
                             {
                                 minStep = step;
                             }
-                            grid[row + 1, 0] = rows[i][StringTable.cfj(587946239)].ToString();
-                            grid[row + 1, 1] = rows[i][StringTable.cfj(587946207)].ToString();
+                            grid[row + 1, 0] = rows[i][StringTable.Get(587946239)].ToString();
+                            grid[row + 1, 1] = rows[i][StringTable.Get(587946207)].ToString();
                             grid[row + 1, 2] = step;
                             row++;
 
-                            this.lastTime = rows[i][StringTable.cfj(587946239)].ToString();
+                            this.lastTime = rows[i][StringTable.Get(587946239)].ToString();
 
                         }
 
@@ -253,15 +253,15 @@ public sealed class ChartForm : BaseForm
         this.goButton.Enabled = false;
         symbolBox.Text = symbolBox.Text.Trim();
         string y = this.symbolBox.Text;
-        Text = StringTable.cfj(587942067) + y;
+        Text = StringTable.Get(587942067) + y;
         if (this.symbolBox.Text != string.Empty)
         {
             int z = 0;
-            if (MainForm.aml.ContainsKey(y))
+            if (MainForm.IntradayLogs.ContainsKey(y))
             {
-                z = MainForm.aml[y].GetLevel();
+                z = MainForm.IntradayLogs[y].GetLevel();
             }
-            this.owner.avl(string.Format(StringTable.cfj(587942059), y, z));
+            this.owner.SendRequest(string.Format(StringTable.Get(587942059), y, z));
         }
 
         this.goButton.Enabled = true;
@@ -299,7 +299,7 @@ public sealed class ChartForm : BaseForm
 
     private void PeriodCombo_SelectedIndexChanged(object e, EventArgs x)
     {
-        if (periodCombo.Text == StringTable.cfj(587942554))
+        if (periodCombo.Text == StringTable.Get(587942554))
         {
             chart.Visible = true;
             chart.Dock = DockStyle.Fill;
@@ -417,8 +417,8 @@ public sealed class ChartForm : BaseForm
     private void ExportButton_Click(object e, EventArgs x)
     {
         SaveFileDialog s = new SaveFileDialog();
-        s.FileName = symbolBox.Text + StringTable.cfj(587942575);
-        s.Filter = StringTable.cfj(587942226);
+        s.FileName = symbolBox.Text + StringTable.Get(587942575);
+        s.Filter = StringTable.Get(587942226);
         if (s.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
             grid.SaveGrid(s.FileName, FileFormatEnum.TextComma, true);
@@ -427,7 +427,7 @@ public sealed class ChartForm : BaseForm
 
     private void TopPanel_Paint(object e, PaintEventArgs x)
     {
-        MainForm.cgy(e, x);
+        MainForm.PaintHeader(e, x);
     }
 
     private void ClearLinesItem_Click(object e, EventArgs x)
@@ -443,7 +443,7 @@ public sealed class ChartForm : BaseForm
 
     private void ChartForm_Load(object e, EventArgs x)
     {
-        gb(null, this.goButton);
+        SetDefaultControls(null, this.goButton);
         this.clearButton.BackColor = this.goButton.BackColor;
         this.clearButton.ForeColor = this.goButton.ForeColor;
 
@@ -500,8 +500,8 @@ public sealed class ChartForm : BaseForm
         this.chart.DataSource = null;
         this.chart.Dock = System.Windows.Forms.DockStyle.Fill;
         this.chart.Location = new System.Drawing.Point(0, 30);
-        this.chart.Name = StringTable.cfj(587942252);
-        this.chart.PropBag = resources.GetString(StringTable.cfj(587942163));
+        this.chart.Name = StringTable.Get(587942252);
+        this.chart.PropBag = resources.GetString(StringTable.Get(587942163));
         this.chart.Size = new System.Drawing.Size(721, 475);
         this.chart.TabIndex = 23;
         this.chart.Paint += new System.Windows.Forms.PaintEventHandler(this.Chart_Paint);
@@ -521,7 +521,7 @@ public sealed class ChartForm : BaseForm
         this.topPanel.Controls.Add(this.goButton);
         this.topPanel.Dock = System.Windows.Forms.DockStyle.Top;
         this.topPanel.Location = new System.Drawing.Point(0, 0);
-        this.topPanel.Name = StringTable.cfj(587946669);
+        this.topPanel.Name = StringTable.Get(587946669);
         this.topPanel.Size = new System.Drawing.Size(721, 30);
         this.topPanel.TabIndex = 22;
         this.topPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.TopPanel_Paint);
@@ -529,12 +529,12 @@ public sealed class ChartForm : BaseForm
         // exportButton
         // 
         this.exportButton.BackColor = System.Drawing.Color.Transparent;
-        this.exportButton.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.exportButton.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.exportButton.Location = new System.Drawing.Point(423, 5);
-        this.exportButton.Name = StringTable.cfj(587950662);
+        this.exportButton.Name = StringTable.Get(587950662);
         this.exportButton.Size = new System.Drawing.Size(46, 21);
         this.exportButton.TabIndex = 28;
-        this.exportButton.Text = StringTable.cfj(587950708);
+        this.exportButton.Text = StringTable.Get(587950708);
         this.exportButton.UseVisualStyleBackColor = false;
         this.exportButton.Click += new System.EventHandler(this.ExportButton_Click);
         // 
@@ -544,10 +544,10 @@ public sealed class ChartForm : BaseForm
         this.symbolsCheck.Checked = true;
         this.symbolsCheck.CheckState = System.Windows.Forms.CheckState.Checked;
         this.symbolsCheck.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.symbolsCheck.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.symbolsCheck.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.symbolsCheck.ForeColor = System.Drawing.Color.Chocolate;
         this.symbolsCheck.Location = new System.Drawing.Point(479, 10);
-        this.symbolsCheck.Name = StringTable.cfj(587941698);
+        this.symbolsCheck.Name = StringTable.Get(587941698);
         this.symbolsCheck.Size = new System.Drawing.Size(12, 11);
         this.symbolsCheck.TabIndex = 27;
         this.symbolsCheck.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
@@ -557,12 +557,12 @@ public sealed class ChartForm : BaseForm
         // clearButton
         // 
         this.clearButton.BackColor = System.Drawing.Color.Transparent;
-        this.clearButton.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.clearButton.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.clearButton.Location = new System.Drawing.Point(370, 5);
-        this.clearButton.Name = StringTable.cfj(587948867);
+        this.clearButton.Name = StringTable.Get(587948867);
         this.clearButton.Size = new System.Drawing.Size(46, 21);
         this.clearButton.TabIndex = 26;
-        this.clearButton.Text = StringTable.cfj(587948914);
+        this.clearButton.Text = StringTable.Get(587948914);
         this.clearButton.UseVisualStyleBackColor = false;
         this.clearButton.Click += new System.EventHandler(this.ClearButton_Click);
         // 
@@ -570,42 +570,42 @@ public sealed class ChartForm : BaseForm
         // 
         this.periodLabel.AutoSize = true;
         this.periodLabel.BackColor = System.Drawing.Color.Transparent;
-        this.periodLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.periodLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.periodLabel.Location = new System.Drawing.Point(207, 9);
-        this.periodLabel.Name = StringTable.cfj(587953855);
+        this.periodLabel.Name = StringTable.Get(587953855);
         this.periodLabel.Size = new System.Drawing.Size(78, 13);
         this.periodLabel.TabIndex = 25;
-        this.periodLabel.Text = StringTable.cfj(587942308);
+        this.periodLabel.Text = StringTable.Get(587942308);
         // 
         // periodCombo
         // 
         this.periodCombo.FormattingEnabled = true;
         this.periodCombo.Items.AddRange(new object[] {
-            StringTable.cfj(587942554),
-            StringTable.cfj(587946207)});
+            StringTable.Get(587942554),
+            StringTable.Get(587946207)});
         this.periodCombo.Location = new System.Drawing.Point(295, 5);
-        this.periodCombo.Name = StringTable.cfj(587941975);
+        this.periodCombo.Name = StringTable.Get(587941975);
         this.periodCombo.Size = new System.Drawing.Size(70, 21);
         this.periodCombo.TabIndex = 22;
-        this.periodCombo.Text = StringTable.cfj(587942554);
+        this.periodCombo.Text = StringTable.Get(587942554);
         this.periodCombo.SelectedIndexChanged += new System.EventHandler(this.PeriodCombo_SelectedIndexChanged);
         // 
         // symbolLabel
         // 
         this.symbolLabel.AutoSize = true;
         this.symbolLabel.BackColor = System.Drawing.Color.Transparent;
-        this.symbolLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.symbolLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.symbolLabel.Location = new System.Drawing.Point(6, 9);
-        this.symbolLabel.Name = StringTable.cfj(587947869);
+        this.symbolLabel.Name = StringTable.Get(587947869);
         this.symbolLabel.Size = new System.Drawing.Size(47, 13);
         this.symbolLabel.TabIndex = 22;
-        this.symbolLabel.Text = StringTable.cfj(587953808);
+        this.symbolLabel.Text = StringTable.Get(587953808);
         // 
         // symbolBox
         // 
         this.symbolBox.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
         this.symbolBox.Location = new System.Drawing.Point(63, 5);
-        this.symbolBox.Name = StringTable.cfj(587953907);
+        this.symbolBox.Name = StringTable.Get(587953907);
         this.symbolBox.Size = new System.Drawing.Size(71, 20);
         this.symbolBox.TabIndex = 16;
         this.symbolBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.SymbolBox_KeyPress);
@@ -613,12 +613,12 @@ public sealed class ChartForm : BaseForm
         // goButton
         // 
         this.goButton.BackColor = System.Drawing.Color.Transparent;
-        this.goButton.Font = new System.Drawing.Font(StringTable.cfj(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.goButton.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.goButton.Location = new System.Drawing.Point(144, 5);
-        this.goButton.Name = StringTable.cfj(587950954);
+        this.goButton.Name = StringTable.Get(587950954);
         this.goButton.Size = new System.Drawing.Size(59, 21);
         this.goButton.TabIndex = 17;
-        this.goButton.Text = StringTable.cfj(587950875);
+        this.goButton.Text = StringTable.Get(587950875);
         this.goButton.UseVisualStyleBackColor = false;
         this.goButton.Click += new System.EventHandler(this.GoButton_Click);
         // 
@@ -628,20 +628,20 @@ public sealed class ChartForm : BaseForm
         this.grid.AllowEditing = false;
         this.grid.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.FixedOnly;
         this.grid.BackColor = System.Drawing.SystemColors.HighlightText;
-        this.grid.ColumnInfo = resources.GetString(StringTable.cfj(587955355));
+        this.grid.ColumnInfo = resources.GetString(StringTable.Get(587955355));
         this.grid.Dock = System.Windows.Forms.DockStyle.Fill;
         this.grid.ExtendLastCol = true;
         this.grid.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.Heavy;
-        this.grid.Font = new System.Drawing.Font(StringTable.cfj(587955523), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.grid.Font = new System.Drawing.Font(StringTable.Get(587955523), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.grid.ForeColor = System.Drawing.SystemColors.WindowText;
         this.grid.HighLight = C1.Win.C1FlexGrid.HighLightEnum.WithFocus;
         this.grid.Location = new System.Drawing.Point(0, 30);
-        this.grid.Name = StringTable.cfj(587955386);
+        this.grid.Name = StringTable.Get(587955386);
         this.grid.Rows.Count = 2;
         this.grid.ScrollTips = true;
         this.grid.ShowCursor = true;
         this.grid.Size = new System.Drawing.Size(721, 475);
-        this.grid.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString(StringTable.cfj(587955030)));
+        this.grid.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString(StringTable.Get(587955030)));
         this.grid.TabIndex = 24;
         // 
         // refreshTimer
@@ -653,15 +653,15 @@ public sealed class ChartForm : BaseForm
         // 
         this.chartMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.clearLinesItem});
-        this.chartMenu.Name = StringTable.cfj(587942154);
+        this.chartMenu.Name = StringTable.Get(587942154);
         this.chartMenu.Size = new System.Drawing.Size(102, 26);
-        this.chartMenu.Text = StringTable.cfj(587942202);
+        this.chartMenu.Text = StringTable.Get(587942202);
         // 
         // clearLinesItem
         // 
-        this.clearLinesItem.Name = StringTable.cfj(587942190);
+        this.clearLinesItem.Name = StringTable.Get(587942190);
         this.clearLinesItem.Size = new System.Drawing.Size(101, 22);
-        this.clearLinesItem.Text = StringTable.cfj(587942202);
+        this.clearLinesItem.Text = StringTable.Get(587942202);
         this.clearLinesItem.Click += new System.EventHandler(this.ClearLinesItem_Click);
         // 
         // ChartForm
@@ -673,8 +673,8 @@ public sealed class ChartForm : BaseForm
         this.Controls.Add(this.chart);
         this.Controls.Add(this.grid);
         this.Controls.Add(this.topPanel);
-        this.Name = StringTable.cfj(587941745);
-        this.Text = StringTable.cfj(587941745);
+        this.Name = StringTable.Get(587941745);
+        this.Text = StringTable.Get(587941745);
         this.Load += new System.EventHandler(this.ChartForm_Load);
         ((System.ComponentModel.ISupportInitialize)(this.chart)).EndInit();
         this.topPanel.ResumeLayout(false);

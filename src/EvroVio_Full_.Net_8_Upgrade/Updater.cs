@@ -95,55 +95,55 @@ public sealed class PriceGridForm : BaseForm
 
     private void OnSetStyles()
     {
-        _grid.Rows.MinSize = Convert.ToInt16(owner.Props.GridFont.Size) + 10;
+        _grid.Rows.MinSize = Convert.ToInt16(owner.Theme.GridFont.Size) + 10;
 
         {
             _cellStyle = _grid.Styles.Add("WARNING");
-            _cellStyle.ForeColor = owner.Props.Warning.ForeColor;
-            _cellStyle.Font = owner.Props.GridFont;
+            _cellStyle.ForeColor = owner.Theme.Warning.Foreground;
+            _cellStyle.Font = owner.Theme.GridFont;
         }
         {
             _cellStyle = _grid.Styles.Add("CRITICAL");
-            _cellStyle.ForeColor = owner.Props.Critical.ForeColor;
-            _cellStyle.Font = owner.Props.GridFont;
+            _cellStyle.ForeColor = owner.Theme.Critical.Foreground;
+            _cellStyle.Font = owner.Theme.GridFont;
         }
         {
             _cellStyle = _grid.Styles.Add("RELEASED");
-            _cellStyle.ForeColor = owner.Props.Released.ForeColor;
-            _cellStyle.Font = owner.Props.GridFont;
+            _cellStyle.ForeColor = owner.Theme.Released.Foreground;
+            _cellStyle.Font = owner.Theme.GridFont;
         }
         {
             _cellStyle = _grid.Styles.Alternate;
-            _cellStyle.ForeColor = owner.Props.AlterRow.ForeColor;
-            _cellStyle.BackColor = owner.Props.AlterRow.BackColor;
-            _cellStyle.Border.Color = owner.Props.GridLine.ForeColor;
-            _cellStyle.Font = owner.Props.GridFont;
+            _cellStyle.ForeColor = owner.Theme.AlterRow.Foreground;
+            _cellStyle.BackColor = owner.Theme.AlterRow.Background;
+            _cellStyle.Border.Color = owner.Theme.GridLine.Foreground;
+            _cellStyle.Font = owner.Theme.GridFont;
         }
         {
             _cellStyle = _grid.Styles.Normal;
-            _cellStyle.ForeColor = owner.Props.NormalRow.ForeColor;
-            _cellStyle.BackColor = owner.Props.NormalRow.BackColor;
-            _cellStyle.Border.Color = owner.Props.GridLine.ForeColor;
-            _cellStyle.Font = owner.Props.GridFont;
+            _cellStyle.ForeColor = owner.Theme.NormalRow.Foreground;
+            _cellStyle.BackColor = owner.Theme.NormalRow.Background;
+            _cellStyle.Border.Color = owner.Theme.GridLine.Foreground;
+            _cellStyle.Font = owner.Theme.GridFont;
         }
         {
             _cellStyle = _grid.Styles.Fixed;
-            _cellStyle.Border.Color = owner.Props.GridLine.ForeColor;
+            _cellStyle.Border.Color = owner.Theme.GridLine.Foreground;
         }
         {
             _cellStyle = _grid.Styles.Highlight;
-            _cellStyle.Border.Color = owner.Props.GridLine.ForeColor;
+            _cellStyle.Border.Color = owner.Theme.GridLine.Foreground;
         }
         {
             _cellStyle = _grid.Styles.Highlight;
-            _cellStyle.BackColor = owner.Props.Select.BackColor;
-            _cellStyle.Font = owner.Props.GridFont;
+            _cellStyle.BackColor = owner.Theme.Select.Background;
+            _cellStyle.Font = owner.Theme.GridFont;
         }
     }
 
     private void Form1_StyleChangedEvent(object sender, PaintEventArgs e)
     {
-        MainForm.PaintPanel(sender, e);
+        MainForm.PaintHeader(sender, e);
     }
 
     private void OnFormLoad(object sender, EventArgs e)

@@ -7,7 +7,7 @@ public sealed class HashtableFileStore
 {
     public static void SaveWithDate(Hashtable alerts, string suffix)
     {
-        string str = MainForm.als + "Alertas" + DateTime.Now.ToString("yyyyMMdd") + suffix + ".opt";
+        string str = MainForm.DataFolder + "Alertas" + DateTime.Now.ToString("yyyyMMdd") + suffix + ".opt";
         if (alerts.Count > 0)
         {
             BinaryFormatter formatter = new BinaryFormatter();
@@ -20,7 +20,7 @@ public sealed class HashtableFileStore
 
     public static Hashtable LoadWithDate(string suffix)
     {
-        string path = MainForm.als + "Alertas" + DateTime.Now.ToString("yyyyMMdd") + suffix + ".opt";
+        string path = MainForm.DataFolder + "Alertas" + DateTime.Now.ToString("yyyyMMdd") + suffix + ".opt";
         if (File.Exists(path))
         {
             FileStream stream = File.OpenRead(path);
@@ -35,7 +35,7 @@ public sealed class HashtableFileStore
 
     public static void SaveToFile(Hashtable alerts, string suffix)
     {
-        string str = MainForm.als + "Alertas" + suffix + ".opt";
+        string str = MainForm.DataFolder + "Alertas" + suffix + ".opt";
         if (alerts.Count > 0)
         {
             BinaryFormatter formatter = new BinaryFormatter();
@@ -50,7 +50,7 @@ public sealed class HashtableFileStore
     {
         try
         {
-            string path = MainForm.als + "Alertas" + suffix + ".opt";
+            string path = MainForm.DataFolder + "Alertas" + suffix + ".opt";
             if (File.Exists(path))
             {
                 FileStream stream = File.OpenRead(path);

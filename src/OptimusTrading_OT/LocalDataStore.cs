@@ -41,8 +41,8 @@ public sealed class LocalDataStore
 
     public void LoadFromFile()
     {
-        string tempPath = MainForm.als + "ContrFutAdj.tmp";
-        string dataPath = MainForm.als + "ContrFutAdj.txt";
+        string tempPath = MainForm.DataFolder + "ContrFutAdj.tmp";
+        string dataPath = MainForm.DataFolder + "ContrFutAdj.txt";
         object objectValue = this.dataSet;
         lock (objectValue)
         {
@@ -58,8 +58,8 @@ public sealed class LocalDataStore
 
     public void SaveToFile()
     {
-        string tempPath = MainForm.als + "ContrFutAdj.tmp";
-        string dataPath = MainForm.als + "ContrFutAdj.txt";
+        string tempPath = MainForm.DataFolder + "ContrFutAdj.tmp";
+        string dataPath = MainForm.DataFolder + "ContrFutAdj.txt";
         object objectValue = this.dataSet;
         lock (objectValue)
         {

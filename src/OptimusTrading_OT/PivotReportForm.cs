@@ -63,7 +63,7 @@ public sealed class PivotReportForm : BaseForm
 
     private void OnFormPaint(object sender, PaintEventArgs e)
     {
-        MainForm.cgz(sender, e);
+        MainForm.PaintBackground(sender, e);
     }
 
     protected override void Dispose(bool disposing)

@@ -111,7 +111,7 @@ public sealed class PriceGridForm2 : BaseForm
     }
     private void ApplyGridStyles()
     {
-        priceGrid.Rows.MinSize = Convert.ToInt16(owner.Appearance.GridFont.Size) + 10;
+        priceGrid.Rows.MinSize = Convert.ToInt16(owner.Theme.GridFont.Size) + 10;
         for (int i = 1; i < priceGrid.Rows.Count - 1; i++)
         {
             s_MBOHeaderBackground = priceGrid.Styles.Add("MBOTableStyle" + i);
@@ -119,15 +119,15 @@ public sealed class PriceGridForm2 : BaseForm
             if (Settings.Default.MBOBackGround)
             {
                 s_MBOHeaderBackground.BackColor = Color.FromArgb(168, 219, 246);
-                s_MBOHeaderBackground.Font = owner.Appearance.GridFont;
-                s_MBOHeaderBackground.Border.Color = owner.Appearance.Colors.GridBorder;
+                s_MBOHeaderBackground.Font = owner.Theme.GridFont;
+                s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
                 s_MBOHeaderBackground.ForeColor = Color.FromArgb(27, 83, 116);
             }
             else
             {
                 s_MBOHeaderBackground.BackColor = Color.FromArgb(50 + i * 5 - 5, 120 + i * 12 - 12, 255);
-                s_MBOHeaderBackground.Font = owner.Appearance.GridFont;
-                s_MBOHeaderBackground.Border.Color = owner.Appearance.Colors.GridBorder;
+                s_MBOHeaderBackground.Font = owner.Theme.GridFont;
+                s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
                 s_MBOHeaderBackground.ForeColor = Color.Black;
             }
             s_MBOCellRange = priceGrid.GetCellRange(i, 0, i, 2);
@@ -138,16 +138,16 @@ public sealed class PriceGridForm2 : BaseForm
             if (Settings.Default.MBOBackGround)
             {
                 s_MBOHeaderBackground.BackColor = Color.FromArgb(225, 212, 159);
-                s_MBOHeaderBackground.Font = owner.Appearance.GridFont;
-                s_MBOHeaderBackground.Border.Color = owner.Appearance.Colors.GridBorder;
+                s_MBOHeaderBackground.Font = owner.Theme.GridFont;
+                s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
                 s_MBOHeaderBackground.ForeColor = Color.FromArgb(106, 85, 38);
             }
             else
             {
                 s_MBOHeaderBackground.ForeColor = Color.Black;
                 s_MBOHeaderBackground.BackColor = Color.FromArgb(210 - i * 6 + 6, 190 - i * 10 + 10, 205 - i * 15 + 15);
-                s_MBOHeaderBackground.Font = owner.Appearance.GridFont;
-                s_MBOHeaderBackground.Border.Color = owner.Appearance.Colors.GridBorder;
+                s_MBOHeaderBackground.Font = owner.Theme.GridFont;
+                s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
             }
             s_MBOCellRange = priceGrid.GetCellRange(i, 4, i, 6);
             s_MBOCellRange.Style = priceGrid.Styles["MBOTableStyle2" + i];
@@ -155,24 +155,24 @@ public sealed class PriceGridForm2 : BaseForm
         s_MBOHeaderBackground = priceGrid.Styles.Add("MBOTableStyleTotal");
         s_MBOHeaderBackground.ForeColor = Color.White;
         s_MBOHeaderBackground.BackColor = Color.Gray;
-        s_MBOHeaderBackground.Border.Color = owner.Appearance.Colors.GridBorder;
-        s_MBOHeaderBackground.Font = owner.Appearance.GridFont;
-        s_MBOHeaderBackground.Border.Color = owner.Appearance.Colors.GridBorder;
+        s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
+        s_MBOHeaderBackground.Font = owner.Theme.GridFont;
+        s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
         s_MBOCellRange = priceGrid.GetCellRange(11, 0, 11, 2);
         s_MBOCellRange.Style = priceGrid.Styles["MBOTableStyleTotal"];
         s_MBOHeaderBackground = priceGrid.Styles.Add("MBOTableStyleTotal2");
         s_MBOHeaderBackground.ForeColor = Color.White;
         s_MBOHeaderBackground.BackColor = Color.Gray;
-        s_MBOHeaderBackground.Font = this.owner.Appearance.GridFont;
-        s_MBOHeaderBackground.Border.Color = this.owner.Appearance.Colors.GridBorder;
+        s_MBOHeaderBackground.Font = this.owner.Theme.GridFont;
+        s_MBOHeaderBackground.Border.Color = this.owner.Theme.GridLine.Foreground;
         s_MBOHeaderBackground = this.priceGrid.Styles.Add("MBOTableStyleTotalMatched");
         s_MBOHeaderBackground.ForeColor = Color.Black;
         s_MBOHeaderBackground.BackColor = Color.FromArgb(225, 225, 128);
-        s_MBOHeaderBackground.Font = this.owner.Appearance.GridFont;
-        s_MBOHeaderBackground.Border.Color = this.owner.Appearance.Colors.GridBorder;
+        s_MBOHeaderBackground.Font = this.owner.Theme.GridFont;
+        s_MBOHeaderBackground.Border.Color = this.owner.Theme.GridLine.Foreground;
         s_MBOCellRange = this.priceGrid.GetCellRange(11, 0, 11, 6);
         s_MBOCellRange.Style = this.priceGrid.Styles["MBOTableStyleTotal2"];
-        priceGrid.Styles.Fixed.Border.Color = owner.Appearance.Colors.GridBorder;
+        priceGrid.Styles.Fixed.Border.Color = owner.Theme.GridLine.Foreground;
     }
     public void SetCodeAndSide(string code, string side)
     {
@@ -392,9 +392,9 @@ public sealed class PriceGridForm2 : BaseForm
                 double.TryParse(text2, out num5);
                 string side = array[7];
                 string text6 = text3;
-                MainForm.Log.Write(text5, new object[0]);
-                this.owner.OrderManager.SendOrderMessage("Module", senderCompID, text5, "Pending", "Unknown", targetCompID, account, id, text6, num5.ToString("#,###,###"), text4, side);
-                this.owner.RefreshOrderViews();
+                MainForm.SessionLog.WriteFormatted(text5, new object[0]);
+                this.owner.OrderTicket.SendOrderMessage("Module", senderCompID, text5, "Pending", "Unknown", targetCompID, account, id, text6, num5.ToString("#,###,###"), text4, side);
+                this.owner.ShowOrderTicket();
             }
         }
     }
@@ -436,8 +436,8 @@ public sealed class PriceGridForm2 : BaseForm
                     double.TryParse(text, out num);
                     string text9 = array[7];
                     string text10 = text2;
-                    this.owner.OrderManager.SendOrderMessage("Cancel", text4, text5, "Cancelled", "Unknown", text6, text7, text8, text10, text, text3, text9);
-                    this.owner.RefreshOrderViews();
+                    this.owner.OrderTicket.SendOrderMessage("Cancel", text4, text5, "Cancelled", "Unknown", text6, text7, text8, text10, text, text3, text9);
+                    this.owner.ShowOrderTicket();
                 }
             }
         }

@@ -106,7 +106,7 @@ public sealed class CalculatorForm : BaseForm
 	}
 	private void CalculatorForm_Load(object e, System.EventArgs x)
 	{
-		base.ConfigureDefaults(null, this.calculateButton);
+		base.SetDefaultControls(null, this.calculateButton);
 	}
 	protected override void Dispose(bool e)
 	{

@@ -35,7 +35,7 @@ internal sealed class IdleMonitor
 			if (this.elapsedMilliseconds > 28500L)
 			{
 				this.lastActivity = DateTime.Now;
-				this.mainForm.ProcessServerMessages(StringTable.Get(587940715));
+				this.mainForm.SendKeepAlive(StringTable.Get(587940715));
 			}
 		}
 	}

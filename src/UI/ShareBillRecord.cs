@@ -83,48 +83,48 @@ public sealed class StockLedgerForm : BaseForm
 
             if (txtLoginID.Text == record.ccu || txtLoginID.Text == string.Empty)
             {
-                if (txtUserID.Text == record.ccv && lblMatchMode.Text == StringTable.cfj(587945982)
+                if (txtUserID.Text == record.ccv && lblMatchMode.Text == StringTable.Get(587945982)
                     || txtUserID.Text == string.Empty
-                    || record.ccv.StartsWith(txtUserID.Text) && lblMatchMode.Text == StringTable.cfj(587945958)
-                    || record.ccv.EndsWith(txtUserID.Text) && lblMatchMode.Text == StringTable.cfj(587952287))
+                    || record.ccv.StartsWith(txtUserID.Text) && lblMatchMode.Text == StringTable.Get(587945958)
+                    || record.ccv.EndsWith(txtUserID.Text) && lblMatchMode.Text == StringTable.Get(587952287))
                 {
-                    if (cboType.Text == record.cda || cboType.Text == StringTable.cfj(587950638))
+                    if (cboType.Text == record.cda || cboType.Text == StringTable.Get(587950638))
                     {
-                        if (chkBuy.Checked && record.ccy == StringTable.cfj(587954944) || chkSell.Checked && record.ccy == StringTable.cfj(587954954))
+                        if (chkBuy.Checked && record.ccy == StringTable.Get(587954944) || chkSell.Checked && record.ccy == StringTable.Get(587954954))
                         {
                             drow++;
-                            c1FlexGridPayment[drow, StringTable.cfj(587952303)] = record.ccv;
+                            c1FlexGridPayment[drow, StringTable.Get(587952303)] = record.ccv;
                             crg = c1FlexGridPayment.GetCellRange(drow, 0, drow, c1FlexGridPayment.Cols.Count - 1);
                             crg.Style = c1FlexGridPayment.Styles[record.ccy];
 
-                            if (record.ccy == StringTable.cfj(587954944) || record.ccy == StringTable.cfj(587955005))
+                            if (record.ccy == StringTable.Get(587954944) || record.ccy == StringTable.Get(587955005))
                             {
-                                c1FlexGridPayment[drow, StringTable.cfj(587951937)] = StringTable.cfj(587954968);
-                                c1FlexGridPayment[drow, StringTable.cfj(587951991)] = StringTable.cfj(587954968);
-                                c1FlexGridPayment[drow, StringTable.cfj(587951974)] = record.ccw;
-                                c1FlexGridPayment[drow, StringTable.cfj(587951979)] = record.ccx;
+                                c1FlexGridPayment[drow, StringTable.Get(587951937)] = StringTable.Get(587954968);
+                                c1FlexGridPayment[drow, StringTable.Get(587951991)] = StringTable.Get(587954968);
+                                c1FlexGridPayment[drow, StringTable.Get(587951974)] = record.ccw;
+                                c1FlexGridPayment[drow, StringTable.Get(587951979)] = record.ccx;
                                 buyQty += Convert.ToDouble(record.ccw);
                                 buyValue += Convert.ToDouble(record.ccw) * record.ccx;
                             }
                             else
                             {
-                                c1FlexGridPayment[drow, StringTable.cfj(587951937)] = record.ccw;
-                                c1FlexGridPayment[drow, StringTable.cfj(587951991)] = record.ccx;
-                                c1FlexGridPayment[drow, StringTable.cfj(587951974)] = StringTable.cfj(587954968);
-                                c1FlexGridPayment[drow, StringTable.cfj(587951979)] = StringTable.cfj(587954968);
+                                c1FlexGridPayment[drow, StringTable.Get(587951937)] = record.ccw;
+                                c1FlexGridPayment[drow, StringTable.Get(587951991)] = record.ccx;
+                                c1FlexGridPayment[drow, StringTable.Get(587951974)] = StringTable.Get(587954968);
+                                c1FlexGridPayment[drow, StringTable.Get(587951979)] = StringTable.Get(587954968);
                                 sellQty += Convert.ToDouble(record.ccw);
                                 sellValue += Convert.ToDouble(record.ccw) * record.ccx;
                             }
 
-                            c1FlexGridPayment[drow, StringTable.cfj(587950438)] = record.ccu;
-                            c1FlexGridPayment[drow, StringTable.cfj(587945312)] = record.ccy;
-                            c1FlexGridPayment[drow, StringTable.cfj(587952267)] = record.cdb;
-                            c1FlexGridPayment[drow, StringTable.cfj(587950367)] = record.cdd;
-                            c1FlexGridPayment[drow, StringTable.cfj(587954091)] = record.cde;
-                            c1FlexGridPayment[drow, StringTable.cfj(587953489)] = record.cda;
-                            c1FlexGridPayment[drow, StringTable.cfj(587945323)] = record.ccz;
-                            c1FlexGridPayment[drow, StringTable.cfj(587950649)] = record.cdg;
-                            c1FlexGridPayment[drow, StringTable.cfj(587949900)] = record.cdf;
+                            c1FlexGridPayment[drow, StringTable.Get(587950438)] = record.ccu;
+                            c1FlexGridPayment[drow, StringTable.Get(587945312)] = record.ccy;
+                            c1FlexGridPayment[drow, StringTable.Get(587952267)] = record.cdb;
+                            c1FlexGridPayment[drow, StringTable.Get(587950367)] = record.cdd;
+                            c1FlexGridPayment[drow, StringTable.Get(587954091)] = record.cde;
+                            c1FlexGridPayment[drow, StringTable.Get(587953489)] = record.cda;
+                            c1FlexGridPayment[drow, StringTable.Get(587945323)] = record.ccz;
+                            c1FlexGridPayment[drow, StringTable.Get(587950649)] = record.cdg;
+                            c1FlexGridPayment[drow, StringTable.Get(587949900)] = record.cdf;
                         }
                     }
                 }
@@ -134,18 +134,18 @@ public sealed class StockLedgerForm : BaseForm
         lblRecords.Text = "Total Records : " + drow;
 
         Row totaldata = c1FlexGridPayment.Rows.Add();
-        totaldata[StringTable.cfj(587953808)] = StringTable.cfj(587945695);
-        totaldata[StringTable.cfj(587953489)] = buyQty == 0 ? 0d : Math.Round(buyValue / buyQty, 2);
-        totaldata[StringTable.cfj(587951974)] = buyQty;
-        totaldata[StringTable.cfj(587951979)] = Math.Round(buyValue, 2);
-        totaldata[StringTable.cfj(587951937)] = sellQty;
-        totaldata[StringTable.cfj(587951991)] = Math.Round(sellValue, 2);
-        totaldata[StringTable.cfj(587952267)] = sellQty == 0 ? 0d : Math.Round(sellValue / sellQty, 2);
-        totaldata[StringTable.cfj(587950367)] = Math.Round(sellValue - buyValue, 2);
-        totaldata[StringTable.cfj(587954091)] = sellQty - buyQty;
+        totaldata[StringTable.Get(587953808)] = StringTable.Get(587945695);
+        totaldata[StringTable.Get(587953489)] = buyQty == 0 ? 0d : Math.Round(buyValue / buyQty, 2);
+        totaldata[StringTable.Get(587951974)] = buyQty;
+        totaldata[StringTable.Get(587951979)] = Math.Round(buyValue, 2);
+        totaldata[StringTable.Get(587951937)] = sellQty;
+        totaldata[StringTable.Get(587951991)] = Math.Round(sellValue, 2);
+        totaldata[StringTable.Get(587952267)] = sellQty == 0 ? 0d : Math.Round(sellValue / sellQty, 2);
+        totaldata[StringTable.Get(587950367)] = Math.Round(sellValue - buyValue, 2);
+        totaldata[StringTable.Get(587954091)] = sellQty - buyQty;
 
         crg = c1FlexGridPayment.GetCellRange(this.c1FlexGridPayment.Rows.Count - 1, 0, this.c1FlexGridPayment.Rows.Count - 1, this.c1FlexGridPayment.Cols.Count - 1);
-        crg.Style = c1FlexGridPayment.Styles[StringTable.cfj(587951737)];
+        crg.Style = c1FlexGridPayment.Styles[StringTable.Get(587951737)];
     }
 
     void ldhide(object s, EventArgs e)
@@ -158,13 +158,13 @@ public sealed class StockLedgerForm : BaseForm
         {
             c1FlexGridPayment.Rows.MinSize = 25;
 
-            string query = string.Format(StringTable.cfj(587940007), txtLoginID.Text, txtUserID.Text,
-                _FromDate.Value.ToString(StringTable.cfj(587954191)),
-                _ToDate.Value.ToString(StringTable.cfj(587954191)));
+            string query = string.Format(StringTable.Get(587940007), txtLoginID.Text, txtUserID.Text,
+                _FromDate.Value.ToString(StringTable.Get(587954191)),
+                _ToDate.Value.ToString(StringTable.Get(587954191)));
 
-            query = query.Replace(StringTable.cfj(587952329), StringTable.cfj(587955988));
+            query = query.Replace(StringTable.Get(587952329), StringTable.Get(587955988));
 
-            owner.avl(query);
+            owner.SendRequest(query);
         }
         finally
         {
@@ -183,7 +183,7 @@ public sealed class StockLedgerForm : BaseForm
                 try
                 {
                     c1FlexGridPayment.Rows.Count = 1;
-                    string[] lines = data.Split(new string[] { StringTable.cfj(587948584) }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] lines = data.Split(new string[] { StringTable.Get(587948584) }, StringSplitOptions.RemoveEmptyEntries);
 
                     double buyQty = 0;
                     double buyValue = 0;
@@ -192,7 +192,7 @@ public sealed class StockLedgerForm : BaseForm
 
                     for (int i = 0; i < lines.Length; i++)
                     {
-                        string[] fields = lines[i].Split(new string[] { StringTable.cfj(587952018) }, StringSplitOptions.None);
+                        string[] fields = lines[i].Split(new string[] { StringTable.Get(587952018) }, StringSplitOptions.None);
                         string client = fields[0];
                         string scrip = fields[1];
                         string qty = fields[2];
@@ -201,11 +201,11 @@ public sealed class StockLedgerForm : BaseForm
                         string field5 = fields[5];
                         string field6 = fields[6];
                         string code = fields[7];
-                        string series = StringTable.cfj(587939648);
+                        string series = StringTable.Get(587939648);
                         if (code.Length == 10)
                         {
                             string part = code.Substring(1, 3);
-                            series = part == StringTable.cfj(587950357) ? client : part;
+                            series = part == StringTable.Get(587950357) ? client : part;
                         }
                         string field8 = fields[8];
                         string exchange = fields[9];
@@ -214,45 +214,45 @@ public sealed class StockLedgerForm : BaseForm
                         if (txtSeries.Text.Trim().Length <= 1 || series == txtSeries.Text)
                         {
                             Row row = c1FlexGridPayment.Rows.Add();
-                            row[StringTable.cfj(587952303)] = scrip;
+                            row[StringTable.Get(587952303)] = scrip;
 
-                            if (flag == StringTable.cfj(587952026))
+                            if (flag == StringTable.Get(587952026))
                             {
-                                type = StringTable.cfj(587955141);
+                                type = StringTable.Get(587955141);
                             }
-                            if (flag == StringTable.cfj(587939657))
+                            if (flag == StringTable.Get(587939657))
                             {
-                                type = StringTable.cfj(587955005);
+                                type = StringTable.Get(587955005);
                             }
 
                             row.Style = c1FlexGridPayment.Styles[type];
 
-                            if (type == StringTable.cfj(587954944) || type == StringTable.cfj(587955005))
+                            if (type == StringTable.Get(587954944) || type == StringTable.Get(587955005))
                             {
-                                row[StringTable.cfj(587951937)] = StringTable.cfj(587954968);
-                                row[StringTable.cfj(587951991)] = StringTable.cfj(587954968);
-                                row[StringTable.cfj(587951974)] = qty;
-                                row[StringTable.cfj(587951979)] = rate;
+                                row[StringTable.Get(587951937)] = StringTable.Get(587954968);
+                                row[StringTable.Get(587951991)] = StringTable.Get(587954968);
+                                row[StringTable.Get(587951974)] = qty;
+                                row[StringTable.Get(587951979)] = rate;
                                 buyQty += Convert.ToDouble(qty);
                                 buyValue += Convert.ToDouble(qty) * Convert.ToDouble(rate);
                             }
                             else
                             {
-                                row[StringTable.cfj(587951937)] = qty;
-                                row[StringTable.cfj(587951991)] = rate;
-                                row[StringTable.cfj(587951974)] = StringTable.cfj(587954968);
-                                row[StringTable.cfj(587951979)] = StringTable.cfj(587954968);
+                                row[StringTable.Get(587951937)] = qty;
+                                row[StringTable.Get(587951991)] = rate;
+                                row[StringTable.Get(587951974)] = StringTable.Get(587954968);
+                                row[StringTable.Get(587951979)] = StringTable.Get(587954968);
                                 sellQty += Convert.ToDouble(qty);
                                 sellValue += Convert.ToDouble(qty) * Convert.ToDouble(rate);
                             }
 
-                            row[StringTable.cfj(587939697)] = field6;
-                            row[StringTable.cfj(587950438)] = client;
-                            row[StringTable.cfj(587945312)] = type;
-                            row[StringTable.cfj(587952267)] = code;
-                            row[StringTable.cfj(587953489)] = exchange;
-                            row[StringTable.cfj(587945323)] = field5;
-                            row[StringTable.cfj(587949900)] = field8;
+                            row[StringTable.Get(587939697)] = field6;
+                            row[StringTable.Get(587950438)] = client;
+                            row[StringTable.Get(587945312)] = type;
+                            row[StringTable.Get(587952267)] = code;
+                            row[StringTable.Get(587953489)] = exchange;
+                            row[StringTable.Get(587945323)] = field5;
+                            row[StringTable.Get(587949900)] = field8;
                         }
                     }
 
@@ -260,20 +260,20 @@ public sealed class StockLedgerForm : BaseForm
 
                     Row totaldata = c1FlexGridPayment.Rows.Add();
                     totaldata.AllowMerging = true;
-                    totaldata[StringTable.cfj(587951974)] = buyQty;
-                    totaldata[StringTable.cfj(587951979)] = buyQty == 0 ? 0d : Math.Round(buyValue / buyQty, 2);
-                    totaldata[StringTable.cfj(587951937)] = sellQty;
-                    totaldata[StringTable.cfj(587951991)] = sellQty == 0 ? 0d : Math.Round(sellValue / sellQty, 2);
+                    totaldata[StringTable.Get(587951974)] = buyQty;
+                    totaldata[StringTable.Get(587951979)] = buyQty == 0 ? 0d : Math.Round(buyValue / buyQty, 2);
+                    totaldata[StringTable.Get(587951937)] = sellQty;
+                    totaldata[StringTable.Get(587951991)] = sellQty == 0 ? 0d : Math.Round(sellValue / sellQty, 2);
 
-                    string summary = string.Format(StringTable.cfj(587939686), buyValue, sellValue);
-                    totaldata[StringTable.cfj(587939697)] =
-                        totaldata[StringTable.cfj(587939599)] =
-                        totaldata[StringTable.cfj(587953808)] =
-                        totaldata[StringTable.cfj(587953489)] =
-                        totaldata[StringTable.cfj(587945312)] = summary;
+                    string summary = string.Format(StringTable.Get(587939686), buyValue, sellValue);
+                    totaldata[StringTable.Get(587939697)] =
+                        totaldata[StringTable.Get(587939599)] =
+                        totaldata[StringTable.Get(587953808)] =
+                        totaldata[StringTable.Get(587953489)] =
+                        totaldata[StringTable.Get(587945312)] = summary;
 
                     crg = c1FlexGridPayment.GetCellRange(c1FlexGridPayment.Rows.Count - 1, 0, c1FlexGridPayment.Rows.Count - 1, c1FlexGridPayment.Cols.Count - 1);
-                    crg.Style = c1FlexGridPayment.Styles[StringTable.cfj(587951737)];
+                    crg.Style = c1FlexGridPayment.Styles[StringTable.Get(587951737)];
                 }
                 catch (Exception)
                 {
@@ -294,11 +294,11 @@ public sealed class StockLedgerForm : BaseForm
         Monitor.Enter(tmpLock);
         try
         {
-            gb(txtLoginID, btnShow);
+            SetDefaultControls(txtLoginID, btnShow);
             btnPrtExport.BackColor = btnShow.BackColor;
             btnPrtExport.ForeColor = btnShow.ForeColor;
             cboType.SelectedIndex = 0;
-            lblRecords.Text = StringTable.cfj(587951684);
+            lblRecords.Text = StringTable.Get(587951684);
 
             csTemp = c1FlexGridPayment.Styles[CellStyleEnum.GrandTotal];
             csTemp.BackColor = Color.Black;
@@ -314,29 +314,29 @@ public sealed class StockLedgerForm : BaseForm
             csTemp.BackColor = Color.DarkRed;
             csTemp.ForeColor = Color.White;
 
-            csTemp = c1FlexGridPayment.Styles.Add(StringTable.cfj(587954954));
+            csTemp = c1FlexGridPayment.Styles.Add(StringTable.Get(587954954));
             csTemp.BackColor = Color.FromArgb(227, 211, 162);
             csTemp.ForeColor = Color.FromArgb(126, 95, 1);
 
-            csTemp = c1FlexGridPayment.Styles.Add(StringTable.cfj(587955141));
+            csTemp = c1FlexGridPayment.Styles.Add(StringTable.Get(587955141));
             csTemp.BackColor = Color.FromArgb(227, 211, 162);
             csTemp.ForeColor = Color.FromArgb(126, 95, 1);
 
-            csTemp = c1FlexGridPayment.Styles.Add(StringTable.cfj(587954944));
+            csTemp = c1FlexGridPayment.Styles.Add(StringTable.Get(587954944));
             csTemp.BackColor = Color.FromArgb(167, 220, 246);
             csTemp.ForeColor = Color.FromArgb(9, 116, 168);
 
-            csTemp = c1FlexGridPayment.Styles.Add(StringTable.cfj(587955005));
+            csTemp = c1FlexGridPayment.Styles.Add(StringTable.Get(587955005));
             csTemp.BackColor = Color.FromArgb(167, 220, 246);
             csTemp.ForeColor = Color.FromArgb(9, 116, 168);
 
-            csTemp = c1FlexGridPayment.Styles.Add(StringTable.cfj(587951694));
+            csTemp = c1FlexGridPayment.Styles.Add(StringTable.Get(587951694));
             csTemp.ForeColor = Color.Black;
             csTemp.BackColor = Color.LightGray;
             string fontName = csTemp.Font.FontFamily.Name;
             csTemp.Font = new Font(fontName, 10, FontStyle.Bold);
 
-            csTemp = c1FlexGridPayment.Styles.Add(StringTable.cfj(587951737));
+            csTemp = c1FlexGridPayment.Styles.Add(StringTable.Get(587951737));
             csTemp.ForeColor = Color.Black;
             csTemp.BackColor = Color.LightGray;
             fontName = csTemp.Font.FontFamily.Name;
@@ -356,9 +356,9 @@ public sealed class StockLedgerForm : BaseForm
     {
         for (int i = 1; i < c1FlexGridPayment.Rows.Count; i++)
         {
-            if (c1FlexGridPayment[i, 0].ToString().Contains(StringTable.cfj(587952263))
-                || c1FlexGridPayment[i, 0].ToString().Contains(StringTable.cfj(587951837))
-                || c1FlexGridPayment[i, 0].ToString().Contains(StringTable.cfj(587939646)))
+            if (c1FlexGridPayment[i, 0].ToString().Contains(StringTable.Get(587952263))
+                || c1FlexGridPayment[i, 0].ToString().Contains(StringTable.Get(587951837))
+                || c1FlexGridPayment[i, 0].ToString().Contains(StringTable.Get(587939646)))
             {
                 c1FlexGridPayment.Rows.Remove(i);
                 i--;
@@ -368,7 +368,7 @@ public sealed class StockLedgerForm : BaseForm
 
     void AddSubTotals()
     {
-        int groupCol = c1FlexGridPayment.Cols[StringTable.cfj(587953808)].Index;
+        int groupCol = c1FlexGridPayment.Cols[StringTable.Get(587953808)].Index;
         c1FlexGridPayment.Sort(SortFlags.Ascending, groupCol);
 
         if (c1FlexGridPayment.Rows.Count < 2)
@@ -377,10 +377,10 @@ public sealed class StockLedgerForm : BaseForm
         }
 
         c1FlexGridPayment.Rows.Add();
-        c1FlexGridPayment[c1FlexGridPayment.Rows.Count - 1, 0] = StringTable.cfj(587951837);
-        c1FlexGridPayment[c1FlexGridPayment.Rows.Count - 1, groupCol] = StringTable.cfj(587951837);
+        c1FlexGridPayment[c1FlexGridPayment.Rows.Count - 1, 0] = StringTable.Get(587951837);
+        c1FlexGridPayment[c1FlexGridPayment.Rows.Count - 1, groupCol] = StringTable.Get(587951837);
 
-        string group = c1FlexGridPayment[1, StringTable.cfj(587953808)].ToString();
+        string group = c1FlexGridPayment[1, StringTable.Get(587953808)].ToString();
         int groupBuyQty = 0;
         int groupSellQty = 0;
         double groupBuyValue = 0;
@@ -392,29 +392,29 @@ public sealed class StockLedgerForm : BaseForm
 
         for (int i = 1; i < c1FlexGridPayment.Rows.Count; i++)
         {
-            if (group != c1FlexGridPayment[i, StringTable.cfj(587953808)].ToString())
+            if (group != c1FlexGridPayment[i, StringTable.Get(587953808)].ToString())
             {
                 string previousGroup = group;
-                group = c1FlexGridPayment[i, StringTable.cfj(587953808)].ToString();
+                group = c1FlexGridPayment[i, StringTable.Get(587953808)].ToString();
 
                 Row subTotal = c1FlexGridPayment.Rows.Insert(i);
                 crg = c1FlexGridPayment.GetCellRange(i, 0, i, c1FlexGridPayment.Cols.Count - 1);
-                crg.Style = c1FlexGridPayment.Styles[StringTable.cfj(587951737)];
+                crg.Style = c1FlexGridPayment.Styles[StringTable.Get(587951737)];
                 subTotal.AllowMerging = true;
-                subTotal[StringTable.cfj(587951974)] = groupBuyQty;
-                subTotal[StringTable.cfj(587951979)] = groupBuyQty == 0 ? 0d : Math.Round(groupBuyValue / groupBuyQty, 2);
-                subTotal[StringTable.cfj(587951937)] = groupSellQty;
-                subTotal[StringTable.cfj(587951991)] = groupSellQty == 0 ? 0d : Math.Round(groupSellValue / groupSellQty, 2);
+                subTotal[StringTable.Get(587951974)] = groupBuyQty;
+                subTotal[StringTable.Get(587951979)] = groupBuyQty == 0 ? 0d : Math.Round(groupBuyValue / groupBuyQty, 2);
+                subTotal[StringTable.Get(587951937)] = groupSellQty;
+                subTotal[StringTable.Get(587951991)] = groupSellQty == 0 ? 0d : Math.Round(groupSellValue / groupSellQty, 2);
 
-                string caption = string.Format(StringTable.cfj(587939616), previousGroup, groupBuyValue, groupSellValue);
-                subTotal[StringTable.cfj(587939697)] =
-                    subTotal[StringTable.cfj(587939599)] =
-                    subTotal[StringTable.cfj(587953808)] =
-                    subTotal[StringTable.cfj(587953489)] =
-                    subTotal[StringTable.cfj(587945312)] = caption;
+                string caption = string.Format(StringTable.Get(587939616), previousGroup, groupBuyValue, groupSellValue);
+                subTotal[StringTable.Get(587939697)] =
+                    subTotal[StringTable.Get(587939599)] =
+                    subTotal[StringTable.Get(587953808)] =
+                    subTotal[StringTable.Get(587953489)] =
+                    subTotal[StringTable.Get(587945312)] = caption;
 
                 crg = c1FlexGridPayment.GetCellRange(c1FlexGridPayment.Rows.Count - 1, 0, c1FlexGridPayment.Rows.Count - 1, c1FlexGridPayment.Cols.Count - 1);
-                crg.Style = c1FlexGridPayment.Styles[StringTable.cfj(587951737)];
+                crg.Style = c1FlexGridPayment.Styles[StringTable.Get(587951737)];
 
                 groupBuyQty = 0;
                 groupSellQty = 0;
@@ -423,39 +423,39 @@ public sealed class StockLedgerForm : BaseForm
             }
             else
             {
-                int buy = Convert.ToInt32(c1FlexGridPayment[i, StringTable.cfj(587951974)]);
-                int sell = Convert.ToInt32(c1FlexGridPayment[i, StringTable.cfj(587951937)]);
+                int buy = Convert.ToInt32(c1FlexGridPayment[i, StringTable.Get(587951974)]);
+                int sell = Convert.ToInt32(c1FlexGridPayment[i, StringTable.Get(587951937)]);
                 groupBuyQty += buy;
                 groupSellQty += sell;
                 totalBuyQty += buy;
                 totalSellQty += sell;
-                groupBuyValue += Convert.ToDouble(c1FlexGridPayment[i, StringTable.cfj(587951979)]) * buy;
-                groupSellValue += Convert.ToDouble(c1FlexGridPayment[i, StringTable.cfj(587951991)]) * sell;
-                totalBuyValue += Convert.ToDouble(c1FlexGridPayment[i, StringTable.cfj(587951979)]) * buy;
-                totalSellValue += Convert.ToDouble(c1FlexGridPayment[i, StringTable.cfj(587951991)]) * sell;
+                groupBuyValue += Convert.ToDouble(c1FlexGridPayment[i, StringTable.Get(587951979)]) * buy;
+                groupSellValue += Convert.ToDouble(c1FlexGridPayment[i, StringTable.Get(587951991)]) * sell;
+                totalBuyValue += Convert.ToDouble(c1FlexGridPayment[i, StringTable.Get(587951979)]) * buy;
+                totalSellValue += Convert.ToDouble(c1FlexGridPayment[i, StringTable.Get(587951991)]) * sell;
             }
         }
 
         int lastRow = c1FlexGridPayment.Rows.Count - 1;
         c1FlexGridPayment.Rows[lastRow].AllowMerging = true;
-        c1FlexGridPayment[lastRow, StringTable.cfj(587939697)] =
-            c1FlexGridPayment[lastRow, StringTable.cfj(587939599)] =
-            c1FlexGridPayment[lastRow, StringTable.cfj(587953808)] =
-            c1FlexGridPayment[lastRow, StringTable.cfj(587953489)] = StringTable.cfj(587945695);
-        c1FlexGridPayment[lastRow, StringTable.cfj(587951974)] = totalBuyQty;
-        c1FlexGridPayment[lastRow, StringTable.cfj(587951979)] = totalBuyQty == 0 ? 0d : Math.Round(totalBuyValue / totalBuyQty, 2);
-        c1FlexGridPayment[lastRow, StringTable.cfj(587951937)] = totalSellQty;
-        c1FlexGridPayment[lastRow, StringTable.cfj(587951991)] = totalSellQty == 0 ? 0d : Math.Round(totalSellValue / totalSellQty, 2);
+        c1FlexGridPayment[lastRow, StringTable.Get(587939697)] =
+            c1FlexGridPayment[lastRow, StringTable.Get(587939599)] =
+            c1FlexGridPayment[lastRow, StringTable.Get(587953808)] =
+            c1FlexGridPayment[lastRow, StringTable.Get(587953489)] = StringTable.Get(587945695);
+        c1FlexGridPayment[lastRow, StringTable.Get(587951974)] = totalBuyQty;
+        c1FlexGridPayment[lastRow, StringTable.Get(587951979)] = totalBuyQty == 0 ? 0d : Math.Round(totalBuyValue / totalBuyQty, 2);
+        c1FlexGridPayment[lastRow, StringTable.Get(587951937)] = totalSellQty;
+        c1FlexGridPayment[lastRow, StringTable.Get(587951991)] = totalSellQty == 0 ? 0d : Math.Round(totalSellValue / totalSellQty, 2);
 
-        string summary = string.Format(StringTable.cfj(587939686), totalBuyValue, totalSellValue);
-        c1FlexGridPayment[lastRow, StringTable.cfj(587939697)] =
-            c1FlexGridPayment[lastRow, StringTable.cfj(587939599)] =
-            c1FlexGridPayment[lastRow, StringTable.cfj(587953808)] =
-            c1FlexGridPayment[lastRow, StringTable.cfj(587953489)] =
-            c1FlexGridPayment[lastRow, StringTable.cfj(587945312)] = summary;
+        string summary = string.Format(StringTable.Get(587939686), totalBuyValue, totalSellValue);
+        c1FlexGridPayment[lastRow, StringTable.Get(587939697)] =
+            c1FlexGridPayment[lastRow, StringTable.Get(587939599)] =
+            c1FlexGridPayment[lastRow, StringTable.Get(587953808)] =
+            c1FlexGridPayment[lastRow, StringTable.Get(587953489)] =
+            c1FlexGridPayment[lastRow, StringTable.Get(587945312)] = summary;
 
         crg = c1FlexGridPayment.GetCellRange(lastRow, 0, lastRow, c1FlexGridPayment.Cols.Count - 1);
-        crg.Style = c1FlexGridPayment.Styles[StringTable.cfj(587951737)];
+        crg.Style = c1FlexGridPayment.Styles[StringTable.Get(587951737)];
     }
 
     void c1FlexGridPayment_AfterSort(object sender, SortColEventArgs e)
@@ -465,7 +465,7 @@ public sealed class StockLedgerForm : BaseForm
         try
         {
             RemoveTotalRows();
-            if (c1FlexGridPayment.Cols[e.Col].Name == StringTable.cfj(587953808))
+            if (c1FlexGridPayment.Cols[e.Col].Name == StringTable.Get(587953808))
             {
                 AddSubTotals();
             }
@@ -525,16 +525,16 @@ public sealed class StockLedgerForm : BaseForm
     {
         printRecords = 0;
 
-        c1FlexGridPayment.Cols[StringTable.cfj(587949919)].Visible = false;
-        c1FlexGridPayment.Cols[StringTable.cfj(587952267)].Visible = false;
-        c1FlexGridPayment.Cols[StringTable.cfj(587952086)].Visible = false;
+        c1FlexGridPayment.Cols[StringTable.Get(587949919)].Visible = false;
+        c1FlexGridPayment.Cols[StringTable.Get(587952267)].Visible = false;
+        c1FlexGridPayment.Cols[StringTable.Get(587952086)].Visible = false;
 
-        c1FlexGridPayment.PrintGrid(StringTable.cfj(587939829), PrintGridFlags.ShowPrintDialog,
-                                    StringTable.cfj(587939829), string.Empty);
+        c1FlexGridPayment.PrintGrid(StringTable.Get(587939829), PrintGridFlags.ShowPrintDialog,
+                                    StringTable.Get(587939829), string.Empty);
 
-        c1FlexGridPayment.Cols[StringTable.cfj(587949919)].Visible = true;
-        c1FlexGridPayment.Cols[StringTable.cfj(587952267)].Visible = true;
-        c1FlexGridPayment.Cols[StringTable.cfj(587952086)].Visible = true;
+        c1FlexGridPayment.Cols[StringTable.Get(587949919)].Visible = true;
+        c1FlexGridPayment.Cols[StringTable.Get(587952267)].Visible = true;
+        c1FlexGridPayment.Cols[StringTable.Get(587952086)].Visible = true;
     }
 
     void prtExportDoc(object sender, PrintPageEventArgs e)
@@ -554,7 +554,7 @@ public sealed class StockLedgerForm : BaseForm
 
         e.Graphics.DrawString(SharedState.Phone, TitleFont, blackbrush, centerOfPage + 100, Y);
         Y = Y + 15;
-        e.Graphics.DrawString(StringTable.cfj(587939809), TitleFont, blackbrush, X, Y);
+        e.Graphics.DrawString(StringTable.Get(587939809), TitleFont, blackbrush, X, Y);
         Y = Y + 15;
 
         e.Graphics.DrawString("Date : " + DateTime.Now, TitleFont, blackbrush, X, Y);
@@ -564,15 +564,15 @@ public sealed class StockLedgerForm : BaseForm
                             + "___"
                             + "___________", TitleFont, blackbrush, X, Y);
         Y = Y + 15;
-        e.Graphics.DrawString(StringTable.cfj(587939758), TitleFont, blackbrush, X, Y);
-        e.Graphics.DrawString(StringTable.cfj(587953808), TitleFont, blackbrush, X + 90, Y);
-        e.Graphics.DrawString(StringTable.cfj(587953489), TitleFont, blackbrush, X + 180, Y);
-        e.Graphics.DrawString(StringTable.cfj(587952086), TitleFont, blackbrush, X + 230, Y);
-        e.Graphics.DrawString(StringTable.cfj(587945330), TitleFont, blackbrush, X + 300, Y);
-        e.Graphics.DrawString(StringTable.cfj(587954159), TitleFont, blackbrush, X + 420, Y);
-        e.Graphics.DrawString(StringTable.cfj(587953802), TitleFont, blackbrush, X + 470, Y);
-        e.Graphics.DrawString(StringTable.cfj(587949937), TitleFont, blackbrush, X + 550, Y);
-        e.Graphics.DrawString(StringTable.cfj(587953723), TitleFont, blackbrush, X + 600, Y);
+        e.Graphics.DrawString(StringTable.Get(587939758), TitleFont, blackbrush, X, Y);
+        e.Graphics.DrawString(StringTable.Get(587953808), TitleFont, blackbrush, X + 90, Y);
+        e.Graphics.DrawString(StringTable.Get(587953489), TitleFont, blackbrush, X + 180, Y);
+        e.Graphics.DrawString(StringTable.Get(587952086), TitleFont, blackbrush, X + 230, Y);
+        e.Graphics.DrawString(StringTable.Get(587945330), TitleFont, blackbrush, X + 300, Y);
+        e.Graphics.DrawString(StringTable.Get(587954159), TitleFont, blackbrush, X + 420, Y);
+        e.Graphics.DrawString(StringTable.Get(587953802), TitleFont, blackbrush, X + 470, Y);
+        e.Graphics.DrawString(StringTable.Get(587949937), TitleFont, blackbrush, X + 550, Y);
+        e.Graphics.DrawString(StringTable.Get(587953723), TitleFont, blackbrush, X + 600, Y);
 
         Y = Y + 6;
         e.Graphics.DrawString("__________________________________________________"
@@ -583,25 +583,25 @@ public sealed class StockLedgerForm : BaseForm
 
         while (printRecords < c1FlexGridPayment.Rows.Count - 1)
         {
-            string scrip = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587952303)].ToString();
+            string scrip = c1FlexGridPayment[printRecords + 1, StringTable.Get(587952303)].ToString();
 
-            if (!scrip.Contains(StringTable.cfj(587952263)))
+            if (!scrip.Contains(StringTable.Get(587952263)))
             {
                 TitleFont = new Font(this.Font.FontFamily, 10);
 
-                string Dates = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587939409)].ToString();
-                string exchange = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587953489)].ToString();
-                string code = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587952267)].ToString();
-                string Qty = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587951974)].ToString();
-                string type = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587945312)].ToString();
-                string detail = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587945323)].ToString();
-                string Rate = NumberFormatter.cec(c1FlexGridPayment[printRecords + 1, StringTable.cfj(587951979)].ToString());
-                string LoginID = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587950438)].ToString();
+                string Dates = c1FlexGridPayment[printRecords + 1, StringTable.Get(587939409)].ToString();
+                string exchange = c1FlexGridPayment[printRecords + 1, StringTable.Get(587953489)].ToString();
+                string code = c1FlexGridPayment[printRecords + 1, StringTable.Get(587952267)].ToString();
+                string Qty = c1FlexGridPayment[printRecords + 1, StringTable.Get(587951974)].ToString();
+                string type = c1FlexGridPayment[printRecords + 1, StringTable.Get(587945312)].ToString();
+                string detail = c1FlexGridPayment[printRecords + 1, StringTable.Get(587945323)].ToString();
+                string Rate = NumberFormatter.FormatPrice(c1FlexGridPayment[printRecords + 1, StringTable.Get(587951979)].ToString());
+                string LoginID = c1FlexGridPayment[printRecords + 1, StringTable.Get(587950438)].ToString();
 
-                if (type == StringTable.cfj(587954954) || type == StringTable.cfj(587955141))
+                if (type == StringTable.Get(587954954) || type == StringTable.Get(587955141))
                 {
-                    Qty = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587951937)].ToString();
-                    Rate = NumberFormatter.cec(c1FlexGridPayment[printRecords + 1, StringTable.cfj(587951991)].ToString());
+                    Qty = c1FlexGridPayment[printRecords + 1, StringTable.Get(587951937)].ToString();
+                    Rate = NumberFormatter.FormatPrice(c1FlexGridPayment[printRecords + 1, StringTable.Get(587951991)].ToString());
                 }
 
                 e.Graphics.DrawString(Dates, TitleFont, blackbrush, X, Y);
@@ -631,15 +631,15 @@ public sealed class StockLedgerForm : BaseForm
             {
                 Y = Y + 3;
 
-                if (scrip.Contains(StringTable.cfj(587952263)))
+                if (scrip.Contains(StringTable.Get(587952263)))
                 {
                     TitleFont = new Font(this.Font.FontFamily, 10, FontStyle.Bold);
 
-                    string buyRate = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587951979)].ToString();
-                    string buyQty = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587951974)].ToString();
-                    string sellQty = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587951937)].ToString();
-                    string sellRate = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587951991)].ToString();
-                    string code = c1FlexGridPayment[printRecords + 1, StringTable.cfj(587952267)].ToString();
+                    string buyRate = c1FlexGridPayment[printRecords + 1, StringTable.Get(587951979)].ToString();
+                    string buyQty = c1FlexGridPayment[printRecords + 1, StringTable.Get(587951974)].ToString();
+                    string sellQty = c1FlexGridPayment[printRecords + 1, StringTable.Get(587951937)].ToString();
+                    string sellRate = c1FlexGridPayment[printRecords + 1, StringTable.Get(587951991)].ToString();
+                    string code = c1FlexGridPayment[printRecords + 1, StringTable.Get(587952267)].ToString();
                     int width = 0;
 
                     e.Graphics.DrawString(scrip, TitleFont, blackbrush, X, Y);
@@ -657,7 +657,7 @@ public sealed class StockLedgerForm : BaseForm
                     e.Graphics.DrawString(sellRate, TitleFont, blackbrush, X + 400 - width, Y);
                     e.Graphics.DrawString(code, TitleFont, blackbrush, X + 400, Y);
 
-                    if (scrip.Contains(StringTable.cfj(587945224)))
+                    if (scrip.Contains(StringTable.Get(587945224)))
                     {
                         Y = Y + 10;
                     }
@@ -686,7 +686,7 @@ public sealed class StockLedgerForm : BaseForm
         if (printDocument.PrintController.IsPreview == false)
         {
             PrintDialog printDialog1 = new PrintDialog();
-            printDocument.DocumentName = StringTable.cfj(587939398);
+            printDocument.DocumentName = StringTable.Get(587939398);
             printDialog1.Document = printDocument;
             printDialog1.AllowSelection = false;
             printDialog1.AllowSomePages = true;
@@ -708,7 +708,7 @@ public sealed class StockLedgerForm : BaseForm
     void txtLoginID_Validating(object sender, CancelEventArgs e)
     {
         string loginID;
-        if (SharedState.ep(txtLoginID.Text, out loginID))
+        if (SharedState.TryParseCode(txtLoginID.Text, out loginID))
         {
             txtLoginID.Text = loginID;
         }
@@ -732,9 +732,9 @@ public sealed class StockLedgerForm : BaseForm
 
     void panelTop_Paint(object sender, PaintEventArgs e)
     {
-        MainForm.cgy(sender, e);
+        MainForm.PaintHeader(sender, e);
 
-        c1FlexGridPayment.Cols[StringTable.cfj(587939440)].Visible = false;
+        c1FlexGridPayment.Cols[StringTable.Get(587939440)].Visible = false;
     }
 
     protected override void Dispose(bool disposing)
@@ -803,7 +803,7 @@ public sealed class StockLedgerForm : BaseForm
         this.panelTop.Controls.Add(this.btnShow);
         this.panelTop.Dock = DockStyle.Top;
         this.panelTop.Location = new Point(0, 0);
-        this.panelTop.Name = StringTable.cfj(587951055);
+        this.panelTop.Name = StringTable.Get(587951055);
         this.panelTop.Size = new Size(906, 40);
         this.panelTop.TabIndex = 0;
         this.panelTop.Paint += new PaintEventHandler(this.panelTop_Paint);
@@ -812,19 +812,19 @@ public sealed class StockLedgerForm : BaseForm
         //
         this.lblToDate.AutoSize = true;
         this.lblToDate.BackColor = Color.Transparent;
-        this.lblToDate.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.lblToDate.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.lblToDate.Location = new Point(398, 2);
-        this.lblToDate.Name = StringTable.cfj(587953705);
+        this.lblToDate.Name = StringTable.Get(587953705);
         this.lblToDate.Size = new Size(53, 13);
         this.lblToDate.TabIndex = 210;
-        this.lblToDate.Text = StringTable.cfj(587939431);
+        this.lblToDate.Text = StringTable.Get(587939431);
         //
         // _ToDate
         //
-        this._ToDate.CustomFormat = StringTable.cfj(587954191);
+        this._ToDate.CustomFormat = StringTable.Get(587954191);
         this._ToDate.Format = DateTimePickerFormat.Custom;
         this._ToDate.Location = new Point(374, 17);
-        this._ToDate.Name = StringTable.cfj(587939349);
+        this._ToDate.Name = StringTable.Get(587939349);
         this._ToDate.Size = new Size(101, 20);
         this._ToDate.TabIndex = 209;
         //
@@ -832,19 +832,19 @@ public sealed class StockLedgerForm : BaseForm
         //
         this.lblFromDate.AutoSize = true;
         this.lblFromDate.BackColor = Color.Transparent;
-        this.lblFromDate.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.lblFromDate.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.lblFromDate.Location = new Point(290, 2);
-        this.lblFromDate.Name = StringTable.cfj(587953891);
+        this.lblFromDate.Name = StringTable.Get(587953891);
         this.lblFromDate.Size = new Size(65, 13);
         this.lblFromDate.TabIndex = 208;
-        this.lblFromDate.Text = StringTable.cfj(587939353);
+        this.lblFromDate.Text = StringTable.Get(587939353);
         //
         // _FromDate
         //
-        this._FromDate.CustomFormat = StringTable.cfj(587954191);
+        this._FromDate.CustomFormat = StringTable.Get(587954191);
         this._FromDate.Format = DateTimePickerFormat.Custom;
         this._FromDate.Location = new Point(272, 17);
-        this._FromDate.Name = StringTable.cfj(587939337);
+        this._FromDate.Name = StringTable.Get(587939337);
         this._FromDate.Size = new Size(101, 20);
         this._FromDate.TabIndex = 207;
         //
@@ -855,10 +855,10 @@ public sealed class StockLedgerForm : BaseForm
         this.lblMatchMode.BorderStyle = BorderStyle.FixedSingle;
         this.lblMatchMode.FlatStyle = FlatStyle.Flat;
         this.lblMatchMode.Location = new Point(183, 1);
-        this.lblMatchMode.Name = StringTable.cfj(587945434);
+        this.lblMatchMode.Name = StringTable.Get(587945434);
         this.lblMatchMode.Size = new Size(15, 15);
         this.lblMatchMode.TabIndex = 23;
-        this.lblMatchMode.Text = StringTable.cfj(587945982);
+        this.lblMatchMode.Text = StringTable.Get(587945982);
         this.lblMatchMode.TextAlign = ContentAlignment.TopCenter;
         this.lblMatchMode.Visible = false;
         this.lblMatchMode.Click += new EventHandler(this.lblMatchMode_Click);
@@ -869,13 +869,13 @@ public sealed class StockLedgerForm : BaseForm
         this.chkSell.BackColor = Color.Transparent;
         this.chkSell.Checked = true;
         this.chkSell.CheckState = CheckState.Checked;
-        this.chkSell.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.chkSell.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.chkSell.ForeColor = Color.OrangeRed;
         this.chkSell.Location = new Point(535, 18);
-        this.chkSell.Name = StringTable.cfj(587950994);
+        this.chkSell.Name = StringTable.Get(587950994);
         this.chkSell.Size = new Size(47, 17);
         this.chkSell.TabIndex = 206;
-        this.chkSell.Text = StringTable.cfj(587950976);
+        this.chkSell.Text = StringTable.Get(587950976);
         this.chkSell.UseVisualStyleBackColor = false;
         this.chkSell.Visible = false;
         //
@@ -885,25 +885,25 @@ public sealed class StockLedgerForm : BaseForm
         this.chkBuy.BackColor = Color.Transparent;
         this.chkBuy.Checked = true;
         this.chkBuy.CheckState = CheckState.Checked;
-        this.chkBuy.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.chkBuy.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.chkBuy.ForeColor = Color.Blue;
         this.chkBuy.Location = new Point(482, 18);
-        this.chkBuy.Name = StringTable.cfj(587950987);
+        this.chkBuy.Name = StringTable.Get(587950987);
         this.chkBuy.Size = new Size(47, 17);
         this.chkBuy.TabIndex = 204;
-        this.chkBuy.Text = StringTable.cfj(587951032);
+        this.chkBuy.Text = StringTable.Get(587951032);
         this.chkBuy.UseVisualStyleBackColor = false;
         this.chkBuy.Visible = false;
         //
         // btnPrtExport
         //
         this.btnPrtExport.BackColor = Color.Transparent;
-        this.btnPrtExport.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.btnPrtExport.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.btnPrtExport.Location = new Point(772, 9);
-        this.btnPrtExport.Name = StringTable.cfj(587951010);
+        this.btnPrtExport.Name = StringTable.Get(587951010);
         this.btnPrtExport.Size = new Size(41, 23);
         this.btnPrtExport.TabIndex = 20;
-        this.btnPrtExport.Text = StringTable.cfj(587950673);
+        this.btnPrtExport.Text = StringTable.Get(587950673);
         this.btnPrtExport.UseVisualStyleBackColor = false;
         this.btnPrtExport.Click += new EventHandler(this.btnPrtExport_Click);
         //
@@ -911,60 +911,60 @@ public sealed class StockLedgerForm : BaseForm
         //
         this.lblRecords.AutoSize = true;
         this.lblRecords.BackColor = Color.Transparent;
-        this.lblRecords.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.lblRecords.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.lblRecords.Location = new Point(815, 16);
-        this.lblRecords.Name = StringTable.cfj(587950598);
+        this.lblRecords.Name = StringTable.Get(587950598);
         this.lblRecords.Size = new Size(40, 13);
         this.lblRecords.TabIndex = 21;
-        this.lblRecords.Text = StringTable.cfj(587950645);
+        this.lblRecords.Text = StringTable.Get(587950645);
         //
         // lblLoginID
         //
         this.lblLoginID.AutoSize = true;
         this.lblLoginID.BackColor = Color.Transparent;
-        this.lblLoginID.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.lblLoginID.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.lblLoginID.Location = new Point(59, 2);
-        this.lblLoginID.Name = StringTable.cfj(587953797);
+        this.lblLoginID.Name = StringTable.Get(587953797);
         this.lblLoginID.Size = new Size(54, 13);
         this.lblLoginID.TabIndex = 199;
-        this.lblLoginID.Text = StringTable.cfj(587953723);
+        this.lblLoginID.Text = StringTable.Get(587953723);
         //
         // lblUserID
         //
         this.lblUserID.AutoSize = true;
         this.lblUserID.BackColor = Color.Transparent;
-        this.lblUserID.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.lblUserID.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.lblUserID.Location = new Point(130, 2);
-        this.lblUserID.Name = StringTable.cfj(587953855);
+        this.lblUserID.Name = StringTable.Get(587953855);
         this.lblUserID.Size = new Size(47, 13);
         this.lblUserID.TabIndex = 199;
-        this.lblUserID.Text = StringTable.cfj(587953808);
+        this.lblUserID.Text = StringTable.Get(587953808);
         //
         // lblType
         //
         this.lblType.AutoSize = true;
         this.lblType.BackColor = Color.Transparent;
-        this.lblType.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.lblType.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.lblType.Location = new Point(7, 2);
-        this.lblType.Name = StringTable.cfj(587955953);
+        this.lblType.Name = StringTable.Get(587955953);
         this.lblType.Size = new Size(46, 13);
         this.lblType.TabIndex = 199;
-        this.lblType.Text = StringTable.cfj(587953489);
+        this.lblType.Text = StringTable.Get(587953489);
         //
         // cboType
         //
         this.cboType.DropDownStyle = ComboBoxStyle.DropDownList;
-        this.cboType.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.cboType.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.cboType.FormattingEnabled = true;
         this.cboType.Items.AddRange(new object[] {
-            StringTable.cfj(587950638),
-            StringTable.cfj(587954373),
-            StringTable.cfj(587954217),
-            StringTable.cfj(587953429),
-            StringTable.cfj(587955102),
-            StringTable.cfj(587950800)});
+            StringTable.Get(587950638),
+            StringTable.Get(587954373),
+            StringTable.Get(587954217),
+            StringTable.Get(587953429),
+            StringTable.Get(587955102),
+            StringTable.Get(587950800)});
         this.cboType.Location = new Point(6, 17);
-        this.cboType.Name = StringTable.cfj(587950810);
+        this.cboType.Name = StringTable.Get(587950810);
         this.cboType.Size = new Size(49, 21);
         this.cboType.TabIndex = 11;
         //
@@ -973,9 +973,9 @@ public sealed class StockLedgerForm : BaseForm
         this.txtLoginID.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
         this.txtLoginID.AutoCompleteSource = AutoCompleteSource.CustomSource;
         this.txtLoginID.CharacterCasing = CharacterCasing.Upper;
-        this.txtLoginID.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.txtLoginID.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.txtLoginID.Location = new Point(56, 17);
-        this.txtLoginID.Name = StringTable.cfj(587950847);
+        this.txtLoginID.Name = StringTable.Get(587950847);
         this.txtLoginID.Size = new Size(61, 20);
         this.txtLoginID.TabIndex = 12;
         this.txtLoginID.Enter += new EventHandler(this.txtEnter);
@@ -987,9 +987,9 @@ public sealed class StockLedgerForm : BaseForm
         this.txtUserID.AutoCompleteMode = AutoCompleteMode.Suggest;
         this.txtUserID.AutoCompleteSource = AutoCompleteSource.CustomSource;
         this.txtUserID.CharacterCasing = CharacterCasing.Upper;
-        this.txtUserID.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.txtUserID.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.txtUserID.Location = new Point(118, 17);
-        this.txtUserID.Name = StringTable.cfj(587953907);
+        this.txtUserID.Name = StringTable.Get(587953907);
         this.txtUserID.Size = new Size(91, 20);
         this.txtUserID.TabIndex = 13;
         this.txtUserID.Enter += new EventHandler(this.txtEnter);
@@ -998,12 +998,12 @@ public sealed class StockLedgerForm : BaseForm
         // btnShow
         //
         this.btnShow.BackColor = Color.Transparent;
-        this.btnShow.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.btnShow.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.btnShow.Location = new Point(634, 9);
-        this.btnShow.Name = StringTable.cfj(587950954);
+        this.btnShow.Name = StringTable.Get(587950954);
         this.btnShow.Size = new Size(75, 23);
         this.btnShow.TabIndex = 17;
-        this.btnShow.Text = StringTable.cfj(587950875);
+        this.btnShow.Text = StringTable.Get(587950875);
         this.btnShow.UseVisualStyleBackColor = false;
         this.btnShow.Click += new EventHandler(this.ldhide);
         //
@@ -1014,8 +1014,8 @@ public sealed class StockLedgerForm : BaseForm
         this.printPreviewDialog.ClientSize = new Size(400, 300);
         this.printPreviewDialog.Document = this.printDocument;
         this.printPreviewDialog.Enabled = true;
-        this.printPreviewDialog.Icon = ((Icon)(resources.GetObject(StringTable.cfj(587950929))));
-        this.printPreviewDialog.Name = StringTable.cfj(587950960);
+        this.printPreviewDialog.Icon = ((Icon)(resources.GetObject(StringTable.Get(587950929))));
+        this.printPreviewDialog.Name = StringTable.Get(587950960);
         this.printPreviewDialog.Visible = false;
         //
         // printDocument
@@ -1029,22 +1029,22 @@ public sealed class StockLedgerForm : BaseForm
         this.c1FlexGridPayment.AllowEditing = false;
         this.c1FlexGridPayment.AllowMerging = AllowMergingEnum.FixedOnly;
         this.c1FlexGridPayment.BackColor = SystemColors.HighlightText;
-        this.c1FlexGridPayment.ColumnInfo = resources.GetString(StringTable.cfj(587955355));
+        this.c1FlexGridPayment.ColumnInfo = resources.GetString(StringTable.Get(587955355));
         this.c1FlexGridPayment.Dock = DockStyle.Fill;
         this.c1FlexGridPayment.ExtendLastCol = true;
         this.c1FlexGridPayment.FocusRect = FocusRectEnum.Heavy;
-        this.c1FlexGridPayment.Font = new Font(StringTable.cfj(587955523), 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.c1FlexGridPayment.Font = new Font(StringTable.Get(587955523), 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.c1FlexGridPayment.ForeColor = SystemColors.WindowText;
         this.c1FlexGridPayment.HighLight = HighLightEnum.WithFocus;
         this.c1FlexGridPayment.Location = new Point(0, 40);
-        this.c1FlexGridPayment.Name = StringTable.cfj(587955386);
+        this.c1FlexGridPayment.Name = StringTable.Get(587955386);
         this.c1FlexGridPayment.Rows.Count = 1;
         this.c1FlexGridPayment.Rows.MinSize = 25;
         this.c1FlexGridPayment.ScrollTips = true;
         this.c1FlexGridPayment.ShowCursor = true;
         this.c1FlexGridPayment.ShowSort = false;
         this.c1FlexGridPayment.Size = new Size(906, 461);
-        this.c1FlexGridPayment.Styles = new CellStyleCollection(resources.GetString(StringTable.cfj(587955030)));
+        this.c1FlexGridPayment.Styles = new CellStyleCollection(resources.GetString(StringTable.Get(587955030)));
         this.c1FlexGridPayment.TabIndex = 22;
         this.c1FlexGridPayment.AfterSort += new SortColEventHandler(this.c1FlexGridPayment_AfterSort);
         //
@@ -1054,52 +1054,52 @@ public sealed class StockLedgerForm : BaseForm
             this.menuExact,
             this.menuStartsWith,
             this.menuEndsWith});
-        this.cmsMatchMode.Name = StringTable.cfj(587945461);
+        this.cmsMatchMode.Name = StringTable.Get(587945461);
         this.cmsMatchMode.Size = new Size(140, 70);
-        this.cmsMatchMode.Text = StringTable.cfj(587945448);
+        this.cmsMatchMode.Text = StringTable.Get(587945448);
         //
         // menuExact
         //
         this.menuExact.Checked = true;
         this.menuExact.CheckState = CheckState.Checked;
-        this.menuExact.Name = StringTable.cfj(587945349);
+        this.menuExact.Name = StringTable.Get(587945349);
         this.menuExact.Size = new Size(139, 22);
-        this.menuExact.Text = StringTable.cfj(587945396);
+        this.menuExact.Text = StringTable.Get(587945396);
         this.menuExact.Click += new EventHandler(this.matchMenu_Click);
         //
         // menuStartsWith
         //
-        this.menuStartsWith.Name = StringTable.cfj(587945403);
+        this.menuStartsWith.Name = StringTable.Get(587945403);
         this.menuStartsWith.Size = new Size(139, 22);
-        this.menuStartsWith.Text = StringTable.cfj(587945386);
+        this.menuStartsWith.Text = StringTable.Get(587945386);
         this.menuStartsWith.Click += new EventHandler(this.matchMenu_Click);
         //
         // menuEndsWith
         //
-        this.menuEndsWith.Name = StringTable.cfj(587945031);
+        this.menuEndsWith.Name = StringTable.Get(587945031);
         this.menuEndsWith.Size = new Size(139, 22);
-        this.menuEndsWith.Text = StringTable.cfj(587945076);
+        this.menuEndsWith.Text = StringTable.Get(587945076);
         this.menuEndsWith.Click += new EventHandler(this.matchMenu_Click);
         //
         // lblSeries
         //
         this.lblSeries.AutoSize = true;
         this.lblSeries.BackColor = Color.Transparent;
-        this.lblSeries.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.lblSeries.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.lblSeries.Location = new Point(219, 2);
-        this.lblSeries.Name = StringTable.cfj(587953718);
+        this.lblSeries.Name = StringTable.Get(587953718);
         this.lblSeries.Size = new Size(43, 13);
         this.lblSeries.TabIndex = 212;
-        this.lblSeries.Text = StringTable.cfj(587950162);
+        this.lblSeries.Text = StringTable.Get(587950162);
         //
         // txtSeries
         //
         this.txtSeries.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
         this.txtSeries.AutoCompleteSource = AutoCompleteSource.CustomSource;
         this.txtSeries.CharacterCasing = CharacterCasing.Upper;
-        this.txtSeries.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.txtSeries.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.txtSeries.Location = new Point(210, 17);
-        this.txtSeries.Name = StringTable.cfj(587950151);
+        this.txtSeries.Name = StringTable.Get(587950151);
         this.txtSeries.Size = new Size(61, 20);
         this.txtSeries.TabIndex = 211;
         //
@@ -1111,8 +1111,8 @@ public sealed class StockLedgerForm : BaseForm
         this.ClientSize = new Size(906, 501);
         this.Controls.Add(this.c1FlexGridPayment);
         this.Controls.Add(this.panelTop);
-        this.Name = StringTable.cfj(587939391);
-        this.Text = StringTable.cfj(587939370);
+        this.Name = StringTable.Get(587939391);
+        this.Text = StringTable.Get(587939370);
         this.Load += new EventHandler(this.StockLedgerForm_Load);
         this.VisibleChanged += new EventHandler(this.txt_TextChanged);
         this.panelTop.ResumeLayout(false);

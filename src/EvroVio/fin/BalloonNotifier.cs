@@ -26,7 +26,7 @@ public sealed class BalloonNotifier
 
     private void Run()
     {
-        while (MainForm.amo)
+        while (MainForm.IsRunning)
         {
             object obj = this.queue;
             Monitor.Enter(obj);
@@ -36,7 +36,7 @@ public sealed class BalloonNotifier
                 {
                     string[] strArrays = this.queue.Dequeue();
                     this.owner.RunOnUiThread(delegate {
-                    if (this.owner.atg.Checked)
+                    if (this.owner.ShowPositionMessagesMenuItem.Checked)
                     {
                         if ((int)strArrays.Length < 9)
                         {
@@ -64,8 +64,6 @@ public sealed class BalloonNotifier
             this.owner.RunOnUiThread(delegate { this.notifyIcon.Visible = false; });
         }
     }
-
-    public void zu(string[] az) => Enqueue(az);
 
     public void Enqueue(string[] az)
     {

@@ -109,7 +109,7 @@ public sealed class LookupForm : BaseForm
                     this.grdPositions[num, "TICKER"] = strArrays1[0];
                     string str = "";
                     string empty = "";
-                    SharedState.ep(strArrays1[0], out str, out empty);
+                    SharedState.TryParseSymbol(strArrays1[0], out str, out empty);
                     this.grdPositions[num, "Currency"] = empty;
                     this.grdPositions[num, "QTY"] = strArrays1[1];
                     this.grdPositions[num, "Value"] = strArrays1[2];
@@ -133,12 +133,12 @@ public sealed class LookupForm : BaseForm
         this.lblTickerName.Text = string.Empty;
         string str = "";
         string str1 = "";
-        if (SharedState.ep(this.txtTicker.Text, out str1, out str))
+        if (SharedState.TryParseSymbol(this.txtTicker.Text, out str1, out str))
         {
             this.txtTicker.Text = str1;
             this.lblTickerName.Text = str;
             object text = this.txtTicker.Text;
-            this.owner.avl(string.Format("21*{0}", text));
+            this.owner.SendRequest(string.Format("21*{0}", text));
         }
         else
         {
@@ -159,15 +159,15 @@ public sealed class LookupForm : BaseForm
             {
                 string str = "";
                 string str1 = "";
-                if (SharedState.ep(this.txtTicker.Text, out str1, out str))
+                if (SharedState.TryParseSymbol(this.txtTicker.Text, out str1, out str))
                 {
                     this.txtTicker.Text = str1;
                     this.lblTickerName.Text = str;
                     object text = this.txtTicker.Text;
                     string str2 = this.txtQuantity.Text;
                     object text1 = this.cmbTerminal.Text;
-                    this.owner.avl(string.Format("17*{0}*{1}*{2}", new object[] { text, str2, text1 }));
-                    this.owner.avl("01*");
+                    this.owner.SendRequest(string.Format("17*{0}*{1}*{2}", new object[] { text, str2, text1 }));
+                    this.owner.SendRequest("01*");
                     this.lblStatus.Text = "WAITING";
                 }
                 else
@@ -193,13 +193,13 @@ public sealed class LookupForm : BaseForm
         this.lblTickerName.Text = string.Empty;
         string str = "";
         string str1 = "";
-        if (SharedState.ep(this.txtTicker.Text, out str1, out str))
+        if (SharedState.TryParseSymbol(this.txtTicker.Text, out str1, out str))
         {
             this.txtTicker.Text = str1;
             this.lblTickerName.Text = str;
             object text = this.txtTicker.Text;
-            this.owner.avl(string.Format("19*{0}", text));
-            this.owner.avl("01*");
+            this.owner.SendRequest(string.Format("19*{0}", text));
+            this.owner.SendRequest("01*");
         }
         else
         {
@@ -210,17 +210,17 @@ public sealed class LookupForm : BaseForm
 
     private void LookupForm_Load(object rz, EventArgs qz)
     {
-        this.gb(this.txtTicker, this.btnGetPositionValue);
+        this.SetDefaultControls(this.txtTicker, this.btnGetPositionValue);
         this.btnPlaceOrder.BackColor = this.btnGetPositionValue.BackColor;
         this.btnPlaceOrder.ForeColor = this.btnGetPositionValue.ForeColor;
         this.btnRefresh.BackColor = this.btnGetPositionValue.BackColor;
         this.btnRefresh.ForeColor = this.btnGetPositionValue.ForeColor;
-        this.owner.avl("01*");
+        this.owner.SendRequest("01*");
     }
 
     private void LookupForm_Paint(object px, PaintEventArgs ox)
     {
-        MainForm.cgz(px, ox);
+        MainForm.PaintBackground(px, ox);
     }
 
     private void txtTicker_KeyPress(object wx, KeyPressEventArgs vx)

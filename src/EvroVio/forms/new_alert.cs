@@ -85,9 +85,9 @@ public sealed class RecordForm : BaseForm
                 if (values.Length > 12)
                 {
                     keyLabel.Text = values[1];
-                    if (MainForm.amb.ContainsKey(values[1]))
+                    if (MainForm.Symbols.ContainsKey(values[1]))
                     {
-                        SymbolInfo alert = MainForm.amb[values[1]];
+                        SymbolInfo alert = MainForm.Symbols[values[1]];
 
                         exchangeLabel.Text = alert.Exchange;
                         symbolLabel.Text = alert.Symbol;
@@ -122,7 +122,7 @@ public sealed class RecordForm : BaseForm
     }
     private void OnFormPaint(object sender, PaintEventArgs e)
     {
-        MainForm.cgz(sender, e);
+        MainForm.PaintBackground(sender, e);
     }
     /// <summary>
     /// Clean up any resources being used.
@@ -181,226 +181,226 @@ public sealed class RecordForm : BaseForm
         // notesLabel
         // 
         this.notesLabel.BackColor = Color.Transparent;
-        this.notesLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.notesLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.notesLabel.ForeColor = SystemColors.Desktop;
         this.notesLabel.Location = new Point(321, 178);
-        this.notesLabel.Name = StringTable.cfj(587946986);
+        this.notesLabel.Name = StringTable.Get(587946986);
         this.notesLabel.Size = new System.Drawing.Size(120, 16);
         this.notesLabel.TabIndex = 31;
-        this.notesLabel.Text = StringTable.cfj(587946906);
+        this.notesLabel.Text = StringTable.Get(587946906);
         // 
         // cusipLabel
         // 
         this.cusipLabel.BackColor = Color.Transparent;
-        this.cusipLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.cusipLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.cusipLabel.ForeColor = SystemColors.Desktop;
         this.cusipLabel.Location = new Point(102, 178);
-        this.cusipLabel.Name = StringTable.cfj(587946892);
+        this.cusipLabel.Name = StringTable.Get(587946892);
         this.cusipLabel.Size = new System.Drawing.Size(153, 16);
         this.cusipLabel.TabIndex = 30;
-        this.cusipLabel.Text = StringTable.cfj(587946906);
+        this.cusipLabel.Text = StringTable.Get(587946906);
         // 
         // sectorLabel
         // 
         this.sectorLabel.BackColor = Color.Transparent;
-        this.sectorLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.sectorLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.sectorLabel.ForeColor = SystemColors.Desktop;
         this.sectorLabel.Location = new Point(102, 111);
-        this.sectorLabel.Name = StringTable.cfj(587946929);
+        this.sectorLabel.Name = StringTable.Get(587946929);
         this.sectorLabel.Size = new System.Drawing.Size(537, 13);
         this.sectorLabel.TabIndex = 29;
-        this.sectorLabel.Text = StringTable.cfj(587946906);
+        this.sectorLabel.Text = StringTable.Get(587946906);
         // 
         // isinLabel
         // 
         this.isinLabel.AutoSize = true;
         this.isinLabel.BackColor = Color.Transparent;
-        this.isinLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.isinLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.isinLabel.ForeColor = SystemColors.Desktop;
         this.isinLabel.Location = new Point(102, 87);
-        this.isinLabel.Name = StringTable.cfj(587946915);
+        this.isinLabel.Name = StringTable.Get(587946915);
         this.isinLabel.Size = new System.Drawing.Size(20, 16);
         this.isinLabel.TabIndex = 28;
-        this.isinLabel.Text = StringTable.cfj(587946906);
+        this.isinLabel.Text = StringTable.Get(587946906);
         // 
         // currencyLabel
         // 
         this.currencyLabel.BackColor = Color.Transparent;
-        this.currencyLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.currencyLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.currencyLabel.ForeColor = SystemColors.Desktop;
         this.currencyLabel.Location = new Point(102, 63);
-        this.currencyLabel.Name = StringTable.cfj(587948239);
+        this.currencyLabel.Name = StringTable.Get(587948239);
         this.currencyLabel.Size = new System.Drawing.Size(462, 13);
         this.currencyLabel.TabIndex = 27;
-        this.currencyLabel.Text = StringTable.cfj(587946906);
+        this.currencyLabel.Text = StringTable.Get(587946906);
         // 
         // exchangeLabel
         // 
         this.exchangeLabel.BackColor = Color.Transparent;
-        this.exchangeLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.exchangeLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.exchangeLabel.ForeColor = SystemColors.Desktop;
         this.exchangeLabel.Location = new Point(259, 39);
-        this.exchangeLabel.Name = StringTable.cfj(587946578);
+        this.exchangeLabel.Name = StringTable.Get(587946578);
         this.exchangeLabel.Size = new System.Drawing.Size(84, 16);
         this.exchangeLabel.TabIndex = 25;
-        this.exchangeLabel.Text = StringTable.cfj(587946906);
+        this.exchangeLabel.Text = StringTable.Get(587946906);
         this.exchangeLabel.TextAlign = ContentAlignment.TopCenter;
         // 
         // keyLabel
         // 
         this.keyLabel.BackColor = Color.Transparent;
-        this.keyLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.keyLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.keyLabel.ForeColor = SystemColors.Desktop;
         this.keyLabel.Location = new Point(102, 39);
-        this.keyLabel.Name = StringTable.cfj(587946561);
+        this.keyLabel.Name = StringTable.Get(587946561);
         this.keyLabel.Size = new System.Drawing.Size(66, 16);
         this.keyLabel.TabIndex = 24;
-        this.keyLabel.Text = StringTable.cfj(587946906);
+        this.keyLabel.Text = StringTable.Get(587946906);
         // 
         // notesCaptionLabel
         // 
         this.notesCaptionLabel.AutoSize = true;
         this.notesCaptionLabel.BackColor = Color.Transparent;
-        this.notesCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.notesCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.notesCaptionLabel.Location = new Point(264, 178);
-        this.notesCaptionLabel.Name = StringTable.cfj(587953984);
+        this.notesCaptionLabel.Name = StringTable.Get(587953984);
         this.notesCaptionLabel.Size = new System.Drawing.Size(55, 16);
         this.notesCaptionLabel.TabIndex = 23;
-        this.notesCaptionLabel.Text = StringTable.cfj(587946615);
+        this.notesCaptionLabel.Text = StringTable.Get(587946615);
         // 
         // cusipCaptionLabel
         // 
         this.cusipCaptionLabel.AutoSize = true;
         this.cusipCaptionLabel.BackColor = Color.Transparent;
-        this.cusipCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.cusipCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.cusipCaptionLabel.Location = new Point(12, 178);
-        this.cusipCaptionLabel.Name = StringTable.cfj(587953934);
+        this.cusipCaptionLabel.Name = StringTable.Get(587953934);
         this.cusipCaptionLabel.Size = new System.Drawing.Size(60, 16);
         this.cusipCaptionLabel.TabIndex = 22;
-        this.cusipCaptionLabel.Text = StringTable.cfj(587946596);
+        this.cusipCaptionLabel.Text = StringTable.Get(587946596);
         // 
         // sectorCaptionLabel
         // 
         this.sectorCaptionLabel.AutoSize = true;
         this.sectorCaptionLabel.BackColor = Color.Transparent;
-        this.sectorCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.sectorCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.sectorCaptionLabel.Location = new Point(12, 111);
-        this.sectorCaptionLabel.Name = StringTable.cfj(587953718);
+        this.sectorCaptionLabel.Name = StringTable.Get(587953718);
         this.sectorCaptionLabel.Size = new System.Drawing.Size(66, 16);
         this.sectorCaptionLabel.TabIndex = 21;
-        this.sectorCaptionLabel.Text = StringTable.cfj(587946602);
+        this.sectorCaptionLabel.Text = StringTable.Get(587946602);
         // 
         // isinCaptionLabel
         // 
         this.isinCaptionLabel.AutoSize = true;
         this.isinCaptionLabel.BackColor = Color.Transparent;
-        this.isinCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.isinCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.isinCaptionLabel.Location = new Point(12, 87);
-        this.isinCaptionLabel.Name = StringTable.cfj(587953705);
+        this.isinCaptionLabel.Name = StringTable.Get(587953705);
         this.isinCaptionLabel.Size = new System.Drawing.Size(47, 16);
         this.isinCaptionLabel.TabIndex = 20;
-        this.isinCaptionLabel.Text = StringTable.cfj(587946520);
+        this.isinCaptionLabel.Text = StringTable.Get(587946520);
         // 
         // currencyCaptionLabel
         // 
         this.currencyCaptionLabel.AutoSize = true;
         this.currencyCaptionLabel.BackColor = Color.Transparent;
-        this.currencyCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.currencyCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.currencyCaptionLabel.Location = new Point(12, 63);
-        this.currencyCaptionLabel.Name = StringTable.cfj(587953891);
+        this.currencyCaptionLabel.Name = StringTable.Get(587953891);
         this.currencyCaptionLabel.Size = new System.Drawing.Size(49, 16);
         this.currencyCaptionLabel.TabIndex = 19;
-        this.currencyCaptionLabel.Text = StringTable.cfj(587946508);
+        this.currencyCaptionLabel.Text = StringTable.Get(587946508);
         // 
         // exchangeCaptionLabel
         // 
         this.exchangeCaptionLabel.AutoSize = true;
         this.exchangeCaptionLabel.BackColor = Color.Transparent;
-        this.exchangeCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.exchangeCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.exchangeCaptionLabel.Location = new Point(174, 39);
-        this.exchangeCaptionLabel.Name = StringTable.cfj(587953855);
+        this.exchangeCaptionLabel.Name = StringTable.Get(587953855);
         this.exchangeCaptionLabel.Size = new System.Drawing.Size(79, 16);
         this.exchangeCaptionLabel.TabIndex = 17;
-        this.exchangeCaptionLabel.Text = StringTable.cfj(587946551);
+        this.exchangeCaptionLabel.Text = StringTable.Get(587946551);
         // 
         // keyCaptionLabel
         // 
         this.keyCaptionLabel.AutoSize = true;
         this.keyCaptionLabel.BackColor = Color.Transparent;
-        this.keyCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.keyCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.keyCaptionLabel.Location = new Point(12, 39);
-        this.keyCaptionLabel.Name = StringTable.cfj(587955953);
+        this.keyCaptionLabel.Name = StringTable.Get(587955953);
         this.keyCaptionLabel.Size = new System.Drawing.Size(88, 16);
         this.keyCaptionLabel.TabIndex = 16;
-        this.keyCaptionLabel.Text = StringTable.cfj(587946535);
+        this.keyCaptionLabel.Text = StringTable.Get(587946535);
         // 
         // industryLabel
         // 
         this.industryLabel.BackColor = Color.Transparent;
-        this.industryLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.industryLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.industryLabel.ForeColor = SystemColors.Desktop;
         this.industryLabel.Location = new Point(102, 132);
-        this.industryLabel.Name = StringTable.cfj(587946705);
+        this.industryLabel.Name = StringTable.Get(587946705);
         this.industryLabel.Size = new System.Drawing.Size(537, 13);
         this.industryLabel.TabIndex = 32;
-        this.industryLabel.Text = StringTable.cfj(587946906);
+        this.industryLabel.Text = StringTable.Get(587946906);
         // 
         // websiteLabel
         // 
         this.websiteLabel.BackColor = Color.Transparent;
-        this.websiteLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.websiteLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.websiteLabel.ForeColor = SystemColors.Desktop;
         this.websiteLabel.Location = new Point(102, 153);
-        this.websiteLabel.Name = StringTable.cfj(587946691);
+        this.websiteLabel.Name = StringTable.Get(587946691);
         this.websiteLabel.Size = new System.Drawing.Size(537, 13);
         this.websiteLabel.TabIndex = 33;
-        this.websiteLabel.Text = StringTable.cfj(587946906);
+        this.websiteLabel.Text = StringTable.Get(587946906);
         // 
         // regionLabel
         // 
         this.regionLabel.BackColor = Color.Transparent;
-        this.regionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.regionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.regionLabel.ForeColor = Color.DodgerBlue;
         this.regionLabel.Location = new Point(165, 10);
-        this.regionLabel.Name = StringTable.cfj(587946749);
+        this.regionLabel.Name = StringTable.Get(587946749);
         this.regionLabel.Size = new System.Drawing.Size(66, 16);
         this.regionLabel.TabIndex = 37;
-        this.regionLabel.Text = StringTable.cfj(587946906);
+        this.regionLabel.Text = StringTable.Get(587946906);
         // 
         // regionCaptionLabel
         // 
         this.regionCaptionLabel.AutoSize = true;
         this.regionCaptionLabel.BackColor = Color.Transparent;
-        this.regionCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.regionCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.regionCaptionLabel.ForeColor = Color.DodgerBlue;
         this.regionCaptionLabel.Location = new Point(6, 10);
-        this.regionCaptionLabel.Name = StringTable.cfj(587953664);
+        this.regionCaptionLabel.Name = StringTable.Get(587953664);
         this.regionCaptionLabel.Size = new System.Drawing.Size(158, 16);
         this.regionCaptionLabel.TabIndex = 36;
-        this.regionCaptionLabel.Text = StringTable.cfj(587946735);
+        this.regionCaptionLabel.Text = StringTable.Get(587946735);
         // 
         // sessionCurrencyLabel
         // 
         this.sessionCurrencyLabel.BackColor = Color.Transparent;
-        this.sessionCurrencyLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.sessionCurrencyLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.sessionCurrencyLabel.ForeColor = Color.DodgerBlue;
         this.sessionCurrencyLabel.Location = new Point(348, 10);
-        this.sessionCurrencyLabel.Name = StringTable.cfj(587946624);
+        this.sessionCurrencyLabel.Name = StringTable.Get(587946624);
         this.sessionCurrencyLabel.Size = new System.Drawing.Size(66, 16);
         this.sessionCurrencyLabel.TabIndex = 39;
-        this.sessionCurrencyLabel.Text = StringTable.cfj(587946906);
+        this.sessionCurrencyLabel.Text = StringTable.Get(587946906);
         // 
         // sessionCurrencyCaptionLabel
         // 
         this.sessionCurrencyCaptionLabel.AutoSize = true;
         this.sessionCurrencyCaptionLabel.BackColor = Color.Transparent;
-        this.sessionCurrencyCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.sessionCurrencyCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.sessionCurrencyCaptionLabel.ForeColor = Color.DodgerBlue;
         this.sessionCurrencyCaptionLabel.Location = new Point(239, 10);
-        this.sessionCurrencyCaptionLabel.Name = StringTable.cfj(587952233);
+        this.sessionCurrencyCaptionLabel.Name = StringTable.Get(587952233);
         this.sessionCurrencyCaptionLabel.Size = new System.Drawing.Size(101, 16);
         this.sessionCurrencyCaptionLabel.TabIndex = 38;
-        this.sessionCurrencyCaptionLabel.Text = StringTable.cfj(587946672);
+        this.sessionCurrencyCaptionLabel.Text = StringTable.Get(587946672);
         // 
         // headerGroupBox
         // 
@@ -412,7 +412,7 @@ public sealed class RecordForm : BaseForm
         this.headerGroupBox.Controls.Add(this.sessionCurrencyCaptionLabel);
         this.headerGroupBox.Dock = DockStyle.Top;
         this.headerGroupBox.Location = new Point(0, 0);
-        this.headerGroupBox.Name = StringTable.cfj(587946669);
+        this.headerGroupBox.Name = StringTable.Get(587946669);
         this.headerGroupBox.Size = new System.Drawing.Size(644, 30);
         this.headerGroupBox.TabIndex = 40;
         this.headerGroupBox.TabStop = false;
@@ -420,25 +420,25 @@ public sealed class RecordForm : BaseForm
         // descriptionLabel
         // 
         this.descriptionLabel.BackColor = Color.Transparent;
-        this.descriptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.descriptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.descriptionLabel.ForeColor = Color.DodgerBlue;
         this.descriptionLabel.Location = new Point(521, 10);
-        this.descriptionLabel.Name = StringTable.cfj(587946333);
+        this.descriptionLabel.Name = StringTable.Get(587946333);
         this.descriptionLabel.Size = new System.Drawing.Size(64, 16);
         this.descriptionLabel.TabIndex = 41;
-        this.descriptionLabel.Text = StringTable.cfj(587946906);
+        this.descriptionLabel.Text = StringTable.Get(587946906);
         // 
         // descriptionCaptionLabel
         // 
         this.descriptionCaptionLabel.AutoSize = true;
         this.descriptionCaptionLabel.BackColor = Color.Transparent;
-        this.descriptionCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.descriptionCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.descriptionCaptionLabel.ForeColor = Color.DodgerBlue;
         this.descriptionCaptionLabel.Location = new Point(414, 10);
-        this.descriptionCaptionLabel.Name = StringTable.cfj(587953797);
+        this.descriptionCaptionLabel.Name = StringTable.Get(587953797);
         this.descriptionCaptionLabel.Size = new System.Drawing.Size(98, 16);
         this.descriptionCaptionLabel.TabIndex = 40;
-        this.descriptionCaptionLabel.Text = StringTable.cfj(587946316);
+        this.descriptionCaptionLabel.Text = StringTable.Get(587946316);
         // 
         // footerGroupBox
         // 
@@ -448,7 +448,7 @@ public sealed class RecordForm : BaseForm
         this.footerGroupBox.Controls.Add(this.detailCaptionLabel);
         this.footerGroupBox.Dock = DockStyle.Bottom;
         this.footerGroupBox.Location = new Point(0, 209);
-        this.footerGroupBox.Name = StringTable.cfj(587946366);
+        this.footerGroupBox.Name = StringTable.Get(587946366);
         this.footerGroupBox.Size = new System.Drawing.Size(644, 30);
         this.footerGroupBox.TabIndex = 41;
         this.footerGroupBox.TabStop = false;
@@ -457,70 +457,70 @@ public sealed class RecordForm : BaseForm
         // 
         this.symbolCaptionLabel.AutoSize = true;
         this.symbolCaptionLabel.BackColor = Color.Transparent;
-        this.symbolCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.symbolCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.symbolCaptionLabel.ForeColor = Color.DodgerBlue;
         this.symbolCaptionLabel.Location = new Point(13, 10);
-        this.symbolCaptionLabel.Name = StringTable.cfj(587954345);
+        this.symbolCaptionLabel.Name = StringTable.Get(587954345);
         this.symbolCaptionLabel.Size = new System.Drawing.Size(96, 16);
         this.symbolCaptionLabel.TabIndex = 36;
-        this.symbolCaptionLabel.Text = StringTable.cfj(587946350);
+        this.symbolCaptionLabel.Text = StringTable.Get(587946350);
         // 
         // detailLabel
         // 
         this.detailLabel.BackColor = Color.Transparent;
-        this.detailLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.detailLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.detailLabel.ForeColor = Color.DodgerBlue;
         this.detailLabel.Location = new Point(286, 10);
-        this.detailLabel.Name = StringTable.cfj(587946264);
+        this.detailLabel.Name = StringTable.Get(587946264);
         this.detailLabel.Size = new System.Drawing.Size(333, 16);
         this.detailLabel.TabIndex = 39;
-        this.detailLabel.Text = StringTable.cfj(587946906);
+        this.detailLabel.Text = StringTable.Get(587946906);
         // 
         // symbolLabel
         // 
         this.symbolLabel.BackColor = Color.Transparent;
-        this.symbolLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.symbolLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.symbolLabel.ForeColor = Color.DodgerBlue;
         this.symbolLabel.Location = new Point(117, 10);
-        this.symbolLabel.Name = StringTable.cfj(587946293);
+        this.symbolLabel.Name = StringTable.Get(587946293);
         this.symbolLabel.Size = new System.Drawing.Size(66, 16);
         this.symbolLabel.TabIndex = 37;
-        this.symbolLabel.Text = StringTable.cfj(587946906);
+        this.symbolLabel.Text = StringTable.Get(587946906);
         // 
         // detailCaptionLabel
         // 
         this.detailCaptionLabel.AutoSize = true;
         this.detailCaptionLabel.BackColor = Color.Transparent;
-        this.detailCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.detailCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.detailCaptionLabel.ForeColor = Color.DodgerBlue;
         this.detailCaptionLabel.Location = new Point(180, 10);
-        this.detailCaptionLabel.Name = StringTable.cfj(587946277);
+        this.detailCaptionLabel.Name = StringTable.Get(587946277);
         this.detailCaptionLabel.Size = new System.Drawing.Size(100, 16);
         this.detailCaptionLabel.TabIndex = 38;
-        this.detailCaptionLabel.Text = StringTable.cfj(587946283);
+        this.detailCaptionLabel.Text = StringTable.Get(587946283);
         // 
         // extraLabel
         // 
         this.extraLabel.BackColor = Color.Transparent;
-        this.extraLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.extraLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.extraLabel.ForeColor = SystemColors.Desktop;
         this.extraLabel.Location = new Point(403, 39);
-        this.extraLabel.Name = StringTable.cfj(587946437);
+        this.extraLabel.Name = StringTable.Get(587946437);
         this.extraLabel.Size = new System.Drawing.Size(90, 16);
         this.extraLabel.TabIndex = 43;
-        this.extraLabel.Text = StringTable.cfj(587946906);
+        this.extraLabel.Text = StringTable.Get(587946906);
         this.extraLabel.TextAlign = ContentAlignment.TopCenter;
         // 
         // extraCaptionLabel
         // 
         this.extraCaptionLabel.AutoSize = true;
         this.extraCaptionLabel.BackColor = Color.Transparent;
-        this.extraCaptionLabel.Font = new System.Drawing.Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.extraCaptionLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.extraCaptionLabel.Location = new Point(355, 39);
-        this.extraCaptionLabel.Name = StringTable.cfj(587946442);
+        this.extraCaptionLabel.Name = StringTable.Get(587946442);
         this.extraCaptionLabel.Size = new System.Drawing.Size(39, 16);
         this.extraCaptionLabel.TabIndex = 42;
-        this.extraCaptionLabel.Text = StringTable.cfj(587946488);
+        this.extraCaptionLabel.Text = StringTable.Get(587946488);
         this.extraCaptionLabel.Visible = false;
         // 
         // RecordForm
@@ -548,8 +548,8 @@ public sealed class RecordForm : BaseForm
         this.Controls.Add(this.currencyCaptionLabel);
         this.Controls.Add(this.exchangeCaptionLabel);
         this.Controls.Add(this.keyCaptionLabel);
-        this.Name = StringTable.cfj(587946466);
-        this.Text = StringTable.cfj(587946387);
+        this.Name = StringTable.Get(587946466);
+        this.Text = StringTable.Get(587946387);
         this.Paint += new PaintEventHandler(this.OnFormPaint);
         this.headerGroupBox.ResumeLayout(false);
         this.headerGroupBox.PerformLayout();

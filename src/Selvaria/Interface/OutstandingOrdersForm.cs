@@ -59,7 +59,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                 cbTip.Text, EscapeSql(tbMarka.Text), EscapeSql(tbKonum.Text), EscapeSql(tbPlaka.Text), EscapeSql(tbOpsAdi.Text), OzelListGonder());
             strprocedure.Replace("exec rpt_OutstandingOrderList_COKLU @Type='' ,@Symbol='', @AccOwnerID='',@AccountID='',@RefID=''"
    , "exec rpt_OutstandingOrderList_COKLU");
-            owner.avl(strprocedure.ToString());
+            owner.SendRequest(strprocedure.ToString());
             button3.Enabled = true;
         }
     }
@@ -130,7 +130,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                     #region Filtre
                     if (tbKonum.Text.Trim() != string.Empty && tbKonum.Text.Trim() != Dizi[1]) return;
                     if (tbMarka.Text.Trim() != string.Empty && tbMarka.Text.Trim() != Dizi[12]) return;
-                    string strSecurityMenKod = owner.cgr(Dizi[1]);
+                    string strSecurityMenKod = owner.GetClientFirm(Dizi[1]);
                     if (tbPlaka.Text.Trim() != string.Empty && tbPlaka.Text.Trim() != strSecurityMenKod) return;
                     string Emir_no = Dizi[11];
                     #endregion
@@ -1089,8 +1089,8 @@ public sealed class OutstandingOrdersForm : BaseForm
                         {
                             ask = ((G[ii, "AskQty"])).ToString();
                         }
-                        owner.anp.oi("BUY", ADAkodu, durum, "LIMIT", "TOP", Adet, owerBID, emirNo, fiyat, ask, string.Empty, string.Empty, cross);
-                        owner.avl(owner.anp);
+                        owner.OrderTicket.oi("BUY", ADAkodu, durum, "LIMIT", "TOP", Adet, owerBID, emirNo, fiyat, ask, string.Empty, string.Empty, cross);
+                        owner.ShowChild(owner.OrderTicket);
                     }
                 }
             }
@@ -1100,7 +1100,7 @@ public sealed class OutstandingOrdersForm : BaseForm
     {
         lock (syncLock)
         {
-            gb(tbKonum, button3);
+            SetDefaultControls(tbKonum, button3);
             button1.BackColor = button3.BackColor;
             button1.ForeColor = button3.ForeColor;
             button2.BackColor = button3.BackColor;
@@ -1202,7 +1202,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                     }
                     if (OwnerOrg != "100")
                     {
-                        owner.avl("exec sp_OutstandingOrderSend '" + EscapeSql(SharedState.ProductName) + "','" + ParentOzelAliskod + "','" + EscapeSql(Emirsiz) + "','" + Adet.ToString("0") + "','" + EscapeSql(Button) + "','" + Fiyat.ToString("0.00") + "','" + EscapeSql(symbol) + "','" + EscapeSql(Cross) + "','" + emirsaati.ToString("yyyyMMddHHmmssfffffff") + "','" + EscapeSql(SharedState.UserName) + "','" + EscapeSql(EmirNo) + "','" + EscapeSql(OwnerOrg) + "'");
+                        owner.SendRequest("exec sp_OutstandingOrderSend '" + EscapeSql(SharedState.ProductName) + "','" + ParentOzelAliskod + "','" + EscapeSql(Emirsiz) + "','" + Adet.ToString("0") + "','" + EscapeSql(Button) + "','" + Fiyat.ToString("0.00") + "','" + EscapeSql(symbol) + "','" + EscapeSql(Cross) + "','" + emirsaati.ToString("yyyyMMddHHmmssfffffff") + "','" + EscapeSql(SharedState.UserName) + "','" + EscapeSql(EmirNo) + "','" + EscapeSql(OwnerOrg) + "'");
                     }
                     System.Threading.Thread.Sleep(30);
                 }
@@ -1241,14 +1241,14 @@ public sealed class OutstandingOrdersForm : BaseForm
                     string adet = ((G[ii + 1, "AskQty"])).ToString();
                     string Etype = ((G[ii + 1, "Type"])).ToString();
                     string saat = ((G[ii + 1, "Saat"])).ToString();
-                    string fiyat = NumberFormatter.cec(((G[ii + 1, "AskP"])).ToString());
+                    string fiyat = NumberFormatter.FormatPrice(((G[ii + 1, "AskP"])).ToString());
                     string SecMen = ((G[ii + 1, "SecurityMenKod"])).ToString();
                     string Secid = Convert.ToString(G[ii + 1, "ADA"]);
                     string emirsaatsn = ((G[ii + 1, "TimeStamp"])).ToString();
                     if (Etype == "XAL" || Etype == "KIL")
                     {
                         adet = ((G[ii + 1, "BidQty"])).ToString();
-                        fiyat = NumberFormatter.cec(((G[ii + 1, "BidP"])).ToString());
+                        fiyat = NumberFormatter.FormatPrice(((G[ii + 1, "BidP"])).ToString());
                     }
                     string ToplamTutar = Convert.ToString(Convert.ToDouble(adet) * Convert.ToDouble(fiyat));
                     string satir = string.Empty;
@@ -1320,14 +1320,14 @@ public sealed class OutstandingOrdersForm : BaseForm
     }
     private void tbAdet_Validating(object sender, CancelEventArgs e)
     {
-        if (SharedState.ep(tbKonum.Text, out string Str))
+        if (SharedState.TryParseCode(tbKonum.Text, out string Str))
         {
             tbKonum.Text = Str;
         }
     }
     private void Panel1_Paint(object sender, PaintEventArgs i)
     {
-        MainForm.cgy(sender, i);
+        MainForm.PaintHeader(sender, i);
     }
     protected override void Dispose(bool disposing)
     {

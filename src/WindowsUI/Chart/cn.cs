@@ -121,7 +121,7 @@ public sealed class QuoteChartForm : BaseForm
 		string table = this.CódigoAção.Text.ToUpper();
 		string text = string.Empty;
 		string text2 = this.CódigoAção.Text.ToUpper();
-		if (this.owner.isCategoryFII(text2, out text, out table))
+		if (this.owner.TryGetInstrumentName(text2, out text, out table))
 		{
 			text2 = string.Format("{0} ({1})", this.CódigoAção.Text, table);
 		}
@@ -346,9 +346,9 @@ public sealed class QuoteChartForm : BaseForm
 						this.lbHojeMin.Text = info.AverageVolume.ToString("#,##0.00");
 						this.lbHojeMax.Text = info.Dividend.ToString("#,##0.00");
 						this.storeStateValues(info.Bid, num2, num3);
-						if (MainForm.tFetch > 0.0 && this.cbMercadoComboBox.Text == "À VISTA")
+						if (MainForm.TotalLotSize > 0.0 && this.cbMercadoComboBox.Text == "À VISTA")
 						{
-							this.label48.Text = string.Format("[Lote padrão] B3·{0:0.####}% ", info.SplitRatio / MainForm.tFetch * 100.0);
+							this.label48.Text = string.Format("[Lote padrão] B3·{0:0.####}% ", info.SplitRatio / MainForm.TotalLotSize * 100.0);
 						}
 						else
 						{
@@ -361,7 +361,7 @@ public sealed class QuoteChartForm : BaseForm
 		}
 		catch (Exception ex)
 		{
-			MainForm.globalErrorLog.sendErrorLog("UpdateAcaoDDie", ex.ToString());
+			MainForm.SessionLog.WriteEntry("UpdateAcaoDDie", ex.ToString());
 		}
 	}
 
@@ -414,29 +414,29 @@ public sealed class QuoteChartForm : BaseForm
 	{
 		string cU = this.CódigoAção.Text;
 		string text = string.Empty;
-		if (SharedState.QuoteMap.ContainsKey(cU))
+		if (SharedState.ChartCatalog.ContainsKey(cU))
 		{
-			CatalogEntry catalogEntry = SharedState.QuoteMap[cU];
+			CatalogEntry catalogEntry = SharedState.ChartCatalog[cU];
 			this.label36.Text = catalogEntry.Code;
 			this.txVolume.Text = catalogEntry.CategoryKey;
-			RecordFields recordFields = SharedState.ResponseMap[catalogEntry.CategoryKey];
-			this.label16.Text = recordFields.SecondValue;
+			RecordFields recordFields = SharedState.ChartMarkets[catalogEntry.CategoryKey];
+			this.label16.Text = recordFields.Description;
 			if ((!(this.cbMercadoComboBox.Text == "CONSÓRCIO") || !(text == "À VISTA")))
 			{
-				this.cbMercadoComboBox.Text = recordFields.ThirdValue;
+				this.cbMercadoComboBox.Text = recordFields.ListedName;
 			}
 			lock (this.syncLock)
 			{
-				MainForm.mainCategory = this.CódigoAção.Text;
-				this.owner.grdAcoesTrxGrouped.hideCodeActionGrid(this.CódigoAção.Text, recordFields.ThirdValue);
-				this.owner.grdAcoesTrxGrouped.updateChart();
+				MainForm.ChartSymbol = this.CódigoAção.Text;
+				this.owner.IntradayFeed.hideCodeActionGrid(this.CódigoAção.Text, recordFields.ListedName);
+				this.owner.IntradayFeed.updateChart();
 				int num = 0;
-				if (MainForm.listEventsByCode.ContainsKey(MainForm.mainCategory))
+				if (MainForm.IntradayLogs.ContainsKey(MainForm.ChartSymbol))
 				{
-					num = MainForm.listEventsByCode[MainForm.mainCategory].GetLevel();
+					num = MainForm.IntradayLogs[MainForm.ChartSymbol].GetLevel();
 				}
-				this.owner.updateLoadingStatus(string.Format("Carregando ({0})... {1}", MainForm.mainCategory, num));
-				this.owner.updateLoadingStatus(string.Format("Atualizando o gráfico de {0}", MainForm.mainCategory));
+				this.owner.updateLoadingStatus(string.Format("Carregando ({0})... {1}", MainForm.ChartSymbol, num));
+				this.owner.updateLoadingStatus(string.Format("Atualizando o gráfico de {0}", MainForm.ChartSymbol));
 			}
 		}
 	}

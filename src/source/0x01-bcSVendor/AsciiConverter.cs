@@ -17,7 +17,7 @@ public sealed class AsciiConverter
         catch (Exception uw)
         {
             //SaveLogs
-            MainForm.amh.mb("SaveLogs", uw.ToString());
+            MainForm.SessionLog.WriteEntry("SaveLogs", uw.ToString());
         }
         return string.Empty;
     }

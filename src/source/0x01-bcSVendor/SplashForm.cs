@@ -80,7 +80,7 @@ public sealed class SplashForm : Form
         // panel1
         //
         topPanel.BackColor = Color.White;
-        topPanel.BackgroundImage = ImageResources.ceu();
+        topPanel.BackgroundImage = ImageResources.SplashTopImage();
         topPanel.BackgroundImageLayout = ImageLayout.Center;
         topPanel.Dock = DockStyle.Fill;
         topPanel.Location = new Point(0, 0);
@@ -91,7 +91,7 @@ public sealed class SplashForm : Form
         // panel2
         //
         bottomPanel.BackColor = Color.White;
-        bottomPanel.BackgroundImage = ImageResources.cet();
+        bottomPanel.BackgroundImage = ImageResources.SplashBottomImage();
         bottomPanel.BackgroundImageLayout = ImageLayout.Center;
         bottomPanel.Dock = DockStyle.Bottom;
         bottomPanel.Location = new Point(0, 239);

@@ -24,7 +24,7 @@ public sealed class RecordsForm : BaseForm
     {
         gridView.ColumnCount = 5;
         gridView.RowCount = 0;
-        foreach (var kvp in MainForm.amm)
+        foreach (var kvp in MainForm.PageRecords)
         {
             try
             {
@@ -76,7 +76,7 @@ public sealed class RecordsForm : BaseForm
     {
         if (!Visible)
         {
-            owner.amw.ben("Monitor");
+            owner.SelectionTracker.Uncheck("Monitor");
         }
     }
 

@@ -20,7 +20,7 @@ public sealed partial class MarginCalculatorForm : BaseForm {
 
 		string code, name;
 
-		if (!SharedState.ep(codeTextBox.Text, out code, out name)) {
+		if (!SharedState.TryParseSymbol(codeTextBox.Text, out code, out name)) {
 			ClearValues();
 			nameLabel.Text = "Invalid Code !";
 			return;
@@ -29,14 +29,14 @@ public sealed partial class MarginCalculatorForm : BaseForm {
 		codeTextBox.Text = code;
 		nameLabel.Text = name;
 		searchButton.Enabled = false;
-		owner.avp(codeTextBox.Text);
+		owner.ChooseSymbol(codeTextBox.Text);
 		searchButton.Enabled = true;
 	}
 
 	public void ShowCode(string code) {
 		codeTextBox.Text = code;
 		string name;
-		SharedState.ep(code, out code, out name);
+		SharedState.TryParseSymbol(code, out code, out name);
 		nameLabel.Text = name;
 	}
 
@@ -183,7 +183,7 @@ public sealed partial class MarginCalculatorForm : BaseForm {
 	}
 
 	private void MarginCalculatorForm_Load(object sender, System.EventArgs e) {
-		gb(codeTextBox, searchButton);
+		SetDefaultControls(codeTextBox, searchButton);
 
 		tradingGrid.Rows[0].AllowMerging = true;
 		tradingGrid.Rows[1].AllowMerging = true;

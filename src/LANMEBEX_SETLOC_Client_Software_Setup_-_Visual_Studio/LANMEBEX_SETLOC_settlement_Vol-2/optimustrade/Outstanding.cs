@@ -67,21 +67,21 @@ public sealed class OutstandingOrdersForm2 : BaseForm
             string type = GetSelectedType();
             if (searchMode)
             {
-                sb.AppendFormat(StringTable.cfj(587950332), type, searchTextBox.Text);
+                sb.AppendFormat(StringTable.Get(587950332), type, searchTextBox.Text);
             }
             else
             {
-                sb.AppendFormat(StringTable.cfj(587950315), type, searchTextBox.Text);
+                sb.AppendFormat(StringTable.Get(587950315), type, searchTextBox.Text);
             }
-            sb.Replace(StringTable.cfj(587952329), StringTable.cfj(587955988));
-            owner.avl(sb.ToString()); searchButton.Enabled = true;
+            sb.Replace(StringTable.Get(587952329), StringTable.Get(587955988));
+            owner.SendRequest(sb.ToString()); searchButton.Enabled = true;
         }
     }
     public string GetSelectedType()
     {
-        string sb = StringTable.cfj(587950210);
-        if (typeComboBox.Text == StringTable.cfj(587950256)) { sb = StringTable.cfj(587950210); }
-        if (typeComboBox.Text == StringTable.cfj(587950243)) { sb = StringTable.cfj(587949919); }
+        string sb = StringTable.Get(587950210);
+        if (typeComboBox.Text == StringTable.Get(587950256)) { sb = StringTable.Get(587950210); }
+        if (typeComboBox.Text == StringTable.Get(587950243)) { sb = StringTable.Get(587949919); }
         return sb;
     }
     public void tt(string type, string text) => SetFilter(type, text);
@@ -89,14 +89,14 @@ public sealed class OutstandingOrdersForm2 : BaseForm
     {
         lock (syncLock)
         {
-            if (type == StringTable.cfj(587949900)) { typeComboBox.SelectedIndex = 1; }
+            if (type == StringTable.Get(587949900)) { typeComboBox.SelectedIndex = 1; }
             else { typeComboBox.SelectedIndex = 0; }
             searchTextBox.Text = text;
         }
         RunSearch(null, null);
     }
-    private readonly string searchModeTitle = StringTable.cfj(587950106);
-    private readonly string submitModeTitle = StringTable.cfj(587950124);
+    private readonly string searchModeTitle = StringTable.Get(587950106);
+    private readonly string submitModeTitle = StringTable.Get(587950124);
     private bool searchMode = true;
     public void SetSearchMode(bool enabled)
     {
@@ -129,25 +129,25 @@ public sealed class OutstandingOrdersForm2 : BaseForm
                                 int ind = i + 1; string[] parts = rows[i].Split(new char[] { '|' }); string orderId = parts[0].ToString(); string symbol = parts[1].ToString();
                                 int quantity = Convert.ToInt32(parts[2]); double rate = Convert.ToDouble(parts[3]); string side = parts[4].ToString(); string status = parts[5].ToString();
                                 string time = parts[6].ToString(); string token = parts[7].ToString(); string orderType = parts[8].ToString();
-                                grid[ind, StringTable.cfj(587952303)] = symbol;
-                                grid[ind, StringTable.cfj(587951964)] = time; grid[ind, StringTable.cfj(587953802)] = quantity; grid[ind, StringTable.cfj(587949937)] = rate; cellRange = grid.GetCellRange(ind, 0, ind, grid.Cols.Count - 1);
-                                if (side == StringTable.cfj(587954944) || side == StringTable.cfj(587955005) || side == StringTable.cfj(587955145))
-                                { cellRange.Style = grid.Styles[StringTable.cfj(587954944)]; }
-                                else { cellRange.Style = grid.Styles[StringTable.cfj(587954954)]; }
+                                grid[ind, StringTable.Get(587952303)] = symbol;
+                                grid[ind, StringTable.Get(587951964)] = time; grid[ind, StringTable.Get(587953802)] = quantity; grid[ind, StringTable.Get(587949937)] = rate; cellRange = grid.GetCellRange(ind, 0, ind, grid.Cols.Count - 1);
+                                if (side == StringTable.Get(587954944) || side == StringTable.Get(587955005) || side == StringTable.Get(587955145))
+                                { cellRange.Style = grid.Styles[StringTable.Get(587954944)]; }
+                                else { cellRange.Style = grid.Styles[StringTable.Get(587954954)]; }
                                 grid[ind, 0] = false;
-                                grid[ind, StringTable.cfj(587949924)] = orderId;
-                                grid[ind, StringTable.cfj(587951887)] = side;
-                                grid[ind, StringTable.cfj(587952267)] = token;
-                                grid[ind, StringTable.cfj(587952086)] = status;
-                                grid[ind, StringTable.cfj(587949919)] = orderType;
-                                bool sells = side == StringTable.cfj(587954954) || side == StringTable.cfj(587955141); grid[ind, StringTable.cfj(587951974)] = sells ? 0 : quantity; grid[ind, StringTable.cfj(587951937)] = sells ? quantity : 0;
-                                grid[ind, StringTable.cfj(587950438)] = time; grid[ind, StringTable.cfj(587954788)] = owner.cgr(time); grid[ind, StringTable.cfj(587952100)] = side == StringTable.cfj(587955141) ? "S" : string.Empty;
+                                grid[ind, StringTable.Get(587949924)] = orderId;
+                                grid[ind, StringTable.Get(587951887)] = side;
+                                grid[ind, StringTable.Get(587952267)] = token;
+                                grid[ind, StringTable.Get(587952086)] = status;
+                                grid[ind, StringTable.Get(587949919)] = orderType;
+                                bool sells = side == StringTable.Get(587954954) || side == StringTable.Get(587955141); grid[ind, StringTable.Get(587951974)] = sells ? 0 : quantity; grid[ind, StringTable.Get(587951937)] = sells ? quantity : 0;
+                                grid[ind, StringTable.Get(587950438)] = time; grid[ind, StringTable.Get(587954788)] = owner.GetClientFirm(time); grid[ind, StringTable.Get(587952100)] = side == StringTable.Get(587955141) ? "S" : string.Empty;
                             }
                             catch { }
                         }
                     }
                     catch (Exception) { }
-                    searchButton.Enabled = true; countLabel.Text = string.Format(StringTable.cfj(587951698), grid.Rows.Count - 1);
+                    searchButton.Enabled = true; countLabel.Text = string.Format(StringTable.Get(587951698), grid.Rows.Count - 1);
                     grid.Refresh();
                 }
             }
@@ -163,8 +163,8 @@ public sealed class OutstandingOrdersForm2 : BaseForm
     {
         lock (syncLock)
         {
-            gb(symbolTextBox, searchButton); cancelButton.BackColor = searchButton.BackColor; cancelButton.ForeColor = searchButton.ForeColor;
-            submitButton.BackColor = searchButton.BackColor; submitButton.ForeColor = searchButton.ForeColor; countLabel.Text = StringTable.cfj(587951684);
+            SetDefaultControls(symbolTextBox, searchButton); cancelButton.BackColor = searchButton.BackColor; cancelButton.ForeColor = searchButton.ForeColor;
+            submitButton.BackColor = searchButton.BackColor; submitButton.ForeColor = searchButton.ForeColor; countLabel.Text = StringTable.Get(587951684);
             typeComboBox.SelectedIndex = 0; grid.Cols[0].Style.Display = DisplayEnum.Stack; CreateStyles(Vtrade.Properties.Settings.Default.OutstandingFontSize); grid.Cols[0].AllowEditing = true;
             isLoaded = true;
         }
@@ -172,16 +172,16 @@ public sealed class OutstandingOrdersForm2 : BaseForm
     }
     public void CreateStyles(float a)
     {
-        cellStyle = grid.Styles.Add(StringTable.cfj(587954954)); string b = cellStyle.Font.FontFamily.Name; cellStyle.BackColor = Color.FromArgb(227, 211, 162);
-        cellStyle.ForeColor = Color.FromArgb(126, 95, 1); cellStyle.Font = new Font(b, a, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.cfj(587952053)); cellStyle.BackColor = Color.FromArgb(240, 230, 200);
-        cellStyle.ForeColor = Color.Black; cellStyle.Font = new Font(b, a, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.cfj(587955141));
+        cellStyle = grid.Styles.Add(StringTable.Get(587954954)); string b = cellStyle.Font.FontFamily.Name; cellStyle.BackColor = Color.FromArgb(227, 211, 162);
+        cellStyle.ForeColor = Color.FromArgb(126, 95, 1); cellStyle.Font = new Font(b, a, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.Get(587952053)); cellStyle.BackColor = Color.FromArgb(240, 230, 200);
+        cellStyle.ForeColor = Color.Black; cellStyle.Font = new Font(b, a, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.Get(587955141));
         cellStyle.BackColor = Color.FromArgb(227, 211, 162); cellStyle.ForeColor = Color.FromArgb(126, 95, 1); cellStyle.Font = new Font(b, a, FontStyle.Bold);
-        cellStyle = grid.Styles.Add(StringTable.cfj(587954944)); cellStyle.BackColor = Color.FromArgb(167, 220, 246); cellStyle.ForeColor = Color.FromArgb(9, 116, 168);
-        cellStyle.Font = new Font(b, a, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.cfj(587952002)); cellStyle.BackColor = Color.FromArgb(190, 230, 250);
-        cellStyle.ForeColor = Color.Black; cellStyle.Font = new Font(b, a, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.cfj(587955005));
+        cellStyle = grid.Styles.Add(StringTable.Get(587954944)); cellStyle.BackColor = Color.FromArgb(167, 220, 246); cellStyle.ForeColor = Color.FromArgb(9, 116, 168);
+        cellStyle.Font = new Font(b, a, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.Get(587952002)); cellStyle.BackColor = Color.FromArgb(190, 230, 250);
+        cellStyle.ForeColor = Color.Black; cellStyle.Font = new Font(b, a, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.Get(587955005));
         cellStyle.BackColor = Color.FromArgb(167, 220, 246); cellStyle.ForeColor = Color.FromArgb(9, 116, 168); cellStyle.Font = new Font(b, a, FontStyle.Bold);
-        cellStyle = grid.Styles.Add(StringTable.cfj(587951694)); cellStyle.ForeColor = Color.Black; cellStyle.BackColor = Color.LightGray; cellStyle.Font = new Font(b, a, FontStyle.Bold);
-        cellStyle = grid.Styles.Add(StringTable.cfj(587951737)); cellStyle.ForeColor = Color.Black; cellStyle.BackColor = Color.LightGray; b = cellStyle.Font.FontFamily.Name; cellStyle.Font = new Font(b, a, FontStyle.Bold);
+        cellStyle = grid.Styles.Add(StringTable.Get(587951694)); cellStyle.ForeColor = Color.Black; cellStyle.BackColor = Color.LightGray; cellStyle.Font = new Font(b, a, FontStyle.Bold);
+        cellStyle = grid.Styles.Add(StringTable.Get(587951737)); cellStyle.ForeColor = Color.Black; cellStyle.BackColor = Color.LightGray; b = cellStyle.Font.FontFamily.Name; cellStyle.Font = new Font(b, a, FontStyle.Bold);
     }
     /// <summary>
     /// Order Modification
@@ -200,20 +200,20 @@ public sealed class OutstandingOrdersForm2 : BaseForm
                     int ind = hti.Row;
                     if (ind > 0)
                     {
-                        if (grid[ind, StringTable.cfj(587953808)] == null || grid[ind, StringTable.cfj(587953808)].ToString().Contains(StringTable.cfj(587952263))) { return; }
-                        string rid = grid[ind, StringTable.cfj(587953808)].ToString(); string sym = grid[ind, StringTable.cfj(587951887)].ToString(); try { if ((grid[ind, StringTable.cfj(587950345)].ToString() ?? string.Empty) != StringTable.cfj(587953526)) { return; } }
+                        if (grid[ind, StringTable.Get(587953808)] == null || grid[ind, StringTable.Get(587953808)].ToString().Contains(StringTable.Get(587952263))) { return; }
+                        string rid = grid[ind, StringTable.Get(587953808)].ToString(); string sym = grid[ind, StringTable.Get(587951887)].ToString(); try { if ((grid[ind, StringTable.Get(587950345)].ToString() ?? string.Empty) != StringTable.Get(587953526)) { return; } }
                         catch { }
-                        string qty = grid[ind, StringTable.cfj(587954788)].ToString(); grid[ind, StringTable.cfj(587950438)].ToString(); string rate = grid[ind, StringTable.cfj(587951897)].ToString();
-                        string si = grid[ind, StringTable.cfj(587952312)].ToString(); if (si == StringTable.cfj(587954968)) { return; } string tok = grid[ind, StringTable.cfj(587952267)].ToString();
-                        grid[ind, StringTable.cfj(587952100)].ToString(); string ex = StringTable.cfj(587954968); grid[ind, StringTable.cfj(587950438)].ToString();
-                        grid[ind, StringTable.cfj(587951974)].ToString(); string ind1 = grid[ind, StringTable.cfj(587953886)].ToString();
-                        if (grid[ind, StringTable.cfj(587951887)].ToString() == StringTable.cfj(587955141) || grid[ind, StringTable.cfj(587951887)].ToString() == StringTable.cfj(587954954))
-                        { grid[ind, StringTable.cfj(587951937)].ToString(); ex = grid[ind, StringTable.cfj(587951937)].ToString(); }
-                        else if (grid[ind, StringTable.cfj(587951887)].ToString() == StringTable.cfj(587954944) || grid[ind, StringTable.cfj(587951887)].ToString() == StringTable.cfj(587955005))
-                        { grid[ind, StringTable.cfj(587951974)].ToString(); ex = grid[ind, StringTable.cfj(587951974)].ToString(); }
-                        owner.anp.oi(StringTable.cfj(587950397), rid, sym, StringTable.cfj(587950375), StringTable.cfj(587953526), qty, si, tok, ind1, ex,
+                        string qty = grid[ind, StringTable.Get(587954788)].ToString(); grid[ind, StringTable.Get(587950438)].ToString(); string rate = grid[ind, StringTable.Get(587951897)].ToString();
+                        string si = grid[ind, StringTable.Get(587952312)].ToString(); if (si == StringTable.Get(587954968)) { return; } string tok = grid[ind, StringTable.Get(587952267)].ToString();
+                        grid[ind, StringTable.Get(587952100)].ToString(); string ex = StringTable.Get(587954968); grid[ind, StringTable.Get(587950438)].ToString();
+                        grid[ind, StringTable.Get(587951974)].ToString(); string ind1 = grid[ind, StringTable.Get(587953886)].ToString();
+                        if (grid[ind, StringTable.Get(587951887)].ToString() == StringTable.Get(587955141) || grid[ind, StringTable.Get(587951887)].ToString() == StringTable.Get(587954954))
+                        { grid[ind, StringTable.Get(587951937)].ToString(); ex = grid[ind, StringTable.Get(587951937)].ToString(); }
+                        else if (grid[ind, StringTable.Get(587951887)].ToString() == StringTable.Get(587954944) || grid[ind, StringTable.Get(587951887)].ToString() == StringTable.Get(587955005))
+                        { grid[ind, StringTable.Get(587951974)].ToString(); ex = grid[ind, StringTable.Get(587951974)].ToString(); }
+                        owner.OrderTicket.oi(StringTable.Get(587950397), rid, sym, StringTable.Get(587950375), StringTable.Get(587953526), qty, si, tok, ind1, ex,
                                      string.Empty, string.Empty, rate);
-                        owner.avl(owner.anp);
+                        owner.ShowChild(owner.OrderTicket);
                     }
                 }
             }
@@ -228,8 +228,8 @@ public sealed class OutstandingOrdersForm2 : BaseForm
         {
             for (int i = 1; i < grid.Rows.Count; i++)
             {
-                if (grid[i, StringTable.cfj(587953808)].ToString().Contains(StringTable.cfj(587951656)) ||
-                    grid[i, StringTable.cfj(587953808)].ToString().Contains(StringTable.cfj(587951837)))
+                if (grid[i, StringTable.Get(587953808)].ToString().Contains(StringTable.Get(587951656)) ||
+                    grid[i, StringTable.Get(587953808)].ToString().Contains(StringTable.Get(587951837)))
                 {
                     grid.Rows.Remove(i); i--;
                 }
@@ -243,29 +243,29 @@ public sealed class OutstandingOrdersForm2 : BaseForm
     /// </summary>
     private void CalculateSummary()
     {
-        int symCol = grid.Cols[StringTable.cfj(587953808)].DataIndex; int userCol = grid.Cols[StringTable.cfj(587950438)].DataIndex;
-        grid.Sort(SortFlags.Ascending, userCol); grid.Sort(SortFlags.Ascending, symCol); grid.Rows.Add(); grid[grid.Rows.Count - 1, symCol] = StringTable.cfj(587951837);
-        grid[grid.Rows.Count - 1, userCol] = StringTable.cfj(587951837); grid[grid.Rows.Count - 1, StringTable.cfj(587951974)] = 0; grid[grid.Rows.Count - 1, StringTable.cfj(587951937)] = 0;
-        grid[grid.Rows.Count - 1, StringTable.cfj(587951979)] = 0; grid[grid.Rows.Count - 1, StringTable.cfj(587951991)] = 0;
-        string symcd = grid[1, StringTable.cfj(587953808)].ToString(); int sumbqty = 0; int sumsqty = 0; double sumbrate = 0.0;
+        int symCol = grid.Cols[StringTable.Get(587953808)].DataIndex; int userCol = grid.Cols[StringTable.Get(587950438)].DataIndex;
+        grid.Sort(SortFlags.Ascending, userCol); grid.Sort(SortFlags.Ascending, symCol); grid.Rows.Add(); grid[grid.Rows.Count - 1, symCol] = StringTable.Get(587951837);
+        grid[grid.Rows.Count - 1, userCol] = StringTable.Get(587951837); grid[grid.Rows.Count - 1, StringTable.Get(587951974)] = 0; grid[grid.Rows.Count - 1, StringTable.Get(587951937)] = 0;
+        grid[grid.Rows.Count - 1, StringTable.Get(587951979)] = 0; grid[grid.Rows.Count - 1, StringTable.Get(587951991)] = 0;
+        string symcd = grid[1, StringTable.Get(587953808)].ToString(); int sumbqty = 0; int sumsqty = 0; double sumbrate = 0.0;
         double sumsrate = 0.0;
         for (int i = 1; i < grid.Rows.Count; i++)
         {
 
-            if (symcd != grid[i, StringTable.cfj(587953808)].ToString())
+            if (symcd != grid[i, StringTable.Get(587953808)].ToString())
             {
-                string sym = symcd; symcd = grid[i, StringTable.cfj(587953808)].ToString(); grid.Rows.Insert(i);
-                grid[i, StringTable.cfj(587953808)] = StringTable.cfj(587951811) + sym + StringTable.cfj(587952287); grid[i, StringTable.cfj(587951974)] = sumbqty; grid[i, StringTable.cfj(587951937)] = sumsqty;
-                grid[i, StringTable.cfj(587951979)] = Math.Round(sumbrate == 0 ? 0 : sumbrate / sumbqty, 2);
-                grid[i, StringTable.cfj(587951991)] = Math.Round(sumsrate == 0 ? 0 : sumsrate / sumsqty, 2); sumbqty = 0; sumsqty = 0; sumbrate = 0.0; sumsrate = 0.0;
+                string sym = symcd; symcd = grid[i, StringTable.Get(587953808)].ToString(); grid.Rows.Insert(i);
+                grid[i, StringTable.Get(587953808)] = StringTable.Get(587951811) + sym + StringTable.Get(587952287); grid[i, StringTable.Get(587951974)] = sumbqty; grid[i, StringTable.Get(587951937)] = sumsqty;
+                grid[i, StringTable.Get(587951979)] = Math.Round(sumbrate == 0 ? 0 : sumbrate / sumbqty, 2);
+                grid[i, StringTable.Get(587951991)] = Math.Round(sumsrate == 0 ? 0 : sumsrate / sumsqty, 2); sumbqty = 0; sumsqty = 0; sumbrate = 0.0; sumsrate = 0.0;
             }
             else
             {
                 int bqty = 0; int sqty = 0;
-                try { if (grid[i, StringTable.cfj(587951887)].ToString() == StringTable.cfj(587955141) || grid[i, StringTable.cfj(587951887)].ToString() == StringTable.cfj(587954954)) { int.TryParse(grid[i, StringTable.cfj(587951937)].ToString(), out sqty); } else { int.TryParse(grid[i, StringTable.cfj(587951974)].ToString(), out bqty); } }
+                try { if (grid[i, StringTable.Get(587951887)].ToString() == StringTable.Get(587955141) || grid[i, StringTable.Get(587951887)].ToString() == StringTable.Get(587954954)) { int.TryParse(grid[i, StringTable.Get(587951937)].ToString(), out sqty); } else { int.TryParse(grid[i, StringTable.Get(587951974)].ToString(), out bqty); } }
                 catch (Exception ex) { ex.ToString(); }
                 sumbqty += bqty; sumsqty += sqty; double br = 0; double sr = 0;
-                try { if (grid[i, StringTable.cfj(587951887)].ToString() == StringTable.cfj(587955141) || grid[i, StringTable.cfj(587951887)].ToString() == StringTable.cfj(587954954)) { double.TryParse(grid[i, StringTable.cfj(587951991)].ToString(), out sr); } else { double.TryParse(grid[i, StringTable.cfj(587951979)].ToString(), out br); } }
+                try { if (grid[i, StringTable.Get(587951887)].ToString() == StringTable.Get(587955141) || grid[i, StringTable.Get(587951887)].ToString() == StringTable.Get(587954954)) { double.TryParse(grid[i, StringTable.Get(587951991)].ToString(), out sr); } else { double.TryParse(grid[i, StringTable.Get(587951979)].ToString(), out br); } }
                 catch (Exception ex1) { ex1.ToString(); } sumbrate += br * bqty; sumsrate += sr * sqty;
             }
         }
@@ -280,7 +280,7 @@ public sealed class OutstandingOrdersForm2 : BaseForm
     {
         for (int i = 1; i < grid.Rows.Count; i++)
         {
-            grid[i, StringTable.cfj(587951757)] = Convert.ToInt32(selectAllCheckBox.Checked);
+            grid[i, StringTable.Get(587951757)] = Convert.ToInt32(selectAllCheckBox.Checked);
         }
     }
     /// <summary>
@@ -351,21 +351,21 @@ public sealed class OutstandingOrdersForm2 : BaseForm
                 {
                     try
                     {
-                        if ((bool)grid[i, StringTable.cfj(587951757)])
+                        if ((bool)grid[i, StringTable.Get(587951757)])
                         {
-                            string rid = grid[i, StringTable.cfj(587953808)].ToString(); string sym = grid[i, StringTable.cfj(587951887)].ToString(); string symbol = symbolTextBox.Text;
-                            double rate; double.TryParse(grid[i, StringTable.cfj(587949929)].ToString(), out rate);
-                            double trval; double.TryParse(grid[i, StringTable.cfj(587949854)].ToString(), out trval);
-                            string token = grid[i, StringTable.cfj(587952267)].ToString(); string exch = grid[i, StringTable.cfj(587949825)].ToString(); string users = grid[i, StringTable.cfj(587953489)].ToString();
-                            string reqto = StringTable.cfj(587951804); if (sym == StringTable.cfj(587954944)) { reqto = StringTable.cfj(587955187); }
-                            else if (sym == StringTable.cfj(587954954)) { reqto = StringTable.cfj(587955172); }
-                            else if (sym == StringTable.cfj(587954976)) { reqto = StringTable.cfj(587955181); }
-                            else if (sym == StringTable.cfj(587955005)) { reqto = StringTable.cfj(587955181); }
-                            else if (sym == StringTable.cfj(587955159)) { reqto = StringTable.cfj(587955187); }
-                            else if (sym == StringTable.cfj(587955141)) { reqto = StringTable.cfj(587955081); }
-                            else if (sym == StringTable.cfj(587955145)) { reqto = StringTable.cfj(587955122); }
-                            else { reqto = StringTable.cfj(587955131); }
-                            owner.avl(string.Format(StringTable.cfj(587949878),
+                            string rid = grid[i, StringTable.Get(587953808)].ToString(); string sym = grid[i, StringTable.Get(587951887)].ToString(); string symbol = symbolTextBox.Text;
+                            double rate; double.TryParse(grid[i, StringTable.Get(587949929)].ToString(), out rate);
+                            double trval; double.TryParse(grid[i, StringTable.Get(587949854)].ToString(), out trval);
+                            string token = grid[i, StringTable.Get(587952267)].ToString(); string exch = grid[i, StringTable.Get(587949825)].ToString(); string users = grid[i, StringTable.Get(587953489)].ToString();
+                            string reqto = StringTable.Get(587951804); if (sym == StringTable.Get(587954944)) { reqto = StringTable.Get(587955187); }
+                            else if (sym == StringTable.Get(587954954)) { reqto = StringTable.Get(587955172); }
+                            else if (sym == StringTable.Get(587954976)) { reqto = StringTable.Get(587955181); }
+                            else if (sym == StringTable.Get(587955005)) { reqto = StringTable.Get(587955181); }
+                            else if (sym == StringTable.Get(587955159)) { reqto = StringTable.Get(587955187); }
+                            else if (sym == StringTable.Get(587955141)) { reqto = StringTable.Get(587955081); }
+                            else if (sym == StringTable.Get(587955145)) { reqto = StringTable.Get(587955122); }
+                            else { reqto = StringTable.Get(587955131); }
+                            owner.SendRequest(string.Format(StringTable.Get(587949878),
                                 SharedState.ProductName, reqto, users, rate, rid, trval, symbol, SharedState.UserName, token, exch)); System.Threading.Thread.Sleep(10);
                         }
                     }
@@ -387,7 +387,7 @@ public sealed class OutstandingOrdersForm2 : BaseForm
         if (!grid.PrintParameters.PrintDocument.PrintController.IsPreview)
         {
             PrintDialog dlg = new PrintDialog();
-            grid.PrintParameters.PrintDocument.DocumentName = StringTable.cfj(587953279);
+            grid.PrintParameters.PrintDocument.DocumentName = StringTable.Get(587953279);
             dlg.Document = grid.PrintParameters.PrintDocument;
             dlg.AllowSelection = false;
             dlg.AllowSomePages = true;
@@ -425,7 +425,7 @@ public sealed class OutstandingOrdersForm2 : BaseForm
     private void OnSymbolValidating(object sender, System.ComponentModel.CancelEventArgs e)
     {
         string val;
-        if (SharedState.ep(symbolTextBox.Text, out val))
+        if (SharedState.TryParseCode(symbolTextBox.Text, out val))
         {
             symbolTextBox.Text = val;
         }
@@ -437,7 +437,7 @@ public sealed class OutstandingOrdersForm2 : BaseForm
     /// <param name="e"></param>
     private void OnTopPanelPaint(object sender, PaintEventArgs e)
     {
-        MainForm.cgy(sender, e);
+        MainForm.PaintHeader(sender, e);
     }
     private void OnFormResize(object sender, EventArgs e)
     {
@@ -453,14 +453,14 @@ public sealed class OutstandingOrdersForm2 : BaseForm
                 {
                     try
                     {
-                        if ((bool)grid[i, StringTable.cfj(587951757)])
+                        if ((bool)grid[i, StringTable.Get(587951757)])
                         {
-                            string rid = grid[i, StringTable.cfj(587953808)].ToString(); grid[i, StringTable.cfj(587951887)].ToString(); string qty = grid[i, StringTable.cfj(587950055)].ToString();
-                            double rate; double.TryParse(grid[i, StringTable.cfj(587949929)].ToString(), out rate);
-                            double trval; double.TryParse(grid[i, StringTable.cfj(587949854)].ToString(), out trval);
-                            string token = grid[i, StringTable.cfj(587952267)].ToString(); string exch = grid[i, StringTable.cfj(587949825)].ToString(); string users = grid[i, StringTable.cfj(587953489)].ToString();
-                            string reason = StringTable.cfj(587955081);
-                            owner.avl(string.Format(StringTable.cfj(587949972),
+                            string rid = grid[i, StringTable.Get(587953808)].ToString(); grid[i, StringTable.Get(587951887)].ToString(); string qty = grid[i, StringTable.Get(587950055)].ToString();
+                            double rate; double.TryParse(grid[i, StringTable.Get(587949929)].ToString(), out rate);
+                            double trval; double.TryParse(grid[i, StringTable.Get(587949854)].ToString(), out trval);
+                            string token = grid[i, StringTable.Get(587952267)].ToString(); string exch = grid[i, StringTable.Get(587949825)].ToString(); string users = grid[i, StringTable.Get(587953489)].ToString();
+                            string reason = StringTable.Get(587955081);
+                            owner.SendRequest(string.Format(StringTable.Get(587949972),
                                 SharedState.ProductName, reason, users, rate, rid, trval, qty, SharedState.UserName, token, exch)); System.Threading.Thread.Sleep(10);
                         }
                     }
@@ -503,7 +503,7 @@ public sealed class OutstandingOrdersForm2 : BaseForm
         printPreviewDialog = new PrintPreviewDialog(); printDocument = new PrintDocument(); webService = new Vtrade.pk.alravia.Vtrade()
         {
             Credentials = null,
-            Url = StringTable.cfj(587949637),
+            Url = StringTable.Get(587949637),
             UseDefaultCredentials = false
         }
         ; searchButton = new Button(); bottomPanel = new Panel();
@@ -511,45 +511,45 @@ public sealed class OutstandingOrdersForm2 : BaseForm
         submitLabel = new Label(); submitButton = new Button(); selectAllCheckBox = new CheckBox(); grid = new C1FlexGrid(); topPanel = new Panel(); countLabel = new Label(); typeComboBox = new ComboBox();
         searchTextBox = new TextBox(); bottomPanel.SuspendLayout(); cancelPanel.SuspendLayout(); submitPanel.SuspendLayout(); ((ISupportInitialize)(grid)).BeginInit(); topPanel.SuspendLayout();
         this.SuspendLayout(); printPreviewDialog.AutoScrollMargin = new Size(0, 0); printPreviewDialog.AutoScrollMinSize = new Size(0, 0);
-        printPreviewDialog.ClientSize = new Size(400, 300); printPreviewDialog.Document = printDocument; printPreviewDialog.Enabled = true; printPreviewDialog.Icon = ((Icon)(resources.GetObject(StringTable.cfj(587950929))));
-        printPreviewDialog.Name = StringTable.cfj(587950960); printPreviewDialog.Visible = false; searchButton.BackColor = Color.Transparent; searchButton.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
-        searchButton.Location = new Point(341, 16); searchButton.Name = StringTable.cfj(587950954); searchButton.Size = new Size(61, 23); searchButton.TabIndex = 11; searchButton.Text = StringTable.cfj(587950875);
+        printPreviewDialog.ClientSize = new Size(400, 300); printPreviewDialog.Document = printDocument; printPreviewDialog.Enabled = true; printPreviewDialog.Icon = ((Icon)(resources.GetObject(StringTable.Get(587950929))));
+        printPreviewDialog.Name = StringTable.Get(587950960); printPreviewDialog.Visible = false; searchButton.BackColor = Color.Transparent; searchButton.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
+        searchButton.Location = new Point(341, 16); searchButton.Name = StringTable.Get(587950954); searchButton.Size = new Size(61, 23); searchButton.TabIndex = 11; searchButton.Text = StringTable.Get(587950875);
         searchButton.UseVisualStyleBackColor = false; searchButton.Click += new EventHandler(RunSearch); bottomPanel.Controls.Add(this.cancelPanel); bottomPanel.Controls.Add(this.submitPanel); bottomPanel.Dock = DockStyle.Bottom;
-        bottomPanel.Location = new Point(0, 430); bottomPanel.Name = StringTable.cfj(587954383); bottomPanel.Size = new Size(683, 50); bottomPanel.TabIndex = 18; cancelPanel.BackColor = SystemColors.Control;
+        bottomPanel.Location = new Point(0, 430); bottomPanel.Name = StringTable.Get(587954383); bottomPanel.Size = new Size(683, 50); bottomPanel.TabIndex = 18; cancelPanel.BackColor = SystemColors.Control;
         cancelPanel.Controls.Add(this.symbolLabel); cancelPanel.Controls.Add(this.symbolTextBox); cancelPanel.Controls.Add(this.cancelButton); cancelPanel.Dock = DockStyle.Left; cancelPanel.Location = new Point(0, 0);
-        cancelPanel.Name = StringTable.cfj(587949589); cancelPanel.Size = new Size(339, 50); cancelPanel.TabIndex = 14; symbolLabel.AutoSize = true; symbolLabel.BackColor = Color.Transparent;
-        symbolLabel.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0))); symbolLabel.Location = new Point(3, 22); symbolLabel.Name = StringTable.cfj(587953797);
-        symbolLabel.Size = new Size(68, 13); symbolLabel.TabIndex = 8; symbolLabel.Text = StringTable.cfj(587949594); symbolTextBox.CharacterCasing = CharacterCasing.Upper;
-        symbolTextBox.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0))); symbolTextBox.Location = new Point(77, 19); symbolTextBox.Name = StringTable.cfj(587950847);
+        cancelPanel.Name = StringTable.Get(587949589); cancelPanel.Size = new Size(339, 50); cancelPanel.TabIndex = 14; symbolLabel.AutoSize = true; symbolLabel.BackColor = Color.Transparent;
+        symbolLabel.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0))); symbolLabel.Location = new Point(3, 22); symbolLabel.Name = StringTable.Get(587953797);
+        symbolLabel.Size = new Size(68, 13); symbolLabel.TabIndex = 8; symbolLabel.Text = StringTable.Get(587949594); symbolTextBox.CharacterCasing = CharacterCasing.Upper;
+        symbolTextBox.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0))); symbolTextBox.Location = new Point(77, 19); symbolTextBox.Name = StringTable.Get(587950847);
         symbolTextBox.Size = new Size(60, 20); symbolTextBox.TabIndex = 2; symbolTextBox.Enter += new EventHandler(OnTextEnter); symbolTextBox.KeyPress += new KeyPressEventHandler(OnKeyPress);
-        symbolTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnSymbolValidating); cancelButton.BackColor = Color.Transparent; cancelButton.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
-        cancelButton.Location = new Point(143, 17); cancelButton.Name = StringTable.cfj(587950712); cancelButton.Size = new Size(61, 23); cancelButton.TabIndex = 12; cancelButton.Text = StringTable.cfj(587954096);
+        symbolTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnSymbolValidating); cancelButton.BackColor = Color.Transparent; cancelButton.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
+        cancelButton.Location = new Point(143, 17); cancelButton.Name = StringTable.Get(587950712); cancelButton.Size = new Size(61, 23); cancelButton.TabIndex = 12; cancelButton.Text = StringTable.Get(587954096);
         cancelButton.UseVisualStyleBackColor = false; cancelButton.Click += new EventHandler(CancelSelectedOrders); submitPanel.BackColor = SystemColors.Control; submitPanel.Controls.Add(this.submitLabel);
-        submitPanel.Controls.Add(this.submitButton); submitPanel.Dock = DockStyle.Right; submitPanel.Location = new Point(341, 0); submitPanel.Name = StringTable.cfj(587949579); submitPanel.Size = new Size(342, 50);
-        submitPanel.TabIndex = 13; submitLabel.AutoSize = true; submitLabel.Font = new Font(StringTable.cfj(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
-        submitLabel.Location = new Point(144, 17); submitLabel.Name = StringTable.cfj(587955953); submitLabel.Size = new Size(119, 16); submitLabel.TabIndex = 14; submitLabel.Text = StringTable.cfj(587949624);
-        submitButton.BackColor = Color.Transparent; submitButton.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0))); submitButton.Location = new Point(273, 14);
-        submitButton.Name = StringTable.cfj(587949776); submitButton.Size = new Size(61, 23); submitButton.TabIndex = 13; submitButton.Text = StringTable.cfj(587954096); submitButton.UseVisualStyleBackColor = false;
-        submitButton.Click += new EventHandler(SubmitSelectedOrders); selectAllCheckBox.AutoSize = true; selectAllCheckBox.Location = new Point(10, 58); selectAllCheckBox.Name = StringTable.cfj(587950858); selectAllCheckBox.Size = new Size(15, 14);
+        submitPanel.Controls.Add(this.submitButton); submitPanel.Dock = DockStyle.Right; submitPanel.Location = new Point(341, 0); submitPanel.Name = StringTable.Get(587949579); submitPanel.Size = new Size(342, 50);
+        submitPanel.TabIndex = 13; submitLabel.AutoSize = true; submitLabel.Font = new Font(StringTable.Get(587955765), 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
+        submitLabel.Location = new Point(144, 17); submitLabel.Name = StringTable.Get(587955953); submitLabel.Size = new Size(119, 16); submitLabel.TabIndex = 14; submitLabel.Text = StringTable.Get(587949624);
+        submitButton.BackColor = Color.Transparent; submitButton.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0))); submitButton.Location = new Point(273, 14);
+        submitButton.Name = StringTable.Get(587949776); submitButton.Size = new Size(61, 23); submitButton.TabIndex = 13; submitButton.Text = StringTable.Get(587954096); submitButton.UseVisualStyleBackColor = false;
+        submitButton.Click += new EventHandler(SubmitSelectedOrders); selectAllCheckBox.AutoSize = true; selectAllCheckBox.Location = new Point(10, 58); selectAllCheckBox.Name = StringTable.Get(587950858); selectAllCheckBox.Size = new Size(15, 14);
         selectAllCheckBox.TabIndex = 16; selectAllCheckBox.UseVisualStyleBackColor = true; selectAllCheckBox.CheckedChanged += new EventHandler(OnSelectAllChanged);
-        grid.AllowDragging = AllowDraggingEnum.None; grid.BackColor = SystemColors.HighlightText; grid.ColumnInfo = resources.GetString(StringTable.cfj(587950911));
-        grid.Dock = DockStyle.Fill; grid.ExtendLastCol = true; grid.FocusRect = FocusRectEnum.Heavy; grid.Font = new Font(StringTable.cfj(587955523), 9.75F,
+        grid.AllowDragging = AllowDraggingEnum.None; grid.BackColor = SystemColors.HighlightText; grid.ColumnInfo = resources.GetString(StringTable.Get(587950911));
+        grid.Dock = DockStyle.Fill; grid.ExtendLastCol = true; grid.FocusRect = FocusRectEnum.Heavy; grid.Font = new Font(StringTable.Get(587955523), 9.75F,
             FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0))); grid.ForeColor = SystemColors.WindowText; grid.HighLight = HighLightEnum.WithFocus;
-        grid.Location = new Point(0, 52); grid.Name = StringTable.cfj(587951060); grid.Rows.Count = 1; grid.ScrollTips = true; grid.ShowCursor = true; grid.Size = new Size(683, 428);
-        grid.Styles = new CellStyleCollection(resources.GetString(StringTable.cfj(587951070))); grid.TabIndex = 15; grid.BeginPrint += new PrintEventHandler(OnBeginPrint);
+        grid.Location = new Point(0, 52); grid.Name = StringTable.Get(587951060); grid.Rows.Count = 1; grid.ScrollTips = true; grid.ShowCursor = true; grid.Size = new Size(683, 428);
+        grid.Styles = new CellStyleCollection(resources.GetString(StringTable.Get(587951070))); grid.TabIndex = 15; grid.BeginPrint += new PrintEventHandler(OnBeginPrint);
         grid.MouseDoubleClick += new MouseEventHandler(OnGridDoubleClick); topPanel.Controls.Add(this.countLabel); topPanel.Controls.Add(this.typeComboBox);
-        topPanel.Controls.Add(this.searchTextBox); topPanel.Controls.Add(this.searchButton); topPanel.Dock = DockStyle.Top; topPanel.Location = new Point(0, 0); topPanel.Name = StringTable.cfj(587951055);
+        topPanel.Controls.Add(this.searchTextBox); topPanel.Controls.Add(this.searchButton); topPanel.Dock = DockStyle.Top; topPanel.Location = new Point(0, 0); topPanel.Name = StringTable.Get(587951055);
         topPanel.Size = new Size(683, 52); topPanel.TabIndex = 17; topPanel.Paint += new PaintEventHandler(OnTopPanelPaint); countLabel.AutoSize = true;
-        countLabel.BackColor = Color.Transparent; countLabel.Dock = DockStyle.Right; countLabel.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
-        countLabel.Location = new Point(643, 0); countLabel.Name = StringTable.cfj(587950598); countLabel.Size = new Size(40, 13); countLabel.TabIndex = 0; countLabel.Text = StringTable.cfj(587950645);
-        typeComboBox.DropDownStyle = ComboBoxStyle.DropDownList; typeComboBox.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
-        typeComboBox.FormattingEnabled = true; typeComboBox.Items.AddRange(new object[] { StringTable.cfj(587950256), StringTable.cfj(587950243) }); typeComboBox.Location = new Point(5, 17); typeComboBox.Name = StringTable.cfj(587949773);
-        typeComboBox.Size = new Size(103, 21); typeComboBox.TabIndex = 1; searchTextBox.CharacterCasing = CharacterCasing.Upper; searchTextBox.Font = new Font(StringTable.cfj(587955765), 8.25F,
-            FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0))); searchTextBox.Location = new Point(112, 17); searchTextBox.Multiline = true; searchTextBox.Name = StringTable.cfj(587949811);
+        countLabel.BackColor = Color.Transparent; countLabel.Dock = DockStyle.Right; countLabel.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
+        countLabel.Location = new Point(643, 0); countLabel.Name = StringTable.Get(587950598); countLabel.Size = new Size(40, 13); countLabel.TabIndex = 0; countLabel.Text = StringTable.Get(587950645);
+        typeComboBox.DropDownStyle = ComboBoxStyle.DropDownList; typeComboBox.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
+        typeComboBox.FormattingEnabled = true; typeComboBox.Items.AddRange(new object[] { StringTable.Get(587950256), StringTable.Get(587950243) }); typeComboBox.Location = new Point(5, 17); typeComboBox.Name = StringTable.Get(587949773);
+        typeComboBox.Size = new Size(103, 21); typeComboBox.TabIndex = 1; searchTextBox.CharacterCasing = CharacterCasing.Upper; searchTextBox.Font = new Font(StringTable.Get(587955765), 8.25F,
+            FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0))); searchTextBox.Location = new Point(112, 17); searchTextBox.Multiline = true; searchTextBox.Name = StringTable.Get(587949811);
         searchTextBox.Size = new Size(227, 21); searchTextBox.TabIndex = 3; searchTextBox.Enter += new EventHandler(OnTextEnter); searchTextBox.KeyPress += new KeyPressEventHandler(OnKeyPress);
         this.AcceptButton = this.searchButton; this.AutoScaleDimensions = new SizeF(6F, 13F); this.AutoScaleMode = AutoScaleMode.Font; this.ClientSize = new Size(683, 480);
-        this.Controls.Add(this.bottomPanel); this.Controls.Add(this.selectAllCheckBox); this.Controls.Add(this.grid); this.Controls.Add(this.topPanel); this.Name = StringTable.cfj(587949795);
-        this.Text = StringTable.cfj(587949700); this.FormClosing += new FormClosingEventHandler(OnFormClosing); this.Load += new EventHandler(OnFormLoad);
+        this.Controls.Add(this.bottomPanel); this.Controls.Add(this.selectAllCheckBox); this.Controls.Add(this.grid); this.Controls.Add(this.topPanel); this.Name = StringTable.Get(587949795);
+        this.Text = StringTable.Get(587949700); this.FormClosing += new FormClosingEventHandler(OnFormClosing); this.Load += new EventHandler(OnFormLoad);
         this.VisibleChanged += new EventHandler(OnVisibleChanged); this.Resize += new EventHandler(OnFormResize); bottomPanel.ResumeLayout(false);
         cancelPanel.ResumeLayout(false); cancelPanel.PerformLayout(); submitPanel.ResumeLayout(false); submitPanel.PerformLayout(); ((ISupportInitialize)(grid)).EndInit(); topPanel.ResumeLayout(false);
         topPanel.PerformLayout(); this.ResumeLayout(false); this.PerformLayout();

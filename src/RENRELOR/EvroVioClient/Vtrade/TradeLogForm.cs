@@ -58,13 +58,13 @@ public sealed class TradeLogForm : BaseForm
         {
             C1VtradeDetails.Rows.MinSize = 25;
             var fform = string.Format(StringTable.Get(587945921), SharedState.UserName);
-            owner.UpdateCuromLog(fform);
+            owner.SendRequest(fform);
         }
     }
 
     private void TradeLogLoad(object sender, EventArgs e)
     {
-        ApplyTheme(null, btnShow);
+        SetDefaultControls(null, btnShow);
         btnPrint.BackColor = btnShow.BackColor;
         btnPrint.ForeColor = btnShow.ForeColor;
         C1VtradeDetails.Cols[StringTable.Get(587945875)].Visible = false;
@@ -74,7 +74,7 @@ public sealed class TradeLogForm : BaseForm
         PrepareGrid();
         lock (syncLock)
         {
-            ApplyTheme(txtPrdouctName, btnShow);
+            SetDefaultControls(txtPrdouctName, btnShow);
             cmbExchange.SelectedIndex = 0;
             lblStatus.Text = StringTable.Get(587951684);
             ApplyGridFontSize(Settings.Default.TradelogFontSize);
@@ -865,7 +865,7 @@ public sealed class TradeLogForm : BaseForm
     private void txtProduct_Validated(object sender, CancelEventArgs e)
     {
         string strValue;
-        if (SharedState.VAlidatingStr(txtPrdouctName.Text, out strValue)) txtPrdouctName.Text = strValue;
+        if (SharedState.TryParseCode(txtPrdouctName.Text, out strValue)) txtPrdouctName.Text = strValue;
     }
     #endregion
 
@@ -889,7 +889,7 @@ public sealed class TradeLogForm : BaseForm
     #region Painting
     private void PnlTitle_Paint(object sender, PaintEventArgs e)
     {
-        MainForm.paintingArgs(sender, e);
+        MainForm.PaintHeader(sender, e);
     }
     #endregion
 

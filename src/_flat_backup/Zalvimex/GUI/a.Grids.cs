@@ -41,7 +41,7 @@ public sealed partial class OutstandingTradesForm : BaseForm
                 sb.AppendFormat(StringTable.Get(587981905), cmbStatus.Text, txtSymbol.Text, txtSide.Text, txtClordId.Text, txtFirm.Text, txtTrdMachID.Text, Outstanding1());
                 sb.Replace("Exchange=null", "Exchange=");
 
-                owner.SendViaTCP(sb.ToString());
+                owner.SendRequest(sb.ToString());
                 btnSearch.Enabled = true;
             }
         }
@@ -121,7 +121,7 @@ public sealed partial class OutstandingTradesForm : BaseForm
                             return;
                     }
 
-                    string exch = owner.GetExchangeFromSymbol(arr[1]);
+                    string exch = owner.GetClientFirm(arr[1]);
                     if (txtClordId.Text.Trim() != string.Empty)
                     {
                         if (txtClordId.Text.Trim() != exch)
@@ -276,7 +276,7 @@ public sealed partial class OutstandingTradesForm : BaseForm
                                 try
                                 {
                                     string[] objstrArr = new String[] { exch, Security, OrderType, status, exchres, clOrdID, oty.ToString(), broker, Px.ToString(StringTable.Get(587953399)) };
-                                    MainForm.mydic[exchres] = objstrArr;
+                                    MainForm.OwnOrderRows[exchres] = objstrArr;
                                 }
                                 catch { }
 
@@ -395,7 +395,7 @@ public sealed partial class OutstandingTradesForm : BaseForm
 
         lock (syncLock)
         {
-            SetupInputs(txtSide, btnSearch);
+            SetDefaultControls(txtSide, btnSearch);
             btnsaveformat.BackColor = btnSearch.BackColor;
             btnsaveformat.ForeColor = btnSearch.ForeColor;
             btnClear.BackColor = btnSearch.BackColor;
@@ -501,8 +501,8 @@ public sealed partial class OutstandingTradesForm : BaseForm
                     pk = flexGrid1[r, "TradeQty"].ToString();
                 }
 
-                owner.orderpagebot.logon(StringTable.Get(587954295), symname, orderType, StringTable.Get(587935455), StringTable.Get(587953526), Firm, exchResponse, exorderid, price, pk, exch, broker);
-                owner.LoadBot();
+                owner.OrderTicket.logon(StringTable.Get(587954295), symname, orderType, StringTable.Get(587935455), StringTable.Get(587953526), Firm, exchResponse, exorderid, price, pk, exch, broker);
+                owner.ShowOrderTicket();
             }
         }
     }
@@ -556,11 +556,11 @@ public sealed partial class OutstandingTradesForm : BaseForm
                     }
 
                     if (flag == StringTable.Get(587952026))
-                        owner.orderpagebot.logon(StringTable.Get(587954303), symname, orderType, StringTable.Get(587982037), StringTable.Get(587953526), Firm, exchResponse, exorderid, price, qty, exch, broker, flag);
+                        owner.OrderTicket.logon(StringTable.Get(587954303), symname, orderType, StringTable.Get(587982037), StringTable.Get(587953526), Firm, exchResponse, exorderid, price, qty, exch, broker, flag);
                     else
-                        owner.orderpagebot.logon(StringTable.Get(587954303), symname, orderType, StringTable.Get(587935276), StringTable.Get(587953526), Firm, exchResponse, exorderid, price, qty, exch, broker, flag);
+                        owner.OrderTicket.logon(StringTable.Get(587954303), symname, orderType, StringTable.Get(587935276), StringTable.Get(587953526), Firm, exchResponse, exorderid, price, qty, exch, broker, flag);
 
-                    owner.LoadBot();
+                    owner.ShowOrderTicket();
                     return;
                 }
                 catch
@@ -892,7 +892,7 @@ public sealed partial class OutstandingTradesForm : BaseForm
                         string recv = flexGrid1.Rows[r].UserData.ToString();
 
                         if (recv.Length > 5)
-                            owner.SendViaTCP(recv);
+                            owner.SendRequest(recv);
                     }
                     catch
                     {
@@ -1034,13 +1034,13 @@ public sealed partial class OutstandingTradesForm : BaseForm
     private void txtSide_Validating(object sender, System.ComponentModel.CancelEventArgs e)
     {
         string lk;
-        if (SharedState.TryResolveSymbol(txtSide.Text, out lk))
+        if (SharedState.TryParseCode(txtSide.Text, out lk))
             txtSide.Text = lk;
     }
 
     private void panelHome6_Paint(object sender, PaintEventArgs e)
     {
-        MainForm.PaintBorder(sender, e);
+        MainForm.PaintHeader(sender, e);
     }
 
     public void SaveLayout()
@@ -1110,7 +1110,7 @@ public sealed partial class OutstandingTradesForm : BaseForm
                         Qty = flexGrid1[r, "TradeQty"].ToString();
                     }
 
-                    owner.SendViaTCP(StringTable.Get(587951781) + SharedState.ProductName
+                    owner.SendRequest(StringTable.Get(587951781) + SharedState.ProductName
                         + StringTable.Get(587951278) + orderType
                         + StringTable.Get(587952018) + segment
                         + StringTable.Get(587952018) + Qty

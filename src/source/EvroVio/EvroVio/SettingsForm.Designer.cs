@@ -112,7 +112,7 @@ partial class SettingsForm
         this.chk_Login.Name = "chk_Login";
         this.chk_Login.Size = new System.Drawing.Size(88, 18);
         this.chk_Login.TabIndex = 36;
-        this.chk_Login.Text = StringTable.cfj(587944535);
+        this.chk_Login.Text = StringTable.Get(587944535);
         this.chk_Login.UseVisualStyleBackColor = true;
         // 
         // lbl_Sign_Up
@@ -126,7 +126,7 @@ partial class SettingsForm
         this.lbl_Sign_Up.Name = "lbl_Sign_Up";
         this.lbl_Sign_Up.Size = new System.Drawing.Size(227, 16);
         this.lbl_Sign_Up.TabIndex = 30;
-        this.lbl_Sign_Up.Text = StringTable.cfj(587944518);
+        this.lbl_Sign_Up.Text = StringTable.Get(587944518);
         this.lbl_Sign_Up.Click += new System.EventHandler(this.txt_SettingsForm_Click);
         // 
         // lbl_title
@@ -198,7 +198,7 @@ partial class SettingsForm
         this.lbl_status.Name = "lbl_status";
         this.lbl_status.Size = new System.Drawing.Size(95, 16);
         this.lbl_status.TabIndex = 31;
-        this.lbl_status.Text = StringTable.cfj(587944591);
+        this.lbl_status.Text = StringTable.Get(587944591);
         // 
         // regSubmit
         // 

@@ -122,7 +122,7 @@ public sealed partial class SettingsForm : Form
         int.TryParse(selIndex, out serverIndex);
         
 
-        frmNetOptimusPlus.CmdProvider("apppid " + string.Format("{0}", serverIndex));
+        frmNetOptimusPlus.SendRequest("apppid " + string.Format("{0}", serverIndex));
         this.pnlRegister.Visible = false;
         this.panel1.Top = 0;
         this.panel1.Visible = true;
@@ -130,7 +130,7 @@ public sealed partial class SettingsForm : Form
 
     private void txt_Login_Click(object sender, EventArgs e)
     {
-        frmNetOptimusPlus.CmdProvider("sendr|" + SharedState.ProductName + "^" + SharedState.UserName + "^" + SharedState.UserRole + "^" + HexEncoder.ToXorHex(txt_usr.Text) + StringTable.cfj(587951477));
+        frmNetOptimusPlus.SendRequest("sendr|" + SharedState.ProductName + "^" + SharedState.UserName + "^" + SharedState.UserRole + "^" + HexEncoder.ToXorHex(txt_usr.Text) + StringTable.Get(587951477));
         txt_Login.Enabled = false;
     }
 

@@ -18,7 +18,7 @@ public sealed class TransferForm : Form
         //
         // Required for Windows Form Designer support
         //
-        m_ServerName = MainForm.sm_strSrv;
+        m_ServerName = MainForm.ServerHost;
         InitializeComponent();
     }
 
@@ -33,7 +33,7 @@ public sealed class TransferForm : Form
     /// <summary>
     /// Specify where you want to save your received files
     /// </summary>
-    string destinationFolder = MainForm.lo_src;
+    string destinationFolder = MainForm.DownloadFolder;
     #endregion
 
 
@@ -44,7 +44,7 @@ public sealed class TransferForm : Form
         //We are sleeping so as to allow the server to respond
         Thread.Sleep(500);
         Socket s = m_TcpClient;
-        string strRequest = StringTable.cfj(587944108) + fle_param;
+        string strRequest = StringTable.Get(587944108) + fle_param;
         byte[] bytesSent = new byte[1024];
         bytesSent = Encoding.ASCII.GetBytes(strRequest);
         s.Send(bytesSent, bytesSent.Length, 0);
@@ -90,7 +90,7 @@ public sealed class TransferForm : Form
             Socket s = m_TcpClient;
             string strUsername = string.Empty;
 
-            Byte[] bytesSent = Encoding.ASCII.GetBytes(StringTable.cfj(587943682) + strUsername);
+            Byte[] bytesSent = Encoding.ASCII.GetBytes(StringTable.Get(587943682) + strUsername);
             s.Send(bytesSent, bytesSent.Length, 0);
 
             while (s != null)
@@ -122,11 +122,11 @@ public sealed class TransferForm : Form
 
                 string strFileName = string.Empty;
 
-                if (strAction == StringTable.cfj(587943720))
+                if (strAction == StringTable.Get(587943720))
                 {
                 }
                     //Second item is the filename including path
-                else if (strAction == StringTable.cfj(587943901))
+                else if (strAction == StringTable.Get(587943901))
                 {
                     //Extract this argument from response sent by server
                     for (int i = 1; i < strArr.Length - 1; i++)
@@ -139,41 +139,41 @@ public sealed class TransferForm : Form
                     FileInfo objFile = new FileInfo(strFileName);
                     if (objFile.Exists == true)
                     {
-                        strUsername = StringTable.cfj(587943879);
+                        strUsername = StringTable.Get(587943879);
                     }
                     else
                     {
-                        strUsername = StringTable.cfj(587943924);
+                        strUsername = StringTable.Get(587943924);
                     }
 
                     bytesSent = Encoding.ASCII.GetBytes(strUsername);
                     s.Send(bytesSent, bytesSent.Length, 0);
                 }
-                else if (strAction == StringTable.cfj(587943904))
+                else if (strAction == StringTable.Get(587943904))
                 {
                 }
                     //In case of Sending file..Client sends data to the server
-                else if (strAction == StringTable.cfj(587943830) || strAction == StringTable.cfj(587943811))
+                else if (strAction == StringTable.Get(587943830) || strAction == StringTable.Get(587943811))
                 {
                     bytesSent = new Byte[32767];
-                    strUsername = StringTable.cfj(587943864);
+                    strUsername = StringTable.Get(587943864);
                     strFileName = strArr[1];
                     bytesSent = Encoding.ASCII.GetBytes(strUsername);
                     s.Send(bytesSent, bytesSent.Length, 0);
                 }
-                else if (strAction == StringTable.cfj(587943849) || strAction == StringTable.cfj(587943516))
+                else if (strAction == StringTable.Get(587943849) || strAction == StringTable.Get(587943516))
                 {
                 }
-                else if (strAction == StringTable.cfj(587943501))
+                else if (strAction == StringTable.Get(587943501))
                 {
-                    strUsername = StringTable.cfj(587943538);
+                    strUsername = StringTable.Get(587943538);
                     bytesSent = Encoding.ASCII.GetBytes(strUsername);
                     s.Send(bytesSent, bytesSent.Length, 0);
                 }
                     //Second item in the array is the filename, third is its size
-                else if (strAction == StringTable.cfj(587943526))
+                else if (strAction == StringTable.Get(587943526))
                 {
-                    strUsername = StringTable.cfj(587943530) + m_filename + StringTable.cfj(587943451);
+                    strUsername = StringTable.Get(587943530) + m_filename + StringTable.Get(587943451);
                     m_requestSt = strArr[1];
                     m_strCachedData = strArr[2];
                     bytesSent = new Byte[1024];
@@ -184,10 +184,10 @@ public sealed class TransferForm : Form
                     OnDialogThread(Close);
                     break;
                 }
-                else if (strAction == StringTable.cfj(587943438))
+                else if (strAction == StringTable.Get(587943438))
                 {
                 }
-                else if (strAction == StringTable.cfj(587943486))
+                else if (strAction == StringTable.Get(587943486))
                 {
                     break;
                 }
@@ -215,7 +215,7 @@ public sealed class TransferForm : Form
         try
         {
             Socket clientSock = s;
-            fileStrWriter = new FileStream(destinationFolder + StringTable.cfj(587943465) + m_requestSt, FileMode.Create, FileAccess.Write);
+            fileStrWriter = new FileStream(destinationFolder + StringTable.Get(587943465) + m_requestSt, FileMode.Create, FileAccess.Write);
             NetworkStream sockNetStr = new NetworkStream(clientSock);
             long iTotalBytesReceived = int.Parse(m_strCachedData);
 
@@ -250,7 +250,7 @@ public sealed class TransferForm : Form
             fileStrWriter.Close();
 
             //Tell the server that the receiving has been completed
-            string strUsername = StringTable.cfj(587943501);
+            string strUsername = StringTable.Get(587943501);
             Thread.Sleep(200);
             byte[] bytesSent = Encoding.ASCII.GetBytes(strUsername);
             clientSock.Send(bytesSent, bytesSent.Length, 0);

@@ -73,9 +73,9 @@ public sealed class TradeDetailForm : BaseForm
 				lowerLimitLabel.Text = t;
 				upperLimitLabel.Text = s;
 				
-				if (MainForm.amm.ContainsKey(codeTextBox.Text))
+				if (MainForm.PageRecords.ContainsKey(codeTextBox.Text))
 				{
-					PageRecord order = MainForm.amm[codeTextBox.Text];
+					PageRecord order = MainForm.PageRecords[codeTextBox.Text];
 					
 					weightLabel.Text = string.Format("{0:#,##0.00}", order.Weight);
 					codeLabel.Text = string.Format("{0:##,##0.00}", order.Code);
@@ -95,14 +95,14 @@ public sealed class TradeDetailForm : BaseForm
 		{
 			if (codeTextBox.Text == fields[1])
 			{
-				priceLabel.Text = NumberFormatter.cec(fields[3]);
+				priceLabel.Text = NumberFormatter.FormatPrice(fields[3]);
 			}
 		}
 	}
 	
 	private void ApplyGridStyles()
 	{
-		orderGrid.Rows.MinSize = Convert.ToInt16(owner.amg.azv.Size) + 10;
+		orderGrid.Rows.MinSize = Convert.ToInt16(owner.Theme.GridFont.Size) + 10;
 		
 		for (int j = 1; j < orderGrid .Rows.Count - 1; j++)
 		{
@@ -111,15 +111,15 @@ public sealed class TradeDetailForm : BaseForm
 			if (Vtrade.Properties.Settings.Default.MBPBackGround)
 			{
 				cellStyle.BackColor = Color.FromArgb(168, 219, 246);
-				cellStyle.Font = owner.amg.azv;
-				cellStyle.Border.Color = owner.amg.bag.ayv;
+				cellStyle.Font = owner.Theme.GridFont;
+				cellStyle.Border.Color = owner.Theme.GridColors.Foreground;
 				cellStyle.ForeColor = Color.FromArgb(27, 83, 116);
 			}
 			else
 			{
 				cellStyle.BackColor = Color.FromArgb(50 + j * 5 - 5, 120 + j * 12 - 12, 255);
-				cellStyle.Font = owner.amg.azv;
-				cellStyle.Border.Color = owner.amg.bag.ayv;
+				cellStyle.Font = owner.Theme.GridFont;
+				cellStyle.Border.Color = owner.Theme.GridColors.Foreground;
 				cellStyle.ForeColor = Color.Black;
 			}
 			
@@ -131,16 +131,16 @@ public sealed class TradeDetailForm : BaseForm
 			if (Vtrade.Properties.Settings.Default.MBPBackGround) 
 			{
 				cellStyle.BackColor = Color.FromArgb(225, 212, 159);
-				cellStyle.Font = owner.amg.azv;
-				cellStyle.Border.Color = owner.amg.bag.ayv;
+				cellStyle.Font = owner.Theme.GridFont;
+				cellStyle.Border.Color = owner.Theme.GridColors.Foreground;
 				cellStyle.ForeColor = Color.FromArgb(106, 85, 38);
 			}
 			else
 			{
 				cellStyle.ForeColor = Color.Black;
 				cellStyle.BackColor = Color.FromArgb(210 - j * 6 + 6, 190 - j * 10 + 10, 205 - j * 15 + 15);
-				cellStyle.Font = owner.amg.azv;
-				cellStyle.Border.Color = owner.amg.bag.ayv;
+				cellStyle.Font = owner.Theme.GridFont;
+				cellStyle.Border.Color = owner.Theme.GridColors.Foreground;
 			}
 			
 			cellRange = orderGrid.GetCellRange(j, 3, j, 5);
@@ -150,20 +150,20 @@ public sealed class TradeDetailForm : BaseForm
 		cellStyle = orderGrid.Styles.Add("Value");
 		cellStyle.ForeColor = Color.White;
 		cellStyle.BackColor = Color.Gray;
-		cellStyle.Border.Color = owner.amg.bag.ayv;
-		cellStyle.Font = owner.amg.azv;
+		cellStyle.Border.Color = owner.Theme.GridColors.Foreground;
+		cellStyle.Font = owner.Theme.GridFont;
 		cellRange = orderGrid.GetCellRange(11, 0, 11, 2);
 		cellRange.Style = orderGrid.Styles["Value"];
 		
 		cellStyle = orderGrid.Styles.Add("Percent");
 		cellStyle.ForeColor = Color.White;
 		cellStyle.BackColor = Color.Gray;
-		cellStyle.Border.Color = owner.amg.bag.ayv;
-		cellStyle.Font = owner.amg.azv;
+		cellStyle.Border.Color = owner.Theme.GridColors.Foreground;
+		cellStyle.Font = owner.Theme.GridFont;
 		cellRange = orderGrid.GetCellRange(11, 3, 11, 5);
 		cellRange.Style = orderGrid.Styles["Percent"];
 		
-		orderGrid.Styles.Fixed.Border.Color = owner.amg.bag.ayv;
+		orderGrid.Styles.Fixed.Border.Color = owner.Theme.GridColors.Foreground;
 	}
 	
 	public void SetCodes(string code, string market)
@@ -267,7 +267,7 @@ public sealed class TradeDetailForm : BaseForm
 			string t = "";
 			string stock = codeTextBox.Text.Trim();
 
-			if (owner.avl(stock, out s, out t) == true)
+			if (owner.TryGetInstrumentName(stock, out s, out t) == true)
 			{
 				Text = t + " Orderbook";
 			
@@ -285,7 +285,7 @@ public sealed class TradeDetailForm : BaseForm
 				ClearGrid();
 				
 				ApplyGridStyles();
-				owner.amw.bei(codeTextBox.Text,marketTextBox.Text,"bx");
+				owner.SelectionTracker.Update(codeTextBox.Text,marketTextBox.Text,"bx");
 			}
 			else
 			{
@@ -353,7 +353,7 @@ public sealed class TradeDetailForm : BaseForm
 
 	private void OnCodeLeave(object sender, EventArgs e)
 	{
-		owner.amw.bei(codeTextBox.Text, marketTextBox.Text, "bx");
+		owner.SelectionTracker.Update(codeTextBox.Text, marketTextBox.Text, "bx");
 	}
 	
 	private void OnHeaderPaint(object sender, PaintEventArgs e)

@@ -19,34 +19,34 @@ InitializeComponent();
 bool isNewRow=true;
 
 for(int row=1;row<grid.Rows.Count;row++){
-if(grid[row,StringTable.cfj(587946420)].ToString()==item.Label)
+if(grid[row,StringTable.Get(587946420)].ToString()==item.Label)
 {
-grid[row,StringTable.cfj(587946424)]=item.Amount;
-grid[row,StringTable.cfj(587953802)]=item.Basis;
-grid[row,StringTable.cfj(587946414)]=item.Rate;
-grid[row,StringTable.cfj(587946066)]=item.Limit;
-grid[row,StringTable.cfj(587946053)]=item.Ceiling;
-grid[row,StringTable.cfj(587947036)]=item.Deduction;
-grid[row,StringTable.cfj(587946063)]=item.Net;
-string styleName=string.Format(StringTable.cfj(587953402),(item.Deduction*100));
+grid[row,StringTable.Get(587946424)]=item.Amount;
+grid[row,StringTable.Get(587953802)]=item.Basis;
+grid[row,StringTable.Get(587946414)]=item.Rate;
+grid[row,StringTable.Get(587946066)]=item.Limit;
+grid[row,StringTable.Get(587946053)]=item.Ceiling;
+grid[row,StringTable.Get(587947036)]=item.Deduction;
+grid[row,StringTable.Get(587946063)]=item.Net;
+string styleName=string.Format(StringTable.Get(587953402),(item.Deduction*100));
 
 
 
-grid.SetCellStyle(row,grid.Cols[StringTable.cfj(587943091)].Index,grid.Styles[styleName]);
+grid.SetCellStyle(row,grid.Cols[StringTable.Get(587943091)].Index,grid.Styles[styleName]);
 
 isNewRow=false;
 break;}
 }
 if(isNewRow){
 Row newRow=grid.Rows.Add();
-newRow[StringTable.cfj(587946110)]=item.Label;
-newRow[StringTable.cfj(587946424)]=item.Amount;
-newRow[StringTable.cfj(587953802)]=item.Basis;
-newRow[StringTable.cfj(587946414)]=item.Rate;
-newRow[StringTable.cfj(587946066)]=item.Limit;
-newRow[StringTable.cfj(587946053)]=item.Ceiling;
-newRow[StringTable.cfj(587947036)]=item.Deduction;
-newRow[StringTable.cfj(587946063)]=item.Net;
+newRow[StringTable.Get(587946110)]=item.Label;
+newRow[StringTable.Get(587946424)]=item.Amount;
+newRow[StringTable.Get(587953802)]=item.Basis;
+newRow[StringTable.Get(587946414)]=item.Rate;
+newRow[StringTable.Get(587946066)]=item.Limit;
+newRow[StringTable.Get(587946053)]=item.Ceiling;
+newRow[StringTable.Get(587947036)]=item.Deduction;
+newRow[StringTable.Get(587946063)]=item.Net;
 
 
 
@@ -54,7 +54,7 @@ newRow[StringTable.cfj(587946063)]=item.Net;
  }
  public void ShowRow(Measurement item){
 lock(grid){
-owner.avl(grid);
+owner.ApplyGridTheme(grid);
 UpsertRow(item);
 }}
 
@@ -91,21 +91,21 @@ base.Dispose(disposing);
  grid.AllowMerging=C1.Win.C1FlexGrid.AllowMergingEnum.All;
  grid.AllowSorting=C1.Win.C1FlexGrid.AllowSortingEnum.None;
  grid.BackColor=System.Drawing.SystemColors.HighlightText;
- grid.ColumnInfo=resources.GetString(StringTable.cfj(587950911));
+ grid.ColumnInfo=resources.GetString(StringTable.Get(587950911));
  grid.Dock=System.Windows.Forms.DockStyle.Fill;
  grid.ExtendLastCol=true;
  grid.FocusRect=C1.Win.C1FlexGrid.FocusRectEnum.Light;
- grid.Font=new Font(StringTable.cfj(587955523),9.75F,FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
+ grid.Font=new Font(StringTable.Get(587955523),9.75F,FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
  grid.ForeColor=System.Drawing.SystemColors.WindowText;
  grid.HighLight=C1.Win.C1FlexGrid.HighLightEnum.WithFocus;
  grid.Location=new System.Drawing.Point(0,0);
- grid.Name=StringTable.cfj(587951060);
+ grid.Name=StringTable.Get(587951060);
  grid.Rows.Count=1;
  grid.ScrollTips=true;
  grid.ShowCursor=true;
  grid.ShowSort=false;
  grid.Size=new System.Drawing.Size(776,201);
- grid.Styles=new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString(StringTable.cfj(587951070)));
+ grid.Styles=new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString(StringTable.Get(587951070)));
  grid.TabIndex=33;
 
 
@@ -113,8 +113,8 @@ base.Dispose(disposing);
  AutoScaleMode=System.Windows.Forms.AutoScaleMode.Font;
  ClientSize=new System.Drawing.Size(776,201);
  Controls.Add(this.grid);
- Name=StringTable.cfj(587943072);
- Text=StringTable.cfj(587942738);
+ Name=StringTable.Get(587943072);
+ Text=StringTable.Get(587942738);
  Load+=new EventHandler(LoadRows);
  ((System.ComponentModel.ISupportInitialize)(grid)).EndInit();
  ResumeLayout(false);
@@ -131,11 +131,11 @@ mainForm=owner;
 InitializeComponent();
  }
  public void SetStatusFor(string status){
-if(status==StringTable.cfj(587947593)){
-lblConfirmVld.Text=StringTable.cfj(587943585);
+if(status==StringTable.Get(587947593)){
+lblConfirmVld.Text=StringTable.Get(587943585);
 }
-if(status==StringTable.cfj(587947582)){
-lblConfirmVld.Text=StringTable.cfj(587943233);
+if(status==StringTable.Get(587947582)){
+lblConfirmVld.Text=StringTable.Get(587943233);
 }
 lblConfirmVld.ForeColor=System.Drawing.Color.Blue;
 }
@@ -148,20 +148,20 @@ if(HexEncoder.ToXorHex(txtNewPassword.Text)==SharedState.CurrentPassword)
 {
 txtNewPassword.SelectAll();
 txtNewPassword.Focus();
-message=StringTable.cfj(587943268);
-lblConfirmVld.Text=StringTable.cfj(587943268);
+message=StringTable.Get(587943268);
+lblConfirmVld.Text=StringTable.Get(587943268);
 return;
 }
 if(txtNewPassword.Text.Trim().Length<8)
 {
-message=StringTable.cfj(587943231);
+message=StringTable.Get(587943231);
 txtNewPassword.Focus();
 lblConfirmVld.Text=message;
 return;
 }
 if(txtNewPassword.Text.Trim()==string.Empty)
 {
-message=StringTable.cfj(587943363);
+message=StringTable.Get(587943363);
 txtNewPassword.Focus();
 lblConfirmVld.Text=message;
 return;
@@ -170,7 +170,7 @@ if(!ValidatePassword(txtNewPassword.Text,out message))
 {
 if(message==string.Empty)
 {
-message=StringTable.cfj(587947694);
+message=StringTable.Get(587947694);
 }
 txtNewPassword.Focus();
 lblConfirmVld.Text=message;
@@ -179,7 +179,7 @@ return;
 
 if(txtNewPassword.Text!=txtReEnterNewPassword.Text)
 {
-message=StringTable.cfj(587943316);
+message=StringTable.Get(587943316);
 txtReEnterNewPassword.Focus();
 lblConfirmVld.Text=message;
 return;
@@ -187,7 +187,7 @@ return;
 
 lblConfirmVld.Text=message;
 if(message==string.Empty){
-mainForm.avl(StringTable.cfj(587947478)+SharedState.UserName+StringTable.cfj(587952018)+SharedState.UserRole+StringTable.cfj(587952018)+HexEncoder.ToXorHex(txtNewPassword.Text)+StringTable.cfj(587952018)+HexEncoder.ToXorHex(txtReEnterNewPassword.Text)+StringTable.cfj(587952018)+SharedState.CurrentPassword+StringTable.cfj(587947458));
+mainForm.SendRequest(StringTable.Get(587947478)+SharedState.UserName+StringTable.Get(587952018)+SharedState.UserRole+StringTable.Get(587952018)+HexEncoder.ToXorHex(txtNewPassword.Text)+StringTable.Get(587952018)+HexEncoder.ToXorHex(txtReEnterNewPassword.Text)+StringTable.Get(587952018)+SharedState.CurrentPassword+StringTable.Get(587947458));
 cancelClose=false;
 
 Thread.Sleep(10);
@@ -208,7 +208,7 @@ isValid=HasLetter(password) && HasDigit(password);
 }
 else
 {
-message=StringTable.cfj(587944815);
+message=StringTable.Get(587944815);
 }
 return isValid;
  }
@@ -258,7 +258,7 @@ e.Cancel=cancelClose;
  }
  private void PasswordChangeForm_Paint(object sender,System.Windows.Forms.PaintEventArgs e)
  {
-MainForm.cgz(sender,e);
+MainForm.PaintBackground(sender,e);
 
  }
  private void PasswordChangeForm_Load(object sender,EventArgs e)
@@ -292,12 +292,12 @@ SuspendLayout();
 // btnChange
 // 
 btnChange.BackColor=System.Drawing.Color.Transparent;
-btnChange.Font=new System.Drawing.Font(StringTable.cfj(587955765),8.25F,System.Drawing.FontStyle.Bold);
+btnChange.Font=new System.Drawing.Font(StringTable.Get(587955765),8.25F,System.Drawing.FontStyle.Bold);
 btnChange.Location=new System.Drawing.Point(168,150);
-btnChange.Name=StringTable.cfj(587947105);
+btnChange.Name=StringTable.Get(587947105);
 btnChange.Size=new System.Drawing.Size(111,25);
 btnChange.TabIndex=4;
-btnChange.Text=StringTable.cfj(587943329);
+btnChange.Text=StringTable.Get(587943329);
 btnChange.UseVisualStyleBackColor=false;
 btnChange.Click+=new EventHandler(this.btnChange_Click);
 // 
@@ -305,7 +305,7 @@ btnChange.Click+=new EventHandler(this.btnChange_Click);
 // 
 txtNewPassword.Location=new System.Drawing.Point(189,88);
 txtNewPassword.MaxLength=16;
-txtNewPassword.Name=StringTable.cfj(587947057);
+txtNewPassword.Name=StringTable.Get(587947057);
 txtNewPassword.PasswordChar='*';
 txtNewPassword.Size=new System.Drawing.Size(150,20);
 txtNewPassword.TabIndex=2;
@@ -314,7 +314,7 @@ txtNewPassword.TabIndex=2;
 // 
 txtReEnterNewPassword.Location=new System.Drawing.Point(189,110);
 txtReEnterNewPassword.MaxLength=16;
-txtReEnterNewPassword.Name=StringTable.cfj(587947041);
+txtReEnterNewPassword.Name=StringTable.Get(587947041);
 txtReEnterNewPassword.PasswordChar='*';
 txtReEnterNewPassword.Size=new System.Drawing.Size(150,20);
 txtReEnterNewPassword.TabIndex=3;
@@ -323,23 +323,23 @@ txtReEnterNewPassword.TabIndex=3;
 // 
 lblCrntPsw.AutoSize=true;
 lblCrntPsw.BackColor=System.Drawing.Color.Transparent;
-lblCrntPsw.Font=new System.Drawing.Font(StringTable.cfj(587955523),8.25F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
+lblCrntPsw.Font=new System.Drawing.Font(StringTable.Get(587955523),8.25F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
 lblCrntPsw.Location=new System.Drawing.Point(74,93);
-lblCrntPsw.Name=StringTable.cfj(587953855);
+lblCrntPsw.Name=StringTable.Get(587953855);
 lblCrntPsw.Size=new System.Drawing.Size(90,14);
 lblCrntPsw.TabIndex=9;
-lblCrntPsw.Text=StringTable.cfj(587947241);
+lblCrntPsw.Text=StringTable.Get(587947241);
 // 
 // lblvldNewPsw
 // 
 lblvldNewPsw.AutoSize=true;
 lblvldNewPsw.BackColor=System.Drawing.Color.Transparent;
-lblvldNewPsw.Font=new System.Drawing.Font(StringTable.cfj(587955523),8.25F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
+lblvldNewPsw.Font=new System.Drawing.Font(StringTable.Get(587955523),8.25F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
 lblvldNewPsw.Location=new System.Drawing.Point(74,114);
-lblvldNewPsw.Name=StringTable.cfj(587953797);
+lblvldNewPsw.Name=StringTable.Get(587953797);
 lblvldNewPsw.Size=new System.Drawing.Size(111,14);
 lblvldNewPsw.TabIndex=9;
-lblvldNewPsw.Text=StringTable.cfj(587947147);
+lblvldNewPsw.Text=StringTable.Get(587947147);
 
 // 
 // label1
@@ -348,10 +348,10 @@ label1.AutoSize=true;
 label1.BackColor=System.Drawing.Color.Transparent;
 label1.ForeColor=System.Drawing.Color.Lime;
 label1.Location=new System.Drawing.Point(345,113);
-label1.Name=StringTable.cfj(587943007);
+label1.Name=StringTable.Get(587943007);
 label1.Size=new System.Drawing.Size(18,14);
 label1.TabIndex=12;
-label1.Text=StringTable.cfj(587942984);
+label1.Text=StringTable.Get(587942984);
 label1.Visible=false;
 // 
 // label2
@@ -360,55 +360,55 @@ label2.AutoSize=true;
 label2.BackColor=System.Drawing.Color.Transparent;
 label2.ForeColor=System.Drawing.Color.Lime;
 label2.Location=new System.Drawing.Point(345,92);
-label2.Name=StringTable.cfj(587943024);
+label2.Name=StringTable.Get(587943024);
 label2.Size=new System.Drawing.Size(18,14);
 label2.TabIndex=11;
-label2.Text=StringTable.cfj(587942984);
+label2.Text=StringTable.Get(587942984);
 label2.Visible=false;
 // 
 // lblConfirmVld
 // 
 lblConfirmVld.Dock=System.Windows.Forms.DockStyle.Bottom;
-lblConfirmVld.Font=new System.Drawing.Font(StringTable.cfj(587955523),9.75F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
+lblConfirmVld.Font=new System.Drawing.Font(StringTable.Get(587955523),9.75F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
 lblConfirmVld.ForeColor=System.Drawing.Color.Red;
 lblConfirmVld.Location=new System.Drawing.Point(0,179);
-lblConfirmVld.Name=StringTable.cfj(587954169);
+lblConfirmVld.Name=StringTable.Get(587954169);
 lblConfirmVld.Size=new System.Drawing.Size(436,19);
 lblConfirmVld.TabIndex=23;
-lblConfirmVld.Text=StringTable.cfj(587954482);
+lblConfirmVld.Text=StringTable.Get(587954482);
 // 
 // label3
 // 
 label3.AutoSize=true;
 label3.BackColor=System.Drawing.Color.Transparent;
-label3.Font=new System.Drawing.Font(StringTable.cfj(587955523),9.75F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
+label3.Font=new System.Drawing.Font(StringTable.Get(587955523),9.75F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
 label3.Location=new System.Drawing.Point(85,15);
-label3.Name=StringTable.cfj(587953891);
+label3.Name=StringTable.Get(587953891);
 label3.Size=new System.Drawing.Size(267,16);
 label3.TabIndex=24;
-label3.Text=StringTable.cfj(587943013);
+label3.Text=StringTable.Get(587943013);
 // 
 // label4
 // 
 label4.AutoSize=true;
 label4.BackColor=System.Drawing.Color.Transparent;
-label4.Font=new System.Drawing.Font(StringTable.cfj(587955523),9.75F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
+label4.Font=new System.Drawing.Font(StringTable.Get(587955523),9.75F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
 label4.Location=new System.Drawing.Point(31,57);
-label4.Name=StringTable.cfj(587955953);
+label4.Name=StringTable.Get(587955953);
 label4.Size=new System.Drawing.Size(374,16);
 label4.TabIndex=25;
-label4.Text=StringTable.cfj(587942922);
+label4.Text=StringTable.Get(587942922);
 // 
 // label5
 // 
 label5.AutoSize=true;
 label5.BackColor=System.Drawing.Color.Transparent;
-label5.Font=new System.Drawing.Font(StringTable.cfj(587955523),9.75F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
+label5.Font=new System.Drawing.Font(StringTable.Get(587955523),9.75F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
 label5.Location=new System.Drawing.Point(121,35);
-label5.Name=StringTable.cfj(587953705);
+label5.Name=StringTable.Get(587953705);
 label5.Size=new System.Drawing.Size(194,16);
 label5.TabIndex=26;
-label5.Text=StringTable.cfj(587943118);
+label5.Text=StringTable.Get(587943118);
 
 
 
@@ -431,12 +431,12 @@ label5.Text=StringTable.cfj(587943118);
  Controls.Add(txtReEnterNewPassword);
  Controls.Add(txtNewPassword);
  Controls.Add(btnChange);
- Font=new System.Drawing.Font(StringTable.cfj(587955523),8.25F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
+ Font=new System.Drawing.Font(StringTable.Get(587955523),8.25F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
  FormBorderStyle=System.Windows.Forms.FormBorderStyle.FixedToolWindow;
  MaximizeBox=false;
  MinimizeBox=false;
- Name=StringTable.cfj(587943151);
- Text=StringTable.cfj(587943044);
+ Name=StringTable.Get(587943151);
+ Text=StringTable.Get(587943044);
  FormClosing+=new FormClosingEventHandler(this.PasswordChangeForm_FormClosing);
  Load+=new EventHandler(PasswordChangeForm_Load);
  Paint+=new PaintEventHandler(PasswordChangeForm_Paint);
@@ -454,14 +454,14 @@ InitializeComponent();
  }
  private void SearchForm_Load(object sender,System.EventArgs e)
  {
-gb((TextBox)null,btnPost);
+SetDefaultControls((TextBox)null,btnPost);
 btnSelect.BackColor=btnPost.BackColor;
 btnSelect.ForeColor=btnPost.ForeColor;
 int row=2;
 
-if(MainForm.amb.Count!=0)
+if(MainForm.Symbols.Count!=0)
 {
-foreach(KeyValuePair<string,SymbolInfo>entry in MainForm.amb)
+foreach(KeyValuePair<string,SymbolInfo>entry in MainForm.Symbols)
 {
 grid.Rows.Count=row;
 SymbolInfo symbol=entry.Value;
@@ -471,7 +471,7 @@ grid[row - 1,2]=symbol.Currency;
 grid[row - 1,3]=string.Empty;
 row++;}
 }
-owner.avl(grid);
+owner.ApplyGridTheme(grid);
  }
  private void txtSearch_TextChanged(object sender,System.EventArgs e)
  {
@@ -488,32 +488,32 @@ for(int row=1;row<grid.Rows.Count;row++)
 {
 if(parts[i]==grid[row,0]?.ToString())
 {
-grid[row,StringTable.cfj(587948370)]=StringTable.cfj(587942732);
+grid[row,StringTable.Get(587948370)]=StringTable.Get(587942732);
 break;
 }}
 }
 }}
  private void btnSelect_Click(object sender,System.EventArgs e)
  {
-owner.avl(StringTable.cfj(587942769));
+owner.SendRequest(StringTable.Get(587942769));
  }
  private void btnPost_Click(object sender,System.EventArgs e)
  {
-owner.avl(StringTable.cfj(587942764));
+owner.SendRequest(StringTable.Get(587942764));
  }
 
- private void grid_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e) { try { HitTestInfo hitTest = grid.HitTest(e.X, e.Y); if (hitTest.Row != 0) { int row = hitTest.Row; string value = grid[row, StringTable.cfj(587955344)].ToString(); owner.avp(value); } } catch { } }
+ private void grid_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e) { try { HitTestInfo hitTest = grid.HitTest(e.X, e.Y); if (hitTest.Row != 0) { int row = hitTest.Row; string value = grid[row, StringTable.Get(587955344)].ToString(); owner.ChooseSymbol(value); } } catch { } }
  private void timer_Tick(object sender,System.EventArgs e)
  {
 timer.Stop();
 lock(timer)
 {
-if(MainForm.amb.Count!=0)
+if(MainForm.Symbols.Count!=0)
 {
 grid.Rows.Count=1;
 string fieldValue=string.Empty;
 int row=1;
-foreach(KeyValuePair<string,SymbolInfo>entry in MainForm.amb)
+foreach(KeyValuePair<string,SymbolInfo>entry in MainForm.Symbols)
 {
 SymbolInfo symbol=entry.Value;
 if(rbName.Checked)
@@ -543,7 +543,7 @@ return;
  }
  private void panTop_Paint(object sender,PaintEventArgs e)
  {
-MainForm.cgy(sender,e);
+MainForm.PaintHeader(sender,e);
  }
 
  protected override void Dispose(bool disposing)
@@ -580,22 +580,22 @@ grid.AllowEditing=false;
 grid.AllowMerging=C1.Win.C1FlexGrid.AllowMergingEnum.All;
 grid.AutoSearch=C1.Win.C1FlexGrid.AutoSearchEnum.FromTop;
 grid.BackColor=System.Drawing.SystemColors.HighlightText;
-grid.ColumnInfo=resources.GetString(StringTable.cfj(587955355));
+grid.ColumnInfo=resources.GetString(StringTable.Get(587955355));
 grid.Dock=System.Windows.Forms.DockStyle.Fill;
 grid.ExtendLastCol=true;
 grid.FocusRect=C1.Win.C1FlexGrid.FocusRectEnum.Light;
-grid.Font=new System.Drawing.Font(StringTable.cfj(587955523),9.75F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
+grid.Font=new System.Drawing.Font(StringTable.Get(587955523),9.75F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
 grid.ForeColor=System.Drawing.SystemColors.WindowText;
 grid.HighLight=C1.Win.C1FlexGrid.HighLightEnum.WithFocus;
 grid.Location=new System.Drawing.Point(0,33);
-grid.Name=StringTable.cfj(587955386);
+grid.Name=StringTable.Get(587955386);
 grid.Rows.Count=2;
 grid.ScrollTips=true;
 grid.SelectionMode=C1.Win.C1FlexGrid.SelectionModeEnum.Cell;
 grid.ShowCursor=true;
 grid.ShowSort=false;
 grid.Size=new System.Drawing.Size(720,240);
-grid.Styles=new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString(StringTable.cfj(587955030)));
+grid.Styles=new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString(StringTable.Get(587955030)));
 grid.TabIndex=9;
 grid.MouseDoubleClick+=new System.Windows.Forms.MouseEventHandler(grid_MouseDoubleClick);
 // 
@@ -610,7 +610,7 @@ panTop.Controls.Add(rbName);
 panTop.Controls.Add(txtSearch);
 panTop.Dock=System.Windows.Forms.DockStyle.Top;
 panTop.Location=new System.Drawing.Point(0,0);
-panTop.Name=StringTable.cfj(587951055);
+panTop.Name=StringTable.Get(587951055);
 panTop.Size=new System.Drawing.Size(720,33);
 panTop.TabIndex=14;
 panTop.Paint+=new System.Windows.Forms.PaintEventHandler(panTop_Paint);
@@ -618,24 +618,24 @@ panTop.Paint+=new System.Windows.Forms.PaintEventHandler(panTop_Paint);
 // btnPost
 // 
 btnPost.BackColor=System.Drawing.Color.Transparent;
-btnPost.Font=new System.Drawing.Font(StringTable.cfj(587955765),8.25F,System.Drawing.FontStyle.Bold);
+btnPost.Font=new System.Drawing.Font(StringTable.Get(587955765),8.25F,System.Drawing.FontStyle.Bold);
 btnPost.Location=new System.Drawing.Point(427,4);
-btnPost.Name=StringTable.cfj(587942680);
+btnPost.Name=StringTable.Get(587942680);
 btnPost.Size=new System.Drawing.Size(96,23);
 btnPost.TabIndex=17;
-btnPost.Text=StringTable.cfj(587942664);
+btnPost.Text=StringTable.Get(587942664);
 btnPost.UseVisualStyleBackColor=false;
 btnPost.Click+=new System.EventHandler(btnPost_Click);
 // 
 // btnSelect
 // 
 btnSelect.BackColor=System.Drawing.Color.Transparent;
-btnSelect.Font=new System.Drawing.Font(StringTable.cfj(587955765),8.25F,System.Drawing.FontStyle.Bold);
+btnSelect.Font=new System.Drawing.Font(StringTable.Get(587955765),8.25F,System.Drawing.FontStyle.Bold);
 btnSelect.Location=new System.Drawing.Point(531,4);
-btnSelect.Name=StringTable.cfj(587942717);
+btnSelect.Name=StringTable.Get(587942717);
 btnSelect.Size=new System.Drawing.Size(96,23);
 btnSelect.TabIndex=15;
-btnSelect.Text=StringTable.cfj(587942732);
+btnSelect.Text=StringTable.Get(587942732);
 btnSelect.UseVisualStyleBackColor=false;
 btnSelect.Visible=false;
 btnSelect.Click+=new System.EventHandler(btnSelect_Click);
@@ -644,35 +644,35 @@ btnSelect.Click+=new System.EventHandler(btnSelect_Click);
 // 
 rbCurrency.AutoSize=true;
 rbCurrency.BackColor=System.Drawing.Color.Transparent;
-rbCurrency.Font=new System.Drawing.Font(StringTable.cfj(587955765),8.25F,System.Drawing.FontStyle.Bold);
+rbCurrency.Font=new System.Drawing.Font(StringTable.Get(587955765),8.25F,System.Drawing.FontStyle.Bold);
 rbCurrency.Location=new System.Drawing.Point(201,7);
-rbCurrency.Name=StringTable.cfj(587942701);
+rbCurrency.Name=StringTable.Get(587942701);
 rbCurrency.Size=new System.Drawing.Size(50,17);
 rbCurrency.TabIndex=16;
-rbCurrency.Text=StringTable.cfj(587948540);
+rbCurrency.Text=StringTable.Get(587948540);
 rbCurrency.UseVisualStyleBackColor=false;
 // 
 // lblSearch
 // 
 lblSearch.AutoSize=true;
 lblSearch.BackColor=System.Drawing.Color.Transparent;
-lblSearch.Font=new System.Drawing.Font(StringTable.cfj(587955765),8.25F,System.Drawing.FontStyle.Bold);
+lblSearch.Font=new System.Drawing.Font(StringTable.Get(587955765),8.25F,System.Drawing.FontStyle.Bold);
 lblSearch.Location=new System.Drawing.Point(9,9);
-lblSearch.Name=StringTable.cfj(587955953);
+lblSearch.Name=StringTable.Get(587955953);
 lblSearch.Size=new System.Drawing.Size(64,13);
 lblSearch.TabIndex=15;
-lblSearch.Text=StringTable.cfj(587942876);
+lblSearch.Text=StringTable.Get(587942876);
 // 
 // rbExchange
 // 
 rbExchange.AutoSize=true;
 rbExchange.BackColor=System.Drawing.Color.Transparent;
-rbExchange.Font=new System.Drawing.Font(StringTable.cfj(587955765),8.25F,System.Drawing.FontStyle.Bold);
+rbExchange.Font=new System.Drawing.Font(StringTable.Get(587955765),8.25F,System.Drawing.FontStyle.Bold);
 rbExchange.Location=new System.Drawing.Point(143,7);
-rbExchange.Name=StringTable.cfj(587942860);
+rbExchange.Name=StringTable.Get(587942860);
 rbExchange.Size=new System.Drawing.Size(50,17);
 rbExchange.TabIndex=14;
-rbExchange.Text=StringTable.cfj(587942898);
+rbExchange.Text=StringTable.Get(587942898);
 rbExchange.UseVisualStyleBackColor=false;
 // 
 // rbName
@@ -680,21 +680,21 @@ rbExchange.UseVisualStyleBackColor=false;
 rbName.AutoSize=true;
 rbName.BackColor=System.Drawing.Color.Transparent;
 rbName.Checked=true;
-rbName.Font=new System.Drawing.Font(StringTable.cfj(587955765),8.25F,System.Drawing.FontStyle.Bold);
+rbName.Font=new System.Drawing.Font(StringTable.Get(587955765),8.25F,System.Drawing.FontStyle.Bold);
 rbName.Location=new System.Drawing.Point(81,7);
-rbName.Name=StringTable.cfj(587942885);
+rbName.Name=StringTable.Get(587942885);
 rbName.Size=new System.Drawing.Size(54,17);
 rbName.TabIndex=13;
 rbName.TabStop=true;
-rbName.Text=StringTable.cfj(587955444);
+rbName.Text=StringTable.Get(587955444);
 rbName.UseVisualStyleBackColor=false;
 // 
 // txtSearch
 // 
 txtSearch.CharacterCasing=System.Windows.Forms.CharacterCasing.Upper;
-txtSearch.Font=new System.Drawing.Font(StringTable.cfj(587955765),8.25F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
+txtSearch.Font=new System.Drawing.Font(StringTable.Get(587955765),8.25F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
 txtSearch.Location=new System.Drawing.Point(259,6);
-txtSearch.Name=StringTable.cfj(587942891);
+txtSearch.Name=StringTable.Get(587942891);
 txtSearch.Size=new System.Drawing.Size(160,20);
 txtSearch.TabIndex=12;
 txtSearch.TextChanged+=new System.EventHandler(txtSearch_TextChanged);
@@ -713,8 +713,8 @@ AutoScaleMode=System.Windows.Forms.AutoScaleMode.Font;
 ClientSize=new System.Drawing.Size(720,273);
 Controls.Add(grid);
 Controls.Add(panTop);
- Name=StringTable.cfj(587942785);
- Text=StringTable.cfj(587942834);
+ Name=StringTable.Get(587942785);
+ Text=StringTable.Get(587942834);
  Load+=new EventHandler(SearchForm_Load);
  ((System.ComponentModel.ISupportInitialize)(grid)).EndInit();
  panTop.ResumeLayout(false);

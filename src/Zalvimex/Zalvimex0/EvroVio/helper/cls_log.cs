@@ -9,10 +9,10 @@ public sealed class FileLogger
 
     public FileLogger(string suffix)
     {
-        if (!Directory.Exists(StringTable.cfj(587953305))) Directory.CreateDirectory(StringTable.cfj(587953305));
+        if (!Directory.Exists(StringTable.Get(587953305))) Directory.CreateDirectory(StringTable.Get(587953305));
         TimeSpan tss = DateTime.Now - DateTime.Now.Date;
-        writer = File.AppendText(StringTable.cfj(587953292) + DateTime.Now.ToString(StringTable.cfj(587953328)) + tss.Ticks + StringTable.cfj(587955988) + suffix + StringTable.cfj(587953312));
-        WriteFormatted(StringTable.cfj(587953323), new object[] { string.Empty });
+        writer = File.AppendText(StringTable.Get(587953292) + DateTime.Now.ToString(StringTable.Get(587953328)) + tss.Ticks + StringTable.Get(587955988) + suffix + StringTable.Get(587953312));
+        WriteFormatted(StringTable.Get(587953323), new object[] { string.Empty });
     }
     public void WriteEntry(string title, string message)
     {
@@ -20,29 +20,26 @@ public sealed class FileLogger
         {
             lock (writer)
             {
-                writer.WriteLine(StringTable.cfj(587952985), title, DateTime.Now.ToLongTimeString());
-                writer.WriteLine(StringTable.cfj(587953015), message);
-                writer.WriteLine(StringTable.cfj(587953005));
+                writer.WriteLine(StringTable.Get(587952985), title, DateTime.Now.ToLongTimeString());
+                writer.WriteLine(StringTable.Get(587953015), message);
+                writer.WriteLine(StringTable.Get(587953005));
                 writer.Flush();
             }
         }
         catch (System.Exception ex)
         {
-            MessageBox.Show(StringTable.cfj(587952943) + ex.ToString());
+            MessageBox.Show(StringTable.Get(587952943) + ex.ToString());
         }
     }
     public void WriteFormatted(string log_lvl, object[] log_msg)
     {
         lock (writer)
         {
-            writer.Write(StringTable.cfj(587953100), DateTime.Now.ToString(StringTable.cfj(587953151)), DateTime.Now.Subtract(MainForm.alp).ToString(StringTable.cfj(587953130)));
+            writer.Write(StringTable.Get(587953100), DateTime.Now.ToString(StringTable.Get(587953151)), DateTime.Now.Subtract(MainForm.ServerTimeOffset).ToString(StringTable.Get(587953130)));
             writer.WriteLine(log_lvl, log_msg);
             writer.Flush();
         }
     }
-    public void mb(string title, string message) => WriteEntry(title, message);
-    public void sendErrorLog(string title, string message) => WriteEntry(title, message);
-    public void Write(string log_lvl, object[] log_msg) => WriteFormatted(log_lvl, log_msg);
     public void Close()
     {
         writer.Close();

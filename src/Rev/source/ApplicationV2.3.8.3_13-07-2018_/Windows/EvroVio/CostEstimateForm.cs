@@ -42,32 +42,32 @@ public sealed class CostEstimateForm : BaseForm
 	}
 	private void AddGridStyles()
 	{
-		gridStyle = chainGrid.Styles.Add(StringTable.cfj(587939228));
-		gridStyle.ForeColor = owner.amg.bac.ayv;
-		gridStyle = chainGrid.Styles.Add(StringTable.cfj(587955988));
-		gridStyle.ForeColor = owner.amg.bad.ayv;
-		gridStyle = chainGrid.Styles.Add(StringTable.cfj(587945982));
-		gridStyle.ForeColor = owner.amg.bae.ayv;
-		gridStyle = chainGrid.Styles.Add(StringTable.cfj(587954954));
+		gridStyle = chainGrid.Styles.Add(StringTable.Get(587939228));
+		gridStyle.ForeColor = owner.Theme.GainColors.Foreground;
+		gridStyle = chainGrid.Styles.Add(StringTable.Get(587955988));
+		gridStyle.ForeColor = owner.Theme.LossColors.Foreground;
+		gridStyle = chainGrid.Styles.Add(StringTable.Get(587945982));
+		gridStyle.ForeColor = owner.Theme.NeutralColors.Foreground;
+		gridStyle = chainGrid.Styles.Add(StringTable.Get(587954954));
 		gridStyle.BackColor = Color.FromArgb(227, 211, 162);
 		gridStyle.ForeColor = Color.FromArgb(126, 95, 1);
-		gridStyle = chainGrid.Styles.Add(StringTable.cfj(587939204));
+		gridStyle = chainGrid.Styles.Add(StringTable.Get(587939204));
 		gridStyle.BackColor = Color.FromArgb(227, 211, 162);
 		gridStyle.ForeColor = Color.FromArgb(126, 95, 1);
-		gridStyle.Format = StringTable.cfj(587953399);
-		gridStyle = chainGrid.Styles.Add(StringTable.cfj(587954944));
+		gridStyle.Format = StringTable.Get(587953399);
+		gridStyle = chainGrid.Styles.Add(StringTable.Get(587954944));
 		gridStyle.BackColor = Color.FromArgb(167, 220, 246);
 		gridStyle.ForeColor = Color.FromArgb(9, 116, 168);
-		gridStyle = chainGrid.Styles.Add(StringTable.cfj(587939211));
+		gridStyle = chainGrid.Styles.Add(StringTable.Get(587939211));
 		gridStyle.BackColor = Color.FromArgb(167, 220, 246);
 		gridStyle.ForeColor = Color.FromArgb(9, 116, 168);
-		gridStyle.Format = StringTable.cfj(587953399);
-		gridStyle = chainGrid.Styles.Add(StringTable.cfj(587939257));
+		gridStyle.Format = StringTable.Get(587953399);
+		gridStyle = chainGrid.Styles.Add(StringTable.Get(587939257));
 		gridStyle.BackColor = Color.White;
 		gridStyle.ForeColor = Color.Black;
-		gridStyle = chainGrid.Styles.Add(StringTable.cfj(587939310));
+		gridStyle = chainGrid.Styles.Add(StringTable.Get(587939310));
 		gridStyle.ForeColor = Color.FromArgb(126, 95, 1);
-		gridStyle = chainGrid.Styles.Add(StringTable.cfj(587939321));
+		gridStyle = chainGrid.Styles.Add(StringTable.Get(587939321));
 		gridStyle.ForeColor = Color.FromArgb(9, 116, 168);
 	}
 	public void ShowStatusOnUiThread(string text)
@@ -76,7 +76,7 @@ public sealed class CostEstimateForm : BaseForm
 		{
 			scriptTextBox.Text = text;
 			string symbol, status;
-			SharedState.ep(scriptTextBox.Text, out symbol, out status);
+			SharedState.TryParseSymbol(scriptTextBox.Text, out symbol, out status);
 			statusLabel.Text = status;
 		}
 		);
@@ -87,7 +87,7 @@ public sealed class CostEstimateForm : BaseForm
 		{
 			scriptTextBox.Text = code;
 			string symbol, status;
-			SharedState.ep(code, out symbol, out status);
+			SharedState.TryParseSymbol(code, out symbol, out status);
 			statusLabel.Text = status;
 		}
 	}
@@ -95,7 +95,7 @@ public sealed class CostEstimateForm : BaseForm
 	{
 		lock (syncLock)
 		{
-			owner.avl(string.Format(StringTable.cfj(587939243), scriptTextBox.Text));
+			owner.SendRequest(string.Format(StringTable.Get(587939243), scriptTextBox.Text));
 		}
 	}
 	// The script reply: one row a symbol, 'P' rows (the position) fill chainGrid and 'H' rows (the holding) summaryGrid, then both get their total rows.
@@ -105,9 +105,9 @@ public sealed class CostEstimateForm : BaseForm
 		{
 			chainGrid.Rows.Count = 3;
 			summaryGrid.Rows.Count = 2;
-			foreach (string line in data.Split(new string[] { StringTable.cfj(587948584) }, StringSplitOptions.RemoveEmptyEntries))
+			foreach (string line in data.Split(new string[] { StringTable.Get(587948584) }, StringSplitOptions.RemoveEmptyEntries))
 			{
-				string[] fields = line.Split(new string[] { StringTable.cfj(587952018) }, StringSplitOptions.None);
+				string[] fields = line.Split(new string[] { StringTable.Get(587952018) }, StringSplitOptions.None);
 				C1.Win.C1FlexGrid.C1FlexGrid grid = fields[0] == "P" ? chainGrid : summaryGrid;
 				Row row = grid.Rows.Add();
 				for (int i = 1; i < fields.Length && i <= grid.Cols.Count; i++)
@@ -123,17 +123,17 @@ public sealed class CostEstimateForm : BaseForm
 	private void ViewButton_Click(object sender, EventArgs e)
 	{
 		statusLabel.Text = string.Empty;
-		if (SharedState.ep(scriptTextBox.Text, out string symbol, out string status) == false)
+		if (SharedState.TryParseSymbol(scriptTextBox.Text, out string symbol, out string status) == false)
 		{
 			lock (syncLock) { summaryGrid.Rows.Count = 2; chainGrid.Rows.Count = 3; }
-			statusLabel.Text = StringTable.cfj(587956185);
+			statusLabel.Text = StringTable.Get(587956185);
 		}
 		else
 		{
 			scriptTextBox.Text = symbol;
 			statusLabel.Text = status;
 			scriptTextBox.Text = scriptTextBox.Text.Trim();
-			owner.avp(scriptTextBox.Text);
+			owner.ChooseSymbol(scriptTextBox.Text);
 		}
 	}
 	private void Form_Resize(object sender, EventArgs e)
@@ -143,21 +143,21 @@ public sealed class CostEstimateForm : BaseForm
 			lock(summaryGrid)
 			{
 				chainGrid.Left = 0;
-				chainGrid.Cols[StringTable.cfj(587952303)].Width = (int)((chainGrid.Width) * 0.085);
-				chainGrid.Cols[StringTable.cfj(587939163)].Width = (int)((chainGrid.Width) * 0.065);
-				chainGrid.Cols[StringTable.cfj(587939150)].Width = (int)((chainGrid.Width) * 0.055);
-				chainGrid.Cols[StringTable.cfj(587939186)].Width = (int)((chainGrid.Width) * 0.065);
-				chainGrid.Cols[StringTable.cfj(587939173)].Width = (int)((chainGrid.Width) * 0.055);
-				chainGrid.Cols[StringTable.cfj(587939177)].Width = (int)((chainGrid.Width) * 0.065);
-				chainGrid.Cols[StringTable.cfj(587939100)].Width = (int)((chainGrid.Width) * 0.055);
-				chainGrid.Cols[StringTable.cfj(587954788)].Width = (int)((chainGrid.Width) * 0.055);
-				chainGrid.Cols[StringTable.cfj(587938887)].Width = (int)((chainGrid.Width) * 0.075);
-				chainGrid.Cols[StringTable.cfj(587938932)].Width = (int)((chainGrid.Width) * 0.075);
-				chainGrid.Cols[StringTable.cfj(587939108)].Width = (int)((chainGrid.Width) * 0.075);
-				chainGrid.Cols[StringTable.cfj(587939119)].Width = (int)((chainGrid.Width) * 0.065);
-				chainGrid.Cols[StringTable.cfj(587939283)].Width = (int)((chainGrid.Width) * 0.065);
-				chainGrid.Cols[StringTable.cfj(587939264)].Width = (int)((chainGrid.Width) * 0.065);
-				chainGrid.Cols[StringTable.cfj(587939316)].Width = (int)((chainGrid.Width) * 0.065);
+				chainGrid.Cols[StringTable.Get(587952303)].Width = (int)((chainGrid.Width) * 0.085);
+				chainGrid.Cols[StringTable.Get(587939163)].Width = (int)((chainGrid.Width) * 0.065);
+				chainGrid.Cols[StringTable.Get(587939150)].Width = (int)((chainGrid.Width) * 0.055);
+				chainGrid.Cols[StringTable.Get(587939186)].Width = (int)((chainGrid.Width) * 0.065);
+				chainGrid.Cols[StringTable.Get(587939173)].Width = (int)((chainGrid.Width) * 0.055);
+				chainGrid.Cols[StringTable.Get(587939177)].Width = (int)((chainGrid.Width) * 0.065);
+				chainGrid.Cols[StringTable.Get(587939100)].Width = (int)((chainGrid.Width) * 0.055);
+				chainGrid.Cols[StringTable.Get(587954788)].Width = (int)((chainGrid.Width) * 0.055);
+				chainGrid.Cols[StringTable.Get(587938887)].Width = (int)((chainGrid.Width) * 0.075);
+				chainGrid.Cols[StringTable.Get(587938932)].Width = (int)((chainGrid.Width) * 0.075);
+				chainGrid.Cols[StringTable.Get(587939108)].Width = (int)((chainGrid.Width) * 0.075);
+				chainGrid.Cols[StringTable.Get(587939119)].Width = (int)((chainGrid.Width) * 0.065);
+				chainGrid.Cols[StringTable.Get(587939283)].Width = (int)((chainGrid.Width) * 0.065);
+				chainGrid.Cols[StringTable.Get(587939264)].Width = (int)((chainGrid.Width) * 0.065);
+				chainGrid.Cols[StringTable.Get(587939316)].Width = (int)((chainGrid.Width) * 0.065);
 				summaryGrid.Cols[0].Width = (int)((summaryGrid.Width) * 0.1);
 				summaryGrid.Cols[1].Width = (int)((summaryGrid.Width) * 0.08);
 				summaryGrid.Cols[2].Width = (int)((summaryGrid.Width) * 0.08);
@@ -187,17 +187,17 @@ public sealed class CostEstimateForm : BaseForm
 	}
 	private void Form_Load(object sender, EventArgs e)
 	{
-		gb(scriptTextBox, viewButton);
+		SetDefaultControls(scriptTextBox, viewButton);
 		printButton.BackColor = viewButton.BackColor;
 		printButton.ForeColor = viewButton.ForeColor;
 		AddGridStyles();
-		if (SharedState.UserRole == StringTable.cfj(587953166) || SharedState.UserRole == StringTable.cfj(587953206))
+		if (SharedState.UserRole == StringTable.Get(587953166) || SharedState.UserRole == StringTable.Get(587953206))
 		{
 			OpenScript();
 		}
-		if (SharedState.UserRole == StringTable.cfj(587954960) || SharedState.UserRole == StringTable.cfj(587953214) || SharedState.UserRole == StringTable.cfj(587953190))
+		if (SharedState.UserRole == StringTable.Get(587954960) || SharedState.UserRole == StringTable.Get(587953214) || SharedState.UserRole == StringTable.Get(587953190))
 		{
-			scriptTextBox.Text = SharedState2.SharedValue;
+			scriptTextBox.Text = SharedState2.ScriptSymbol;
 			if (scriptTextBox.Text != string.Empty)
 			{
 				OpenScript();
@@ -227,72 +227,72 @@ public sealed class CostEstimateForm : BaseForm
 		chainGrid.Cols[7].AllowMerging = true;
 		chainGrid.Cols[8].AllowMerging = true;
 		chainGrid.Cols[9].AllowMerging = true;
-		chainGrid[0, StringTable.cfj(587953808)] = StringTable.cfj(587938939);
-		chainGrid[0, StringTable.cfj(587939163)] = StringTable.cfj(587938921);
-		chainGrid[0, StringTable.cfj(587939150)] = StringTable.cfj(587938921);
-		chainGrid[0, StringTable.cfj(587939186)] = StringTable.cfj(587938921);
-		chainGrid[0, StringTable.cfj(587939173)] = StringTable.cfj(587938921);
-		chainGrid[0, StringTable.cfj(587939177)] = StringTable.cfj(587938921);
-		chainGrid[0, StringTable.cfj(587939100)] = StringTable.cfj(587938921);
-		chainGrid[0, StringTable.cfj(587954788)] = StringTable.cfj(587938840);
-		chainGrid[0, StringTable.cfj(587938868)] = StringTable.cfj(587938873);
-		chainGrid[0, StringTable.cfj(587939031)] = StringTable.cfj(587938873);
-		chainGrid[0, StringTable.cfj(587939108)] = StringTable.cfj(587938873);
-		chainGrid[0, StringTable.cfj(587939119)] = StringTable.cfj(587948359);
-		chainGrid[0, StringTable.cfj(587939283)] = StringTable.cfj(587948359);
-		chainGrid[0, StringTable.cfj(587939264)] = StringTable.cfj(587948359);
-		chainGrid[0, StringTable.cfj(587939316)] = StringTable.cfj(587948359);
-		chainGrid[1, StringTable.cfj(587953808)] = StringTable.cfj(587953808);
-		chainGrid[1, StringTable.cfj(587939163)] = StringTable.cfj(587951032);
-		chainGrid[1, StringTable.cfj(587939150)] = StringTable.cfj(587951032);
-		chainGrid[1, StringTable.cfj(587939186)] = StringTable.cfj(587950976);
-		chainGrid[1, StringTable.cfj(587939173)] = StringTable.cfj(587950976);
-		chainGrid[1, StringTable.cfj(587939177)] = StringTable.cfj(587939014);
-		chainGrid[1, StringTable.cfj(587939100)] = StringTable.cfj(587939014);
-		chainGrid[1, StringTable.cfj(587954788)] = StringTable.cfj(587938840);
-		chainGrid[1, StringTable.cfj(587938868)] = StringTable.cfj(587938887);
-		chainGrid[1, StringTable.cfj(587939031)] = StringTable.cfj(587939016);
-		chainGrid[1, StringTable.cfj(587939108)] = StringTable.cfj(587952263);
-		chainGrid[1, StringTable.cfj(587939119)] = StringTable.cfj(587951032);
-		chainGrid[1, StringTable.cfj(587939283)] = StringTable.cfj(587951032);
-		chainGrid[1, StringTable.cfj(587939264)] = StringTable.cfj(587950976);
-		chainGrid[1, StringTable.cfj(587939316)] = StringTable.cfj(587950976);
-		chainGrid[2, StringTable.cfj(587949328)] = StringTable.cfj(587953808);
-		chainGrid[2, StringTable.cfj(587939163)] = StringTable.cfj(587939071);
-		chainGrid[2, StringTable.cfj(587939150)] = StringTable.cfj(587949937);
-		chainGrid[2, StringTable.cfj(587939186)] = StringTable.cfj(587939071);
-		chainGrid[2, StringTable.cfj(587939173)] = StringTable.cfj(587949937);
-		chainGrid[2, StringTable.cfj(587939177)] = StringTable.cfj(587939071);
-		chainGrid[2, StringTable.cfj(587939100)] = StringTable.cfj(587949937);
-		chainGrid[2, StringTable.cfj(587954788)] = StringTable.cfj(587938840);
-		chainGrid[2, StringTable.cfj(587938868)] = StringTable.cfj(587938887);
-		chainGrid[2, StringTable.cfj(587939031)] = StringTable.cfj(587939016);
-		chainGrid[2, StringTable.cfj(587939108)] = StringTable.cfj(587952263);
-		chainGrid[2, StringTable.cfj(587939119)] = StringTable.cfj(587939071);
-		chainGrid[2, StringTable.cfj(587939283)] = StringTable.cfj(587949937);
-		chainGrid[2, StringTable.cfj(587939264)] = StringTable.cfj(587939071);
-		chainGrid[2, StringTable.cfj(587939316)] = StringTable.cfj(587949937);
-		if (owner.auc.Checked)
+		chainGrid[0, StringTable.Get(587953808)] = StringTable.Get(587938939);
+		chainGrid[0, StringTable.Get(587939163)] = StringTable.Get(587938921);
+		chainGrid[0, StringTable.Get(587939150)] = StringTable.Get(587938921);
+		chainGrid[0, StringTable.Get(587939186)] = StringTable.Get(587938921);
+		chainGrid[0, StringTable.Get(587939173)] = StringTable.Get(587938921);
+		chainGrid[0, StringTable.Get(587939177)] = StringTable.Get(587938921);
+		chainGrid[0, StringTable.Get(587939100)] = StringTable.Get(587938921);
+		chainGrid[0, StringTable.Get(587954788)] = StringTable.Get(587938840);
+		chainGrid[0, StringTable.Get(587938868)] = StringTable.Get(587938873);
+		chainGrid[0, StringTable.Get(587939031)] = StringTable.Get(587938873);
+		chainGrid[0, StringTable.Get(587939108)] = StringTable.Get(587938873);
+		chainGrid[0, StringTable.Get(587939119)] = StringTable.Get(587948359);
+		chainGrid[0, StringTable.Get(587939283)] = StringTable.Get(587948359);
+		chainGrid[0, StringTable.Get(587939264)] = StringTable.Get(587948359);
+		chainGrid[0, StringTable.Get(587939316)] = StringTable.Get(587948359);
+		chainGrid[1, StringTable.Get(587953808)] = StringTable.Get(587953808);
+		chainGrid[1, StringTable.Get(587939163)] = StringTable.Get(587951032);
+		chainGrid[1, StringTable.Get(587939150)] = StringTable.Get(587951032);
+		chainGrid[1, StringTable.Get(587939186)] = StringTable.Get(587950976);
+		chainGrid[1, StringTable.Get(587939173)] = StringTable.Get(587950976);
+		chainGrid[1, StringTable.Get(587939177)] = StringTable.Get(587939014);
+		chainGrid[1, StringTable.Get(587939100)] = StringTable.Get(587939014);
+		chainGrid[1, StringTable.Get(587954788)] = StringTable.Get(587938840);
+		chainGrid[1, StringTable.Get(587938868)] = StringTable.Get(587938887);
+		chainGrid[1, StringTable.Get(587939031)] = StringTable.Get(587939016);
+		chainGrid[1, StringTable.Get(587939108)] = StringTable.Get(587952263);
+		chainGrid[1, StringTable.Get(587939119)] = StringTable.Get(587951032);
+		chainGrid[1, StringTable.Get(587939283)] = StringTable.Get(587951032);
+		chainGrid[1, StringTable.Get(587939264)] = StringTable.Get(587950976);
+		chainGrid[1, StringTable.Get(587939316)] = StringTable.Get(587950976);
+		chainGrid[2, StringTable.Get(587949328)] = StringTable.Get(587953808);
+		chainGrid[2, StringTable.Get(587939163)] = StringTable.Get(587939071);
+		chainGrid[2, StringTable.Get(587939150)] = StringTable.Get(587949937);
+		chainGrid[2, StringTable.Get(587939186)] = StringTable.Get(587939071);
+		chainGrid[2, StringTable.Get(587939173)] = StringTable.Get(587949937);
+		chainGrid[2, StringTable.Get(587939177)] = StringTable.Get(587939071);
+		chainGrid[2, StringTable.Get(587939100)] = StringTable.Get(587949937);
+		chainGrid[2, StringTable.Get(587954788)] = StringTable.Get(587938840);
+		chainGrid[2, StringTable.Get(587938868)] = StringTable.Get(587938887);
+		chainGrid[2, StringTable.Get(587939031)] = StringTable.Get(587939016);
+		chainGrid[2, StringTable.Get(587939108)] = StringTable.Get(587952263);
+		chainGrid[2, StringTable.Get(587939119)] = StringTable.Get(587939071);
+		chainGrid[2, StringTable.Get(587939283)] = StringTable.Get(587949937);
+		chainGrid[2, StringTable.Get(587939264)] = StringTable.Get(587939071);
+		chainGrid[2, StringTable.Get(587939316)] = StringTable.Get(587949937);
+		if (owner.ColourSidesMenuItem.Checked)
 		{
-			chainGrid.Cols[1].Style = chainGrid.Styles[StringTable.cfj(587954944)];
-			chainGrid.Cols[2].Style = chainGrid.Styles[StringTable.cfj(587939211)];
-			chainGrid.Cols[3].Style = chainGrid.Styles[StringTable.cfj(587954954)];
-			chainGrid.Cols[4].Style = chainGrid.Styles[StringTable.cfj(587939204)];
-			chainGrid.Cols[11].Style = chainGrid.Styles[StringTable.cfj(587954944)];
-			chainGrid.Cols[12].Style = chainGrid.Styles[StringTable.cfj(587939211)];
-			chainGrid.Cols[13].Style = chainGrid.Styles[StringTable.cfj(587954954)];
-			chainGrid.Cols[14].Style = chainGrid.Styles[StringTable.cfj(587939204)];
+			chainGrid.Cols[1].Style = chainGrid.Styles[StringTable.Get(587954944)];
+			chainGrid.Cols[2].Style = chainGrid.Styles[StringTable.Get(587939211)];
+			chainGrid.Cols[3].Style = chainGrid.Styles[StringTable.Get(587954954)];
+			chainGrid.Cols[4].Style = chainGrid.Styles[StringTable.Get(587939204)];
+			chainGrid.Cols[11].Style = chainGrid.Styles[StringTable.Get(587954944)];
+			chainGrid.Cols[12].Style = chainGrid.Styles[StringTable.Get(587939211)];
+			chainGrid.Cols[13].Style = chainGrid.Styles[StringTable.Get(587954954)];
+			chainGrid.Cols[14].Style = chainGrid.Styles[StringTable.Get(587939204)];
 		}
 		else
 		{
-			chainGrid.Cols[1].Style = chainGrid.Styles[StringTable.cfj(587939257)];
-			chainGrid.Cols[2].Style = chainGrid.Styles[StringTable.cfj(587939257)];
-			chainGrid.Cols[3].Style = chainGrid.Styles[StringTable.cfj(587939257)];
-			chainGrid.Cols[4].Style = chainGrid.Styles[StringTable.cfj(587939257)];
-			chainGrid.Cols[11].Style = chainGrid.Styles[StringTable.cfj(587939257)];
-			chainGrid.Cols[12].Style = chainGrid.Styles[StringTable.cfj(587939257)];
-			chainGrid.Cols[13].Style = chainGrid.Styles[StringTable.cfj(587939257)];
-			chainGrid.Cols[14].Style = chainGrid.Styles[StringTable.cfj(587939257)];
+			chainGrid.Cols[1].Style = chainGrid.Styles[StringTable.Get(587939257)];
+			chainGrid.Cols[2].Style = chainGrid.Styles[StringTable.Get(587939257)];
+			chainGrid.Cols[3].Style = chainGrid.Styles[StringTable.Get(587939257)];
+			chainGrid.Cols[4].Style = chainGrid.Styles[StringTable.Get(587939257)];
+			chainGrid.Cols[11].Style = chainGrid.Styles[StringTable.Get(587939257)];
+			chainGrid.Cols[12].Style = chainGrid.Styles[StringTable.Get(587939257)];
+			chainGrid.Cols[13].Style = chainGrid.Styles[StringTable.Get(587939257)];
+			chainGrid.Cols[14].Style = chainGrid.Styles[StringTable.Get(587939257)];
 		}
 	}
 	private void SetupSummaryGridHeaders()
@@ -302,48 +302,48 @@ public sealed class CostEstimateForm : BaseForm
 		summaryGrid.Rows[0].AllowMerging = true;
 		summaryGrid.Cols[3].AllowMerging = true;
 		summaryGrid.Cols[8].AllowMerging = true;
-		summaryGrid[0, 0] = StringTable.cfj(587953176);
-		summaryGrid[0, 1] = StringTable.cfj(587953176);
-		summaryGrid[0, 2] = StringTable.cfj(587953176);
-		summaryGrid[0, 3] = StringTable.cfj(587938840);
-		summaryGrid[0, 4] = StringTable.cfj(587939041);
-		summaryGrid[0, 5] = StringTable.cfj(587939041);
-		summaryGrid[0, 6] = StringTable.cfj(587938972);
-		summaryGrid[0, 7] = StringTable.cfj(587938972);
-		summaryGrid[0, 8] = StringTable.cfj(587938959);
-		summaryGrid[0, 9] = StringTable.cfj(587938959);
-		summaryGrid[0, 10] = StringTable.cfj(587946414);
-		summaryGrid[0, 11] = StringTable.cfj(587946414);
-		summaryGrid[1, 0] = StringTable.cfj(587953808);
-		summaryGrid[1, 1] = StringTable.cfj(587939071);
-		summaryGrid[1, 2] = StringTable.cfj(587939526);
-		summaryGrid[1, 3] = StringTable.cfj(587938840);
-		summaryGrid[1, 4] = StringTable.cfj(587939071);
-		summaryGrid[1, 5] = StringTable.cfj(587949937);
-		summaryGrid[1, 6] = StringTable.cfj(587948359);
-		summaryGrid[1, 7] = StringTable.cfj(587949937);
-		summaryGrid[1, 8] = StringTable.cfj(587939003);
-		summaryGrid[1, 9] = StringTable.cfj(587939461);
-		summaryGrid[1, 10] = StringTable.cfj(587953489);
-		summaryGrid[1, 11] = StringTable.cfj(587938985);
+		summaryGrid[0, 0] = StringTable.Get(587953176);
+		summaryGrid[0, 1] = StringTable.Get(587953176);
+		summaryGrid[0, 2] = StringTable.Get(587953176);
+		summaryGrid[0, 3] = StringTable.Get(587938840);
+		summaryGrid[0, 4] = StringTable.Get(587939041);
+		summaryGrid[0, 5] = StringTable.Get(587939041);
+		summaryGrid[0, 6] = StringTable.Get(587938972);
+		summaryGrid[0, 7] = StringTable.Get(587938972);
+		summaryGrid[0, 8] = StringTable.Get(587938959);
+		summaryGrid[0, 9] = StringTable.Get(587938959);
+		summaryGrid[0, 10] = StringTable.Get(587946414);
+		summaryGrid[0, 11] = StringTable.Get(587946414);
+		summaryGrid[1, 0] = StringTable.Get(587953808);
+		summaryGrid[1, 1] = StringTable.Get(587939071);
+		summaryGrid[1, 2] = StringTable.Get(587939526);
+		summaryGrid[1, 3] = StringTable.Get(587938840);
+		summaryGrid[1, 4] = StringTable.Get(587939071);
+		summaryGrid[1, 5] = StringTable.Get(587949937);
+		summaryGrid[1, 6] = StringTable.Get(587948359);
+		summaryGrid[1, 7] = StringTable.Get(587949937);
+		summaryGrid[1, 8] = StringTable.Get(587939003);
+		summaryGrid[1, 9] = StringTable.Get(587939461);
+		summaryGrid[1, 10] = StringTable.Get(587953489);
+		summaryGrid[1, 11] = StringTable.Get(587938985);
 		summaryGrid.AllowMerging = AllowMergingEnum.FixedOnly;
-		if (owner.auc.Checked)
+		if (owner.ColourSidesMenuItem.Checked)
 		{
-			summaryGrid.Cols[1].Style = chainGrid.Styles[StringTable.cfj(587954944)];
-			summaryGrid.Cols[2].Style = chainGrid.Styles[StringTable.cfj(587939211)];
-			summaryGrid.Cols[4].Style = chainGrid.Styles[StringTable.cfj(587954954)];
-			summaryGrid.Cols[5].Style = chainGrid.Styles[StringTable.cfj(587954954)];
-			summaryGrid.Cols[6].Style = chainGrid.Styles[StringTable.cfj(587954954)];
-			summaryGrid.Cols[7].Style = chainGrid.Styles[StringTable.cfj(587954954)];
+			summaryGrid.Cols[1].Style = chainGrid.Styles[StringTable.Get(587954944)];
+			summaryGrid.Cols[2].Style = chainGrid.Styles[StringTable.Get(587939211)];
+			summaryGrid.Cols[4].Style = chainGrid.Styles[StringTable.Get(587954954)];
+			summaryGrid.Cols[5].Style = chainGrid.Styles[StringTable.Get(587954954)];
+			summaryGrid.Cols[6].Style = chainGrid.Styles[StringTable.Get(587954954)];
+			summaryGrid.Cols[7].Style = chainGrid.Styles[StringTable.Get(587954954)];
 		}
 		else
 		{
-			summaryGrid.Cols[1].Style = chainGrid.Styles[StringTable.cfj(587939257)];
-			summaryGrid.Cols[2].Style = chainGrid.Styles[StringTable.cfj(587939257)];
-			summaryGrid.Cols[4].Style = chainGrid.Styles[StringTable.cfj(587939257)];
-			summaryGrid.Cols[5].Style = chainGrid.Styles[StringTable.cfj(587939257)];
-			summaryGrid.Cols[6].Style = chainGrid.Styles[StringTable.cfj(587939257)];
-			summaryGrid.Cols[7].Style = chainGrid.Styles[StringTable.cfj(587939257)];
+			summaryGrid.Cols[1].Style = chainGrid.Styles[StringTable.Get(587939257)];
+			summaryGrid.Cols[2].Style = chainGrid.Styles[StringTable.Get(587939257)];
+			summaryGrid.Cols[4].Style = chainGrid.Styles[StringTable.Get(587939257)];
+			summaryGrid.Cols[5].Style = chainGrid.Styles[StringTable.Get(587939257)];
+			summaryGrid.Cols[6].Style = chainGrid.Styles[StringTable.Get(587939257)];
+			summaryGrid.Cols[7].Style = chainGrid.Styles[StringTable.Get(587939257)];
 		}
 	}
 	private void ScriptTextBox_Enter(object sender, EventArgs e)
@@ -358,9 +358,9 @@ public sealed class CostEstimateForm : BaseForm
 			{
 				string symbol = summaryGrid[summaryGrid.Row, 0].ToString();
 				string script = scriptTextBox.Text;
-				string quantity = (Convert.ToInt32(summaryGrid[summaryGrid.Row, StringTable.cfj(587938654)]) - Convert.ToInt32(summaryGrid[summaryGrid.Row, StringTable.cfj(587939576)]) - Convert.ToInt32(summaryGrid[summaryGrid.Row, StringTable.cfj(587948359)])).ToString();
-				owner.ann.bms(StringTable.cfj(587954960), symbol, StringTable.cfj(587954954), StringTable.cfj(587938636), StringTable.cfj(587953526), string.Empty, string.Empty, string.Empty, string.Empty, quantity, script, string.Empty);
-				owner.awg();
+				string quantity = (Convert.ToInt32(summaryGrid[summaryGrid.Row, StringTable.Get(587938654)]) - Convert.ToInt32(summaryGrid[summaryGrid.Row, StringTable.Get(587939576)]) - Convert.ToInt32(summaryGrid[summaryGrid.Row, StringTable.Get(587948359)])).ToString();
+				owner.OrderTicket.bms(StringTable.Get(587954960), symbol, StringTable.Get(587954954), StringTable.Get(587938636), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, quantity, script, string.Empty);
+				owner.ShowOrderTicket();
 			}
 		}
 		catch
@@ -372,45 +372,45 @@ public sealed class CostEstimateForm : BaseForm
 		string symbol = GetSelectedSymbol(sender);
 		string first = string.Empty;
 		string second = string.Empty;
-		owner.avl(symbol, out first, out second);
-		owner.avm(symbol, first);
+		owner.TryGetInstrumentName(symbol, out first, out second);
+		owner.ShowMarketByOrder(symbol, first);
 	}
 	private void ShowSymbolWindow(object sender, EventArgs e)
 	{
 		string symbol = GetSelectedSymbol(sender);
 		string first = string.Empty;
 		string second = string.Empty;
-		owner.avl(symbol, out first, out second);
-		owner.amz.bip(symbol, first);
-		owner.avl(owner.amz);
+		owner.TryGetInstrumentName(symbol, out first, out second);
+		owner.MarketByPrice.bip(symbol, first);
+		owner.ShowChild(owner.MarketByPrice);
 	}
 	private void ShowFirstChart(object sender, EventArgs e)
 	{
 		string symbol = GetSelectedSymbol(sender);
-		owner.avl(owner.anm);
-		owner.anm.aei(symbol, 0);
+		owner.ShowChild(owner.QuoteChart);
+		owner.QuoteChart.aei(symbol, 0);
 	}
 	private void ShowSecondChart(object sender, EventArgs e)
 	{
 		string symbol = GetSelectedSymbol(sender);
-		owner.anl.cga(symbol, 0);
-		owner.avl(owner.anl);
+		owner.TickChart.cga(symbol, 0);
+		owner.ShowChild(owner.TickChart);
 	}
 	private void OpenFirstWebsite(object sender, EventArgs e)
 	{
 		string symbol = GetSelectedSymbol(sender);
-		MainForm.cgs(StringTable.cfj(587938685) + symbol);
+		MainForm.OpenWebPage(StringTable.Get(587938685) + symbol);
 	}
 	private void OpenSecondWebsite(object sender, EventArgs e)
 	{
 		string symbol = GetSelectedSymbol(sender);
-		MainForm.cgs(StringTable.cfj(587938621) + symbol);
+		MainForm.OpenWebPage(StringTable.Get(587938621) + symbol);
 	}
 	private void ShowSecondChartAlternate(object sender, EventArgs e)
 	{
 		string symbol = GetSelectedSymbol(sender);
-		owner.anl.cga(symbol, 1);
-		owner.avl(owner.anl);
+		owner.TickChart.cga(symbol, 1);
+		owner.ShowChild(owner.TickChart);
 	}
 	private static string GetSelectedSymbol(object sender)
 	{
@@ -437,59 +437,59 @@ public sealed class CostEstimateForm : BaseForm
 			double total8 = 0;
 			for (int i = 3; i < chainGrid.Rows.Count; i++)
 			{
-				if (chainGrid[i, 0].ToString() == StringTable.cfj(587938815))
+				if (chainGrid[i, 0].ToString() == StringTable.Get(587938815))
 				{
 					chainGrid.Rows.Remove(i);
 					i--;
 					continue;
 				}
-				double amount1 = Convert.ToDouble(chainGrid[i, StringTable.cfj(587939163)]);
-				double value1 = Convert.ToDouble(chainGrid[i, StringTable.cfj(587939150)]);
+				double amount1 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939163)]);
+				double value1 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939150)]);
 				total1 = total1 + amount1;
 				weighted1 = weighted1 + (amount1 * value1);
-				double amount2 = Convert.ToDouble(chainGrid[i, StringTable.cfj(587939186)]);
-				double value2 = Convert.ToDouble(chainGrid[i, StringTable.cfj(587939173)]);
+				double amount2 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939186)]);
+				double value2 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939173)]);
 				total2 = total2 + amount2;
 				weighted2 = weighted2 + (amount2 * value2);
-				double amount3 = Convert.ToDouble(chainGrid[i, StringTable.cfj(587939177)]);
-				double value3 = Convert.ToDouble(chainGrid[i, StringTable.cfj(587939100)]);
+				double amount3 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939177)]);
+				double value3 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939100)]);
 				total3 = total3 + amount3;
 				weighted3 = weighted3 + (amount3 * value3);
-				total4 += Convert.ToDouble(chainGrid[i, StringTable.cfj(587938868)]);
-				total5 += Convert.ToDouble(chainGrid[i, StringTable.cfj(587939031)]);
-				total6 += Convert.ToDouble(chainGrid[i, StringTable.cfj(587939108)]);
-				double amount7 = Convert.ToDouble(chainGrid[i, StringTable.cfj(587939119)]);
-				double value7 = Convert.ToDouble(chainGrid[i, StringTable.cfj(587939283)]);
+				total4 += Convert.ToDouble(chainGrid[i, StringTable.Get(587938868)]);
+				total5 += Convert.ToDouble(chainGrid[i, StringTable.Get(587939031)]);
+				total6 += Convert.ToDouble(chainGrid[i, StringTable.Get(587939108)]);
+				double amount7 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939119)]);
+				double value7 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939283)]);
 				total7 += amount7;
 				weighted7 += amount7 * value7;
-				double amount8 = Convert.ToDouble(chainGrid[i, StringTable.cfj(587939264)]);
-				double value8 = Convert.ToDouble(chainGrid[i, StringTable.cfj(587939316)]);
+				double amount8 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939264)]);
+				double value8 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939316)]);
 				total8 += amount8;
 				weighted8 += amount8 * value8;
 			}
 			Row totalRow;
 			totalRow = chainGrid.Rows.Add();
 			CellStyle totalStyle;
-			totalStyle = chainGrid.Styles.Add(StringTable.cfj(587938797));
+			totalStyle = chainGrid.Styles.Add(StringTable.Get(587938797));
 			totalStyle.Font = new Font(totalStyle.Font.FontFamily, totalStyle.Font.Size, FontStyle.Bold);
 			totalStyle.BackColor = Color.LightGray;
 			CellRange totalRange;
 			totalRange = chainGrid.GetCellRange(chainGrid.Rows.Count - 1, 0, chainGrid.Rows.Count - 1, chainGrid.Cols.Count - 1);
-			totalRange.Style = chainGrid.Styles[StringTable.cfj(587938797)];
-			totalRow[StringTable.cfj(587949328)] = StringTable.cfj(587938815);
-			totalRow[StringTable.cfj(587939163)] = total1;
-			totalRow[StringTable.cfj(587939150)] = (total1 == 0) ? 0 : Math.Round(weighted1 / total1, 2);
-			totalRow[StringTable.cfj(587939186)] = total2;
-			totalRow[StringTable.cfj(587939173)] = (total2 == 0) ? 0 : Math.Round(weighted2 / total2, 2);
-			totalRow[StringTable.cfj(587939177)] = total3;
-			totalRow[StringTable.cfj(587939100)] = (total3 == 0) ? 0 : Math.Round(weighted3 / total3, 2);
-			totalRow[StringTable.cfj(587938868)] = total4;
-			totalRow[StringTable.cfj(587939031)] = total5;
-			totalRow[StringTable.cfj(587939108)] = total6;
-			totalRow[StringTable.cfj(587939119)] = total7;
-			totalRow[StringTable.cfj(587939283)] = (total7 != 0) ? Math.Round(weighted7 / total7, 2) : 0;
-			totalRow[StringTable.cfj(587939264)] = total8;
-			totalRow[StringTable.cfj(587939316)] = (total8 != 0) ? Math.Round(weighted8 / total8, 2) : 0;
+			totalRange.Style = chainGrid.Styles[StringTable.Get(587938797)];
+			totalRow[StringTable.Get(587949328)] = StringTable.Get(587938815);
+			totalRow[StringTable.Get(587939163)] = total1;
+			totalRow[StringTable.Get(587939150)] = (total1 == 0) ? 0 : Math.Round(weighted1 / total1, 2);
+			totalRow[StringTable.Get(587939186)] = total2;
+			totalRow[StringTable.Get(587939173)] = (total2 == 0) ? 0 : Math.Round(weighted2 / total2, 2);
+			totalRow[StringTable.Get(587939177)] = total3;
+			totalRow[StringTable.Get(587939100)] = (total3 == 0) ? 0 : Math.Round(weighted3 / total3, 2);
+			totalRow[StringTable.Get(587938868)] = total4;
+			totalRow[StringTable.Get(587939031)] = total5;
+			totalRow[StringTable.Get(587939108)] = total6;
+			totalRow[StringTable.Get(587939119)] = total7;
+			totalRow[StringTable.Get(587939283)] = (total7 != 0) ? Math.Round(weighted7 / total7, 2) : 0;
+			totalRow[StringTable.Get(587939264)] = total8;
+			totalRow[StringTable.Get(587939316)] = (total8 != 0) ? Math.Round(weighted8 / total8, 2) : 0;
 			try
 			{
 				chainGrid.Row = 1;
@@ -511,7 +511,7 @@ public sealed class CostEstimateForm : BaseForm
 			double column4Total = 0;
 			for (int i = 2; i < summaryGrid.Rows.Count; i++)
 			{
-				if (summaryGrid[i, 0].ToString() == StringTable.cfj(587938815))
+				if (summaryGrid[i, 0].ToString() == StringTable.Get(587938815))
 				{
 					summaryGrid.Rows.Remove(i);
 					i--;
@@ -521,32 +521,32 @@ public sealed class CostEstimateForm : BaseForm
 				weightedAverage += Convert.ToDouble(summaryGrid[i, 2]) * Convert.ToDouble(summaryGrid[i, 1]);
 				column4Total += Convert.ToDouble(summaryGrid[i, 4]);
 				column6Total += Convert.ToDouble(summaryGrid[i, 6]);
-				namedTotal1 += Convert.ToDouble(summaryGrid[i, StringTable.cfj(587939003)]);
-				namedTotal2 += Convert.ToDouble(summaryGrid[i, StringTable.cfj(587938717)]);
-				namedTotal3 += Convert.ToDouble(summaryGrid[i, StringTable.cfj(587939509)]);
-				namedTotal4 += Convert.ToDouble(summaryGrid[i, StringTable.cfj(587939493)]);
+				namedTotal1 += Convert.ToDouble(summaryGrid[i, StringTable.Get(587939003)]);
+				namedTotal2 += Convert.ToDouble(summaryGrid[i, StringTable.Get(587938717)]);
+				namedTotal3 += Convert.ToDouble(summaryGrid[i, StringTable.Get(587939509)]);
+				namedTotal4 += Convert.ToDouble(summaryGrid[i, StringTable.Get(587939493)]);
 			}
 			weightedAverage = (quantityTotal == 0) ? 0 : weightedAverage / quantityTotal;
 			Row totalRow;
 			totalRow = summaryGrid.Rows.Add();
 			CellStyle totalStyle;
-			totalStyle = summaryGrid.Styles.Add(StringTable.cfj(587938797));
+			totalStyle = summaryGrid.Styles.Add(StringTable.Get(587938797));
 			totalStyle.Font = new Font(totalStyle.Font.FontFamily, totalStyle.Font.Size, FontStyle.Bold);
 			totalStyle.BackColor = Color.LightGray;
 			CellRange totalRange;
 			totalRange = summaryGrid.GetCellRange(summaryGrid.Rows.Count - 1, 0, summaryGrid.Rows.Count - 1, summaryGrid.Cols.Count - 1);
-			totalRange.Style = summaryGrid.Styles[StringTable.cfj(587938797)];
-			totalRow[0] = StringTable.cfj(587938815);
+			totalRange.Style = summaryGrid.Styles[StringTable.Get(587938797)];
+			totalRow[0] = StringTable.Get(587938815);
 			totalRow[1] = quantityTotal;
 			totalRow[2] = Math.Round(weightedAverage, 2);
 			totalRow[3] = 0;
 			totalRow[4] = column4Total;
 			totalRow[5] = 0;
 			totalRow[6] = column6Total;
-			totalRow[StringTable.cfj(587938717)] = namedTotal2;
-			totalRow[StringTable.cfj(587939003)] = namedTotal1;
-			totalRow[StringTable.cfj(587939509)] = NumberFormatter.ced(namedTotal3);
-			totalRow[StringTable.cfj(587939493)] = NumberFormatter.ced(namedTotal4);
+			totalRow[StringTable.Get(587938717)] = namedTotal2;
+			totalRow[StringTable.Get(587939003)] = namedTotal1;
+			totalRow[StringTable.Get(587939509)] = NumberFormatter.FormatNumber(namedTotal3);
+			totalRow[StringTable.Get(587939493)] = NumberFormatter.FormatNumber(namedTotal4);
 			try
 			{
 				summaryGrid.Row = 1;
@@ -559,23 +559,23 @@ public sealed class CostEstimateForm : BaseForm
 		if (chainGrid.HitTest(e.X, e.Y).Row < chainGrid.Rows.Fixed || chainGrid.Row < chainGrid.Rows.Fixed) return;
 		if (chainGrid.Row > 1 && chainGrid.Col > 10)
 		{
-			owner.awd();
+			owner.ShowTodaysTrades();
 		}
 		else
 		{
 			string symbol = chainGrid[chainGrid.Row, 0].ToString();
 			string script = scriptTextBox.Text;
 			string value = chainGrid[chainGrid.Row, 5].ToString();
-			if (value.StartsWith(StringTable.cfj(587955988)))
+			if (value.StartsWith(StringTable.Get(587955988)))
 			{
-				value = value.Replace(StringTable.cfj(587955988), string.Empty);
-				owner.ann.bms(StringTable.cfj(587954960), symbol, StringTable.cfj(587954944), StringTable.cfj(587938701), StringTable.cfj(587953526), string.Empty, string.Empty, string.Empty, string.Empty, value, script, string.Empty);
+				value = value.Replace(StringTable.Get(587955988), string.Empty);
+				owner.OrderTicket.bms(StringTable.Get(587954960), symbol, StringTable.Get(587954944), StringTable.Get(587938701), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, value, script, string.Empty);
 			}
 			else
 			{
-				owner.ann.bms(StringTable.cfj(587954960), symbol, StringTable.cfj(587954954), StringTable.cfj(587938636), StringTable.cfj(587953526), string.Empty, string.Empty, string.Empty, string.Empty, value, script, string.Empty);
+				owner.OrderTicket.bms(StringTable.Get(587954960), symbol, StringTable.Get(587954954), StringTable.Get(587938636), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, value, script, string.Empty);
 			}
-			owner.awg();
+			owner.ShowOrderTicket();
 		}
 	}
 	private void PrintButton_Click(object sender, EventArgs e)
@@ -604,23 +604,23 @@ System.Drawing.FontStyle.Underline);
 		if (printFirstSection)
 		{
 			top = top + 15;
-			e.Graphics.DrawString(StringTable.cfj(587938749) + scriptTextBox.Text, font, brush, left, top);
-			e.Graphics.DrawString(StringTable.cfj(587945661) + DateTime.Now, font, brush, left + 530, top);
+			e.Graphics.DrawString(StringTable.Get(587938749) + scriptTextBox.Text, font, brush, left, top);
+			e.Graphics.DrawString(StringTable.Get(587945661) + DateTime.Now, font, brush, left + 530, top);
 			top = top + 30;
 			font = new System.Drawing.Font(this.Font.FontFamily, 12, System.Drawing.FontStyle.Bold |
 System.Drawing.FontStyle.Underline);
-			e.Graphics.DrawString(StringTable.cfj(587938939), font, brush, left, top);
+			e.Graphics.DrawString(StringTable.Get(587938939), font, brush, left, top);
 			font = new System.Drawing.Font(this.Font.FontFamily, 10, System.Drawing.FontStyle.Bold |
 System.Drawing.FontStyle.Underline);
 			top = top + 15;
 			top = top + 15;
-			e.Graphics.DrawString(StringTable.cfj(587953808), font, brush, left, top);
-			e.Graphics.DrawString(StringTable.cfj(587938732), font, brush, left + 100, top);
-			e.Graphics.DrawString(StringTable.cfj(587938385), font, brush, left + 170, top);
-			e.Graphics.DrawString(StringTable.cfj(587939576), font, brush, left + 255, top);
-			e.Graphics.DrawString(StringTable.cfj(587938374), font, brush, left + 310, top);
-			e.Graphics.DrawString(StringTable.cfj(587938379), font, brush, left + 405, top);
-			e.Graphics.DrawString(StringTable.cfj(587938401), font, brush, left + 555, top);
+			e.Graphics.DrawString(StringTable.Get(587953808), font, brush, left, top);
+			e.Graphics.DrawString(StringTable.Get(587938732), font, brush, left + 100, top);
+			e.Graphics.DrawString(StringTable.Get(587938385), font, brush, left + 170, top);
+			e.Graphics.DrawString(StringTable.Get(587939576), font, brush, left + 255, top);
+			e.Graphics.DrawString(StringTable.Get(587938374), font, brush, left + 310, top);
+			e.Graphics.DrawString(StringTable.Get(587938379), font, brush, left + 405, top);
+			e.Graphics.DrawString(StringTable.Get(587938401), font, brush, left + 555, top);
 			top = top + 5;
 			top = top + 15;
 			font = new System.Drawing.Font(this.Font.FontFamily, 10);
@@ -628,7 +628,7 @@ System.Drawing.FontStyle.Underline);
 			{
 				int row = callPrintRow + 3;
 				string symbol = chainGrid[row, 0].ToString();
-				if (symbol == StringTable.cfj(587938815))
+				if (symbol == StringTable.Get(587938815))
 				{
 					top = top - 10;
 					top = top + 15;
@@ -683,31 +683,31 @@ System.Drawing.FontStyle.Underline);
 		top = top + 15;
 		font = new System.Drawing.Font(this.Font.FontFamily, 12, System.Drawing.FontStyle.Bold |
 System.Drawing.FontStyle.Underline);
-		e.Graphics.DrawString(StringTable.cfj(587953176), font, brush, left, top);
+		e.Graphics.DrawString(StringTable.Get(587953176), font, brush, left, top);
 		font = new System.Drawing.Font(this.Font.FontFamily, 10, System.Drawing.FontStyle.Bold);
 		top = top + 15;
 		top = top + 15;
-		e.Graphics.DrawString(StringTable.cfj(587953808), font, brush, left, top);
-		e.Graphics.DrawString(StringTable.cfj(587953176), font, brush, left + 100, top);
-		e.Graphics.DrawString(StringTable.cfj(587939526), font, brush, left + 170, top);
-		e.Graphics.DrawString(StringTable.cfj(587939576), font, brush, left + 260, top);
-		e.Graphics.DrawString(StringTable.cfj(587939576), font, brush, left + 320, top);
-		e.Graphics.DrawString(StringTable.cfj(587938328), font, brush, left + 400, top);
-		e.Graphics.DrawString(StringTable.cfj(587938312), font, brush, left + 510, top);
-		e.Graphics.DrawString(StringTable.cfj(587953489), font, brush, left + 600, top);
-		e.Graphics.DrawString(StringTable.cfj(587938985), font, brush, left + 710, top);
+		e.Graphics.DrawString(StringTable.Get(587953808), font, brush, left, top);
+		e.Graphics.DrawString(StringTable.Get(587953176), font, brush, left + 100, top);
+		e.Graphics.DrawString(StringTable.Get(587939526), font, brush, left + 170, top);
+		e.Graphics.DrawString(StringTable.Get(587939576), font, brush, left + 260, top);
+		e.Graphics.DrawString(StringTable.Get(587939576), font, brush, left + 320, top);
+		e.Graphics.DrawString(StringTable.Get(587938328), font, brush, left + 400, top);
+		e.Graphics.DrawString(StringTable.Get(587938312), font, brush, left + 510, top);
+		e.Graphics.DrawString(StringTable.Get(587953489), font, brush, left + 600, top);
+		e.Graphics.DrawString(StringTable.Get(587938985), font, brush, left + 710, top);
 		top = top + 6;
 		top = top + 15;
 		font = new System.Drawing.Font(this.Font.FontFamily, 10, System.Drawing.FontStyle.Bold |
 System.Drawing.FontStyle.Underline);
-		e.Graphics.DrawString(StringTable.cfj(587939071), font, brush, left + 100, top);
-		e.Graphics.DrawString(StringTable.cfj(587949937), font, brush, left + 170, top);
-		e.Graphics.DrawString(StringTable.cfj(587939071), font, brush, left + 260, top);
-		e.Graphics.DrawString(StringTable.cfj(587949937), font, brush, left + 320, top);
-		e.Graphics.DrawString(StringTable.cfj(587938365), font, brush, left + 400, top);
-		e.Graphics.DrawString(StringTable.cfj(587938348), font, brush, left + 510, top);
-		e.Graphics.DrawString(StringTable.cfj(587946414), font, brush, left + 600, top);
-		e.Graphics.DrawString(StringTable.cfj(587946414), font, brush, left + 710, top);
+		e.Graphics.DrawString(StringTable.Get(587939071), font, brush, left + 100, top);
+		e.Graphics.DrawString(StringTable.Get(587949937), font, brush, left + 170, top);
+		e.Graphics.DrawString(StringTable.Get(587939071), font, brush, left + 260, top);
+		e.Graphics.DrawString(StringTable.Get(587949937), font, brush, left + 320, top);
+		e.Graphics.DrawString(StringTable.Get(587938365), font, brush, left + 400, top);
+		e.Graphics.DrawString(StringTable.Get(587938348), font, brush, left + 510, top);
+		e.Graphics.DrawString(StringTable.Get(587946414), font, brush, left + 600, top);
+		e.Graphics.DrawString(StringTable.Get(587946414), font, brush, left + 710, top);
 		top = top + 6;
 		top = top + 15;
 		font = new System.Drawing.Font(this.Font.FontFamily, 10);
@@ -715,14 +715,14 @@ System.Drawing.FontStyle.Underline);
 		{
 			string symbol = summaryGrid[putPrintRow + 2, 0].ToString();
 			string value1 = summaryGrid[putPrintRow + 2, 1].ToString();
-			string value2 = string.Format(StringTable.cfj(587946174), summaryGrid[putPrintRow + 2, 2]);
+			string value2 = string.Format(StringTable.Get(587946174), summaryGrid[putPrintRow + 2, 2]);
 			string value4 = summaryGrid[putPrintRow + 2, 4] == null ? string.Empty : summaryGrid[putPrintRow + 2, 4].ToString();
 			string value5 = summaryGrid[putPrintRow + 2, 5] == null ? string.Empty : summaryGrid[putPrintRow + 2, 5].ToString();
 			string value6 = summaryGrid[putPrintRow + 2, 6] == null ? string.Empty : summaryGrid[putPrintRow + 2, 6].ToString();
 			string value7 = summaryGrid[putPrintRow + 2, 7] == null ? string.Empty : summaryGrid[putPrintRow + 2, 7].ToString();
 			string value8 = summaryGrid[putPrintRow + 2, 8].ToString();
 			string value9 = summaryGrid[putPrintRow + 2, 9].ToString();
-			if (symbol == StringTable.cfj(587938815))
+			if (symbol == StringTable.Get(587938815))
 			{
 				top = top - 10;
 				top = top + 15;
@@ -772,7 +772,7 @@ System.Drawing.FontStyle.Underline);
 		if (!printDocument.PrintController.IsPreview)
 		{
 			PrintDialog printDialog = new PrintDialog();
-			printDocument.DocumentName = StringTable.cfj(587953224);
+			printDocument.DocumentName = StringTable.Get(587953224);
 			printDialog.Document = printDocument;
 			printDialog.AllowSelection = false;
 			printDialog.AllowSomePages = true;
@@ -804,7 +804,7 @@ System.Drawing.FontStyle.Underline);
 	private void SummaryGrid_OwnerDrawCell(object sender, OwnerDrawCellEventArgs e)
 	{
 		string symbol = summaryGrid[e.Row, 0].ToString();
-		if (e.Row == 0 || e.Row == 1 || symbol == StringTable.cfj(587938815))
+		if (e.Row == 0 || e.Row == 1 || symbol == StringTable.Get(587938815))
 		{
 			System.Drawing.Drawing2D.LinearGradientBrush headerBrush;
 			headerBrush = new System.Drawing.Drawing2D.LinearGradientBrush(e.Bounds, Color.FromArgb(200, 255, 255, 255), Color.FromArgb(255, 180, 180, 180), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
@@ -821,7 +821,7 @@ System.Drawing.FontStyle.Underline);
 	private void ChainGrid_OwnerDrawCell(object sender, OwnerDrawCellEventArgs e)
 	{
 		string symbol = chainGrid[e.Row, 0].ToString();
-		if (e.Row == 0 || e.Row == 1 || e.Row == 2 || symbol == StringTable.cfj(587938815))
+		if (e.Row == 0 || e.Row == 1 || e.Row == 2 || symbol == StringTable.Get(587938815))
 		{
 			System.Drawing.Drawing2D.LinearGradientBrush headerBrush;
 			headerBrush = new System.Drawing.Drawing2D.LinearGradientBrush(e.Bounds, Color.FromArgb(200, 255, 255, 255), Color.FromArgb(255, 180, 180, 180), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
@@ -880,24 +880,24 @@ System.Drawing.FontStyle.Underline);
 		summaryGrid.AutoSearch = AutoSearchEnum.FromTop;
 		summaryGrid.AutoSearchDelay = 2;
 		summaryGrid.BackColor = Color.White;
-		summaryGrid.ColumnInfo = resources.GetString(StringTable.cfj(587938513));
+		summaryGrid.ColumnInfo = resources.GetString(StringTable.Get(587938513));
 		summaryGrid.ContextMenuStrip = gridContextMenu;
 		summaryGrid.Dock = DockStyle.Fill;
 		summaryGrid.DrawMode = DrawModeEnum.OwnerDraw;
 		summaryGrid.ExtendLastCol = true;
 		summaryGrid.FocusRect = FocusRectEnum.None;
-		summaryGrid.Font = new Font(StringTable.cfj(587955523), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+		summaryGrid.Font = new Font(StringTable.Get(587955523), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
 		summaryGrid.ForeColor = SystemColors.WindowText;
 		summaryGrid.HighLight = C1.Win.C1FlexGrid.HighLightEnum.Never;
 		summaryGrid.Location = new Point(0, 0);
-		summaryGrid.Name = StringTable.cfj(587938549);
+		summaryGrid.Name = StringTable.Get(587938549);
 		summaryGrid.Rows.Count = 2;
 		summaryGrid.Rows.Fixed = 2;
 		summaryGrid.ScrollTips = true;
 		summaryGrid.SelectionMode = SelectionModeEnum.Row;
 		summaryGrid.ShowCursor = true;
 		summaryGrid.Size = new Size(897, 284);
-		summaryGrid.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString(StringTable.cfj(587938534)));
+		summaryGrid.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString(StringTable.Get(587938534)));
 		summaryGrid.TabIndex = 11;
 		summaryGrid.AfterSort += new C1.Win.C1FlexGrid.SortColEventHandler(SummaryGrid_AfterSort);
 		summaryGrid.OwnerDrawCell += new C1.Win.C1FlexGrid.OwnerDrawCellEventHandler(SummaryGrid_OwnerDrawCell);
@@ -905,63 +905,63 @@ System.Drawing.FontStyle.Underline);
 		gridContextMenu.Items.AddRange(new ToolStripItem[] { symbolDetailsMenuItem, symbolWindowMenuItem, menuSeparator1,
 		firstChartMenuItem, secondChartMenuItem, firstWebsiteMenuItem, secondWebsiteMenuItem, secondChartAlternateMenuItem,
 		menuSeparator2, copyMenuItem });
-		gridContextMenu.Name = StringTable.cfj(587949317);
+		gridContextMenu.Name = StringTable.Get(587949317);
 		gridContextMenu.Size = new Size(199, 214);
-		symbolDetailsMenuItem.Image = (Image)ImageResources.cey();
-		symbolDetailsMenuItem.Name = StringTable.cfj(587949363);
+		symbolDetailsMenuItem.Image = (Image)ImageResources.SymbolIcon();
+		symbolDetailsMenuItem.Name = StringTable.Get(587949363);
 		symbolDetailsMenuItem.Size = new Size(198, 22);
-		symbolDetailsMenuItem.Text = StringTable.cfj(587949344);
+		symbolDetailsMenuItem.Text = StringTable.Get(587949344);
 		symbolDetailsMenuItem.Click += new EventHandler(ShowSymbolDetails);
-		symbolWindowMenuItem.Image = (Image)ImageResources.cey();
-		symbolWindowMenuItem.Name = StringTable.cfj(587949508);
+		symbolWindowMenuItem.Image = (Image)ImageResources.SymbolIcon();
+		symbolWindowMenuItem.Name = StringTable.Get(587949508);
 		symbolWindowMenuItem.Size = new Size(198, 22);
-		symbolWindowMenuItem.Text = StringTable.cfj(587949513);
+		symbolWindowMenuItem.Text = StringTable.Get(587949513);
 		symbolWindowMenuItem.Click += new EventHandler(ShowSymbolWindow);
-		menuSeparator1.Name = StringTable.cfj(587949549);
+		menuSeparator1.Name = StringTable.Get(587949549);
 		menuSeparator1.Size = new Size(195, 6);
-		firstChartMenuItem.Image = (Image)ImageResources.ceo();
-		firstChartMenuItem.Name = StringTable.cfj(587949447);
+		firstChartMenuItem.Image = (Image)ImageResources.FirstChartIcon();
+		firstChartMenuItem.Name = StringTable.Get(587949447);
 		firstChartMenuItem.Size = new Size(198, 22);
-		firstChartMenuItem.Text = StringTable.cfj(587949502);
+		firstChartMenuItem.Text = StringTable.Get(587949502);
 		firstChartMenuItem.Click += new EventHandler(ShowFirstChart);
-		secondChartMenuItem.Image = (Image)ImageResources.cej();
-		secondChartMenuItem.Name = StringTable.cfj(587949483);
+		secondChartMenuItem.Image = (Image)ImageResources.SecondChartIcon();
+		secondChartMenuItem.Name = StringTable.Get(587949483);
 		secondChartMenuItem.Size = new Size(198, 22);
-		secondChartMenuItem.Text = StringTable.cfj(587949121);
+		secondChartMenuItem.Text = StringTable.Get(587949121);
 		secondChartMenuItem.Click += new EventHandler(ShowSecondChart);
-		firstWebsiteMenuItem.Image = (Image)ImageResources.cek();
-		firstWebsiteMenuItem.Name = StringTable.cfj(587949181);
+		firstWebsiteMenuItem.Image = (Image)ImageResources.WebsiteIcon();
+		firstWebsiteMenuItem.Name = StringTable.Get(587949181);
 		firstWebsiteMenuItem.Size = new Size(198, 22);
-		firstWebsiteMenuItem.Text = StringTable.cfj(587949163);
+		firstWebsiteMenuItem.Text = StringTable.Get(587949163);
 		firstWebsiteMenuItem.Click += new EventHandler(OpenFirstWebsite);
-		secondWebsiteMenuItem.Image = (Image)ImageResources.cek();
-		secondWebsiteMenuItem.Name = StringTable.cfj(587949057);
+		secondWebsiteMenuItem.Image = (Image)ImageResources.WebsiteIcon();
+		secondWebsiteMenuItem.Name = StringTable.Get(587949057);
 		secondWebsiteMenuItem.Size = new Size(198, 22);
-		secondWebsiteMenuItem.Text = StringTable.cfj(587949117);
+		secondWebsiteMenuItem.Text = StringTable.Get(587949117);
 		secondWebsiteMenuItem.Click += new EventHandler(OpenSecondWebsite);
-		secondChartAlternateMenuItem.Image = (Image)resources.GetObject(StringTable.cfj(587949269));
-		secondChartAlternateMenuItem.Name = StringTable.cfj(587949257);
+		secondChartAlternateMenuItem.Image = (Image)resources.GetObject(StringTable.Get(587949269));
+		secondChartAlternateMenuItem.Name = StringTable.Get(587949257);
 		secondChartAlternateMenuItem.Size = new Size(198, 22);
-		secondChartAlternateMenuItem.Text = StringTable.cfj(587949287);
+		secondChartAlternateMenuItem.Text = StringTable.Get(587949287);
 		secondChartAlternateMenuItem.Click += new EventHandler(ShowSecondChartAlternate);
-		menuSeparator2.Name = StringTable.cfj(587949241);
+		menuSeparator2.Name = StringTable.Get(587949241);
 		menuSeparator2.Size = new Size(195, 6);
 		scriptTextBox.CharacterCasing = CharacterCasing.Upper;
-		scriptTextBox.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+		scriptTextBox.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
 		scriptTextBox.Location = new Point(57, 1);
-		scriptTextBox.Name = StringTable.cfj(587950847);
+		scriptTextBox.Name = StringTable.Get(587950847);
 		scriptTextBox.Size = new Size(71, 20);
 		scriptTextBox.TabIndex = 0;
 		scriptTextBox.Enter += new EventHandler(ScriptTextBox_Enter);
 		scriptTextBox.KeyPress += new KeyPressEventHandler(ScriptTextBox_KeyPress);
 		scriptLabel.AutoSize = true;
 		scriptLabel.BackColor = Color.Transparent;
-		scriptLabel.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+		scriptLabel.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
 		scriptLabel.Location = new Point(11, 5);
-		scriptLabel.Name = StringTable.cfj(587947869);
+		scriptLabel.Name = StringTable.Get(587947869);
 		scriptLabel.Size = new Size(39, 13);
 		scriptLabel.TabIndex = 15;
-		scriptLabel.Text = StringTable.cfj(587949924);
+		scriptLabel.Text = StringTable.Get(587949924);
 		topPanel.Controls.Add(printButton);
 		topPanel.Controls.Add(statusLabel);
 		topPanel.Controls.Add(scriptLabel);
@@ -969,33 +969,33 @@ System.Drawing.FontStyle.Underline);
 		topPanel.Controls.Add(viewButton);
 		topPanel.Dock = DockStyle.Top;
 		topPanel.Location = new Point(0, 0);
-		topPanel.Name = StringTable.cfj(587946669);
+		topPanel.Name = StringTable.Get(587946669);
 		topPanel.Size = new Size(901, 24);
 		topPanel.TabIndex = 17;
 		topPanel.Paint += new PaintEventHandler(TopPanel_Paint);
 		printButton.BackColor = Color.Transparent;
-		printButton.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold);
+		printButton.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold);
 		printButton.Location = new Point(224, 1);
-		printButton.Name = StringTable.cfj(587951010);
+		printButton.Name = StringTable.Get(587951010);
 		printButton.Size = new Size(75, 21);
 		printButton.TabIndex = 24;
-		printButton.Text = StringTable.cfj(587950673);
+		printButton.Text = StringTable.Get(587950673);
 		printButton.UseVisualStyleBackColor = false;
 		printButton.Click += new EventHandler(PrintButton_Click);
 		statusLabel.BackColor = Color.Transparent;
-		statusLabel.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold);
+		statusLabel.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold);
 		statusLabel.Location = new Point(307, 4);
-		statusLabel.Name = StringTable.cfj(587938462);
+		statusLabel.Name = StringTable.Get(587938462);
 		statusLabel.Size = new Size(259, 15);
 		statusLabel.TabIndex = 23;
-		statusLabel.Text = StringTable.cfj(587952072);
+		statusLabel.Text = StringTable.Get(587952072);
 		viewButton.BackColor = Color.Transparent;
-		viewButton.Font = new Font(StringTable.cfj(587955765), 8.25F, FontStyle.Bold);
+		viewButton.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold);
 		viewButton.Location = new Point(139, 1);
-		viewButton.Name = StringTable.cfj(587950954);
+		viewButton.Name = StringTable.Get(587950954);
 		viewButton.Size = new Size(75, 21);
 		viewButton.TabIndex = 1;
-		viewButton.Text = StringTable.cfj(587950875);
+		viewButton.Text = StringTable.Get(587950875);
 		viewButton.UseVisualStyleBackColor = false;
 		viewButton.Click += new EventHandler(ViewButton_Click);
 		chainGrid.AllowDragging = AllowDraggingEnum.None;
@@ -1005,23 +1005,23 @@ System.Drawing.FontStyle.Underline);
 		chainGrid.AutoSearch = AutoSearchEnum.FromTop;
 		chainGrid.AutoSearchDelay = 2;
 		chainGrid.BackColor = Color.White;
-		chainGrid.ColumnInfo = resources.GetString(StringTable.cfj(587938447));
+		chainGrid.ColumnInfo = resources.GetString(StringTable.Get(587938447));
 		chainGrid.ContextMenuStrip = gridContextMenu;
 		chainGrid.Dock = DockStyle.Fill;
 		chainGrid.DrawMode = DrawModeEnum.OwnerDraw;
 		chainGrid.ExtendLastCol = true;
 		chainGrid.FocusRect = FocusRectEnum.None;
-		chainGrid.Font = new Font(StringTable.cfj(587955523), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+		chainGrid.Font = new Font(StringTable.Get(587955523), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
 		chainGrid.ForeColor = SystemColors.WindowText;
 		chainGrid.HighLight = C1.Win.C1FlexGrid.HighLightEnum.Never;
 		chainGrid.Location = new Point(0, 0);
-		chainGrid.Name = StringTable.cfj(587938467);
+		chainGrid.Name = StringTable.Get(587938467);
 		chainGrid.Rows.Count = 1;
 		chainGrid.ScrollTips = true;
 		chainGrid.SelectionMode = SelectionModeEnum.Row;
 		chainGrid.ShowCursor = true;
 		chainGrid.Size = new Size(897, 259);
-		chainGrid.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString(StringTable.cfj(587938140)));
+		chainGrid.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString(StringTable.Get(587938140)));
 		chainGrid.TabIndex = 11;
 		chainGrid.AfterSort += new C1.Win.C1FlexGrid.SortColEventHandler(ChainGrid_AfterSort);
 		chainGrid.OwnerDrawCell += new C1.Win.C1FlexGrid.OwnerDrawCellEventHandler(ChainGrid_OwnerDrawCell);
@@ -1033,13 +1033,13 @@ System.Drawing.FontStyle.Underline);
 		printPreviewDialog.ClientSize = new Size(400, 300);
 		printPreviewDialog.Document = printDocument;
 		printPreviewDialog.Enabled = true;
-		printPreviewDialog.Icon = (Icon)resources.GetObject(StringTable.cfj(587950929));
-		printPreviewDialog.Name = StringTable.cfj(587950960);
+		printPreviewDialog.Icon = (Icon)resources.GetObject(StringTable.Get(587950929));
+		printPreviewDialog.Name = StringTable.Get(587950960);
 		printPreviewDialog.Visible = false;
 		splitContainer.BorderStyle = BorderStyle.Fixed3D;
 		splitContainer.Dock = DockStyle.Fill;
 		splitContainer.Location = new Point(0, 24);
-		splitContainer.Name = StringTable.cfj(587938164);
+		splitContainer.Name = StringTable.Get(587938164);
 		splitContainer.Orientation = Orientation.Horizontal;
 		splitContainer.Panel1.Controls.Add(chainGrid);
 		splitContainer.Panel1.RightToLeft = RightToLeft.No;
@@ -1049,9 +1049,9 @@ System.Drawing.FontStyle.Underline);
 		splitContainer.SplitterDistance = 263;
 		splitContainer.SplitterWidth = 6;
 		splitContainer.TabIndex = 18;
-		copyMenuItem.Name = StringTable.cfj(587938146);
+		copyMenuItem.Name = StringTable.Get(587938146);
 		copyMenuItem.Size = new Size(198, 22);
-		copyMenuItem.Text = StringTable.cfj(587938078);
+		copyMenuItem.Text = StringTable.Get(587938078);
 		copyMenuItem.Click += new EventHandler(CopySymbol_Click);
 		AcceptButton = viewButton;
 		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -1059,8 +1059,8 @@ System.Drawing.FontStyle.Underline);
 		ClientSize = new Size(901, 581);
 		this.Controls.Add(splitContainer);
 		this.Controls.Add(topPanel);
-		this.Name = StringTable.cfj(587953176);
-		this.Text = StringTable.cfj(587938056);
+		this.Name = StringTable.Get(587953176);
+		this.Text = StringTable.Get(587938056);
 		Activated += new EventHandler(Form_Activated);
 		FormClosing += new FormClosingEventHandler(Form_FormClosing);
 		Load += new EventHandler(Form_Load);
