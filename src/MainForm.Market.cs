@@ -12,7 +12,7 @@ public sealed partial class MainForm
 	// The screen that asked the symbol search for a symbol (null: the symbol's information is shown).
 	private Form symbolAsker;
 
-	public SelectionTracker SelectionTracker => tracker ?? (tracker = new SelectionTracker(this, new Dictionary<string, ToolStripMenuItem> { { "Monitor", operationsMenuItem17 } }));
+	public SelectionTracker SelectionTracker => tracker ?? (tracker = new SelectionTracker(this, new Dictionary<string, ToolStripMenuItem> { { "Monitor", settlementMonitorMenuItem } }));
 
 	// The market-by-price screen.
 	public TradeDetailForm MarketByPrice => Screen<TradeDetailForm>();

@@ -13,13 +13,13 @@ public sealed partial class MainForm
 	private string reportSession;
 
 	// The check item the scrip-wise position reads to colour its buy and sell columns.
-	public ToolStripMenuItem ColourSidesMenuItem => viewMenuItem6;
+	public ToolStripMenuItem ColourSidesMenuItem => reservedMenuItem;
 
 	// The status label the message window's session messages write to.
-	public ToolStripStatusLabel SessionMessageLabel => topStatusLabel14;
+	public ToolStripStatusLabel SessionMessageLabel => sessionMessageLabel;
 
 	// The check item that lets position summaries show as balloons.
-	public ToolStripMenuItem ShowPositionMessagesMenuItem => extraMenuItem5;
+	public ToolStripMenuItem ShowPositionMessagesMenuItem => showPositionMessagesMenuItem;
 
 	// Today's trades (double-click on the scrip-wise position's "Today" columns).
 	public void ShowTodaysTrades() => ShowScreen<TradelogForm>();
@@ -107,21 +107,21 @@ public sealed partial class MainForm
 		form.FormClosed -= OnMessageWindowClosed;
 		form.FormClosed += OnMessageWindowClosed;
 		ShowMessageOptions();
-		extraMenu.Visible = extraMenu.Enabled = true;
+		messageOptionsMenu.Visible = messageOptionsMenu.Enabled = true;
 	}
 
 	// The Message Options items show the settings they switch.
 	private void ShowMessageOptions()
 	{
-		extraMenuItem1.Checked = Settings.Default.mnuSaveMessages_Checked;
-		extraMenuItem2.Checked = Settings.Default.mnuBeepOnExecution_Checked;
-		extraMenuItem3.Checked = Settings.Default.mnuBeepOnCancel_Checked;
-		extraMenuItem4.Checked = Settings.Default.mnuScrollup_Checked;
-		extraMenuItem5.Checked = Settings.Default.mnuShowCaps_Checked;
+		saveMessagesMenuItem.Checked = Settings.Default.mnuSaveMessages_Checked;
+		beepOnExecutionMenuItem.Checked = Settings.Default.mnuBeepOnExecution_Checked;
+		beepOnCancelMenuItem.Checked = Settings.Default.mnuBeepOnCancel_Checked;
+		scrollMessagesUpMenuItem.Checked = Settings.Default.mnuScrollup_Checked;
+		showPositionMessagesMenuItem.Checked = Settings.Default.mnuShowCaps_Checked;
 	}
 
 	private void OnMessageWindowClosed(object sender, FormClosedEventArgs e)
 	{
-		extraMenu.Visible = extraMenu.Enabled = false;
+		messageOptionsMenu.Visible = messageOptionsMenu.Enabled = false;
 	}
 }

@@ -18,30 +18,30 @@ public sealed partial class MainForm
 {
 	private IContainer components;
 	private MenuStrip mainMenuStrip;
-	private ToolStripMenuItem systemMenu, loginMenuItem, systemMenuItem2, systemMenuItem3, exitMenuItem;
-	private ToolStripMenuItem operationsMenu, operationsMenuItem1, operationsMenuItem2, operationsMenuItem3, operationsMenuItem4, operationsMenuItem5, operationsMenuItem6, operationsMenuItem7, operationsMenuItem8, operationsMenuItem9, operationsMenuItem10, operationsMenuItem11, operationsMenuItem12, operationsMenuItem13, operationsMenuItem14, operationsMenuItem15, operationsMenuItem16, operationsMenuItem17, operationsMenuItem18, operationsMenuItem19, operationsMenuItem20, operationsMenuItem21, operationsSubMenu, operationsSubMenuItem1, operationsSubMenuItem2, operationsMenuItem22, operationsMenuItem23, operationsMenuItem24, operationsMenuItem25;
-	private ToolStripMenuItem viewMenu, viewMenuItem1, viewMenuItem2, viewMenuItem3, viewMenuItem4, viewMenuItem5, viewMenuItem6, viewMenuItem7;
-	private ToolStripMenuItem orderMenu, orderMenuItem1, orderMenuItem2, orderMenuItem3, orderMenuItem4, orderMenuItem5, orderMenuItem6, orderMenuItem7, orderMenuItem8, orderMenuItem9, orderMenuItem10, orderMenuItem11;
-	private ToolStripMenuItem extraMenu, extraMenuItem1, extraMenuItem2, extraMenuItem3, extraMenuItem4, extraMenuItem5;
-	private ToolStripMenuItem windowMenu, windowMenuItem1, windowMenuItem2, windowMenuItem3, windowMenuItem4, windowMenuItem5, windowMenuItem6, windowMenuItem7;
-	private ToolStripMenuItem helpMenu, helpMenuItem1, helpMenuItem2, helpMenuItem3;
-	private ToolStripMenuItem toolbarButton1, toolbarButton2, toolbarButton3, toolbarButton4, toolbarButton5, toolbarButton6, toolbarButton7, toolbarButton8, toolbarButton9, toolbarButton10, toolbarButton11, toolbarButton12, toolbarButton13, toolbarButton14, toolbarButton15;
-	private ToolStripSeparator systemSeparator1, systemSeparator2, operationsSeparator1, operationsSeparator2, operationsSeparator3, viewSeparator, orderSeparator, extraSeparator;
+	private ToolStripMenuItem fileMenu, loginMenuItem, lockMenuItem, changePasswordMenuItem, exitMenuItem;
+	private ToolStripMenuItem tradingMenu, marketWatchMenuItem, indexWatchMenuItem, newsMenuItem, messageWindowMenuItem, marketByOrderMenuItem, marketByPriceMenuItem, chartsMenuItem, pivotCalculatorMenuItem, outstandingOrdersMenuItem, tradeLogMenuItem, stockLedgerMenuItem, scripWisePositionMenuItem, tradeReconciliationMenuItem, positionExposureMenuItem, clientBalanceReportMenuItem, symbolSearchMenuItem, settlementMonitorMenuItem, openPositionsMenuItem, watchListMenuItem, downloadUpdatesMenuItem, clearMessagesMenuItem, reportsMenu, dailyReportMenuItem, monthlyReportMenuItem, symbolInformationMenuItem, refreshMenuItem, productActivationMenuItem, showAlertsMenuItem;
+	private ToolStripMenuItem viewMenu, mainToolbarMenuItem, topStatusBarMenuItem, noticeMenuItem, fullScreenMenuItem, showToolbarButtonsMenuItem, reservedMenuItem, fontSizeMenuItem;
+	private ToolStripMenuItem orderMenu, buyMenuItem, sellMenuItem, marginBuyMenuItem, forwardBuyMenuItem, shortSellMenuItem, modifyMenuItem, cancelMenuItem, buyOdlMenuItem, sellOdlMenuItem, buyToCoverOdlMenuItem, shortSellOdlMenuItem;
+	private ToolStripMenuItem messageOptionsMenu, saveMessagesMenuItem, beepOnExecutionMenuItem, beepOnCancelMenuItem, scrollMessagesUpMenuItem, showPositionMessagesMenuItem;
+	private ToolStripMenuItem utilitiesMenu, intradayMenuItem, quotesMenuItem, pivotsMenuItem, webPortalMenuItem, marginCalculatorMenuItem, priceCalculatorMenuItem, themesMenuItem;
+	private ToolStripMenuItem helpMenu, shortcutKeysMenuItem, aboutMenuItem, supportMenuItem;
+	private ToolStripMenuItem marketWatchToolbarButton, clockToolbarButton, buyToolbarButton, sellToolbarButton, modifyToolbarButton, cancelToolbarButton, tradeLogToolbarButton, outstandingOrdersToolbarButton, scripWisePositionToolbarButton, positionExposureToolbarButton, reconnectToolbarButton, marginCalculatorToolbarButton, intradayChartToolbarButton, quoteDetailsToolbarButton, pivotPointsToolbarButton;
+	private ToolStripSeparator fileSeparator1, fileSeparator2, tradingSeparator1, tradingSeparator2, tradingSeparator3, viewSeparator, orderSeparator, messageOptionsSeparator;
 	private StatusStrip bottomStatusStrip, topStatusStrip;
 	private ToolStripStatusLabel bottomStatusLeftLabel, bottomStatusCenterLabel, bottomStatusRightLabel, bottomStatusInfoLabel;
-	private ToolStripStatusLabel topStatusLabel1, topStatusLabel2, topStatusLabel3, topStatusLabel4, topStatusLabel5, topStatusLabel6, topStatusLabel7, topStatusLabel8, topStatusLabel9, topStatusLabel10, topStatusLabel11, topStatusLabel12, topStatusLabel13, topStatusLabel14, topStatusLabel15, topStatusLabel16, topStatusLabel17;
-	private ToolStripSplitButton topSplitButton;
+	private ToolStripStatusLabel marketStateLabel, topStatusLabel2, topStatusLabel3, indexValueLabel, indexChangeLabel, indexHighLabel, topStatusLabel7, indexLowLabel, topStatusLabel9, topStatusLabel10, indexVolumeLabel, indexChangePercentLabel, indexTradedValueLabel, sessionMessageLabel, advancersLabel, declinersLabel, unchangedLabel;
+	private ToolStripSplitButton indexSplitButton;
 	private StatusOrb connectionOrb;
-	private Panel loginPanel, noticePanel, secondaryPanel, contentPanel, tertiaryPanel;
-	private TextBox loginPasswordTextBox, loginUserTextBox, loginCodeTextBox, loginHiddenTextBox;
-	private TextBox secondaryTextBox2, secondaryTextBox3, secondaryTextBox4, secondaryUserTextBox, secondaryCodeTextBox;
-	private TextBox tertiaryTextBox1, tertiaryTextBox2, tertiaryTextBox3, tertiaryTextBox4, tertiaryTextBox5, tertiaryCodeTextBox;
-	private Label loginTitleLabel, loginFooterLabel, noticeLabel, secondaryTitleLabel, secondaryFooterLabel, tertiaryTitleLabel, tertiaryFooterLabel;
-	private LinkLabel loginLinkLabel, secondaryLinkLabel;
-	private Button loginCloseButton, loginButton, exitButton, secondaryCancelButton, secondaryCloseButton, secondaryConfirmButton, tertiaryCancelButton, tertiaryCloseButton, tertiaryConfirmButton;
+	private Panel loginPanel, noticePanel, forgotPasswordPanel, contentPanel, signUpPanel;
+	private TextBox loginPasswordTextBox, loginUserTextBox, loginServerTextBox, loginHiddenTextBox;
+	private TextBox forgotMobileTextBox, forgotEmailTextBox, forgotPhoneTextBox, forgotUserTextBox, forgotServerTextBox;
+	private TextBox signUpNameTextBox, signUpEmailTextBox, signUpPhoneTextBox, signUpCityTextBox, signUpCountryTextBox, signUpServerTextBox;
+	private Label loginTitleLabel, loginFooterLabel, noticeLabel, forgotPasswordTitleLabel, forgotPasswordFooterLabel, signUpTitleLabel, signUpFooterLabel;
+	private LinkLabel signUpLinkLabel, forgotPasswordLinkLabel;
+	private Button loginCloseButton, loginButton, exitButton, forgotPasswordBackButton, forgotPasswordCloseButton, resetPasswordButton, signUpBackButton, signUpCloseButton, signUpSubmitButton;
 	private ProgressBar loginProgressBar;
-	private GroupBox loginOptionGroupBox;
-	private CheckBox loginOptionCheckBox;
+	private GroupBox serverAddressGroupBox;
+	private CheckBox serverAddressCheckBox;
 	private ImageList optionImageList;
 	private System.Windows.Forms.Timer mainTimer;
 	private NotifyIcon trayIcon;
@@ -106,7 +106,7 @@ public sealed partial class MainForm
 
 	private void OnFormResize(object sender, EventArgs e)
 	{
-		foreach (Panel panel in new Panel[] { loginPanel, secondaryPanel, tertiaryPanel })
+		foreach (Panel panel in new Panel[] { loginPanel, forgotPasswordPanel, signUpPanel })
 		{
 			panel.Location = new Point(Math.Max(0, (contentPanel.ClientSize.Width - panel.Width) / 2), Math.Max(0, (contentPanel.ClientSize.Height - logoPictureBox.Height - panel.Height) / 2));
 		}
@@ -116,8 +116,8 @@ public sealed partial class MainForm
 	private void ShowPanel(Panel panel)
 	{
 		loginPanel.Visible = panel == loginPanel;
-		secondaryPanel.Visible = panel == secondaryPanel;
-		tertiaryPanel.Visible = panel == tertiaryPanel;
+		forgotPasswordPanel.Visible = panel == forgotPasswordPanel;
+		signUpPanel.Visible = panel == signUpPanel;
 		OnFormResize(this, EventArgs.Empty);
 		panel.BringToFront();
 	}
@@ -125,7 +125,7 @@ public sealed partial class MainForm
 	private void OnMainTimerTick(object sender, EventArgs e)
 	{
 		string clock = DateTime.Now.ToString(StringTable.Get(587952089));
-		toolbarButton2.Text = clock;
+		clockToolbarButton.Text = clock;
 		bottomStatusCenterLabel.Text = clock;
 	}
 
@@ -185,10 +185,10 @@ public sealed partial class MainForm
 		loginPasswordTextBox.PasswordChar = loginPasswordTextBox.Text == (string)loginPasswordTextBox.Tag ? '\0' : '*';
 	}
 
-	private void OnLoginOptionCheckedChanged(object sender, EventArgs e)
+	private void OnServerAddressCheckedChanged(object sender, EventArgs e)
 	{
-		loginCodeTextBox.Enabled = loginOptionCheckBox.Checked;
-		loginOptionCheckBox.ImageIndex = loginOptionCheckBox.Checked ? 1 : 0;
+		loginServerTextBox.Enabled = serverAddressCheckBox.Checked;
+		serverAddressCheckBox.ImageIndex = serverAddressCheckBox.Checked ? 1 : 0;
 	}
 
 	private void OnLoginFieldKeyPress(object sender, KeyPressEventArgs e)
@@ -201,34 +201,34 @@ public sealed partial class MainForm
 	}
 
 	// Numbers only.
-	private void OnSecondaryTextBox2KeyPress(object sender, KeyPressEventArgs e)
+	private void OnForgotMobileTextBoxKeyPress(object sender, KeyPressEventArgs e)
 	{
 		e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
 	}
 
-	private void OnSecondaryTextBox4KeyPress(object sender, KeyPressEventArgs e)
+	private void OnForgotPhoneTextBoxKeyPress(object sender, KeyPressEventArgs e)
 	{
-		OnSecondaryTextBox2KeyPress(sender, e);
+		OnForgotMobileTextBoxKeyPress(sender, e);
 	}
 
-	private void OnTertiaryTextBox3KeyPress(object sender, KeyPressEventArgs e)
+	private void OnSignUpPhoneTextBoxKeyPress(object sender, KeyPressEventArgs e)
 	{
-		OnSecondaryTextBox2KeyPress(sender, e);
+		OnForgotMobileTextBoxKeyPress(sender, e);
 	}
 
-	private void OnSecondaryLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+	private void OnForgotPasswordLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
-		secondaryFooterLabel.Text = StringTable.Get(587946906);
-		ShowPanel(secondaryPanel);
+		forgotPasswordFooterLabel.Text = StringTable.Get(587946906);
+		ShowPanel(forgotPasswordPanel);
 	}
 
-	private void OnLoginLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+	private void OnSignUpLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
-		tertiaryFooterLabel.Text = StringTable.Get(587946906);
-		ShowPanel(tertiaryPanel);
+		signUpFooterLabel.Text = StringTable.Get(587946906);
+		ShowPanel(signUpPanel);
 	}
 
-	private void OnCancelButtonClick(object sender, EventArgs e)
+	private void OnBackButtonClick(object sender, EventArgs e)
 	{
 		ShowPanel(loginPanel);
 	}
@@ -302,7 +302,7 @@ public sealed partial class MainForm
 		PaintBackground(sender, e);
 	}
 
-	private void OnSecondaryPanelPaint(object sender, PaintEventArgs e)
+	private void OnForgotPasswordPanelPaint(object sender, PaintEventArgs e)
 	{
 		PaintBackground(sender, e);
 	}
@@ -329,44 +329,44 @@ public sealed partial class MainForm
 		bottomStatusInfoLabel.ForeColor = connectionOrb.GetBaseColor() == Color.Red ? Color.Red : Color.Green;
 	}
 
-	private void OnExtraMenuItem1Click(object sender, EventArgs e)
+	private void OnSaveMessagesMenuItemClick(object sender, EventArgs e)
 	{
-		extraMenuItem1.Checked = Settings.Default.mnuSaveMessages_Checked = !Settings.Default.mnuSaveMessages_Checked;
+		saveMessagesMenuItem.Checked = Settings.Default.mnuSaveMessages_Checked = !Settings.Default.mnuSaveMessages_Checked;
 	}
 
-	private void OnExtraMenuItem2Click(object sender, EventArgs e)
+	private void OnBeepOnExecutionMenuItemClick(object sender, EventArgs e)
 	{
-		extraMenuItem2.Checked = Settings.Default.mnuBeepOnExecution_Checked = !Settings.Default.mnuBeepOnExecution_Checked;
+		beepOnExecutionMenuItem.Checked = Settings.Default.mnuBeepOnExecution_Checked = !Settings.Default.mnuBeepOnExecution_Checked;
 	}
 
-	private void OnExtraMenuItem3Click(object sender, EventArgs e)
+	private void OnBeepOnCancelMenuItemClick(object sender, EventArgs e)
 	{
-		extraMenuItem3.Checked = Settings.Default.mnuBeepOnCancel_Checked = !Settings.Default.mnuBeepOnCancel_Checked;
+		beepOnCancelMenuItem.Checked = Settings.Default.mnuBeepOnCancel_Checked = !Settings.Default.mnuBeepOnCancel_Checked;
 	}
 
-	private void OnExtraMenuItem4Click(object sender, EventArgs e)
+	private void OnScrollMessagesUpMenuItemClick(object sender, EventArgs e)
 	{
-		extraMenuItem4.Checked = Settings.Default.mnuScrollup_Checked = !Settings.Default.mnuScrollup_Checked;
+		scrollMessagesUpMenuItem.Checked = Settings.Default.mnuScrollup_Checked = !Settings.Default.mnuScrollup_Checked;
 	}
 
-	private void OnExtraMenuItem5Click(object sender, EventArgs e)
+	private void OnShowPositionMessagesMenuItemClick(object sender, EventArgs e)
 	{
-		extraMenuItem5.Checked = Settings.Default.mnuShowCaps_Checked = !Settings.Default.mnuShowCaps_Checked;
+		showPositionMessagesMenuItem.Checked = Settings.Default.mnuShowCaps_Checked = !Settings.Default.mnuShowCaps_Checked;
 	}
 
-	private void OnHelpMenuItem1Click(object sender, EventArgs e)
+	private void OnShortcutKeysMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<GridForm>();
 	}
 
-	private void OnHelpMenuItem2Click(object sender, EventArgs e)
+	private void OnAboutMenuItemClick(object sender, EventArgs e)
 	{
-		MessageBox.Show(this, StringTable.Get(587935950) + " " + Application.ProductVersion + Environment.NewLine + SharedState.ProductName + " - " + SharedState.UserName + " @ " + ServerHost, helpMenuItem2.Text.Replace("&", string.Empty));
+		MessageBox.Show(this, StringTable.Get(587935950) + " " + Application.ProductVersion + Environment.NewLine + SharedState.ProductName + " - " + SharedState.UserName + " @ " + ServerHost, aboutMenuItem.Text.Replace("&", string.Empty));
 	}
 
-	private void OnHelpMenuItem3Click(object sender, EventArgs e)
+	private void OnSupportMenuItemClick(object sender, EventArgs e)
 	{
-		MessageBox.Show(this, "Support: " + SharedState.Phone, helpMenuItem3.Text.Replace("&", string.Empty));
+		MessageBox.Show(this, "Support: " + SharedState.Phone, supportMenuItem.Text.Replace("&", string.Empty));
 	}
 
 	private void OnLoginButtonClick(object sender, EventArgs e)
@@ -396,7 +396,7 @@ public sealed partial class MainForm
 		SharedState.CurrentPassword = HexEncoder.ToXorHex(password);
 		string host;
 		int port;
-		Address(loginCodeTextBox, out host, out port);
+		Address(loginServerTextBox, out host, out port);
 		backgroundWorker.RunWorkerAsync(new object[] { host, port, "LOGIN|" + user + "|" + SharedState.CurrentPassword });
 	}
 
@@ -411,143 +411,143 @@ public sealed partial class MainForm
 		ShowScreen<PriceGridForm>();
 	}
 
-	private void OnOperationsMenuItem1Click(object sender, EventArgs e)
+	private void OnMarketWatchMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<MainGridForm>();
 	}
 
-	private void OnOperationsMenuItem2Click(object sender, EventArgs e)
+	private void OnIndexWatchMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<RowGridForm>();
 	}
 
-	private void OnOperationsMenuItem3Click(object sender, EventArgs e)
+	private void OnNewsMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<PriceGridForm>();
 	}
 
-	private void OnOperationsMenuItem4Click(object sender, EventArgs e)
+	private void OnMessageWindowMenuItemClick(object sender, EventArgs e)
 	{
 		ShowMessageWindow();
 	}
 
-	private void OnOperationsMenuItem5Click(object sender, EventArgs e)
+	private void OnMarketByOrderMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<PriceGridForm2>();
 	}
 
-	private void OnOperationsMenuItem6Click(object sender, EventArgs e)
+	private void OnMarketByPriceMenuItemClick(object sender, EventArgs e)
 	{
 		ShowChild(MarketByPrice);
 	}
 
-	private void OnOperationsMenuItem7Click(object sender, EventArgs e)
+	private void OnChartsMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<QuoteChartForm>();
 	}
 
-	private void OnOperationsMenuItem8Click(object sender, EventArgs e)
+	private void OnPivotCalculatorMenuItemClick(object sender, EventArgs e)
 	{
 		AskSymbol(ShowScreen<PivotReportForm>());
 	}
 
-	private void OnOperationsMenuItem9Click(object sender, EventArgs e)
+	private void OnOutstandingOrdersMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<OutstandingTradesForm>();
 	}
 
-	private void OnOperationsMenuItem10Click(object sender, EventArgs e)
+	private void OnTradeLogMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<TradelogForm>();
 	}
 
-	private void OnOperationsMenuItem11Click(object sender, EventArgs e)
+	private void OnStockLedgerMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<StockLedgerForm>();
 	}
 
-	private void OnOperationsMenuItem12Click(object sender, EventArgs e)
+	private void OnScripWisePositionMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<CostEstimateForm>();
 	}
 
-	private void OnOperationsMenuItem13Click(object sender, EventArgs e)
+	private void OnTradeReconciliationMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<TradeLogForm>();
 	}
 
-	private void OnOperationsMenuItem14Click(object sender, EventArgs e)
+	private void OnPositionExposureMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<LookupForm>();
 	}
 
 	// Client Balance Report: the ledger of a client's buys and sells with their totals.
-	private void OnOperationsMenuItem15Click(object sender, EventArgs e)
+	private void OnClientBalanceReportMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<StockLedgerForm>();
 	}
 
-	private void OnOperationsMenuItem16Click(object sender, EventArgs e)
+	private void OnSymbolSearchMenuItemClick(object sender, EventArgs e)
 	{
 		AskSymbol(ActiveMdiChild);
 	}
 
-	private void OnOperationsMenuItem17Click(object sender, EventArgs e)
+	private void OnSettlementMonitorMenuItemClick(object sender, EventArgs e)
 	{
 		ShowMonitor();
 	}
 
-	private void OnOperationsMenuItem18Click(object sender, EventArgs e)
+	private void OnOpenPositionsMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<OutstandingOrdersForm>();
 	}
 
 	// Watch List: the market watch (its title is "Watch List").
-	private void OnOperationsMenuItem19Click(object sender, EventArgs e)
+	private void OnWatchListMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<MainGridForm>();
 	}
 
-	private void OnOperationsMenuItem20Click(object sender, EventArgs e)
+	private void OnDownloadUpdatesMenuItemClick(object sender, EventArgs e)
 	{
 		DownloadLatestUpdates();
 	}
 
-	private void OnOperationsMenuItem21Click(object sender, EventArgs e)
+	private void OnClearMessagesMenuItemClick(object sender, EventArgs e)
 	{
 		Screen<MessageLogForm>().messageGrid.Rows.Count = 0;
 	}
 
-	private void OnOperationsMenuItem22Click(object sender, EventArgs e)
+	private void OnSymbolInformationMenuItemClick(object sender, EventArgs e)
 	{
 		AskSymbol(ShowScreen<RecordForm>());
 	}
 
 	// Refresh: the server sends the symbols, quotes and market figures again.
-	private void OnOperationsMenuItem23Click(object sender, EventArgs e)
+	private void OnRefreshMenuItemClick(object sender, EventArgs e)
 	{
 		SendRequest("REFRESH");
 	}
 
-	private void OnOperationsMenuItem24Click(object sender, EventArgs e)
+	private void OnProductActivationMenuItemClick(object sender, EventArgs e)
 	{
 		ShowProductGate();
 	}
 
 	// Show Alerts: the tray alerts' toggle.
-	private void OnOperationsMenuItem25Click(object sender, EventArgs e)
+	private void OnShowAlertsMenuItemClick(object sender, EventArgs e)
 	{
 		ShowPositionMessagesMenuItem.PerformClick();
 	}
 
 	// Daily Report: today's trades.
-	private void OnOperationsSubMenuItem1Click(object sender, EventArgs e)
+	private void OnDailyReportMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<TradelogForm>();
 	}
 
 	// Monthly Report: the ledger, between the dates the user chooses.
-	private void OnOperationsSubMenuItem2Click(object sender, EventArgs e)
+	private void OnMonthlyReportMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<StockLedgerForm>();
 	}
@@ -557,20 +557,20 @@ public sealed partial class MainForm
 		OpenOrderTicket((ToolStripItem)sender, "REG");
 	}
 
-	private void OnOrderMenuItem6Click(object sender, EventArgs e)
+	private void OnModifyMenuItemClick(object sender, EventArgs e)
 	{
 		OpenSelectedOrder(false);
 	}
 
-	private void OnOrderMenuItem7Click(object sender, EventArgs e)
+	private void OnCancelMenuItemClick(object sender, EventArgs e)
 	{
 		OpenSelectedOrder(true);
 	}
 
 	// Forgot password: the user ID, registered mobile, e-mail and phone go to the server, which answers in the footer.
-	private void OnSecondaryConfirmButtonClick(object sender, EventArgs e)
+	private void OnResetPasswordButtonClick(object sender, EventArgs e)
 	{
-		SendPanelRequest("RESET", secondaryFooterLabel, secondaryCodeTextBox, secondaryUserTextBox, secondaryTextBox2, secondaryTextBox3, secondaryTextBox4);
+		SendPanelRequest("RESET", forgotPasswordFooterLabel, forgotServerTextBox, forgotUserTextBox, forgotMobileTextBox, forgotEmailTextBox, forgotPhoneTextBox);
 	}
 
 	private void OnShiftOrderMenuItemClick(object sender, EventArgs e)
@@ -579,10 +579,10 @@ public sealed partial class MainForm
 	}
 
 	// Lock: the login panel covers the screens until the user's password is typed again; the notice strip and the index button open nothing meanwhile.
-	private void OnSystemMenuItem2Click(object sender, EventArgs e)
+	private void OnLockMenuItemClick(object sender, EventArgs e)
 	{
 		contentPanel.Visible = true;
-		mainMenuStrip.Enabled = noticePanel.Enabled = topSplitButton.Enabled = false;
+		mainMenuStrip.Enabled = noticePanel.Enabled = indexSplitButton.Enabled = false;
 		loginUserTextBox.Text = SharedState.UserName;
 		loginPasswordTextBox.Text = (string)loginPasswordTextBox.Tag;
 		loginUserTextBox.Focus();
@@ -590,25 +590,25 @@ public sealed partial class MainForm
 		ShowPanel(loginPanel);
 	}
 
-	private void OnSystemMenuItem3Click(object sender, EventArgs e)
+	private void OnChangePasswordMenuItemClick(object sender, EventArgs e)
 	{
 		ShowPasswordChange();
 	}
 
 	// Sign up: name, e-mail, phone, city and country go to the server, which answers in the footer.
-	private void OnTertiaryConfirmButtonClick(object sender, EventArgs e)
+	private void OnSignUpSubmitButtonClick(object sender, EventArgs e)
 	{
-		SendPanelRequest("REGISTER", tertiaryFooterLabel, tertiaryCodeTextBox, tertiaryTextBox1, tertiaryTextBox2, tertiaryTextBox3, tertiaryTextBox4, tertiaryTextBox5);
+		SendPanelRequest("REGISTER", signUpFooterLabel, signUpServerTextBox, signUpNameTextBox, signUpEmailTextBox, signUpPhoneTextBox, signUpCityTextBox, signUpCountryTextBox);
 	}
 
 	// The clock: the server's date and time in the status strip.
-	private void OnToolbarButton2Click(object sender, EventArgs e)
+	private void OnClockToolbarButtonClick(object sender, EventArgs e)
 	{
 		bottomStatusLeftLabel.Text = "Server time: " + DateTime.Now.Subtract(ServerTimeOffset).ToString("dd-MM-yyyy HH:mm:ss");
 	}
 
 	// Reconnect (shown while the link is lost): the same user logs in again.
-	private void OnToolbarButton11Click(object sender, EventArgs e)
+	private void OnReconnectToolbarButtonClick(object sender, EventArgs e)
 	{
 		string reason;
 		if (Attach(ServerHost, Open(ServerHost, serverPort, out reason), reason))
@@ -618,13 +618,13 @@ public sealed partial class MainForm
 	}
 
 	// The index button: the index watch.
-	private void OnTopSplitButtonClick(object sender, EventArgs e)
+	private void OnIndexSplitButtonClick(object sender, EventArgs e)
 	{
 		ShowScreen<RowGridForm>();
 	}
 
 	// A right click asks the server for the market figures again.
-	private void OnTopSplitButtonMouseUp(object sender, MouseEventArgs e)
+	private void OnIndexSplitButtonMouseUp(object sender, MouseEventArgs e)
 	{
 		if (e.Button == MouseButtons.Right)
 		{
@@ -643,39 +643,39 @@ public sealed partial class MainForm
 	}
 
 	// Main Toolbar / Show Toolbar Buttons: the toolbar buttons show or hide.
-	private void OnViewMenuItem1Click(object sender, EventArgs e)
+	private void OnToolbarMenuItemClick(object sender, EventArgs e)
 	{
-		if (sender != viewMenuItem1)
+		if (sender != mainToolbarMenuItem)
 		{
-			viewMenuItem1.Checked = !viewMenuItem1.Checked;
+			mainToolbarMenuItem.Checked = !mainToolbarMenuItem.Checked;
 		}
-		viewMenuItem5.Checked = viewMenuItem1.Checked;
-		ShowToolbarButtons(viewMenuItem1.Checked && IsRunning);
+		showToolbarButtonsMenuItem.Checked = mainToolbarMenuItem.Checked;
+		ShowToolbarButtons(mainToolbarMenuItem.Checked && IsRunning);
 	}
 
 	// Top Status Bar.
-	private void OnViewMenuItem2Click(object sender, EventArgs e)
+	private void OnTopStatusBarMenuItemClick(object sender, EventArgs e)
 	{
-		topStatusStrip.Visible = viewMenuItem2.Checked;
+		topStatusStrip.Visible = topStatusBarMenuItem.Checked;
 	}
 
 	// Shows or hides the notice strip.
-	private void OnViewMenuItem3Click(object sender, EventArgs e)
+	private void OnNoticeMenuItemClick(object sender, EventArgs e)
 	{
-		viewMenuItem3.Checked = !viewMenuItem3.Checked;
-		noticePanel.Visible = viewMenuItem3.Checked && IsRunning;
+		noticeMenuItem.Checked = !noticeMenuItem.Checked;
+		noticePanel.Visible = noticeMenuItem.Checked && IsRunning;
 	}
 
 	// Full Screen: the window without its frame.
-	private void OnViewMenuItem4Click(object sender, EventArgs e)
+	private void OnFullScreenMenuItemClick(object sender, EventArgs e)
 	{
-		FormBorderStyle = viewMenuItem4.Checked ? FormBorderStyle.None : FormBorderStyle.Sizable;
+		FormBorderStyle = fullScreenMenuItem.Checked ? FormBorderStyle.None : FormBorderStyle.Sizable;
 		WindowState = FormWindowState.Normal;
 		WindowState = FormWindowState.Maximized;
 	}
 
 	// Font Size: the grids' font.
-	private void OnViewMenuItem7Click(object sender, EventArgs e)
+	private void OnFontSizeMenuItemClick(object sender, EventArgs e)
 	{
 		using (FontDialog dialog = new FontDialog { Font = Theme.TitleFont })
 		{
@@ -688,49 +688,49 @@ public sealed partial class MainForm
 	}
 
 	// The utilities menu ticks the utilities that are open.
-	private void OnWindowMenuClick(object sender, EventArgs e)
+	private void OnUtilitiesMenuClick(object sender, EventArgs e)
 	{
-		windowMenuItem1.Checked = OpenScreen<ChartForm>() != null;
-		windowMenuItem2.Checked = OpenScreen<QuoteChartForm>() != null;
-		windowMenuItem3.Checked = OpenScreen<PivotReportForm>() != null;
-		windowMenuItem5.Checked = OpenScreen<MarginCalculatorForm>() != null;
-		windowMenuItem6.Checked = OpenScreen<CalculatorForm>() != null;
-		windowMenuItem7.Checked = OpenScreen<ThemeForm>() != null;
+		intradayMenuItem.Checked = OpenScreen<ChartForm>() != null;
+		quotesMenuItem.Checked = OpenScreen<QuoteChartForm>() != null;
+		pivotsMenuItem.Checked = OpenScreen<PivotReportForm>() != null;
+		marginCalculatorMenuItem.Checked = OpenScreen<MarginCalculatorForm>() != null;
+		priceCalculatorMenuItem.Checked = OpenScreen<CalculatorForm>() != null;
+		themesMenuItem.Checked = OpenScreen<ThemeForm>() != null;
 	}
 
-	private void OnWindowMenuItem1Click(object sender, EventArgs e)
+	private void OnIntradayMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<ChartForm>();
 	}
 
 	// Quotes (toolbar: Quote Details): the quote and chart screen.
-	private void OnWindowMenuItem2Click(object sender, EventArgs e)
+	private void OnQuotesMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<QuoteChartForm>();
 	}
 
-	private void OnWindowMenuItem3Click(object sender, EventArgs e)
+	private void OnPivotsMenuItemClick(object sender, EventArgs e)
 	{
-		OnOperationsMenuItem8Click(sender, e);
+		OnPivotCalculatorMenuItemClick(sender, e);
 	}
 
 	// Web Portal: the company profile site (the id of its Name is the position viewer's second web site), for the symbol on the chart.
-	private void OnWindowMenuItem4Click(object sender, EventArgs e)
+	private void OnWebPortalMenuItemClick(object sender, EventArgs e)
 	{
 		OpenWebPage(StringTable.Get(587938621) + ChartSymbol);
 	}
 
-	private void OnWindowMenuItem5Click(object sender, EventArgs e)
+	private void OnMarginCalculatorMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<MarginCalculatorForm>();
 	}
 
-	private void OnWindowMenuItem6Click(object sender, EventArgs e)
+	private void OnPriceCalculatorMenuItemClick(object sender, EventArgs e)
 	{
 		ShowCalculator();
 	}
 
-	private void OnWindowMenuItem7Click(object sender, EventArgs e)
+	private void OnThemesMenuItemClick(object sender, EventArgs e)
 	{
 		ShowScreen<ThemeForm>();
 	}
@@ -751,7 +751,7 @@ public sealed partial class MainForm
 	// The server: the host and port from Settings, or the host[:port] typed in a login panel's server address box when its check box is ticked.
 	private void Address(TextBox addressBox, out string host, out int port)
 	{
-		string[] address = (loginOptionCheckBox.Checked && addressBox.Text != (string)addressBox.Tag ? addressBox.Text.Trim() : string.Empty).Split(':');
+		string[] address = (serverAddressCheckBox.Checked && addressBox.Text != (string)addressBox.Tag ? addressBox.Text.Trim() : string.Empty).Split(':');
 		host = address[0].Length > 0 ? address[0] : Settings.Default.ServerHost;
 		if (address.Length < 2 || !int.TryParse(address[1], out port))
 		{
@@ -857,7 +857,7 @@ public sealed partial class MainForm
 		connectionOrb.SetBaseColor(connected ? Color.LimeGreen : Color.Red);
 		bottomStatusInfoLabel.Text = connected ? "Connected" : StringTable.Get(587933709);
 		SharedState.IsOnline = connected && IsRunning;
-		toolbarButton11.Visible = !connected && IsRunning;
+		reconnectToolbarButton.Visible = !connected && IsRunning;
 		if (!connected)
 		{
 			connection?.Close();
@@ -893,7 +893,7 @@ public sealed partial class MainForm
 				break;
 			case "RESET":
 			case "REGISTER":
-				EndRequest(secondaryPanel.Visible ? secondaryFooterLabel : tertiaryFooterLabel, payload);
+				EndRequest(forgotPasswordPanel.Visible ? forgotPasswordFooterLabel : signUpFooterLabel, payload);
 				break;
 			default:
 				RouteMarketMessage(key, payload);
@@ -914,12 +914,12 @@ public sealed partial class MainForm
 	}
 
 	// The items the designer disables until the user has logged in.
-	private ToolStripItem[] LoggedInItems => new ToolStripItem[] { systemMenuItem2, systemMenuItem3, operationsMenu, operationsMenuItem13, operationsMenuItem15, operationsMenuItem21, operationsMenuItem23, operationsMenuItem24, operationsSubMenu, viewMenu, orderMenu, orderMenuItem6, windowMenu, helpMenuItem2, helpMenuItem3, toolbarButton1 };
+	private ToolStripItem[] LoggedInItems => new ToolStripItem[] { lockMenuItem, changePasswordMenuItem, tradingMenu, tradeReconciliationMenuItem, clientBalanceReportMenuItem, clearMessagesMenuItem, refreshMenuItem, productActivationMenuItem, reportsMenu, viewMenu, orderMenu, modifyMenuItem, utilitiesMenu, aboutMenuItem, supportMenuItem, marketWatchToolbarButton };
 
 	// The toolbar buttons the designer hides until the toolbar is shown (View > Show Toolbar Buttons).
 	private void ShowToolbarButtons(bool visible)
 	{
-		foreach (ToolStripItem button in new ToolStripItem[] { toolbarButton3, toolbarButton4, toolbarButton5, toolbarButton6, toolbarButton7, toolbarButton8, toolbarButton9, toolbarButton10, toolbarButton13, toolbarButton14, toolbarButton15 })
+		foreach (ToolStripItem button in new ToolStripItem[] { buyToolbarButton, sellToolbarButton, modifyToolbarButton, cancelToolbarButton, tradeLogToolbarButton, outstandingOrdersToolbarButton, scripWisePositionToolbarButton, positionExposureToolbarButton, intradayChartToolbarButton, quoteDetailsToolbarButton, pivotPointsToolbarButton })
 		{
 			button.Visible = visible;
 		}
@@ -936,7 +936,7 @@ public sealed partial class MainForm
 		loginPasswordTextBox.Text = (string)loginPasswordTextBox.Tag;
 		loginFooterLabel.Text = string.Empty;
 		contentPanel.Visible = false;
-		mainMenuStrip.Enabled = noticePanel.Enabled = topSplitButton.Enabled = true;
+		mainMenuStrip.Enabled = noticePanel.Enabled = indexSplitButton.Enabled = true;
 		FocusScreens();
 	}
 
@@ -963,13 +963,13 @@ public sealed partial class MainForm
 		EndLogin(string.Empty);
 		StartTools();
 		contentPanel.Visible = false;
-		noticePanel.Visible = viewMenuItem3.Checked;
+		noticePanel.Visible = noticeMenuItem.Checked;
 		foreach (ToolStripItem item in LoggedInItems)
 		{
 			item.Enabled = true;
 		}
-		operationsMenuItem24.Visible = true;
-		ShowToolbarButtons(viewMenuItem1.Checked);
+		productActivationMenuItem.Visible = true;
+		ShowToolbarButtons(mainToolbarMenuItem.Checked);
 		FocusScreens();
 		bottomStatusRightLabel.Text = f[3] + " (" + f[1] + ")";
 		Text = StringTable.Get(587935950) + " - " + f[1];
@@ -1013,7 +1013,7 @@ public sealed partial class MainForm
 		{
 			item.Enabled = false;
 		}
-		operationsMenuItem24.Visible = false;
+		productActivationMenuItem.Visible = false;
 		ShowToolbarButtons(false);
 		connectionOrb.SetBaseColor(Color.Red);
 		loginPasswordTextBox.Text = (string)loginPasswordTextBox.Tag;
@@ -1077,20 +1077,20 @@ public sealed partial class MainForm
 	{
 		string[] f = payload.Split('|');
 		double change = QuoteData.Number(f[2]);
-		topSplitButton.Text = f[0];
-		topStatusLabel4.Text = f[1];
-		topStatusLabel5.Text = f[2];
-		topStatusLabel5.ForeColor = change < 0 ? Color.Red : change > 0 ? Color.Green : Color.Blue;
-		topStatusLabel12.Text = f[3] + " %";
-		topStatusLabel12.ForeColor = topStatusLabel5.ForeColor;
-		topStatusLabel6.Text = "H: " + f[4];
-		topStatusLabel8.Text = "L: " + f[5];
-		topStatusLabel11.Text = "Vol: " + f[6];
-		topStatusLabel13.Text = "Val: " + f[7];
-		topStatusLabel15.Text = StringTable.Get(587938094) + " " + f[8];
-		topStatusLabel16.Text = StringTable.Get(587938263) + " " + f[9];
-		topStatusLabel17.Text = StringTable.Get(587938264) + " " + f[10];
-		topStatusLabel1.Text = f[11];
+		indexSplitButton.Text = f[0];
+		indexValueLabel.Text = f[1];
+		indexChangeLabel.Text = f[2];
+		indexChangeLabel.ForeColor = change < 0 ? Color.Red : change > 0 ? Color.Green : Color.Blue;
+		indexChangePercentLabel.Text = f[3] + " %";
+		indexChangePercentLabel.ForeColor = indexChangeLabel.ForeColor;
+		indexHighLabel.Text = "H: " + f[4];
+		indexLowLabel.Text = "L: " + f[5];
+		indexVolumeLabel.Text = "Vol: " + f[6];
+		indexTradedValueLabel.Text = "Val: " + f[7];
+		advancersLabel.Text = StringTable.Get(587938094) + " " + f[8];
+		declinersLabel.Text = StringTable.Get(587938263) + " " + f[9];
+		unchangedLabel.Text = StringTable.Get(587938264) + " " + f[10];
+		marketStateLabel.Text = f[11];
 	}
 
 	// The screen of type T, created (not yet shown) when none is open.

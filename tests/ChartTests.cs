@@ -27,7 +27,7 @@ public class ChartTests
 		MainForm.IntradayLogs.Clear();
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("windowMenuItem1").PerformClick();
+			session.MenuItem("intradayMenuItem").PerformClick();
 			ChartForm form = session.Child<ChartForm>();
 			Quote quote = session.Server.Market.Quotes["OGDC"];
 			TestSession.Find<TextBox>(form, "txtUserID").Text = "OGDC";
@@ -55,7 +55,7 @@ public class ChartTests
 		MainForm.IntradayLogs.Clear();
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem7").PerformClick();
+			session.MenuItem("chartsMenuItem").PerformClick();
 			QuoteChartForm form = session.Child<QuoteChartForm>();
 			Quote quote = session.Server.Market.Quotes["PPL"];
 			Assert.True(TestSession.Pump(() => SharedState.ChartCatalog.ContainsKey("PPL")), "catalogue");
@@ -80,7 +80,7 @@ public class ChartTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("windowMenuItem1").PerformClick();
+			session.MenuItem("intradayMenuItem").PerformClick();
 			ChartForm form = session.Child<ChartForm>();
 			TestSession.Find<TextBox>(form, "txtUserID").Text = "XYZ";
 			TestSession.Find<Button>(form, "btnShow").PerformClick();

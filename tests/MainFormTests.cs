@@ -11,12 +11,12 @@ public class MainFormTests
 		using (TestSession session = new TestSession(logIn: false))
 		{
 			Assert.True(session.Find<Panel>("loginPanel").Visible);
-			Assert.False(session.Find<Panel>("secondaryPanel").Visible);
-			foreach (string name in new[] { "operationsMenu", "viewMenu", "orderMenu", "extraMenu", "windowMenu", "systemMenuItem3" })
+			Assert.False(session.Find<Panel>("forgotPasswordPanel").Visible);
+			foreach (string name in new[] { "tradingMenu", "viewMenu", "orderMenu", "messageOptionsMenu", "utilitiesMenu", "changePasswordMenuItem" })
 			{
 				Assert.False(session.MenuItem(name).Enabled, name);
 			}
-			Assert.True(session.MenuItem("systemMenu").Enabled);
+			Assert.True(session.MenuItem("fileMenu").Enabled);
 			Assert.True(session.MenuItem("helpMenu").Enabled);
 		}
 	}
@@ -27,11 +27,11 @@ public class MainFormTests
 		using (TestSession session = new TestSession())
 		{
 			Assert.False(session.Find<Panel>("contentPanel").Visible);
-			Assert.True(session.MenuItem("operationsMenu").Enabled);
+			Assert.True(session.MenuItem("tradingMenu").Enabled);
 			Assert.True(session.MenuItem("orderMenu").Enabled);
 			Assert.Equal("TRADER1", SharedState.UserName);
 			Assert.True(MainForm.Symbols.ContainsKey("OGDC"));
-			Assert.True(TestSession.Pump(() => ((StatusStrip)session.Form.Controls.Find("topStatusStrip", true)[0]).Items["topStatusLabel4"].Text != "..."));
+			Assert.True(TestSession.Pump(() => ((StatusStrip)session.Form.Controls.Find("topStatusStrip", true)[0]).Items["indexValueLabel"].Text != "..."));
 		}
 	}
 
@@ -44,7 +44,7 @@ public class MainFormTests
 			Label footer = session.Find<Label>("statusLabel");
 			Assert.True(TestSession.Pump(() => footer.Text.Contains("Invalid")));
 			Assert.True(session.Find<Panel>("loginPanel").Visible);
-			Assert.False(session.MenuItem("operationsMenu").Enabled);
+			Assert.False(session.MenuItem("tradingMenu").Enabled);
 		}
 	}
 
@@ -108,13 +108,13 @@ public class MenuTests
 		{
 			var screens = new System.Collections.Generic.Dictionary<string, System.Type>
 			{
-				{ "operationsMenuItem1", typeof(MainGridForm) }, { "operationsMenuItem2", typeof(RowGridForm) }, { "operationsMenuItem3", typeof(PriceGridForm) },
-				{ "operationsMenuItem4", typeof(MessageLogForm) }, { "symbolDetailsMenuItem", typeof(PriceGridForm2) }, { "symbolWindowMenuItem", typeof(TradeDetailForm) },
-				{ "operationsMenuItem7", typeof(QuoteChartForm) }, { "operationsMenuItem8", typeof(PivotReportForm) }, { "operationsMenuItem9", typeof(OutstandingTradesForm) },
-				{ "operationsMenuItem10", typeof(TradelogForm) }, { "operationsMenuItem11", typeof(StockLedgerForm) }, { "operationsMenuItem12", typeof(CostEstimateForm) },
-				{ "operationsMenuItem13", typeof(TradeLogForm) }, { "operationsMenuItem14", typeof(LookupForm) }, { "operationsMenuItem17", typeof(RecordsForm) },
-				{ "operationsMenuItem18", typeof(OutstandingOrdersForm) }, { "operationsMenuItem22", typeof(RecordForm) }, { "windowMenuItem1", typeof(ChartForm) },
-				{ "windowMenuItem5", typeof(MarginCalculatorForm) }, { "windowMenuItem6", typeof(CalculatorForm) }, { "windowMenuItem7", typeof(ThemeForm) }, { "helpMenuItem1", typeof(GridForm) },
+				{ "marketWatchMenuItem", typeof(MainGridForm) }, { "indexWatchMenuItem", typeof(RowGridForm) }, { "newsMenuItem", typeof(PriceGridForm) },
+				{ "messageWindowMenuItem", typeof(MessageLogForm) }, { "symbolDetailsMenuItem", typeof(PriceGridForm2) }, { "symbolWindowMenuItem", typeof(TradeDetailForm) },
+				{ "chartsMenuItem", typeof(QuoteChartForm) }, { "pivotCalculatorMenuItem", typeof(PivotReportForm) }, { "outstandingOrdersMenuItem", typeof(OutstandingTradesForm) },
+				{ "tradeLogMenuItem", typeof(TradelogForm) }, { "stockLedgerMenuItem", typeof(StockLedgerForm) }, { "scripWisePositionMenuItem", typeof(CostEstimateForm) },
+				{ "tradeReconciliationMenuItem", typeof(TradeLogForm) }, { "positionExposureMenuItem", typeof(LookupForm) }, { "settlementMonitorMenuItem", typeof(RecordsForm) },
+				{ "openPositionsMenuItem", typeof(OutstandingOrdersForm) }, { "symbolInformationMenuItem", typeof(RecordForm) }, { "intradayMenuItem", typeof(ChartForm) },
+				{ "marginCalculatorMenuItem", typeof(MarginCalculatorForm) }, { "priceCalculatorMenuItem", typeof(CalculatorForm) }, { "themesMenuItem", typeof(ThemeForm) }, { "shortcutKeysMenuItem", typeof(GridForm) },
 			};
 			foreach (var entry in screens)
 			{
@@ -122,7 +122,7 @@ public class MenuTests
 				Assert.True(TestSession.Pump(() => session.Form.MdiChildren.Any(c => c.GetType() == entry.Value && c.Visible)), entry.Key);
 			}
 			int open = session.Form.MdiChildren.Length;
-			session.MenuItem("operationsMenuItem1").PerformClick();
+			session.MenuItem("marketWatchMenuItem").PerformClick();
 			Assert.True(TestSession.Pump(() => session.Form.ActiveMdiChild is MainGridForm));
 			Assert.Equal(open, session.Form.MdiChildren.Length);
 		}
@@ -133,7 +133,7 @@ public class MenuTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("systemMenuItem2").PerformClick();
+			session.MenuItem("lockMenuItem").PerformClick();
 			Assert.True(session.Find<Panel>("contentPanel").Visible);
 			TextBox password = session.Find<TextBox>("loginPasswordTextBox");
 			Assert.Equal("Password", password.Text);

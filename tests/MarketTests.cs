@@ -33,7 +33,7 @@ public class MarketTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("toolbarButton1").PerformClick();
+			session.MenuItem("marketWatchToolbarButton").PerformClick();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<MainGridForm>(), "grid");
 			Assert.True(TestSession.Pump(() => RowOf(grid, 0, "OGDC") > 0));
 			Quote quote = Trade(session, "OGDC", 1.5);
@@ -52,7 +52,7 @@ public class MarketTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem2").PerformClick();
+			session.MenuItem("indexWatchMenuItem").PerformClick();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<RowGridForm>(), "grid");
 			Assert.True(TestSession.Pump(() => RowOf(grid, 0, "HBL") > 0 && RowOf(grid, 0, "MCB") > 0));
 			Trade(session, "HBL", 2);
@@ -122,7 +122,7 @@ public class MarketTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			ToolStripMenuItem entry = (ToolStripMenuItem)session.MenuItem("operationsMenuItem17");
+			ToolStripMenuItem entry = (ToolStripMenuItem)session.MenuItem("settlementMonitorMenuItem");
 			entry.PerformClick();
 			RecordsForm monitor = session.Child<RecordsForm>();
 			DataGridView grid = TestSession.Find<DataGridView>(monitor, "GridView");
@@ -141,7 +141,7 @@ public class MarketTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem22").PerformClick();
+			session.MenuItem("symbolInformationMenuItem").PerformClick();
 			SearchForm search = session.Child<SearchForm>();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(search, "grid");
 			TestSession.Find<TextBox>(search, "txtSearch").Text = "PETROL";
@@ -161,7 +161,7 @@ public class MarketTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("windowMenuItem3").PerformClick();
+			session.MenuItem("pivotsMenuItem").PerformClick();
 			SearchForm search = session.Child<SearchForm>();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(search, "grid");
 			Assert.True(TestSession.Pump(() => RowOf(grid, 0, "Hub Power Co") > 0));

@@ -10,7 +10,7 @@ public class OrderTests
 	// F6, then F4 on the PPL row: the ticket opens on PPL; Send with the given quantity and price.
 	private static OrderTicketForm SendOrder(TestSession session, string menuItem, string quantity, string price)
 	{
-		session.MenuItem("operationsMenuItem9").PerformClick();
+		session.MenuItem("outstandingOrdersMenuItem").PerformClick();
 		C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
 		Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "PPL") > 0), "the outstanding orders are listed");
 		grid.Row = TestSession.Row(grid, "Symbol", "PPL");
@@ -40,11 +40,11 @@ public class OrderTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem18").PerformClick();
+			session.MenuItem("openPositionsMenuItem").PerformClick();
 			C1FlexGrid acik = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm>(), "G");
 			session.Form.ShowOrderList(true);
 			C1FlexGrid list = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm2>(), "grid");
-			SendOrder(session, "orderMenuItem1", "700", "90.10");
+			SendOrder(session, "buyMenuItem", "700", "90.10");
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
 			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 700) != null));
 			string clOrdId = session.Server.ClOrdId(OrderOf(session, "PPL", 700));
@@ -66,7 +66,7 @@ public class OrderTests
 		using (TestSession session = new TestSession())
 		{
 			int orders = session.Server.Market.Orders.Count;
-			OrderTicketForm ticket = SendOrder(session, "orderMenuItem2", string.Empty, "95.00");
+			OrderTicketForm ticket = SendOrder(session, "sellMenuItem", string.Empty, "95.00");
 			Assert.Equal("Enter the quantity", TestSession.Find<Label>(ticket, "statusLabel").Text);
 			TestSession.Pump(() => false, 300);
 			Assert.Equal(orders, session.Server.Market.Orders.Count);
@@ -78,14 +78,14 @@ public class OrderTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			SendOrder(session, "orderMenuItem1", "600", "90.20").Close();
+			SendOrder(session, "buyMenuItem", "600", "90.20").Close();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
 			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 600) != null && TestSession.Row(grid, "OrderId", session.Server.ClOrdId(OrderOf(session, "PPL", 600))) > 0));
 			Order order = OrderOf(session, "PPL", 600);
 			string before = session.Server.ClOrdId(order);
 			Assert.True(TestSession.Pump(() => session.Form.ActiveMdiChild is OutstandingTradesForm));
 			grid.Row = TestSession.Row(grid, "OrderId", before);
-			session.MenuItem("orderMenuItem6").PerformClick();
+			session.MenuItem("modifyMenuItem").PerformClick();
 			OrderTicketForm ticket = session.Child<OrderTicketForm>();
 			Assert.Equal("600", TestSession.Find<TextBox>(ticket, "quantityTextBox").Text);
 			TestSession.Find<TextBox>(ticket, "quantityTextBox").Text = "800";
@@ -102,15 +102,15 @@ public class OrderTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			SendOrder(session, "orderMenuItem3", "500", "80.00").Close();
+			SendOrder(session, "marginBuyMenuItem", "500", "80.00").Close();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
 			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 500) != null && TestSession.Row(grid, "OrderId", session.Server.ClOrdId(OrderOf(session, "PPL", 500))) > 0));
 			int row = TestSession.Row(grid, "OrderId", session.Server.ClOrdId(OrderOf(session, "PPL", 500)));
 			Assert.Equal("CBUY", grid[row, "OrderType"]);
 			Assert.Equal("500", Convert.ToString(grid[row, "TradeQty"]));
-			SendOrder(session, "orderMenuItem4", "300", "99.00").Close();
+			SendOrder(session, "forwardBuyMenuItem", "300", "99.00").Close();
 			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 300)?.Status == "FILLED"));
-			session.MenuItem("operationsMenuItem10").PerformClick();
+			session.MenuItem("tradeLogMenuItem").PerformClick();
 			C1FlexGrid log = TestSession.Find<C1FlexGrid>(session.Child<TradelogForm>(), "grid");
 			Assert.True(TestSession.Pump(() => Enumerable.Range(1, log.Rows.Count - 1).Any(r => Convert.ToString(log[r, "Symbol"]) == "PPL" && Convert.ToString(log[r, "BuyQty"]) == "300")));
 		}
@@ -121,7 +121,7 @@ public class OrderTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem18").PerformClick();
+			session.MenuItem("openPositionsMenuItem").PerformClick();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm>(), "G");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "SEMBOL", "MCB") > 0 && MainForm.OwnOrders.Count > 0));
 			TestSession.DoubleClickRow(grid, TestSession.Row(grid, "SEMBOL", "MCB"));
@@ -141,12 +141,12 @@ public class OrderTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem9").PerformClick();
+			session.MenuItem("outstandingOrdersMenuItem").PerformClick();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "MCB") > 0 && MainForm.OwnOrders.Count > 0 && session.Form.ActiveMdiChild is OutstandingTradesForm));
 			Order order = session.Server.Market.Orders.First(o => o.Symbol == "MCB");
 			grid.Row = TestSession.Row(grid, "Symbol", "MCB");
-			session.MenuItem("orderMenuItem7").PerformClick();
+			session.MenuItem("cancelMenuItem").PerformClick();
 			OrderTicketForm ticket = session.Child<OrderTicketForm>();
 			TestSession.Find<Button>(ticket, "sendButton").PerformClick();
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "MCB") == 0));
@@ -160,7 +160,7 @@ public class OrderTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem9").PerformClick();
+			session.MenuItem("outstandingOrdersMenuItem").PerformClick();
 			OutstandingTradesForm form = session.Child<OutstandingTradesForm>();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(form, "flexGrid1");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "KEL") > 0));
@@ -177,13 +177,13 @@ public class OrderTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem18").PerformClick();
+			session.MenuItem("openPositionsMenuItem").PerformClick();
 			OutstandingOrdersForm form = session.Child<OutstandingOrdersForm>();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(form, "G");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "SEMBOL", "MCB") > 0 && TestSession.Row(grid, "SEMBOL", "PPL") > 0));
 			ClickCaption(grid, "SEMBOL");
 			Assert.True(TestSession.Row(grid, "SEMBOL", "-> MCB <-") > 0);
-			SendOrder(session, "orderMenuItem1", "700", "90.10").Close();
+			SendOrder(session, "buyMenuItem", "700", "90.10").Close();
 			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 700) != null && TestSession.Row(grid, "Emir_No", session.Server.ClOrdId(OrderOf(session, "PPL", 700))) > 0));
 			TestSession.Find<CheckBox>(form, "Catcher").Checked = true;
 			TestSession.Find<Button>(form, "button1").PerformClick();
@@ -198,7 +198,7 @@ public class OrderTests
 		using (TestSession session = new TestSession())
 		{
 			Quote quote = session.Server.Market.Quotes["PPL"];
-			OrderTicketForm ticket = SendOrder(session, "orderMenuItem1", "500", quote.Ask.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+			OrderTicketForm ticket = SendOrder(session, "buyMenuItem", "500", quote.Ask.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
 			Assert.True(TestSession.Pump(() => TestSession.Find<Label>(ticket, "statusLabel").Text.Contains("filled")));
 			Order order = OrderOf(session, "PPL", 500);
 			Assert.Equal("FILLED", order.Status);
@@ -215,7 +215,7 @@ public class OrderTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem14").PerformClick();
+			session.MenuItem("positionExposureMenuItem").PerformClick();
 			LookupForm form = session.Child<LookupForm>();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(form, "grdPositions");
 			Assert.True(TestSession.Pump(() => grid.Rows.Count == 7));
@@ -234,7 +234,7 @@ public class OrderTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem14").PerformClick();
+			session.MenuItem("positionExposureMenuItem").PerformClick();
 			LookupForm form = session.Child<LookupForm>();
 			TestSession.Find<TextBox>(form, "txtTicker").Text = "HBL";
 			TestSession.Find<Button>(form, "btnGetPositionValue").PerformClick();

@@ -30,7 +30,7 @@ public class ReportTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem10").PerformClick();
+			session.MenuItem("tradeLogMenuItem").PerformClick();
 			TradelogForm log = session.Child<TradelogForm>();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(log, "grid");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "Grand Total") > 0));
@@ -55,7 +55,7 @@ public class ReportTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem10").PerformClick();
+			session.MenuItem("tradeLogMenuItem").PerformClick();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<TradelogForm>(), "grid");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "Grand Total") > 0));
 			Fill(session, "C10021", "PPL", "BUY", 2000, 91.50, 91.45);
@@ -72,7 +72,7 @@ public class ReportTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem10").PerformClick();
+			session.MenuItem("tradeLogMenuItem").PerformClick();
 			TradelogForm log = session.Child<TradelogForm>();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(log, "grid");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "Grand Total") > 0));
@@ -124,7 +124,7 @@ public class ReportTests
 		using (TestSession session = new TestSession())
 		{
 			Fill(session, "C10022", "MCB", "BUY", 500, 166.00, 165.90);
-			session.MenuItem("operationsMenuItem13").PerformClick();
+			session.MenuItem("tradeReconciliationMenuItem").PerformClick();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<TradeLogForm>(), "grid");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "MCB") > 0));
 			int mcb = TestSession.Row(grid, "Symbol", "MCB"), hubc = TestSession.Row(grid, "Symbol", "HUBC"), total = grid.Rows.Count - 1;
@@ -142,9 +142,9 @@ public class ReportTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem4").PerformClick();
+			session.MenuItem("messageWindowMenuItem").PerformClick();
 			MessageLogForm window = session.Child<MessageLogForm>();
-			Assert.True(session.MenuItem("extraMenu").Visible);
+			Assert.True(session.MenuItem("messageOptionsMenu").Visible);
 			Fill(session, "TRADER1", "OGDC", "SELL", 1500, 118.50, 118.55);
 			Assert.True(TestSession.Pump(() => window.summaryGrid.Rows.Count > 0 && window.messageGrid.Rows.Count >= 3));
 			string[] messages = Enumerable.Range(0, window.messageGrid.Rows.Count).Select(r => Convert.ToString(window.messageGrid[r, 1])).ToArray();
@@ -155,7 +155,7 @@ public class ReportTests
 			Assert.Equal("OGDC", window.summaryGrid[position, 1]);
 			Assert.Equal("Toplam 4500 , 6 Açık Pozisyon bulunmaktadır.", window.summaryGrid[position, 5]);
 			window.Close();
-			Assert.False(session.MenuItem("extraMenu").Visible);
+			Assert.False(session.MenuItem("messageOptionsMenu").Visible);
 		}
 	}
 
@@ -169,13 +169,13 @@ public class ReportTests
 		File.AppendAllText(file, "saved before the start" + Environment.NewLine);
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem4").PerformClick();
+			session.MenuItem("messageWindowMenuItem").PerformClick();
 			MessageLogForm window = session.Child<MessageLogForm>();
 			using (StreamReader reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
 			{
 				Assert.Contains("saved before the start", reader.ReadToEnd());
 			}
-			session.MenuItem("operationsMenuItem21").PerformClick();
+			session.MenuItem("clearMessagesMenuItem").PerformClick();
 			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(window.messageGrid, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
 		}
 	}
@@ -186,7 +186,7 @@ public class ReportTests
 		using (TestSession session = new TestSession())
 		{
 			Fill(session, "C10021", "PPL", "BUY", 2000, 91.50, 91.45);
-			session.MenuItem("operationsMenuItem11").PerformClick();
+			session.MenuItem("stockLedgerMenuItem").PerformClick();
 			StockLedgerForm ledger = session.Child<StockLedgerForm>();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(ledger, "grid");
 			Assert.True(TestSession.Pump(() => grid.Rows.Count == 6));
@@ -224,7 +224,7 @@ public class ReportTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("operationsMenuItem12").PerformClick();
+			session.MenuItem("scripWisePositionMenuItem").PerformClick();
 			CostEstimateForm viewer = session.Child<CostEstimateForm>();
 			C1FlexGrid chain = TestSession.Find<C1FlexGrid>(viewer, "chainGrid"), summary = TestSession.Find<C1FlexGrid>(viewer, "summaryGrid");
 			TestSession.Find<TextBox>(viewer, "txtSymbol").Text = "ogdc";

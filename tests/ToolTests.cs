@@ -16,7 +16,7 @@ public class ToolTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("windowMenuItem6").PerformClick();
+			session.MenuItem("priceCalculatorMenuItem").PerformClick();
 			CalculatorForm calculator = session.Child<CalculatorForm>();
 			Field<TextBox>(calculator, "priceTextBox").Text = "110";
 			Field<TextBox>(calculator, "costTextBox").Text = "100";
@@ -44,7 +44,7 @@ public class ToolTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("windowMenuItem5").PerformClick();
+			session.MenuItem("marginCalculatorMenuItem").PerformClick();
 			MarginCalculatorForm form = session.Child<MarginCalculatorForm>();
 			C1FlexGrid trading = Field<C1FlexGrid>(form, "tradingGrid"), valuation = Field<C1FlexGrid>(form, "valuationGrid");
 			Field<TextBox>(form, "codeTextBox").Text = "ogdc";
@@ -70,7 +70,7 @@ public class ToolTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			session.MenuItem("helpMenuItem1").PerformClick();
+			session.MenuItem("shortcutKeysMenuItem").PerformClick();
 			C1FlexGrid grid = Field<C1FlexGrid>(session.Child<GridForm>(), "grid");
 			Assert.Equal("F1", grid[1, 0]);
 			Assert.Equal("Cancel the selected order", grid[14, 1]);
@@ -102,7 +102,7 @@ public class ToolTests
 				TestSession.Find<Button>(dialog, "btnChange").PerformClick();
 			};
 			Application.Idle += idle;
-			session.MenuItem("systemMenuItem3").PerformClick();
+			session.MenuItem("changePasswordMenuItem").PerformClick();
 			Assert.Equal("Password must be at least 8 characters", refusal);
 			Assert.Equal("Password must contain letters and digits only", digitless);
 			Assert.True(TestSession.Pump(() => session.Server.Market.Users["TRADER1"].Password == "Trade2025"), "stored");
@@ -115,7 +115,7 @@ public class ToolTests
 	{
 		using (TestSession session = new TestSession())
 		{
-			typeof(MainForm).GetMethod("OnOperationsMenuItem24Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(session.Form, new object[] { null, EventArgs.Empty });
+			typeof(MainForm).GetMethod("OnProductActivationMenuItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(session.Form, new object[] { null, EventArgs.Empty });
 			SettingsForm gate = Application.OpenForms.OfType<SettingsForm>().Single();
 			try
 			{
@@ -142,9 +142,9 @@ public class ToolTests
 		{
 			using (TestSession session = new TestSession())
 			{
-				session.MenuItem("helpMenuItem1").PerformClick();
+				session.MenuItem("shortcutKeysMenuItem").PerformClick();
 				C1FlexGrid grid = Field<C1FlexGrid>(session.Child<GridForm>(), "grid");
-				session.MenuItem("windowMenuItem7").PerformClick();
+				session.MenuItem("themesMenuItem").PerformClick();
 				ThemeForm themes = session.Child<ThemeForm>();
 				session.Form.Theme.GetColorsByName("ButtonColors").SetColors(Color.FromArgb(255, 250, 240, 200), Color.FromArgb(255, 10, 20, 30));
 				session.Form.Theme.GetColorsByName("GridColors").SetColors(Color.FromArgb(255, 1, 2, 3), Color.FromArgb(255, 40, 50, 60));

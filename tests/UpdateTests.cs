@@ -16,7 +16,7 @@ public class UpdateTests
 
 	private static C1FlexGrid CheckUpdate(TestSession session)
 	{
-		session.MenuItem("operationsMenuItem3").PerformClick();
+		session.MenuItem("newsMenuItem").PerformClick();
 		PriceGridForm news = session.Child<PriceGridForm>();
 		((Button)news.Controls.Find("Button0", true).Single()).PerformClick();
 		return (C1FlexGrid)news.Controls.Find("c1FlexGrid1", true).Single();
@@ -73,7 +73,7 @@ public class UpdateTests
 			{
 				string target = Path.Combine(MainForm.DownloadFolder, "Vtrade-1.0.2.zip");
 				File.Delete(target);
-				session.MenuItem("operationsMenuItem20").PerformClick();
+				session.MenuItem("downloadUpdatesMenuItem").PerformClick();
 				List<Thread> dialogThreads = new List<Thread>();
 				TransferForm dialog = Application.OpenForms.OfType<TransferForm>().Single();
 				dialog.Controls["label1"].TextChanged += (sender, e) => dialogThreads.Add(Thread.CurrentThread);
@@ -128,7 +128,7 @@ public class UpdateTests
 			try
 			{
 				Thread service = CuttingService(false);
-				session.MenuItem("operationsMenuItem20").PerformClick();
+				session.MenuItem("downloadUpdatesMenuItem").PerformClick();
 				Assert.True(service.Join(5000));
 				TestSession.Pump(() => false, 500);
 			}
@@ -139,7 +139,7 @@ public class UpdateTests
 			Assert.DoesNotContain("Action : ", output.ToString());
 
 			CuttingService(true);
-			session.MenuItem("operationsMenuItem20").PerformClick();
+			session.MenuItem("downloadUpdatesMenuItem").PerformClick();
 			Form box = null;
 			Assert.True(TestSession.Pump(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null), "the error is shown");
 			box.BeginInvoke((MethodInvoker)box.Close);
