@@ -8,9 +8,9 @@ internal sealed class ActivityMonitor
 	public bool IsRunning;
 	private DateTime lastActivity = DateTime.Now;
 	private long elapsedMilliseconds = 1500L;
-	public ActivityMonitor(MarketWatchForm e)
+	public ActivityMonitor(MarketWatchForm marketWatchForm)
 	{
-		this.marketWatchForm = e;
+		this.marketWatchForm = marketWatchForm;
 		this.thread = new Thread(new ThreadStart(this.Run));
 		this.thread.IsBackground = true;
 	}

@@ -1,23 +1,19 @@
-#region
-
 using System;
-
-#endregion
 
 public sealed class AsciiConverter
 {
-    public static string ToAsciiString(byte[] x)
+    public static string ToAsciiString(byte[] bytes)
     {
         try
         {
-            int y = Array.IndexOf(x, (byte)0);
-            if (y < 0) y = x.Length;
-            return System.Text.Encoding.ASCII.GetString(x, 0, y);
+            int length = Array.IndexOf(bytes, (byte)0);
+            if (length < 0) length = bytes.Length;
+            return System.Text.Encoding.ASCII.GetString(bytes, 0, length);
         }
-        catch (Exception uw)
+        catch (Exception ex)
         {
             //SaveLogs
-            MainForm.SessionLog.WriteEntry("SaveLogs", uw.ToString());
+            MainForm.SessionLog.WriteEntry("SaveLogs", ex.ToString());
         }
         return string.Empty;
     }

@@ -13,14 +13,14 @@ public sealed class BalloonNotifier
 
     private MainForm owner;
 
-    public BalloonNotifier(System.Drawing.Icon icon, NotifyIcon notes, MainForm fv)
+    public BalloonNotifier(System.Drawing.Icon icon, NotifyIcon notifyIcon, MainForm owner)
     {
         this.queue = new Queue<string[]>();
-        this.owner = fv;
+        this.owner = owner;
         this.worker = new Thread(new ThreadStart(this.Run));
         this.worker.IsBackground = true;
         this.worker.Start();
-        this.notifyIcon = notes;
+        this.notifyIcon = notifyIcon;
         this.notifyIcon.Icon = icon;
     }
 
@@ -28,26 +28,25 @@ public sealed class BalloonNotifier
     {
         while (MainForm.IsRunning)
         {
-            object obj = this.queue;
-            Monitor.Enter(obj);
+            Monitor.Enter(this.queue);
             try
             {
                 if (this.queue.Count > 0)
                 {
-                    string[] strArrays = this.queue.Dequeue();
+                    string[] alert = this.queue.Dequeue();
                     this.owner.RunOnUiThread(delegate {
                     if (this.owner.ShowPositionMessagesMenuItem.Checked)
                     {
-                        if ((int)strArrays.Length < 9)
+                        if (alert.Length < 9)
                         {
                             this.notifyIcon.BalloonTipTitle = "N/A";
-                            this.notifyIcon.BalloonTipText = string.Format("{0} = {1}", strArrays[4].Trim(), strArrays[5].Trim()).PadRight(150, ' ');
+                            this.notifyIcon.BalloonTipText = string.Format("{0} = {1}", alert[4].Trim(), alert[5].Trim()).PadRight(150, ' ');
                         }
                         else
                         {
                             this.notifyIcon.Visible = false;
-                            this.notifyIcon.BalloonTipTitle = strArrays[4];
-                            this.notifyIcon.BalloonTipText = string.Format("{0} = {1}", strArrays[5].Trim(), strArrays[6].Trim()).PadRight(150, ' ');
+                            this.notifyIcon.BalloonTipTitle = alert[4];
+                            this.notifyIcon.BalloonTipText = string.Format("{0} = {1}", alert[5].Trim(), alert[6].Trim()).PadRight(150, ' ');
                         }
                         this.notifyIcon.BalloonTipIcon = ToolTipIcon.Info;
                         this.notifyIcon.Visible = true;
@@ -58,24 +57,23 @@ public sealed class BalloonNotifier
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this.queue);
             }
             Thread.Sleep(2000);
             this.owner.RunOnUiThread(delegate { this.notifyIcon.Visible = false; });
         }
     }
 
-    public void Enqueue(string[] az)
+    public void Enqueue(string[] alert)
     {
-        object obj = this.queue;
-        Monitor.Enter(obj);
+        Monitor.Enter(this.queue);
         try
         {
-            this.queue.Enqueue(az);
+            this.queue.Enqueue(alert);
         }
         finally
         {
-            Monitor.Exit(obj);
+            Monitor.Exit(this.queue);
         }
     }
 }

@@ -5,40 +5,40 @@ using System.Text;
 
 internal sealed class Compressor
 {
-    public Compressor() : base() { }
+    public Compressor() { }
 
     public static string Compress(string text)
     {
-        byte[] tnq = Encoding.UTF8.GetBytes(text);
-        MemoryStream rep = new MemoryStream();
-        using (GZipStream tny = new GZipStream(rep, CompressionMode.Compress, true))
+        byte[] bytes = Encoding.UTF8.GetBytes(text);
+        MemoryStream output = new MemoryStream();
+        using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress, true))
         {
-            tny.Write(tnq, 0, tnq.Length);
+            gzip.Write(bytes, 0, bytes.Length);
         }
-        rep.Position = 0;
-        byte[] agq = new byte[rep.Length];
-        rep.Read(agq, 0, agq.Length);
+        output.Position = 0;
+        byte[] compressed = new byte[output.Length];
+        output.Read(compressed, 0, compressed.Length);
 
-        byte[] gq = new byte[agq.Length + 4];
-        Buffer.BlockCopy(agq, 0, gq, 4, agq.Length);
-        Buffer.BlockCopy(BitConverter.GetBytes(tnq.Length), 0, gq, 0, 4);
-        return Convert.ToBase64String(gq);
+        byte[] packed = new byte[compressed.Length + 4];
+        Buffer.BlockCopy(compressed, 0, packed, 4, compressed.Length);
+        Buffer.BlockCopy(BitConverter.GetBytes(bytes.Length), 0, packed, 0, 4);
+        return Convert.ToBase64String(packed);
     }
 
     public static string Decompress(string text)
     {
-        byte[] qg = Convert.FromBase64String(text);
-        using (MemoryStream ms = new MemoryStream())
+        byte[] packed = Convert.FromBase64String(text);
+        using (MemoryStream input = new MemoryStream())
         {
-            int pal = BitConverter.ToInt32(qg, 0);
-            ms.Write(qg, 4, qg.Length - 4);
-            byte[] faq = new byte[pal];
-            ms.Position = 0;
-            using (GZipStream tnv = new GZipStream(ms, CompressionMode.Decompress))
+            int length = BitConverter.ToInt32(packed, 0);
+            input.Write(packed, 4, packed.Length - 4);
+            byte[] bytes = new byte[length];
+            input.Position = 0;
+            using (GZipStream gzip = new GZipStream(input, CompressionMode.Decompress))
             {
-                for (int got = 0, n; got < faq.Length && (n = tnv.Read(faq, got, faq.Length - got)) > 0; got += n) { }
+                for (int got = 0, n; got < bytes.Length && (n = gzip.Read(bytes, got, bytes.Length - got)) > 0; got += n) { }
             }
-            return Encoding.UTF8.GetString(faq);
+            return Encoding.UTF8.GetString(bytes);
         }
     }
 }

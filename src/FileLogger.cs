@@ -10,8 +10,8 @@ public sealed class FileLogger
     public FileLogger(string suffix)
     {
         if (!Directory.Exists(StringTable.Get(587953305))) Directory.CreateDirectory(StringTable.Get(587953305));
-        TimeSpan tss = DateTime.Now - DateTime.Now.Date;
-        writer = File.AppendText(StringTable.Get(587953292) + DateTime.Now.ToString(StringTable.Get(587953328)) + tss.Ticks + StringTable.Get(587955988) + suffix + StringTable.Get(587953312));
+        TimeSpan sinceMidnight = DateTime.Now - DateTime.Now.Date;
+        writer = File.AppendText(StringTable.Get(587953292) + DateTime.Now.ToString(StringTable.Get(587953328)) + sinceMidnight.Ticks + StringTable.Get(587955988) + suffix + StringTable.Get(587953312));
         WriteFormatted(StringTable.Get(587953323), new object[] { string.Empty });
     }
     public void WriteEntry(string title, string message)
@@ -26,17 +26,17 @@ public sealed class FileLogger
                 writer.Flush();
             }
         }
-        catch (System.Exception ex)
+        catch (Exception ex)
         {
             MessageBox.Show(StringTable.Get(587952943) + ex.ToString());
         }
     }
-    public void WriteFormatted(string log_lvl, object[] log_msg)
+    public void WriteFormatted(string format, object[] args)
     {
         lock (writer)
         {
             writer.Write(StringTable.Get(587953100), DateTime.Now.ToString(StringTable.Get(587953151)), DateTime.Now.Subtract(MainForm.ServerTimeOffset).ToString(StringTable.Get(587953130)));
-            writer.WriteLine(log_lvl, log_msg);
+            writer.WriteLine(format, args);
             writer.Flush();
         }
     }

@@ -7,11 +7,11 @@ public sealed class HashtableFileStore
 {
     public static void SaveWithDate(Hashtable alerts, string suffix)
     {
-        string str = MainForm.DataFolder + "Alertas" + DateTime.Now.ToString("yyyyMMdd") + suffix + ".opt";
+        string path = MainForm.DataFolder + "Alertas" + DateTime.Now.ToString("yyyyMMdd") + suffix + ".opt";
         if (alerts.Count > 0)
         {
             BinaryFormatter formatter = new BinaryFormatter();
-            FileStream stream = File.OpenWrite(str);
+            FileStream stream = File.OpenWrite(path);
             StreamWriter writer = new StreamWriter(stream);
             formatter.Serialize(writer.BaseStream, alerts);
             stream.Close();
@@ -35,11 +35,11 @@ public sealed class HashtableFileStore
 
     public static void SaveToFile(Hashtable alerts, string suffix)
     {
-        string str = MainForm.DataFolder + "Alertas" + suffix + ".opt";
+        string path = MainForm.DataFolder + "Alertas" + suffix + ".opt";
         if (alerts.Count > 0)
         {
             BinaryFormatter formatter = new BinaryFormatter();
-            FileStream stream = File.OpenWrite(str);
+            FileStream stream = File.OpenWrite(path);
             StreamWriter writer = new StreamWriter(stream);
             formatter.Serialize(writer.BaseStream, alerts);
             stream.Close();

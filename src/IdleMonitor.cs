@@ -7,9 +7,9 @@ internal sealed class IdleMonitor
 	private MainForm mainForm;
 	private DateTime lastActivity = DateTime.Now;
 	private long elapsedMilliseconds = 1500L;
-	public IdleMonitor(MainForm e)
+	public IdleMonitor(MainForm mainForm)
 	{
-		this.mainForm = e;
+		this.mainForm = mainForm;
 		this.thread = new Thread(new ThreadStart(this.Run));
 		this.thread.IsBackground = true;
 	}

@@ -12,24 +12,23 @@ public sealed class LocalDataStore
 
     public LocalDataStore()
     {
-        object objectValue = this.dataSet;
-        lock (objectValue)
+        lock (this.dataSet)
         {
             this.table = new DataTable("CotacoesFutAdj");
-            DataColumn column = new DataColumn("Data", Type.GetType("System.String"));
-            DataColumn column2 = new DataColumn("Ativo", Type.GetType("System.String"));
-            DataColumn column3 = new DataColumn("Sinal", Type.GetType("System.Double"));
-            DataColumn column4 = new DataColumn("Referencia", Type.GetType("System.Double"));
-            DataColumn column5 = new DataColumn("DifAbs", Type.GetType("System.Double"));
-            DataColumn column6 = new DataColumn("DifPer", Type.GetType("System.Double"));
-            DataColumn column7 = new DataColumn("Volume", Type.GetType("System.Int32"));
-            this.table.Columns.Add(column);
-            this.table.Columns.Add(column2);
-            this.table.Columns.Add(column3);
-            this.table.Columns.Add(column4);
-            this.table.Columns.Add(column5);
-            this.table.Columns.Add(column6);
-            this.table.Columns.Add(column7);
+            DataColumn dateColumn = new DataColumn("Data", Type.GetType("System.String"));
+            DataColumn assetColumn = new DataColumn("Ativo", Type.GetType("System.String"));
+            DataColumn signalColumn = new DataColumn("Sinal", Type.GetType("System.Double"));
+            DataColumn referenceColumn = new DataColumn("Referencia", Type.GetType("System.Double"));
+            DataColumn absoluteDifferenceColumn = new DataColumn("DifAbs", Type.GetType("System.Double"));
+            DataColumn percentDifferenceColumn = new DataColumn("DifPer", Type.GetType("System.Double"));
+            DataColumn volumeColumn = new DataColumn("Volume", Type.GetType("System.Int32"));
+            this.table.Columns.Add(dateColumn);
+            this.table.Columns.Add(assetColumn);
+            this.table.Columns.Add(signalColumn);
+            this.table.Columns.Add(referenceColumn);
+            this.table.Columns.Add(absoluteDifferenceColumn);
+            this.table.Columns.Add(percentDifferenceColumn);
+            this.table.Columns.Add(volumeColumn);
             this.dataSet.Tables.Add(this.table);
         }
     }
@@ -43,8 +42,7 @@ public sealed class LocalDataStore
     {
         string tempPath = MainForm.DataFolder + "ContrFutAdj.tmp";
         string dataPath = MainForm.DataFolder + "ContrFutAdj.txt";
-        object objectValue = this.dataSet;
-        lock (objectValue)
+        lock (this.dataSet)
         {
             if (File.Exists(dataPath))
             {
@@ -60,8 +58,7 @@ public sealed class LocalDataStore
     {
         string tempPath = MainForm.DataFolder + "ContrFutAdj.tmp";
         string dataPath = MainForm.DataFolder + "ContrFutAdj.txt";
-        object objectValue = this.dataSet;
-        lock (objectValue)
+        lock (this.dataSet)
         {
             this.dataSet.WriteXml(tempPath);
             string contents = Compressor.Compress(File.ReadAllText(tempPath));
@@ -72,16 +69,15 @@ public sealed class LocalDataStore
 
     public DataRow[] FindRows(string assetName)
     {
-        object objectValue = this.dataSet;
         DataRow[] rowArray;
         try
         {
-            Monitor.Enter(objectValue);
+            Monitor.Enter(this.dataSet);
             rowArray = this.dataSet.Tables[0].Select(string.Format("Ativo='{0}'", EscapeFilterValue(assetName)), "Data");
         }
         finally
         {
-            Monitor.Exit(objectValue);
+            Monitor.Exit(this.dataSet);
         }
         return rowArray;
     }
@@ -91,10 +87,9 @@ public sealed class LocalDataStore
         bool found = false;
         firstDate = "00000000";
         lastDate = "00000000";
-        object objectValue = this.dataSet;
         try
         {
-            Monitor.Enter(objectValue);
+            Monitor.Enter(this.dataSet);
             string minDate = this.dataSet.Tables[0].Compute("MIN(Data)", string.Format("Ativo='{0}'", EscapeFilterValue(assetName))).ToString();
             if (minDate != string.Empty)
             {
@@ -120,55 +115,52 @@ public sealed class LocalDataStore
         }
         finally
         {
-            Monitor.Exit(objectValue);
+            Monitor.Exit(this.dataSet);
         }
         return found;
     }
 
-    public double GetAverageValue(string assetName)
+    public double GetAbsoluteDifferenceSum(string assetName)
     {
         double result;
-        object objectValue = this.dataSet;
         try
         {
-            Monitor.Enter(objectValue);
+            Monitor.Enter(this.dataSet);
             double.TryParse(this.dataSet.Tables[0].Compute("SUM(DifAbs)", string.Format("Ativo='{0}'", EscapeFilterValue(assetName))).ToString(), out result);
         }
         finally
         {
-            Monitor.Exit(objectValue);
+            Monitor.Exit(this.dataSet);
         }
         return result;
     }
 
-    public double GetTotalValue(string assetName)
+    public double GetPercentDifferenceSum(string assetName)
     {
         double result;
-        object objectValue = this.dataSet;
         try
         {
-            Monitor.Enter(objectValue);
+            Monitor.Enter(this.dataSet);
             double.TryParse(this.dataSet.Tables[0].Compute("SUM(DifPer)", string.Format("Ativo='{0}'", EscapeFilterValue(assetName))).ToString(), out result);
         }
         finally
         {
-            Monitor.Exit(objectValue);
+            Monitor.Exit(this.dataSet);
         }
         return result;
     }
 
-    public long GetCount(string assetName)
+    public long GetVolumeSum(string assetName)
     {
         long result;
-        object objectValue = this.dataSet;
         try
         {
-            Monitor.Enter(objectValue);
+            Monitor.Enter(this.dataSet);
             long.TryParse(this.dataSet.Tables[0].Compute("SUM(Volume)", string.Format("Ativo='{0}'", EscapeFilterValue(assetName))).ToString(), out result);
         }
         finally
         {
-            Monitor.Exit(objectValue);
+            Monitor.Exit(this.dataSet);
         }
         return result;
     }
@@ -177,10 +169,9 @@ public sealed class LocalDataStore
     {
         try
         {
-            object objectValue = this.dataSet;
             try
             {
-                Monitor.Enter(objectValue);
+                Monitor.Enter(this.dataSet);
                 this.newRow = this.table.NewRow();
                 this.newRow["Data"] = date;
                 this.newRow["Ativo"] = assetName;
@@ -198,7 +189,7 @@ public sealed class LocalDataStore
             }
             finally
             {
-                Monitor.Exit(objectValue);
+                Monitor.Exit(this.dataSet);
             }
         }
         catch (Exception)

@@ -1173,7 +1173,7 @@ public sealed partial class MainForm
 		}
 		catch (Exception e)
 		{
-			SessionLog?.WriteEntry("cgs", e.Message);
+			SessionLog?.WriteEntry("OpenWebPage", e.Message);
 		}
 	}
 

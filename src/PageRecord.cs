@@ -1,8 +1,4 @@
-#region
-
 using System;
-
-#endregion
 
 public sealed class PageRecord
 {
@@ -18,16 +14,16 @@ public sealed class PageRecord
 
     public void Parse(string data)
     {
-        string[] x = data.Split('|', ';');
-        Category = x[1];
-        Source = x[2];
-        SizeText = x[3];
-        double j, k;
-        double.TryParse(x[3], out k);
-        double.TryParse(x[4], out j);
-        Size = string.Format("{0:#,0}", k);
-        Weight = string.Format("{0:#,0}", j);
-        Code = x[5].Insert(4, ":");
+        string[] fields = data.Split('|', ';');
+        Category = fields[1];
+        Source = fields[2];
+        SizeText = fields[3];
+        double value, quantity;
+        double.TryParse(fields[3], out quantity);
+        double.TryParse(fields[4], out value);
+        Size = string.Format("{0:#,0}", quantity);
+        Weight = string.Format("{0:#,0}", value);
+        Code = fields[5].Insert(4, ":");
         Code = Code.Insert(2, ":");
     }
 }

@@ -1,10 +1,6 @@
-#region
-
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-
-#endregion
 
 public sealed class SplashForm : Form
 {
@@ -72,34 +68,34 @@ public sealed class SplashForm : Form
         bottomPanel = new Panel();
         SuspendLayout();
         //
-        // timer1
+        // timer
         //
         timer.Interval = 500;
         timer.Tick += timer_Tick;
         //
-        // panel1
+        // topPanel
         //
         topPanel.BackColor = Color.White;
         topPanel.BackgroundImage = ImageResources.SplashTopImage();
         topPanel.BackgroundImageLayout = ImageLayout.Center;
         topPanel.Dock = DockStyle.Fill;
         topPanel.Location = new Point(0, 0);
-        topPanel.Name = "panel1";
+        topPanel.Name = "topPanel";
         topPanel.Size = new Size(507, 239);
         topPanel.TabIndex = 0;
         //
-        // panel2
+        // bottomPanel
         //
         bottomPanel.BackColor = Color.White;
         bottomPanel.BackgroundImage = ImageResources.SplashBottomImage();
         bottomPanel.BackgroundImageLayout = ImageLayout.Center;
         bottomPanel.Dock = DockStyle.Bottom;
         bottomPanel.Location = new Point(0, 239);
-        bottomPanel.Name = "panel2";
+        bottomPanel.Name = "bottomPanel";
         bottomPanel.Size = new Size(507, 354);
         bottomPanel.TabIndex = 0;
         //
-        // FormSplash
+        // SplashForm
         //
         AutoScaleDimensions = new SizeF(6F, 13F);
         AutoScaleMode = AutoScaleMode.Font;
@@ -110,7 +106,7 @@ public sealed class SplashForm : Form
         Controls.Add(bottomPanel);
         DoubleBuffered = true;
         FormBorderStyle = FormBorderStyle.None;
-        Name = "FormSplash";
+        Name = "SplashForm";
         StartPosition = FormStartPosition.CenterScreen;
         Text = "FormSplash";
         Load += SplashForm_Load;

@@ -1,8 +1,4 @@
-#region
-
 using System.Drawing;
-
-#endregion
 
 internal sealed class SplashSkin
 {
@@ -12,20 +8,20 @@ internal sealed class SplashSkin
     public Color AccentColor, BorderColor, BackColor;
     public bool IsActive = true, CollapseTop;
 
-    public SplashSkin(string name, string path, bool bh, bool vertical, Color color0, Color color1, Color color2, bool b7, Bitmap b1, Bitmap b2, Bitmap p, bool skin2)
+    public SplashSkin(string name, string caption, bool locked, bool preview, Color backColor, Color accentColor, Color borderColor, bool active, Bitmap thumbnailImage, Bitmap backgroundImage, Bitmap bottomImage, bool collapseTop)
     {
-        ThumbnailImage = b1;
-        BackgroundImage = b2;
-        BottomImage = p;
+        ThumbnailImage = thumbnailImage;
+        BackgroundImage = backgroundImage;
+        BottomImage = bottomImage;
         Name = name;
-        Caption = path;
-        IsPreview = vertical;
+        Caption = caption;
+        IsPreview = preview;
         IsDefault = name == "Alha";
-        BackColor = color0;
-        IsLocked = bh;
-        AccentColor = color1;
-        BorderColor = color2;
-        IsActive = b7;
-        CollapseTop = skin2;
+        BackColor = backColor;
+        IsLocked = locked;
+        AccentColor = accentColor;
+        BorderColor = borderColor;
+        IsActive = active;
+        CollapseTop = collapseTop;
     }
 }

@@ -13,9 +13,8 @@ public sealed class StatusOrb : ToolStripItem
     private Color[] highlightSurroundColors = new Color[] { Color.FromArgb(0, 255, 255, 255) };
     private Timer blinkTimer = new Timer();
 
-    public StatusOrb() : base() { blinkTimer.Tick += (sender, e) => SetBordered(!IsBordered()); }
+    public StatusOrb() { blinkTimer.Tick += (sender, e) => SetBordered(!IsBordered()); }
 
-    //S: public support properties
     public Color GetBaseColor()
     {
         return baseColor;
@@ -33,7 +32,6 @@ public sealed class StatusOrb : ToolStripItem
     {
         return darkColor;
     }
-    //S: protected support properties
 
     protected void SetDarkColor(Color value)
     {
@@ -61,57 +59,54 @@ public sealed class StatusOrb : ToolStripItem
     }
 
 
-    #region OVERRIDE METHODS
     protected override void OnPaint(PaintEventArgs e)
     {
         using (Bitmap bmp = new Bitmap(Width, Height))
-        using (Graphics G = Graphics.FromImage(bmp))
+        using (Graphics graphics = Graphics.FromImage(bmp))
         {
-            G.SmoothingMode = SmoothingMode.HighQuality;
-            DrawOrb(G, IsBordered());
+            graphics.SmoothingMode = SmoothingMode.HighQuality;
+            DrawOrb(graphics, IsBordered());
             e.Graphics.DrawImageUnscaled(bmp, 0, 0);
         }
     }
-    #endregion
 
-    //S: private drawin functions
-    private void DrawOrb(Graphics G, bool forPaint)
+    private void DrawOrb(Graphics graphics, bool forPaint)
     {
         Color penColor = (forPaint ? GetBaseColor() : Color.FromArgb(150, GetDarkColor()));
         Color brushColor = (forPaint ? GetDarkColor() : GetDarkDarkColor());
 
-        int BMPWidth = Width - (Padding.Left + Padding.Right);
-        int BMPHeight = Height - (Padding.Top + Padding.Bottom);
-        int d = Math.Min(BMPWidth, BMPHeight);
-        d = Math.Max(d - 1, 1);
-        Rectangle R = new Rectangle(Padding.Left, Padding.Top, d, d);
+        int width = Width - (Padding.Left + Padding.Right);
+        int height = Height - (Padding.Top + Padding.Bottom);
+        int diameter = Math.Min(width, height);
+        diameter = Math.Max(diameter - 1, 1);
+        Rectangle bounds = new Rectangle(Padding.Left, Padding.Top, diameter, diameter);
 
-        using (SolidBrush brush = new SolidBrush(brushColor)) G.FillEllipse(brush, R);
+        using (SolidBrush brush = new SolidBrush(brushColor)) graphics.FillEllipse(brush, bounds);
 
-        GraphicsPath Gp = new GraphicsPath();
-        Gp.AddEllipse(R);
-        PathGradientBrush Pgb = new PathGradientBrush(Gp);
+        GraphicsPath orbPath = new GraphicsPath();
+        orbPath.AddEllipse(bounds);
+        PathGradientBrush orbBrush = new PathGradientBrush(orbPath);
 
-        Pgb.CenterColor = penColor;
-        Pgb.SurroundColors = new Color[] { Color.FromArgb(0, penColor) };
-        G.FillEllipse(Pgb, R);
+        orbBrush.CenterColor = penColor;
+        orbBrush.SurroundColors = new Color[] { Color.FromArgb(0, penColor) };
+        graphics.FillEllipse(orbBrush, bounds);
 
-        int m = Convert.ToInt32(d * 0.15F);
-        int s = Convert.ToInt32(R.Width * 0.8F);
-        Rectangle r = new Rectangle(R.X - m, R.Y - m, s, s);
-        GraphicsPath p = new GraphicsPath();
-        p.AddEllipse(r);
-        PathGradientBrush Hb = new PathGradientBrush(p);
-        Hb.CenterColor = highlightColor;
-        Hb.SurroundColors = highlightSurroundColors;
-        G.FillEllipse(Hb, r);
-        Hb.Dispose(); p.Dispose(); Pgb.Dispose(); Gp.Dispose();
+        int offset = Convert.ToInt32(diameter * 0.15F);
+        int size = Convert.ToInt32(bounds.Width * 0.8F);
+        Rectangle highlightBounds = new Rectangle(bounds.X - offset, bounds.Y - offset, size, size);
+        GraphicsPath highlightPath = new GraphicsPath();
+        highlightPath.AddEllipse(highlightBounds);
+        PathGradientBrush highlightBrush = new PathGradientBrush(highlightPath);
+        highlightBrush.CenterColor = highlightColor;
+        highlightBrush.SurroundColors = highlightSurroundColors;
+        graphics.FillEllipse(highlightBrush, highlightBounds);
+        highlightBrush.Dispose(); highlightPath.Dispose(); orbBrush.Dispose(); orbPath.Dispose();
 
-        G.SetClip(new Rectangle(Point.Empty, Size));
+        graphics.SetClip(new Rectangle(Point.Empty, Size));
 
         if (IsBordered())
         {
-            using (Pen pen = new Pen(Color.FromArgb(85, Color.Black), 1)) G.DrawEllipse(pen, R);
+            using (Pen pen = new Pen(Color.FromArgb(85, Color.Black), 1)) graphics.DrawEllipse(pen, bounds);
         }
     }
 
