@@ -188,7 +188,7 @@ public sealed partial class MainForm : Form
 		((ISupportInitialize)logoPictureBox).BeginInit();
 		SuspendLayout();
 		bottomStatusStrip.BackColor = SystemColors.ButtonHighlight;
-		bottomStatusStrip.Items.AddRange(new ToolStripItem[5] { bottomStatusLeftLabel, bottomStatusCenterLabel, bottomStatusRightLabel, connectionOrb, bottomStatusInfoLabel });
+		bottomStatusStrip.Items.AddRange(new ToolStripItem[] { bottomStatusLeftLabel, bottomStatusCenterLabel, bottomStatusRightLabel, connectionOrb, bottomStatusInfoLabel });
 		bottomStatusStrip.Location = new Point(0, 642);
 		bottomStatusStrip.Name = StringTable.Get(587953685);
 		bottomStatusStrip.Size = new Size(1103, 22);
@@ -226,7 +226,7 @@ public sealed partial class MainForm : Form
 		bottomStatusInfoLabel.Text = StringTable.Get(587933709);
 		bottomStatusInfoLabel.TextChanged += new EventHandler(OnBottomStatusInfoLabelTextChanged);
 		mainMenuStrip.GripStyle = ToolStripGripStyle.Visible;
-		mainMenuStrip.Items.AddRange(new ToolStripItem[22] { fileMenu, tradingMenu, viewMenu, orderMenu, messageOptionsMenu, utilitiesMenu, helpMenu, marketWatchToolbarButton, clockToolbarButton, buyToolbarButton, sellToolbarButton, modifyToolbarButton, cancelToolbarButton, tradeLogToolbarButton, outstandingOrdersToolbarButton, scripWisePositionToolbarButton, positionExposureToolbarButton, reconnectToolbarButton, marginCalculatorToolbarButton, intradayChartToolbarButton, quoteDetailsToolbarButton, pivotPointsToolbarButton });
+		mainMenuStrip.Items.AddRange(new ToolStripItem[] { fileMenu, tradingMenu, viewMenu, orderMenu, messageOptionsMenu, utilitiesMenu, helpMenu, marketWatchToolbarButton, clockToolbarButton, buyToolbarButton, sellToolbarButton, modifyToolbarButton, cancelToolbarButton, tradeLogToolbarButton, outstandingOrdersToolbarButton, scripWisePositionToolbarButton, positionExposureToolbarButton, reconnectToolbarButton, marginCalculatorToolbarButton, intradayChartToolbarButton, quoteDetailsToolbarButton, pivotPointsToolbarButton });
 		mainMenuStrip.Location = new Point(0, 0);
 		mainMenuStrip.Name = StringTable.Get(587933753);
 		mainMenuStrip.ShowItemToolTips = true;
@@ -234,7 +234,7 @@ public sealed partial class MainForm : Form
 		mainMenuStrip.TabIndex = 3;
 		mainMenuStrip.Text = StringTable.Get(587933753);
 		mainMenuStrip.Paint += new PaintEventHandler(OnMainMenuStripPaint);
-		fileMenu.DropDownItems.AddRange(new ToolStripItem[6] { loginMenuItem, lockMenuItem, fileSeparator1, changePasswordMenuItem, fileSeparator2, exitMenuItem });
+		fileMenu.DropDownItems.AddRange(new ToolStripItem[] { loginMenuItem, lockMenuItem, fileSeparator1, changePasswordMenuItem, fileSeparator2, exitMenuItem });
 		fileMenu.Image = (Image)componentResourceManager.GetObject(StringTable.Get(587933738));
 		fileMenu.Name = StringTable.Get(587933894);
 		fileMenu.Size = new Size(53, 20);
@@ -265,7 +265,7 @@ public sealed partial class MainForm : Form
 		exitMenuItem.Size = new Size(196, 22);
 		exitMenuItem.Text = StringTable.Get(587933681);
 		exitMenuItem.Click += OnExitMenuItemClick;
-		tradingMenu.DropDownItems.AddRange(new ToolStripItem[29]
+		tradingMenu.DropDownItems.AddRange(new ToolStripItem[]
 		{
 			marketWatchMenuItem, indexWatchMenuItem, newsMenuItem, messageWindowMenuItem, marketByOrderMenuItem, marketByPriceMenuItem, chartsMenuItem, pivotCalculatorMenuItem, tradingSeparator1, outstandingOrdersMenuItem,
 			tradeLogMenuItem, stockLedgerMenuItem, tradingSeparator2, scripWisePositionMenuItem, tradeReconciliationMenuItem, positionExposureMenuItem, clientBalanceReportMenuItem, symbolSearchMenuItem, settlementMonitorMenuItem, tradingSeparator3,
@@ -386,7 +386,7 @@ public sealed partial class MainForm : Form
 		clearMessagesMenuItem.Size = new Size(262, 22);
 		clearMessagesMenuItem.Text = StringTable.Get(587932621);
 		clearMessagesMenuItem.Click += OnClearMessagesMenuItemClick;
-		reportsMenu.DropDownItems.AddRange(new ToolStripItem[2] { dailyReportMenuItem, monthlyReportMenuItem });
+		reportsMenu.DropDownItems.AddRange(new ToolStripItem[] { dailyReportMenuItem, monthlyReportMenuItem });
 		reportsMenu.Enabled = false;
 		reportsMenu.Name = StringTable.Get(587932666);
 		reportsMenu.Size = new Size(262, 22);
@@ -421,7 +421,7 @@ public sealed partial class MainForm : Form
 		showAlertsMenuItem.Text = StringTable.Get(587932375);
 		showAlertsMenuItem.Visible = false;
 		showAlertsMenuItem.Click += OnShowAlertsMenuItemClick;
-		viewMenu.DropDownItems.AddRange(new ToolStripItem[8] { mainToolbarMenuItem, topStatusBarMenuItem, noticeMenuItem, fullScreenMenuItem, viewSeparator, showToolbarButtonsMenuItem, reservedMenuItem, fontSizeMenuItem });
+		viewMenu.DropDownItems.AddRange(new ToolStripItem[] { mainToolbarMenuItem, topStatusBarMenuItem, noticeMenuItem, fullScreenMenuItem, viewSeparator, showToolbarButtonsMenuItem, reservedMenuItem, fontSizeMenuItem });
 		viewMenu.Enabled = false;
 		viewMenu.Name = StringTable.Get(587932367);
 		viewMenu.Size = new Size(61, 20);
@@ -466,7 +466,7 @@ public sealed partial class MainForm : Form
 		fontSizeMenuItem.Size = new Size(215, 22);
 		fontSizeMenuItem.Text = StringTable.Get(587932087);
 		fontSizeMenuItem.Click += OnFontSizeMenuItemClick;
-		orderMenu.DropDownItems.AddRange(new ToolStripItem[12] { buyMenuItem, sellMenuItem, marginBuyMenuItem, forwardBuyMenuItem, shortSellMenuItem, modifyMenuItem, cancelMenuItem, orderSeparator, buyOdlMenuItem, sellOdlMenuItem, buyToCoverOdlMenuItem, shortSellOdlMenuItem });
+		orderMenu.DropDownItems.AddRange(new ToolStripItem[] { buyMenuItem, sellMenuItem, marginBuyMenuItem, forwardBuyMenuItem, shortSellMenuItem, modifyMenuItem, cancelMenuItem, orderSeparator, buyOdlMenuItem, sellOdlMenuItem, buyToCoverOdlMenuItem, shortSellOdlMenuItem });
 		orderMenu.Enabled = false;
 		orderMenu.Image = (Image)componentResourceManager.GetObject(StringTable.Get(587932078));
 		orderMenu.Name = StringTable.Get(587931739);
@@ -554,7 +554,7 @@ public sealed partial class MainForm : Form
 		shortSellOdlMenuItem.Tag = StringTable.Get(587955141);
 		shortSellOdlMenuItem.Text = StringTable.Get(587931646);
 		shortSellOdlMenuItem.Click += OnShiftOrderMenuItemClick;
-		messageOptionsMenu.DropDownItems.AddRange(new ToolStripItem[6] { saveMessagesMenuItem, beepOnExecutionMenuItem, beepOnCancelMenuItem, messageOptionsSeparator, scrollMessagesUpMenuItem, showPositionMessagesMenuItem });
+		messageOptionsMenu.DropDownItems.AddRange(new ToolStripItem[] { saveMessagesMenuItem, beepOnExecutionMenuItem, beepOnCancelMenuItem, messageOptionsSeparator, scrollMessagesUpMenuItem, showPositionMessagesMenuItem });
 		messageOptionsMenu.Enabled = false;
 		messageOptionsMenu.Name = StringTable.Get(587931541);
 		messageOptionsMenu.Size = new Size(118, 23);
@@ -582,7 +582,7 @@ public sealed partial class MainForm : Form
 		showPositionMessagesMenuItem.Size = new Size(257, 22);
 		showPositionMessagesMenuItem.Text = StringTable.Get(587931267);
 		showPositionMessagesMenuItem.Click += OnShowPositionMessagesMenuItemClick;
-		utilitiesMenu.DropDownItems.AddRange(new ToolStripItem[7] { intradayMenuItem, quotesMenuItem, pivotsMenuItem, webPortalMenuItem, marginCalculatorMenuItem, priceCalculatorMenuItem, themesMenuItem });
+		utilitiesMenu.DropDownItems.AddRange(new ToolStripItem[] { intradayMenuItem, quotesMenuItem, pivotsMenuItem, webPortalMenuItem, marginCalculatorMenuItem, priceCalculatorMenuItem, themesMenuItem });
 		utilitiesMenu.Enabled = false;
 		utilitiesMenu.Image = (Image)componentResourceManager.GetObject(StringTable.Get(587930964));
 		utilitiesMenu.Name = StringTable.Get(587930945);
@@ -621,7 +621,7 @@ public sealed partial class MainForm : Form
 		themesMenuItem.Size = new Size(167, 22);
 		themesMenuItem.Text = StringTable.Get(587935733);
 		themesMenuItem.Click += OnThemesMenuItemClick;
-		helpMenu.DropDownItems.AddRange(new ToolStripItem[3] { shortcutKeysMenuItem, aboutMenuItem, supportMenuItem });
+		helpMenu.DropDownItems.AddRange(new ToolStripItem[] { shortcutKeysMenuItem, aboutMenuItem, supportMenuItem });
 		helpMenu.Image = (Image)componentResourceManager.GetObject(StringTable.Get(587930635));
 		helpMenu.Name = StringTable.Get(587930663);
 		helpMenu.Size = new Size(60, 20);
@@ -810,7 +810,7 @@ public sealed partial class MainForm : Form
 		pivotPointsToolbarButton.Click += new EventHandler(OnPivotsMenuItemClick);
 		topStatusStrip.BackColor = SystemColors.ButtonHighlight;
 		topStatusStrip.Dock = DockStyle.Top;
-		topStatusStrip.Items.AddRange(new ToolStripItem[18]
+		topStatusStrip.Items.AddRange(new ToolStripItem[]
 		{
 			marketStateLabel, topStatusLabel2, indexSplitButton, topStatusLabel3, indexValueLabel, indexChangeLabel, indexHighLabel, topStatusLabel7, indexLowLabel, topStatusLabel9,
 			topStatusLabel10, indexVolumeLabel, indexChangePercentLabel, indexTradedValueLabel, sessionMessageLabel, advancersLabel, declinersLabel, unchangedLabel
