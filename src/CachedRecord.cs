@@ -4,35 +4,35 @@ using System.Collections.Generic;
 public sealed class CachedRecord
 {
 	// The trades received so far, by trade number.
-	public static Dictionary<string, CachedRecord> cct = new Dictionary<string, CachedRecord>();
+	public static Dictionary<string, CachedRecord> Trades = new Dictionary<string, CachedRecord>();
 
 	// What the trade-log query tells the server: how many of the user's trades are already here (empty: none), so that only the newer ones come.
-	public static string ccs = string.Empty;
+	public static string ReceivedCount = string.Empty;
 
-	// Client, symbol, quantity, price, side, time (HH:mm:ss), market, order number, branch, source, exchange order id, firm, and the row style.
-	public string ccu;
+	// Client, symbol, quantity, price, side, time (HH:mm:ss), exchange (the market), order number, branch, broker, exchange order id, firm, and the row style.
+	public string Client;
 
-	public string ccv;
+	public string Symbol;
 
-	public string ccw;
+	public string Quantity;
 
-	public double ccx;
+	public double Price;
 
-	public string ccy;
+	public string Side;
 
-	public string ccz;
+	public string Time;
 
-	public string cda;
+	public string Exchange;
 
-	public string cdb;
+	public string OrderNo;
 
-	public string cdd;
+	public string Branch;
 
-	public string cde;
+	public string Broker;
 
-	public object cdf;
+	public object ExchangeOrderId;
 
-	public string cdg;
+	public string Firm;
 
-	public string cdi;
+	public string RowStyle;
 }

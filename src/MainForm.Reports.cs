@@ -62,22 +62,22 @@ public sealed partial class MainForm
 	private void StartReportSession()
 	{
 		reportSession = SharedState.AuthToken;
-		CachedRecord.cct.Clear();
-		CachedRecord.ccs = string.Empty;
+		CachedRecord.Trades.Clear();
+		CachedRecord.ReceivedCount = string.Empty;
 		ShowMessageOptions();
 	}
 
 	// The trade-log reply: its trades join the cache; the first (whole) list is shown as it came, later ones re-filter the cache.
 	private void LoadTradeLog(string payload)
 	{
-		bool whole = CachedRecord.ccs.Length == 0;
+		bool whole = CachedRecord.ReceivedCount.Length == 0;
 		string[] lines = payload.Split(new string[] { StringTable.Get(587948584) }, StringSplitOptions.RemoveEmptyEntries);
 		foreach (string line in lines)
 		{
 			string[] f = line.Split(new string[] { StringTable.Get(587952018) }, StringSplitOptions.None);
-			CachedRecord.cct[f[5]] = new CachedRecord { ccu = f[0], ccv = f[1], ccw = f[2], ccx = QuoteData.Number(f[3]), ccy = f[4], ccz = f[6], cda = f[8], cdb = f[9], cdd = f[11], cde = f[12], cdf = f[13], cdg = f[14], cdi = f[4] };
+			CachedRecord.Trades[f[5]] = new CachedRecord { Client = f[0], Symbol = f[1], Quantity = f[2], Price = QuoteData.Number(f[3]), Side = f[4], Time = f[6], Exchange = f[8], OrderNo = f[9], Branch = f[11], Broker = f[12], ExchangeOrderId = f[13], Firm = f[14], RowStyle = f[4] };
 		}
-		CachedRecord.ccs = ((whole ? 0 : int.Parse(CachedRecord.ccs, CultureInfo.InvariantCulture)) + lines.Length).ToString(CultureInfo.InvariantCulture);
+		CachedRecord.ReceivedCount = ((whole ? 0 : int.Parse(CachedRecord.ReceivedCount, CultureInfo.InvariantCulture)) + lines.Length).ToString(CultureInfo.InvariantCulture);
 		TradelogForm form = OpenScreen<TradelogForm>();
 		if (form != null && whole)
 		{
@@ -96,7 +96,7 @@ public sealed partial class MainForm
 		string side = f[15].ToUpper();
 		string branch = f[11].Length == 10 ? (f[11].Substring(1, 3) == StringTable.Get(587950357) ? f[1] : f[11].Substring(1, 3)) : StringTable.Get(587939648);
 		DateTime.TryParseExact(f[13], StringTable.Get(587951922), CultureInfo.InvariantCulture, DateTimeStyles.None, out time);
-		CachedRecord.cct[f[2]] = new CachedRecord { ccu = f[1], ccv = f[12], ccw = f[8], ccx = QuoteData.Number(f[9]), ccy = side, ccz = time.AddHours(5.0).ToString(StringTable.Get(587952089)), cda = f[17], cdb = f[11], cdd = branch, cde = f[10], cdf = f[18], cdg = GetClientFirm(f[1]), cdi = side + "Bold" };
+		CachedRecord.Trades[f[2]] = new CachedRecord { Client = f[1], Symbol = f[12], Quantity = f[8], Price = QuoteData.Number(f[9]), Side = side, Time = time.AddHours(5.0).ToString(StringTable.Get(587952089)), Exchange = f[17], OrderNo = f[11], Branch = branch, Broker = f[10], ExchangeOrderId = f[18], Firm = GetClientFirm(f[1]), RowStyle = side + "Bold" };
 		OpenScreen<TradelogForm>()?.AppendRecord(f);
 	}
 

@@ -81,50 +81,50 @@ public sealed class StockLedgerForm : BaseForm
         {
             CachedRecord record = (CachedRecord)entry.Value;
 
-            if (txtLoginID.Text == record.ccu || txtLoginID.Text == string.Empty)
+            if (txtLoginID.Text == record.Client || txtLoginID.Text == string.Empty)
             {
-                if (txtUserID.Text == record.ccv && lblMatchMode.Text == StringTable.Get(587945982)
+                if (txtUserID.Text == record.Symbol && lblMatchMode.Text == StringTable.Get(587945982)
                     || txtUserID.Text == string.Empty
-                    || record.ccv.StartsWith(txtUserID.Text) && lblMatchMode.Text == StringTable.Get(587945958)
-                    || record.ccv.EndsWith(txtUserID.Text) && lblMatchMode.Text == StringTable.Get(587952287))
+                    || record.Symbol.StartsWith(txtUserID.Text) && lblMatchMode.Text == StringTable.Get(587945958)
+                    || record.Symbol.EndsWith(txtUserID.Text) && lblMatchMode.Text == StringTable.Get(587952287))
                 {
-                    if (cboType.Text == record.cda || cboType.Text == StringTable.Get(587950638))
+                    if (cboType.Text == record.Exchange || cboType.Text == StringTable.Get(587950638))
                     {
-                        if (chkBuy.Checked && record.ccy == StringTable.Get(587954944) || chkSell.Checked && record.ccy == StringTable.Get(587954954))
+                        if (chkBuy.Checked && record.Side == StringTable.Get(587954944) || chkSell.Checked && record.Side == StringTable.Get(587954954))
                         {
                             drow++;
-                            c1FlexGridPayment[drow, StringTable.Get(587952303)] = record.ccv;
+                            c1FlexGridPayment[drow, StringTable.Get(587952303)] = record.Symbol;
                             crg = c1FlexGridPayment.GetCellRange(drow, 0, drow, c1FlexGridPayment.Cols.Count - 1);
-                            crg.Style = c1FlexGridPayment.Styles[record.ccy];
+                            crg.Style = c1FlexGridPayment.Styles[record.Side];
 
-                            if (record.ccy == StringTable.Get(587954944) || record.ccy == StringTable.Get(587955005))
+                            if (record.Side == StringTable.Get(587954944) || record.Side == StringTable.Get(587955005))
                             {
                                 c1FlexGridPayment[drow, StringTable.Get(587951937)] = StringTable.Get(587954968);
                                 c1FlexGridPayment[drow, StringTable.Get(587951991)] = StringTable.Get(587954968);
-                                c1FlexGridPayment[drow, StringTable.Get(587951974)] = record.ccw;
-                                c1FlexGridPayment[drow, StringTable.Get(587951979)] = record.ccx;
-                                buyQty += Convert.ToDouble(record.ccw);
-                                buyValue += Convert.ToDouble(record.ccw) * record.ccx;
+                                c1FlexGridPayment[drow, StringTable.Get(587951974)] = record.Quantity;
+                                c1FlexGridPayment[drow, StringTable.Get(587951979)] = record.Price;
+                                buyQty += Convert.ToDouble(record.Quantity);
+                                buyValue += Convert.ToDouble(record.Quantity) * record.Price;
                             }
                             else
                             {
-                                c1FlexGridPayment[drow, StringTable.Get(587951937)] = record.ccw;
-                                c1FlexGridPayment[drow, StringTable.Get(587951991)] = record.ccx;
+                                c1FlexGridPayment[drow, StringTable.Get(587951937)] = record.Quantity;
+                                c1FlexGridPayment[drow, StringTable.Get(587951991)] = record.Price;
                                 c1FlexGridPayment[drow, StringTable.Get(587951974)] = StringTable.Get(587954968);
                                 c1FlexGridPayment[drow, StringTable.Get(587951979)] = StringTable.Get(587954968);
-                                sellQty += Convert.ToDouble(record.ccw);
-                                sellValue += Convert.ToDouble(record.ccw) * record.ccx;
+                                sellQty += Convert.ToDouble(record.Quantity);
+                                sellValue += Convert.ToDouble(record.Quantity) * record.Price;
                             }
 
-                            c1FlexGridPayment[drow, StringTable.Get(587950438)] = record.ccu;
-                            c1FlexGridPayment[drow, StringTable.Get(587945312)] = record.ccy;
-                            c1FlexGridPayment[drow, StringTable.Get(587952267)] = record.cdb;
-                            c1FlexGridPayment[drow, StringTable.Get(587950367)] = record.cdd;
-                            c1FlexGridPayment[drow, StringTable.Get(587954091)] = record.cde;
-                            c1FlexGridPayment[drow, StringTable.Get(587953489)] = record.cda;
-                            c1FlexGridPayment[drow, StringTable.Get(587945323)] = record.ccz;
-                            c1FlexGridPayment[drow, StringTable.Get(587950649)] = record.cdg;
-                            c1FlexGridPayment[drow, StringTable.Get(587949900)] = record.cdf;
+                            c1FlexGridPayment[drow, StringTable.Get(587950438)] = record.Client;
+                            c1FlexGridPayment[drow, StringTable.Get(587945312)] = record.Side;
+                            c1FlexGridPayment[drow, StringTable.Get(587952267)] = record.OrderNo;
+                            c1FlexGridPayment[drow, StringTable.Get(587950367)] = record.Branch;
+                            c1FlexGridPayment[drow, StringTable.Get(587954091)] = record.Broker;
+                            c1FlexGridPayment[drow, StringTable.Get(587953489)] = record.Exchange;
+                            c1FlexGridPayment[drow, StringTable.Get(587945323)] = record.Time;
+                            c1FlexGridPayment[drow, StringTable.Get(587950649)] = record.Firm;
+                            c1FlexGridPayment[drow, StringTable.Get(587949900)] = record.ExchangeOrderId;
                         }
                     }
                 }

@@ -117,51 +117,51 @@ public sealed class TradelogForm : BaseForm
 		foreach (DictionaryEntry item in records)
 		{
 			CachedRecord record = (CachedRecord)item.Value;
-			if (textBoxCode.Text != record.ccu && textBoxCode.Text != string.Empty)
+			if (textBoxCode.Text != record.Client && textBoxCode.Text != string.Empty)
 			{
 				continue;
 			}
-			if (textBoxKey.Text != record.ccv || labelMatchMode.Text != StringTable.Get(587945982))
+			if (textBoxKey.Text != record.Symbol || labelMatchMode.Text != StringTable.Get(587945982))
 			{
-				if (!(textBoxKey.Text == string.Empty || (record.ccv.StartsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587945958)) || (textBoxKey.Text == string.Empty || (record.ccv.EndsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587952287)) || textBoxKey.Text == string.Empty)))
+				if (!(textBoxKey.Text == string.Empty || (record.Symbol.StartsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587945958)) || (textBoxKey.Text == string.Empty || (record.Symbol.EndsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587952287)) || textBoxKey.Text == string.Empty)))
 				{
 					continue;
 				}
 			}
-			if ((textBoxLevel.Text != record.cdg && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != record.cda && comboBoxLogType.Text != StringTable.Get(587950638)) || (textBoxSource.Text != record.cde && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != record.cdd && textBoxAccuracy.Text != string.Empty) || (!(checkBoxLS.Checked && record.ccy == StringTable.Get(587954944)) && (!(checkBoxSL.Checked && record.ccy == StringTable.Get(587954954)) && (!(checkBoxLL.Checked && record.ccy == StringTable.Get(587955005)) && !(checkBoxSS.Checked && record.ccy == StringTable.Get(587955141))))))
+			if ((textBoxLevel.Text != record.Firm && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != record.Exchange && comboBoxLogType.Text != StringTable.Get(587950638)) || (textBoxSource.Text != record.Broker && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != record.Branch && textBoxAccuracy.Text != string.Empty) || (!(checkBoxLS.Checked && record.Side == StringTable.Get(587954944)) && (!(checkBoxSL.Checked && record.Side == StringTable.Get(587954954)) && (!(checkBoxLL.Checked && record.Side == StringTable.Get(587955005)) && !(checkBoxSS.Checked && record.Side == StringTable.Get(587955141))))))
 			{
 				continue;
 			}
 			count++;
-			grid[count, StringTable.Get(587952303)] = record.ccv;
-			grid.Rows[count].Style = grid.Styles[record.cdi];
-			if (record.ccy == StringTable.Get(587954944) || record.ccy == StringTable.Get(587955005))
+			grid[count, StringTable.Get(587952303)] = record.Symbol;
+			grid.Rows[count].Style = grid.Styles[record.RowStyle];
+			if (record.Side == StringTable.Get(587954944) || record.Side == StringTable.Get(587955005))
 			{
 				grid[count, StringTable.Get(587951937)] = StringTable.Get(587954968);
 				grid[count, StringTable.Get(587951991)] = StringTable.Get(587954968);
-				grid[count, StringTable.Get(587951974)] = record.ccw;
-				grid[count, StringTable.Get(587951979)] = record.ccx;
-				longQty += Convert.ToInt32(record.ccw);
-				longAmount += Convert.ToDouble(record.ccw) * record.ccx;
+				grid[count, StringTable.Get(587951974)] = record.Quantity;
+				grid[count, StringTable.Get(587951979)] = record.Price;
+				longQty += Convert.ToInt32(record.Quantity);
+				longAmount += Convert.ToDouble(record.Quantity) * record.Price;
 			}
 			else
 			{
-				grid[count, StringTable.Get(587951937)] = record.ccw;
-				grid[count, StringTable.Get(587951991)] = record.ccx;
+				grid[count, StringTable.Get(587951937)] = record.Quantity;
+				grid[count, StringTable.Get(587951991)] = record.Price;
 				grid[count, StringTable.Get(587951974)] = StringTable.Get(587954968);
 				grid[count, StringTable.Get(587951979)] = StringTable.Get(587954968);
-				shortQty += Convert.ToDouble(record.ccw);
-				shortAmount += Convert.ToDouble(record.ccw) * record.ccx;
+				shortQty += Convert.ToDouble(record.Quantity);
+				shortAmount += Convert.ToDouble(record.Quantity) * record.Price;
 			}
-			grid[count, StringTable.Get(587950438)] = record.ccu;
-			grid[count, StringTable.Get(587945312)] = record.ccy;
-			grid[count, StringTable.Get(587945330)] = record.cdb;
-			grid[count, StringTable.Get(587950367)] = record.cdd;
-			grid[count, StringTable.Get(587954091)] = record.cde;
-			grid[count, StringTable.Get(587953489)] = record.cda;
-			grid[count, StringTable.Get(587945323)] = record.ccz;
-			grid[count, StringTable.Get(587950649)] = record.cdg;
-			grid[count, StringTable.Get(587949900)] = record.cdf;
+			grid[count, StringTable.Get(587950438)] = record.Client;
+			grid[count, StringTable.Get(587945312)] = record.Side;
+			grid[count, StringTable.Get(587945330)] = record.OrderNo;
+			grid[count, StringTable.Get(587950367)] = record.Branch;
+			grid[count, StringTable.Get(587954091)] = record.Broker;
+			grid[count, StringTable.Get(587953489)] = record.Exchange;
+			grid[count, StringTable.Get(587945323)] = record.Time;
+			grid[count, StringTable.Get(587950649)] = record.Firm;
+			grid[count, StringTable.Get(587949900)] = record.ExchangeOrderId;
 		}
 		Row row = grid.Rows.Add();
 		row.AllowMerging = true;
@@ -193,7 +193,7 @@ public sealed class TradelogForm : BaseForm
 		try
 		{
 			grid.Rows.MinSize = 25;
-			string query = string.Format(StringTable.Get(587979133), CachedRecord.ccs);
+			string query = string.Format(StringTable.Get(587979133), CachedRecord.ReceivedCount);
 			query = query.Replace(StringTable.Get(587952329), StringTable.Get(587955988));
 			owner.SendRequest(query);
 		}
@@ -327,43 +327,43 @@ public sealed class TradelogForm : BaseForm
 		double shortQty = 0.0;
 		double shortAmount = 0.0;
 		grid.Rows.Count = 1;
-		foreach (KeyValuePair<string, CachedRecord> entry in CachedRecord.cct)
+		foreach (KeyValuePair<string, CachedRecord> entry in CachedRecord.Trades)
 		{
 			CachedRecord value = entry.Value;
-			if ((textBoxCode.Text != value.ccu && textBoxCode.Text != string.Empty) || (textBoxKey.Text != value.ccv && textBoxKey.Text != string.Empty) || (textBoxLevel.Text != value.cdg && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != value.cda && comboBoxLogType.Text != StringTable.Get(587950638)) || (textBoxSource.Text != value.cde && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != value.cdd && textBoxAccuracy.Text != string.Empty))
+			if ((textBoxCode.Text != value.Client && textBoxCode.Text != string.Empty) || (textBoxKey.Text != value.Symbol && textBoxKey.Text != string.Empty) || (textBoxLevel.Text != value.Firm && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != value.Exchange && comboBoxLogType.Text != StringTable.Get(587950638)) || (textBoxSource.Text != value.Broker && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != value.Branch && textBoxAccuracy.Text != string.Empty))
 			{
 				continue;
 			}
 			Row row = grid.Rows.Add();
-			row[StringTable.Get(587952303)] = value.ccv;
-			row.Style = grid.Styles[value.ccy];
-			if (value.ccy == StringTable.Get(587954944) || value.ccy == StringTable.Get(587955005))
+			row[StringTable.Get(587952303)] = value.Symbol;
+			row.Style = grid.Styles[value.Side];
+			if (value.Side == StringTable.Get(587954944) || value.Side == StringTable.Get(587955005))
 			{
 				row[StringTable.Get(587951937)] = StringTable.Get(587954968);
 				row[StringTable.Get(587951991)] = StringTable.Get(587954968);
-				row[StringTable.Get(587951974)] = value.ccw;
-				row[StringTable.Get(587951979)] = value.ccx;
-				longQty += Convert.ToDouble(value.ccw);
-				longAmount += Convert.ToDouble(value.ccw) * value.ccx;
+				row[StringTable.Get(587951974)] = value.Quantity;
+				row[StringTable.Get(587951979)] = value.Price;
+				longQty += Convert.ToDouble(value.Quantity);
+				longAmount += Convert.ToDouble(value.Quantity) * value.Price;
 			}
 			else
 			{
-				row[StringTable.Get(587951937)] = value.ccw;
-				row[StringTable.Get(587951991)] = value.ccx;
+				row[StringTable.Get(587951937)] = value.Quantity;
+				row[StringTable.Get(587951991)] = value.Price;
 				row[StringTable.Get(587951974)] = StringTable.Get(587954968);
 				row[StringTable.Get(587951979)] = StringTable.Get(587954968);
-				shortQty += Convert.ToDouble(value.ccw);
-				shortAmount += Convert.ToDouble(value.ccw) * value.ccx;
+				shortQty += Convert.ToDouble(value.Quantity);
+				shortAmount += Convert.ToDouble(value.Quantity) * value.Price;
 			}
-			row[StringTable.Get(587950438)] = value.ccu;
-			row[StringTable.Get(587945312)] = value.ccy;
-			row[StringTable.Get(587945330)] = value.cdb;
-			row[StringTable.Get(587950367)] = value.cdd;
-			row[StringTable.Get(587954091)] = value.cde;
-			row[StringTable.Get(587953489)] = value.cda;
-			row[StringTable.Get(587945323)] = value.ccz;
-			row[StringTable.Get(587950649)] = value.cdg;
-			row[StringTable.Get(587949900)] = value.cdf;
+			row[StringTable.Get(587950438)] = value.Client;
+			row[StringTable.Get(587945312)] = value.Side;
+			row[StringTable.Get(587945330)] = value.OrderNo;
+			row[StringTable.Get(587950367)] = value.Branch;
+			row[StringTable.Get(587954091)] = value.Broker;
+			row[StringTable.Get(587953489)] = value.Exchange;
+			row[StringTable.Get(587945323)] = value.Time;
+			row[StringTable.Get(587950649)] = value.Firm;
+			row[StringTable.Get(587949900)] = value.ExchangeOrderId;
 		}
 		Row totalRow = grid.Rows.Add();
 		totalRow[StringTable.Get(587953808)] = StringTable.Get(587945695);
@@ -1795,10 +1795,10 @@ public sealed class TradelogForm : BaseForm
 				{
 					int count = 0;
 					Hashtable hashtable = new Hashtable();
-					foreach (KeyValuePair<string, CachedRecord> entry in CachedRecord.cct)
+					foreach (KeyValuePair<string, CachedRecord> entry in CachedRecord.Trades)
 					{
 						CachedRecord value = entry.Value;
-						if ((textBoxCode.Text != value.ccu && textBoxCode.Text != string.Empty) || !((textBoxKey.Text == value.ccv && labelMatchMode.Text == StringTable.Get(587945982)) || textBoxKey.Text == string.Empty || (value.ccv.StartsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587945958)) || (value.ccv.EndsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587952287))) || (textBoxLevel.Text != value.cdg && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != value.cda && comboBoxLogType.Text != StringTable.Get(587950638)) || (textBoxSource.Text != value.cde && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != value.cdd && textBoxAccuracy.Text != string.Empty) || ((!checkBoxLS.Checked || !(value.ccy == StringTable.Get(587954944))) && (!checkBoxSL.Checked || !(value.ccy == StringTable.Get(587954954))) && (!checkBoxLL.Checked || !(value.ccy == StringTable.Get(587955005))) && (!checkBoxSS.Checked || !(value.ccy == StringTable.Get(587955141)))) || value.ccz.CompareTo(timeStart.Text) < 0 || value.ccz.CompareTo(timeEnd.Text) > 0)
+						if ((textBoxCode.Text != value.Client && textBoxCode.Text != string.Empty) || !((textBoxKey.Text == value.Symbol && labelMatchMode.Text == StringTable.Get(587945982)) || textBoxKey.Text == string.Empty || (value.Symbol.StartsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587945958)) || (value.Symbol.EndsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587952287))) || (textBoxLevel.Text != value.Firm && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != value.Exchange && comboBoxLogType.Text != StringTable.Get(587950638)) || (textBoxSource.Text != value.Broker && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != value.Branch && textBoxAccuracy.Text != string.Empty) || ((!checkBoxLS.Checked || !(value.Side == StringTable.Get(587954944))) && (!checkBoxSL.Checked || !(value.Side == StringTable.Get(587954954))) && (!checkBoxLL.Checked || !(value.Side == StringTable.Get(587955005))) && (!checkBoxSS.Checked || !(value.Side == StringTable.Get(587955141)))) || value.Time.CompareTo(timeStart.Text) < 0 || value.Time.CompareTo(timeEnd.Text) > 0)
 						{
 							continue;
 						}
