@@ -27,29 +27,29 @@ public sealed class TradelogForm : BaseForm
 
 	private Panel panelTop;
 
-	private Button buttonPrint;
+	private Button buttonShow;
 
 	private Button buttonExportCsv;
 
-	private Label labelAccuracy;
+	private Label labelBranch;
 
-	private Label labelLevel;
+	private Label labelFirm;
 
-	private Label labelCode;
+	private Label labelClient;
 
-	private Label labelKey;
+	private Label labelSymbol;
 
-	private Label labelLogType;
+	private Label labelExchange;
 
-	private ComboBox comboBoxLogType;
+	private ComboBox comboBoxExchange;
 
-	private TextBox textBoxAccuracy;
+	private TextBox textBoxBranch;
 
-	private TextBox textBoxLevel;
+	private TextBox textBoxFirm;
 
-	private TextBox textBoxCode;
+	private TextBox textBoxClient;
 
-	private TextBox textBoxKey;
+	private TextBox textBoxSymbol;
 
 	private Label labelTotal;
 
@@ -59,17 +59,17 @@ public sealed class TradelogForm : BaseForm
 
 	private System.Drawing.Printing.PrintDocument printDocument;
 
-	private Label labelSource;
+	private Label labelBroker;
 
-	private TextBox textBoxSource;
+	private TextBox textBoxBroker;
 
-	private CheckBox checkBoxSS;
+	private CheckBox checkBoxShort;
 
-	private CheckBox checkBoxSL;
+	private CheckBox checkBoxSell;
 
-	private CheckBox checkBoxLL;
+	private CheckBox checkBoxCBuy;
 
-	private CheckBox checkBoxLS;
+	private CheckBox checkBoxBuy;
 
 	private C1FlexGrid grid;
 
@@ -117,18 +117,18 @@ public sealed class TradelogForm : BaseForm
 		foreach (DictionaryEntry item in records)
 		{
 			CachedRecord record = (CachedRecord)item.Value;
-			if (textBoxCode.Text != record.Client && textBoxCode.Text != string.Empty)
+			if (textBoxClient.Text != record.Client && textBoxClient.Text != string.Empty)
 			{
 				continue;
 			}
-			if (textBoxKey.Text != record.Symbol || labelMatchMode.Text != StringTable.Get(587945982))
+			if (textBoxSymbol.Text != record.Symbol || labelMatchMode.Text != StringTable.Get(587945982))
 			{
-				if (!(textBoxKey.Text == string.Empty || (record.Symbol.StartsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587945958)) || (textBoxKey.Text == string.Empty || (record.Symbol.EndsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587952287)) || textBoxKey.Text == string.Empty)))
+				if (!(textBoxSymbol.Text == string.Empty || (record.Symbol.StartsWith(textBoxSymbol.Text) && labelMatchMode.Text == StringTable.Get(587945958)) || (textBoxSymbol.Text == string.Empty || (record.Symbol.EndsWith(textBoxSymbol.Text) && labelMatchMode.Text == StringTable.Get(587952287)) || textBoxSymbol.Text == string.Empty)))
 				{
 					continue;
 				}
 			}
-			if ((textBoxLevel.Text != record.Firm && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != record.Exchange && comboBoxLogType.Text != StringTable.Get(587950638)) || (textBoxSource.Text != record.Broker && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != record.Branch && textBoxAccuracy.Text != string.Empty) || (!(checkBoxLS.Checked && record.Side == StringTable.Get(587954944)) && (!(checkBoxSL.Checked && record.Side == StringTable.Get(587954954)) && (!(checkBoxLL.Checked && record.Side == StringTable.Get(587955005)) && !(checkBoxSS.Checked && record.Side == StringTable.Get(587955141))))))
+			if ((textBoxFirm.Text != record.Firm && textBoxFirm.Text != string.Empty) || (comboBoxExchange.Text != record.Exchange && comboBoxExchange.Text != StringTable.Get(587950638)) || (textBoxBroker.Text != record.Broker && textBoxBroker.Text != string.Empty) || (textBoxBranch.Text != record.Branch && textBoxBranch.Text != string.Empty) || (!(checkBoxBuy.Checked && record.Side == StringTable.Get(587954944)) && (!(checkBoxSell.Checked && record.Side == StringTable.Get(587954954)) && (!(checkBoxCBuy.Checked && record.Side == StringTable.Get(587955005)) && !(checkBoxShort.Checked && record.Side == StringTable.Get(587955141))))))
 			{
 				continue;
 			}
@@ -183,7 +183,7 @@ public sealed class TradelogForm : BaseForm
 
 	private void AddAutoComplete(string[] values)
 	{
-		textBoxKey.AutoCompleteCustomSource.AddRange(values);
+		textBoxSymbol.AutoCompleteCustomSource.AddRange(values);
 	}
 
 	private void RequestQuery(object sender, EventArgs e)
@@ -203,22 +203,22 @@ public sealed class TradelogForm : BaseForm
 		}
 	}
 
-	private string BuildTypeFilter()
+	private string BuildSideFilter()
 	{
 		StringBuilder stringBuilder = new StringBuilder(StringTable.Get(587952370));
-		if (checkBoxLS.Checked)
+		if (checkBoxBuy.Checked)
 		{
 			stringBuilder.Append(StringTable.Get(587952356));
 		}
-		if (checkBoxLL.Checked)
+		if (checkBoxCBuy.Checked)
 		{
 			stringBuilder.Append(StringTable.Get(587950428));
 		}
-		if (checkBoxSL.Checked)
+		if (checkBoxSell.Checked)
 		{
 			stringBuilder.Append(StringTable.Get(587952361));
 		}
-		if (checkBoxSS.Checked)
+		if (checkBoxShort.Checked)
 		{
 			stringBuilder.Append(StringTable.Get(587950455));
 		}
@@ -235,17 +235,17 @@ public sealed class TradelogForm : BaseForm
 			{
 				try
 				{
-					if ((textBoxCode.Text.Trim() != string.Empty && textBoxCode.Text.Trim() != fields[1]) || (textBoxKey.Text.Trim() != string.Empty && textBoxKey.Text.Trim() != fields[12]))
+					if ((textBoxClient.Text.Trim() != string.Empty && textBoxClient.Text.Trim() != fields[1]) || (textBoxSymbol.Text.Trim() != string.Empty && textBoxSymbol.Text.Trim() != fields[12]))
 					{
 						return;
 					}
-					string level = owner.GetClientFirm(fields[1]);
-					if (textBoxLevel.Text.Trim() != string.Empty && textBoxLevel.Text.Trim() != level)
+					string firm = owner.GetClientFirm(fields[1]);
+					if (textBoxFirm.Text.Trim() != string.Empty && textBoxFirm.Text.Trim() != firm)
 					{
 						return;
 					}
-					string code = fields[1];
-					string key = fields[12];
+					string client = fields[1];
+					string symbol = fields[12];
 					string quantity = fields[8];
 					string price = fields[9];
 					string side = fields[15].ToUpper();
@@ -259,23 +259,23 @@ public sealed class TradelogForm : BaseForm
 					{
 					}
 					string timeText = dateTime.ToString(StringTable.Get(587952089));
-					string logType = fields[17];
-					string orderText = fields[11];
-					string accuracy = StringTable.Get(587939648);
+					string exchange = fields[17];
+					string orderNo = fields[11];
+					string branch = StringTable.Get(587939648);
 					if (fields[11].Length == 10)
 					{
 						string prefix = fields[11].Substring(1, 3);
-						accuracy = ((prefix == StringTable.Get(587950357)) ? fields[1] : prefix);
+						branch = ((prefix == StringTable.Get(587950357)) ? fields[1] : prefix);
 					}
 					else
 					{
-						accuracy = StringTable.Get(587939648);
+						branch = StringTable.Get(587939648);
 					}
-					string source = string.Empty;
-					string extra = fields[18];
+					string broker = string.Empty;
+					string exchangeOrderId = fields[18];
 					grid.Rows.Add();
 					int rowIndex = grid.Rows.Count - 1;
-					grid[rowIndex, StringTable.Get(587952303)] = key;
+					grid[rowIndex, StringTable.Get(587952303)] = symbol;
 					if (!(side == StringTable.Get(587954944)) && !(side == StringTable.Get(587955005)))
 					{
 						cellRange = grid.GetCellRange(rowIndex, 0, rowIndex, grid.Cols.Count - 1);
@@ -294,15 +294,15 @@ public sealed class TradelogForm : BaseForm
 						grid[rowIndex, StringTable.Get(587951974)] = quantity;
 						grid[rowIndex, StringTable.Get(587951979)] = price;
 					}
-					grid[rowIndex, StringTable.Get(587950438)] = code;
+					grid[rowIndex, StringTable.Get(587950438)] = client;
 					grid[rowIndex, StringTable.Get(587945312)] = side;
-					grid[rowIndex, StringTable.Get(587945330)] = orderText;
-					grid[rowIndex, StringTable.Get(587950367)] = accuracy;
-					grid[rowIndex, StringTable.Get(587954091)] = source;
-					grid[rowIndex, StringTable.Get(587953489)] = logType;
+					grid[rowIndex, StringTable.Get(587945330)] = orderNo;
+					grid[rowIndex, StringTable.Get(587950367)] = branch;
+					grid[rowIndex, StringTable.Get(587954091)] = broker;
+					grid[rowIndex, StringTable.Get(587953489)] = exchange;
 					grid[rowIndex, StringTable.Get(587945323)] = timeText;
-					grid[rowIndex, StringTable.Get(587950649)] = level;
-					grid[rowIndex, StringTable.Get(587949900)] = extra;
+					grid[rowIndex, StringTable.Get(587950649)] = firm;
+					grid[rowIndex, StringTable.Get(587949900)] = exchangeOrderId;
 					recordCount++;
 					labelTotal.Text = StringTable.Get(587940018) + recordCount;
 					Reload();
@@ -330,7 +330,7 @@ public sealed class TradelogForm : BaseForm
 		foreach (KeyValuePair<string, CachedRecord> entry in CachedRecord.Trades)
 		{
 			CachedRecord value = entry.Value;
-			if ((textBoxCode.Text != value.Client && textBoxCode.Text != string.Empty) || (textBoxKey.Text != value.Symbol && textBoxKey.Text != string.Empty) || (textBoxLevel.Text != value.Firm && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != value.Exchange && comboBoxLogType.Text != StringTable.Get(587950638)) || (textBoxSource.Text != value.Broker && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != value.Branch && textBoxAccuracy.Text != string.Empty))
+			if ((textBoxClient.Text != value.Client && textBoxClient.Text != string.Empty) || (textBoxSymbol.Text != value.Symbol && textBoxSymbol.Text != string.Empty) || (textBoxFirm.Text != value.Firm && textBoxFirm.Text != string.Empty) || (comboBoxExchange.Text != value.Exchange && comboBoxExchange.Text != StringTable.Get(587950638)) || (textBoxBroker.Text != value.Broker && textBoxBroker.Text != string.Empty) || (textBoxBranch.Text != value.Branch && textBoxBranch.Text != string.Empty))
 			{
 				continue;
 			}
@@ -403,19 +403,19 @@ public sealed class TradelogForm : BaseForm
 					for (int i = 0; i < lines.Length; i++)
 					{
 						string[] parts = lines[i].Split(new string[1] { StringTable.Get(587952018) }, StringSplitOptions.None);
-						string code = parts[0];
-						string key = parts[1];
+						string client = parts[0];
+						string symbol = parts[1];
 						string quantity = parts[2];
 						string price = parts[3];
 						string side = parts[4];
 						string timeText = parts[6];
-						string logType = parts[8];
-						string orderText = parts[9];
-						string accuracy = parts[11];
-						string source = parts[12];
-						string extra = parts[13];
-						string level = parts[14];
-						grid[i + 1, StringTable.Get(587952303)] = key;
+						string exchange = parts[8];
+						string orderNo = parts[9];
+						string branch = parts[11];
+						string broker = parts[12];
+						string exchangeOrderId = parts[13];
+						string firm = parts[14];
+						grid[i + 1, StringTable.Get(587952303)] = symbol;
 						cellRange = grid.GetCellRange(i + 1, 0, i + 1, grid.Cols.Count - 1);
 						cellRange.Style = grid.Styles[side];
 						if (side == StringTable.Get(587954944) || side == StringTable.Get(587955005))
@@ -436,15 +436,15 @@ public sealed class TradelogForm : BaseForm
 							shortQty += Convert.ToDouble(quantity);
 							shortAmount += Convert.ToDouble(quantity) * Convert.ToDouble(price);
 						}
-						grid[i + 1, StringTable.Get(587950438)] = code;
+						grid[i + 1, StringTable.Get(587950438)] = client;
 						grid[i + 1, StringTable.Get(587945312)] = side;
-						grid[i + 1, StringTable.Get(587945330)] = orderText;
-						grid[i + 1, StringTable.Get(587950367)] = accuracy;
-						grid[i + 1, StringTable.Get(587954091)] = source;
-						grid[i + 1, StringTable.Get(587953489)] = logType;
+						grid[i + 1, StringTable.Get(587945330)] = orderNo;
+						grid[i + 1, StringTable.Get(587950367)] = branch;
+						grid[i + 1, StringTable.Get(587954091)] = broker;
+						grid[i + 1, StringTable.Get(587953489)] = exchange;
 						grid[i + 1, StringTable.Get(587945323)] = timeText;
-						grid[i + 1, StringTable.Get(587950649)] = level;
-						grid[i + 1, StringTable.Get(587949900)] = extra;
+						grid[i + 1, StringTable.Get(587950649)] = firm;
+						grid[i + 1, StringTable.Get(587949900)] = exchangeOrderId;
 					}
 					Row row = grid.Rows.Add();
 					row[StringTable.Get(587953808)] = StringTable.Get(587945695);
@@ -478,12 +478,12 @@ public sealed class TradelogForm : BaseForm
 		try
 		{
 			grid.Cols[StringTable.Get(587945700)].Visible = false;
-			SetDefaultControls(textBoxCode, buttonPrint);
-			buttonPreview.BackColor = buttonPrint.BackColor;
-			buttonPreview.ForeColor = buttonPrint.ForeColor;
-			buttonExportCsv.BackColor = buttonPrint.BackColor;
-			buttonExportCsv.ForeColor = buttonPrint.ForeColor;
-			comboBoxLogType.SelectedIndex = 0;
+			SetDefaultControls(textBoxClient, buttonShow);
+			buttonPreview.BackColor = buttonShow.BackColor;
+			buttonPreview.ForeColor = buttonShow.ForeColor;
+			buttonExportCsv.BackColor = buttonShow.BackColor;
+			buttonExportCsv.ForeColor = buttonShow.ForeColor;
+			comboBoxExchange.SelectedIndex = 0;
 			labelTotal.Text = StringTable.Get(587951684);
 			ApplyFontSize(Vtrade.Properties.Settings.Default.TradelogFontSize);
 			isLoaded = true;
@@ -559,8 +559,8 @@ public sealed class TradelogForm : BaseForm
 	{
 		int groupLongCount = 0;
 		int groupShortCount = 0;
-		int codeIndex = grid.Cols[StringTable.Get(587950438)].Index;
-		grid.Sort(SortFlags.Ascending, codeIndex);
+		int clientIndex = grid.Cols[StringTable.Get(587950438)].Index;
+		grid.Sort(SortFlags.Ascending, clientIndex);
 		grid.Sort(SortFlags.Ascending, 0);
 		if (grid.Rows.Count < 2)
 		{
@@ -568,8 +568,8 @@ public sealed class TradelogForm : BaseForm
 		}
 		grid.Rows.Add();
 		grid[grid.Rows.Count - 1, 0] = StringTable.Get(587951837);
-		grid[grid.Rows.Count - 1, codeIndex] = StringTable.Get(587951837);
-		string currentKey = grid[1, 0].ToString();
+		grid[grid.Rows.Count - 1, clientIndex] = StringTable.Get(587951837);
+		string currentSymbol = grid[1, 0].ToString();
 		int groupLongQty = 0;
 		int groupShortQty = 0;
 		double groupLongAmount = 0.0;
@@ -580,16 +580,16 @@ public sealed class TradelogForm : BaseForm
 		int totalShortQty = 0;
 		for (int i = 1; i < grid.Rows.Count; i++)
 		{
-			if (currentKey != grid[i, 0].ToString())
+			if (currentSymbol != grid[i, 0].ToString())
 			{
-				string previousKey = currentKey;
-				currentKey = grid[i, 0].ToString();
+				string previousSymbol = currentSymbol;
+				currentSymbol = grid[i, 0].ToString();
 				grid.AllowMerging = AllowMergingEnum.Free;
 				Row row = grid.Rows.Insert(i);
 				cellRange = grid.GetCellRange(i, 0, i, grid.Cols.Count - 1);
 				cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 				row.AllowMerging = true;
-				row[StringTable.Get(587953808)] = (row[StringTable.Get(587953489)] = string.Format(StringTable.Get(587950558), previousKey));
+				row[StringTable.Get(587953808)] = (row[StringTable.Get(587953489)] = string.Format(StringTable.Get(587950558), previousSymbol));
 				row[2] = string.Format(StringTable.Get(587935935), groupLongQty, groupLongCount);
 				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
 				row[4] = string.Format(StringTable.Get(587935935), groupShortQty, groupShortCount);
@@ -646,26 +646,26 @@ public sealed class TradelogForm : BaseForm
 		cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 	}
 
-	private void GroupByCode()
+	private void GroupByClient()
 	{
-		int keyIndex = 0;
+		int symbolIndex = 0;
 		int longCount = 0;
 		int shortCount = 0;
-		int codeIndex = grid.Cols[StringTable.Get(587950438)].Index;
+		int clientIndex = grid.Cols[StringTable.Get(587950438)].Index;
 		grid.AllowMerging = AllowMergingEnum.Free;
-		grid.Sort(SortFlags.Ascending, keyIndex);
-		grid.Sort(SortFlags.Ascending, codeIndex);
+		grid.Sort(SortFlags.Ascending, symbolIndex);
+		grid.Sort(SortFlags.Ascending, clientIndex);
 		if (grid.Rows.Count < 2)
 		{
 			return;
 		}
 		Row totalRow = grid.Rows.Add();
 		totalRow.AllowMerging = true;
-		grid[grid.Rows.Count - 1, keyIndex] = StringTable.Get(587945673);
-		grid[grid.Rows.Count - 1, codeIndex] = StringTable.Get(587951837);
+		grid[grid.Rows.Count - 1, symbolIndex] = StringTable.Get(587945673);
+		grid[grid.Rows.Count - 1, clientIndex] = StringTable.Get(587951837);
 		grid[grid.Rows.Count - 1, StringTable.Get(587945700)] = StringTable.Get(587951837);
-		string currentKey = grid[1, keyIndex].ToString();
-		string currentCode = grid[1, codeIndex].ToString();
+		string currentSymbol = grid[1, symbolIndex].ToString();
+		string currentClient = grid[1, clientIndex].ToString();
 		int groupLongQty = 0;
 		int groupShortQty = 0;
 		double groupLongAmount = 0.0;
@@ -676,15 +676,15 @@ public sealed class TradelogForm : BaseForm
 		double totalShortAmount = 0.0;
 		for (int i = 1; i < grid.Rows.Count; i++)
 		{
-			if (currentKey != grid[i, keyIndex].ToString() || currentCode != grid[i, codeIndex].ToString())
+			if (currentSymbol != grid[i, symbolIndex].ToString() || currentClient != grid[i, clientIndex].ToString())
 			{
-				string previousKey = currentKey;
-				currentKey = grid[i, keyIndex].ToString();
+				string previousSymbol = currentSymbol;
+				currentSymbol = grid[i, symbolIndex].ToString();
 				Row row = grid.Rows.Insert(i);
 				row.AllowMerging = true;
-				cellRange = grid.GetCellRange(i, keyIndex, i, grid.Cols.Count - 1);
+				cellRange = grid.GetCellRange(i, symbolIndex, i, grid.Cols.Count - 1);
 				cellRange.Style = grid.Styles[StringTable.Get(587951737)];
-				row[0] = (row[1] = string.Format(StringTable.Get(587950558), previousKey));
+				row[0] = (row[1] = string.Format(StringTable.Get(587950558), previousSymbol));
 				row[2] = groupLongQty;
 				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
 				row[4] = groupShortQty;
@@ -695,9 +695,9 @@ public sealed class TradelogForm : BaseForm
 				row[StringTable.Get(587950438)] = (row[StringTable.Get(587949900)] = string.Format(StringTable.Get(587979230), shortRounded, shortCount));
 				row[StringTable.Get(587950367)] = (row[StringTable.Get(587954091)] = string.Format(StringTable.Get(587979255), shortRounded - longRounded, longCount + shortCount));
 				row[StringTable.Get(587950649)] = (row[StringTable.Get(587952086)] = string.Format(StringTable.Get(587979022), groupLongQty - groupShortQty, longCount + shortCount));
-				row[StringTable.Get(587945700)] = currentCode;
+				row[StringTable.Get(587945700)] = currentClient;
 				i++;
-				currentCode = grid[i, codeIndex].ToString();
+				currentClient = grid[i, clientIndex].ToString();
 				int longQty = 0;
 				int shortQty = 0;
 				longQty = Convert.ToInt32(grid[i, 2]);
@@ -738,7 +738,7 @@ public sealed class TradelogForm : BaseForm
 		{
 			if (grid[j, 0].ToString().Contains(StringTable.Get(587951656)))
 			{
-				currentCode = grid[j, StringTable.Get(587945700)].ToString();
+				currentClient = grid[j, StringTable.Get(587945700)].ToString();
 				groupRow = j;
 				break;
 			}
@@ -749,15 +749,15 @@ public sealed class TradelogForm : BaseForm
 			{
 				continue;
 			}
-			if (currentCode != grid[k, StringTable.Get(587945700)].ToString())
+			if (currentClient != grid[k, StringTable.Get(587945700)].ToString())
 			{
-				string previousCode = currentCode;
-				currentKey = grid[k, keyIndex].ToString();
+				string previousClient = currentClient;
+				currentSymbol = grid[k, symbolIndex].ToString();
 				Row row = grid.Rows.Insert(groupRow + 1);
 				row.AllowMerging = true;
 				cellRange = grid.GetCellRange(groupRow + 1, 0, groupRow + 1, grid.Cols.Count - 1);
 				cellRange.Style = grid.Styles[StringTable.Get(587951737)];
-				row[0] = (row[1] = string.Format(StringTable.Get(587951764), previousCode));
+				row[0] = (row[1] = string.Format(StringTable.Get(587951764), previousClient));
 				row[2] = groupLongQty;
 				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
 				row[4] = groupShortQty;
@@ -768,13 +768,13 @@ public sealed class TradelogForm : BaseForm
 				row[StringTable.Get(587950438)] = (row[StringTable.Get(587949900)] = string.Format(StringTable.Get(587979430), shortRounded));
 				row[StringTable.Get(587950367)] = (row[StringTable.Get(587954091)] = string.Format(StringTable.Get(587979098), shortRounded - longRounded));
 				row[StringTable.Get(587950649)] = (row[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), groupLongQty - groupShortQty));
-				row[StringTable.Get(587945700)] = currentCode;
+				row[StringTable.Get(587945700)] = currentClient;
 				groupLongQty = 0;
 				groupShortQty = 0;
 				groupLongAmount = 0.0;
 				groupShortAmount = 0.0;
 				k++;
-				currentCode = grid[k, StringTable.Get(587945700)].ToString();
+				currentClient = grid[k, StringTable.Get(587945700)].ToString();
 				groupRow = k;
 			}
 			else
@@ -797,26 +797,26 @@ public sealed class TradelogForm : BaseForm
 		totalRow[StringTable.Get(587950438)] = (totalRow[StringTable.Get(587949900)] = string.Format(StringTable.Get(587979430), totalShortAmount));
 		totalRow[StringTable.Get(587950367)] = (totalRow[StringTable.Get(587954091)] = string.Format(StringTable.Get(587979098), totalShortAmount - totalLongAmount));
 		totalRow[StringTable.Get(587950649)] = (totalRow[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), totalLongAmount - totalShortAmount));
-		totalRow[StringTable.Get(587945700)] = currentCode;
+		totalRow[StringTable.Get(587945700)] = currentClient;
 		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
 		cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 	}
 
-	private void GroupBySource()
+	private void GroupByBroker()
 	{
-		int keyIndex = 0;
-		int sourceIndex = 11;
-		grid.Sort(SortFlags.Ascending, keyIndex);
-		grid.Sort(SortFlags.Ascending, sourceIndex);
+		int symbolIndex = 0;
+		int brokerIndex = 11;
+		grid.Sort(SortFlags.Ascending, symbolIndex);
+		grid.Sort(SortFlags.Ascending, brokerIndex);
 		if (grid.Rows.Count < 2)
 		{
 			return;
 		}
 		grid.Rows.Add();
-		grid[grid.Rows.Count - 1, keyIndex] = StringTable.Get(587945673);
-		grid[grid.Rows.Count - 1, sourceIndex] = StringTable.Get(587951837);
-		string currentKey = grid[1, keyIndex].ToString();
-		string currentSource = grid[1, sourceIndex].ToString();
+		grid[grid.Rows.Count - 1, symbolIndex] = StringTable.Get(587945673);
+		grid[grid.Rows.Count - 1, brokerIndex] = StringTable.Get(587951837);
+		string currentSymbol = grid[1, symbolIndex].ToString();
+		string currentBroker = grid[1, brokerIndex].ToString();
 		int groupLongQty = 0;
 		int groupShortQty = 0;
 		double groupLongAmount = 0.0;
@@ -827,23 +827,23 @@ public sealed class TradelogForm : BaseForm
 		double totalShortAmount = 0.0;
 		for (int i = 1; i < grid.Rows.Count; i++)
 		{
-			if (currentKey != grid[i, keyIndex].ToString() || currentSource != grid[i, sourceIndex].ToString())
+			if (currentSymbol != grid[i, symbolIndex].ToString() || currentBroker != grid[i, brokerIndex].ToString())
 			{
-				string previousKey = currentKey;
-				currentKey = grid[i, keyIndex].ToString();
+				string previousSymbol = currentSymbol;
+				currentSymbol = grid[i, symbolIndex].ToString();
 				grid.Rows.Insert(i);
-				cellRange = grid.GetCellRange(i, keyIndex, i, grid.Cols.Count - 1);
+				cellRange = grid.GetCellRange(i, symbolIndex, i, grid.Cols.Count - 1);
 				cellRange.Style = grid.Styles[StringTable.Get(587951737)];
-				grid[i, 0] = string.Format(StringTable.Get(587950558), previousKey);
+				grid[i, 0] = string.Format(StringTable.Get(587950558), previousSymbol);
 				grid[i, 1] = Math.Round(groupLongAmount, 2);
 				grid[i, 2] = groupLongQty;
 				grid[i, 4] = groupShortQty;
 				grid[i, 3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
 				grid[i, 5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / (double)groupShortQty), 2);
 				grid[i, 6] = Math.Round(groupShortAmount, 2);
-				grid[i, sourceIndex] = currentSource;
+				grid[i, brokerIndex] = currentBroker;
 				i++;
-				currentSource = grid[i, sourceIndex].ToString();
+				currentBroker = grid[i, brokerIndex].ToString();
 				int longQty = 0;
 				int shortQty = 0;
 				longQty = Convert.ToInt32(grid[i, 2]);
@@ -874,7 +874,7 @@ public sealed class TradelogForm : BaseForm
 		{
 			if (grid[j, 0].ToString().Contains(StringTable.Get(587951656)))
 			{
-				currentSource = grid[j, sourceIndex].ToString();
+				currentBroker = grid[j, brokerIndex].ToString();
 				groupRow = j;
 				break;
 			}
@@ -885,27 +885,27 @@ public sealed class TradelogForm : BaseForm
 			{
 				continue;
 			}
-			if (currentSource != grid[k, sourceIndex].ToString())
+			if (currentBroker != grid[k, brokerIndex].ToString())
 			{
-				string previousSource = currentSource;
-				currentKey = grid[k, keyIndex].ToString();
+				string previousBroker = currentBroker;
+				currentSymbol = grid[k, symbolIndex].ToString();
 				grid.Rows.Insert(groupRow + 1);
 				cellRange = grid.GetCellRange(groupRow + 1, 0, groupRow + 1, grid.Cols.Count - 1);
 				cellRange.Style = grid.Styles[StringTable.Get(587951694)];
-				grid[groupRow + 1, 0] = string.Format(StringTable.Get(587951764), previousSource);
+				grid[groupRow + 1, 0] = string.Format(StringTable.Get(587951764), previousBroker);
 				grid[groupRow + 1, 1] = Math.Round(groupLongAmount, 2);
 				grid[groupRow + 1, 2] = groupLongQty;
 				grid[groupRow + 1, 3] = ((groupLongQty != 0) ? Math.Round(groupLongAmount / (double)groupLongQty) : 0.0);
 				grid[groupRow + 1, 4] = groupShortQty;
 				grid[groupRow + 1, 5] = ((groupShortQty != 0) ? Math.Round(groupShortAmount / (double)groupShortQty) : 0.0);
 				grid[groupRow + 1, 6] = Math.Round(groupShortAmount, 2);
-				grid[groupRow + 1, StringTable.Get(587950438)] = previousSource;
+				grid[groupRow + 1, StringTable.Get(587950438)] = previousBroker;
 				groupLongQty = 0;
 				groupShortQty = 0;
 				groupLongAmount = 0.0;
 				groupShortAmount = 0.0;
 				k++;
-				currentSource = grid[k, sourceIndex].ToString();
+				currentBroker = grid[k, brokerIndex].ToString();
 				groupRow = k;
 			}
 			else
@@ -944,11 +944,11 @@ public sealed class TradelogForm : BaseForm
 			}
 			if (e.Col == grid.Cols[StringTable.Get(587950438)].Index)
 			{
-				GroupByCode();
+				GroupByClient();
 			}
 			if (e.Col == grid.Cols[StringTable.Get(587954091)].Index)
 			{
-				GroupBySource();
+				GroupByBroker();
 			}
 		}
 		catch
@@ -985,14 +985,14 @@ public sealed class TradelogForm : BaseForm
 	{
 		if (base.Visible)
 		{
-			textBoxKey.Text = (textBoxAccuracy.Text = (textBoxLevel.Text = string.Empty));
-			if (textBoxCode.ReadOnly)
+			textBoxSymbol.Text = (textBoxBranch.Text = (textBoxFirm.Text = string.Empty));
+			if (textBoxClient.ReadOnly)
 			{
-				textBoxKey.Focus();
+				textBoxSymbol.Focus();
 				return;
 			}
-			textBoxCode.Text = string.Empty;
-			textBoxCode.Focus();
+			textBoxClient.Text = string.Empty;
+			textBoxClient.Focus();
 		}
 	}
 
@@ -1034,29 +1034,29 @@ public sealed class TradelogForm : BaseForm
 		top += 15;
 		while (printRowIndex < grid.Rows.Count - 1)
 		{
-			string key = grid[printRowIndex + 1, StringTable.Get(587952303)].ToString();
-			if (!key.Contains(StringTable.Get(587952263)))
+			string symbol = grid[printRowIndex + 1, StringTable.Get(587952303)].ToString();
+			if (!symbol.Contains(StringTable.Get(587952263)))
 			{
 				font = new System.Drawing.Font(base.Font.FontFamily, 10f);
-				string logType = grid[printRowIndex + 1, StringTable.Get(587953489)].ToString();
-				string orderText = grid[printRowIndex + 1, StringTable.Get(587945330)].ToString();
-				string accuracy = grid[printRowIndex + 1, StringTable.Get(587950367)].ToString();
+				string exchange = grid[printRowIndex + 1, StringTable.Get(587953489)].ToString();
+				string orderNo = grid[printRowIndex + 1, StringTable.Get(587945330)].ToString();
+				string branch = grid[printRowIndex + 1, StringTable.Get(587950367)].ToString();
 				string quantity = grid[printRowIndex + 1, StringTable.Get(587951974)].ToString();
 				string side = grid[printRowIndex + 1, StringTable.Get(587945312)].ToString();
 				string timeText = grid[printRowIndex + 1, StringTable.Get(587945323)].ToString();
 				string price = NumberFormatter.FormatPrice(grid[printRowIndex + 1, StringTable.Get(587951979)].ToString());
-				string code = grid[printRowIndex + 1, StringTable.Get(587950438)].ToString();
-				string source = grid[printRowIndex + 1, StringTable.Get(587954091)].ToString();
+				string client = grid[printRowIndex + 1, StringTable.Get(587950438)].ToString();
+				string broker = grid[printRowIndex + 1, StringTable.Get(587954091)].ToString();
 				if (side == StringTable.Get(587954954) || side == StringTable.Get(587955141))
 				{
 					quantity = grid[printRowIndex + 1, StringTable.Get(587951937)].ToString();
 					price = NumberFormatter.FormatPrice(grid[printRowIndex + 1, StringTable.Get(587951991)].ToString());
 				}
-				e.Graphics.DrawString(key, font, brush, left, top);
-				e.Graphics.DrawString(logType, font, brush, left + 100, top);
+				e.Graphics.DrawString(symbol, font, brush, left, top);
+				e.Graphics.DrawString(exchange, font, brush, left + 100, top);
 				e.Graphics.DrawString(timeText, font, brush, left + 150, top);
-				e.Graphics.DrawString(accuracy, font, brush, left + 220, top);
-				e.Graphics.DrawString(orderText, font, brush, left + 290, top);
+				e.Graphics.DrawString(branch, font, brush, left + 220, top);
+				e.Graphics.DrawString(orderNo, font, brush, left + 290, top);
 				e.Graphics.DrawString(side, font, brush, left + 420, top);
 				size = e.Graphics.MeasureString(quantity, font);
 				int width = (int)size.Width;
@@ -1064,8 +1064,8 @@ public sealed class TradelogForm : BaseForm
 				size = e.Graphics.MeasureString(price, font);
 				width = (int)size.Width;
 				e.Graphics.DrawString(price, font, brush, left + 600 - width, top);
-				e.Graphics.DrawString(code, font, brush, left + 615, top);
-				e.Graphics.DrawString(source, font, brush, left + 685, top);
+				e.Graphics.DrawString(client, font, brush, left + 615, top);
+				e.Graphics.DrawString(broker, font, brush, left + 685, top);
 				top += 15;
 				if (top >= e.MarginBounds.Bottom)
 				{
@@ -1077,7 +1077,7 @@ public sealed class TradelogForm : BaseForm
 			else
 			{
 				top += 3;
-				if (key.Contains(StringTable.Get(587952263)))
+				if (symbol.Contains(StringTable.Get(587952263)))
 				{
 					font = new System.Drawing.Font(base.Font.FontFamily, 10f, FontStyle.Bold);
 					string longText = string.Format(StringTable.Get(587945246), grid[printRowIndex + 1, 2], grid[printRowIndex + 1, 3]);
@@ -1086,7 +1086,7 @@ public sealed class TradelogForm : BaseForm
 					string column8 = ((grid[printRowIndex + 1, 8] == null) ? StringTable.Get(587952072) : grid[printRowIndex + 1, 8].ToString());
 					string column10 = grid[printRowIndex + 1, 10].ToString();
 					string column12 = ((grid[printRowIndex + 1, 12] == null) ? StringTable.Get(587952072) : grid[printRowIndex + 1, 12].ToString());
-					e.Graphics.DrawString(key, font, brush, left, top);
+					e.Graphics.DrawString(symbol, font, brush, left, top);
 					e.Graphics.DrawString(longText, font, brush, left + 200, top);
 					e.Graphics.DrawString(shortText, font, brush, left + 200 + 200, top);
 					e.Graphics.DrawString(column12, font, brush, left + 200 + 200 + 200, top);
@@ -1095,7 +1095,7 @@ public sealed class TradelogForm : BaseForm
 					e.Graphics.DrawString(column8, font, brush, left + 400, top);
 					e.Graphics.DrawString(column10, font, brush, left + 600, top);
 					top += 5;
-					top = ((key.Contains(StringTable.Get(587945224))) ? (top + 10) : (top + 3));
+					top = ((symbol.Contains(StringTable.Get(587945224))) ? (top + 10) : (top + 3));
 					top += 15;
 					if (top >= e.MarginBounds.Bottom)
 					{
@@ -1126,28 +1126,28 @@ public sealed class TradelogForm : BaseForm
 			textWriter.WriteLine(header);
 			for (int i = 0; i < grid.Rows.Count - 1; i++)
 			{
-				string key = grid[i + 1, StringTable.Get(587952303)].ToString();
-				if (key.Contains(StringTable.Get(587952263)))
+				string symbol = grid[i + 1, StringTable.Get(587952303)].ToString();
+				if (symbol.Contains(StringTable.Get(587952263)))
 				{
 					continue;
 				}
-				string logType = grid[i + 1, StringTable.Get(587953489)].ToString();
-				string orderText = grid[i + 1, StringTable.Get(587945330)].ToString();
+				string exchange = grid[i + 1, StringTable.Get(587953489)].ToString();
+				string orderNo = grid[i + 1, StringTable.Get(587945330)].ToString();
 				string quantity = grid[i + 1, StringTable.Get(587951974)].ToString();
 				string side = grid[i + 1, StringTable.Get(587945312)].ToString();
 				string timeText = grid[i + 1, StringTable.Get(587945323)].ToString();
 				string price = NumberFormatter.FormatPrice(grid[i + 1, StringTable.Get(587951979)].ToString());
-				string code = grid[i + 1, StringTable.Get(587950438)].ToString();
-				string source = grid[i + 1, StringTable.Get(587954091)].ToString();
-				string extra = grid[i + 1, StringTable.Get(587949900)].ToString();
+				string client = grid[i + 1, StringTable.Get(587950438)].ToString();
+				string broker = grid[i + 1, StringTable.Get(587954091)].ToString();
+				string exchangeOrderId = grid[i + 1, StringTable.Get(587949900)].ToString();
 				if (side == StringTable.Get(587954954) || side == StringTable.Get(587955141))
 				{
 					quantity = grid[i + 1, StringTable.Get(587951937)].ToString();
 					price = NumberFormatter.FormatPrice(grid[i + 1, StringTable.Get(587951991)].ToString());
 				}
-				if (logType == StringTable.Get(587954373))
+				if (exchange == StringTable.Get(587954373))
 				{
-					logType = StringTable.Get(587978859);
+					exchange = StringTable.Get(587978859);
 				}
 				if (side == StringTable.Get(587954944))
 				{
@@ -1167,7 +1167,7 @@ public sealed class TradelogForm : BaseForm
 				}
 				string amount = Convert.ToDouble(quantity) * Convert.ToDouble(price) + string.Empty;
 				string line = string.Empty;
-				line = string.Format(StringTable.Get(587978781), SharedState.AuthToken, logType, key, code, timeText, orderText, side, quantity, quantity, quantity, price, extra, amount, source);
+				line = string.Format(StringTable.Get(587978781), SharedState.AuthToken, exchange, symbol, client, timeText, orderNo, side, quantity, quantity, quantity, price, exchangeOrderId, amount, broker);
 				textWriter.WriteLine(line.Replace('\'', '"'));
 			}
 			textWriter.Flush();
@@ -1212,11 +1212,11 @@ public sealed class TradelogForm : BaseForm
 		}
 	}
 
-	private void textBoxCode_Validating(object sender, CancelEventArgs e)
+	private void textBoxClient_Validating(object sender, CancelEventArgs e)
 	{
-		if (SharedState.TryParseCode(textBoxCode.Text, out var resolved))
+		if (SharedState.TryParseCode(textBoxClient.Text, out var resolved))
 		{
-			textBoxCode.Text = resolved;
+			textBoxClient.Text = resolved;
 		}
 	}
 
@@ -1322,9 +1322,9 @@ public sealed class TradelogForm : BaseForm
 				}
 				if ((name == StringTable.Get(587949900) || name == StringTable.Get(587945330)) && grid[row, StringTable.Get(587953489)].ToString() != StringTable.Get(587978591))
 				{
-					string stockNo = grid[row, name].ToString();
+					string orderId = grid[row, name].ToString();
 					owner.ShowOrderList(true);
-					owner.OrderList.tt(name, stockNo);
+					owner.OrderList.tt(name, orderId);
 				}
 			}
 			catch
@@ -1348,12 +1348,12 @@ public sealed class TradelogForm : BaseForm
 			if (!grid[row, StringTable.Get(587953808)].ToString().Contains(StringTable.Get(587952263)))
 			{
 				string sideText = grid[row, StringTable.Get(587954159)].ToString();
-				string logType = grid[row, StringTable.Get(587953489)].ToString();
-				if ((name == StringTable.Get(587949900) || name == StringTable.Get(587945330)) && sideText == StringTable.Get(587954954) && logType == StringTable.Get(587955102))
+				string exchange = grid[row, StringTable.Get(587953489)].ToString();
+				if ((name == StringTable.Get(587949900) || name == StringTable.Get(587945330)) && sideText == StringTable.Get(587954954) && exchange == StringTable.Get(587955102))
 				{
-					string stockNo = grid[row, name].ToString();
+					string orderId = grid[row, name].ToString();
 					owner.ShowOrderList(false);
-					owner.OrderList.tt(name, stockNo);
+					owner.OrderList.tt(name, orderId);
 				}
 			}
 		}
@@ -1387,24 +1387,24 @@ public sealed class TradelogForm : BaseForm
 		labelBegin = new System.Windows.Forms.Label();
 		buttonExpand = new System.Windows.Forms.Button();
 		labelMatchMode = new System.Windows.Forms.Label();
-		checkBoxSS = new System.Windows.Forms.CheckBox();
-		checkBoxSL = new System.Windows.Forms.CheckBox();
-		checkBoxLL = new System.Windows.Forms.CheckBox();
-		checkBoxLS = new System.Windows.Forms.CheckBox();
-		labelSource = new System.Windows.Forms.Label();
-		textBoxSource = new System.Windows.Forms.TextBox();
-		labelAccuracy = new System.Windows.Forms.Label();
-		labelLevel = new System.Windows.Forms.Label();
-		labelCode = new System.Windows.Forms.Label();
-		labelKey = new System.Windows.Forms.Label();
-		labelLogType = new System.Windows.Forms.Label();
-		comboBoxLogType = new System.Windows.Forms.ComboBox();
-		textBoxAccuracy = new System.Windows.Forms.TextBox();
-		textBoxLevel = new System.Windows.Forms.TextBox();
-		textBoxCode = new System.Windows.Forms.TextBox();
-		textBoxKey = new System.Windows.Forms.TextBox();
+		checkBoxShort = new System.Windows.Forms.CheckBox();
+		checkBoxSell = new System.Windows.Forms.CheckBox();
+		checkBoxCBuy = new System.Windows.Forms.CheckBox();
+		checkBoxBuy = new System.Windows.Forms.CheckBox();
+		labelBroker = new System.Windows.Forms.Label();
+		textBoxBroker = new System.Windows.Forms.TextBox();
+		labelBranch = new System.Windows.Forms.Label();
+		labelFirm = new System.Windows.Forms.Label();
+		labelClient = new System.Windows.Forms.Label();
+		labelSymbol = new System.Windows.Forms.Label();
+		labelExchange = new System.Windows.Forms.Label();
+		comboBoxExchange = new System.Windows.Forms.ComboBox();
+		textBoxBranch = new System.Windows.Forms.TextBox();
+		textBoxFirm = new System.Windows.Forms.TextBox();
+		textBoxClient = new System.Windows.Forms.TextBox();
+		textBoxSymbol = new System.Windows.Forms.TextBox();
 		buttonExportCsv = new System.Windows.Forms.Button();
-		buttonPrint = new System.Windows.Forms.Button();
+		buttonShow = new System.Windows.Forms.Button();
 		printPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
 		printDocument = new System.Drawing.Printing.PrintDocument();
 		grid = new C1.Win.C1FlexGrid.C1FlexGrid();
@@ -1426,24 +1426,24 @@ public sealed class TradelogForm : BaseForm
 		panelTop.Controls.Add(labelBegin);
 		panelTop.Controls.Add(buttonExpand);
 		panelTop.Controls.Add(labelMatchMode);
-		panelTop.Controls.Add(checkBoxSS);
-		panelTop.Controls.Add(checkBoxSL);
-		panelTop.Controls.Add(checkBoxLL);
-		panelTop.Controls.Add(checkBoxLS);
-		panelTop.Controls.Add(labelSource);
-		panelTop.Controls.Add(textBoxSource);
-		panelTop.Controls.Add(labelAccuracy);
-		panelTop.Controls.Add(labelLevel);
-		panelTop.Controls.Add(labelCode);
-		panelTop.Controls.Add(labelKey);
-		panelTop.Controls.Add(labelLogType);
-		panelTop.Controls.Add(comboBoxLogType);
-		panelTop.Controls.Add(textBoxAccuracy);
-		panelTop.Controls.Add(textBoxLevel);
-		panelTop.Controls.Add(textBoxCode);
-		panelTop.Controls.Add(textBoxKey);
+		panelTop.Controls.Add(checkBoxShort);
+		panelTop.Controls.Add(checkBoxSell);
+		panelTop.Controls.Add(checkBoxCBuy);
+		panelTop.Controls.Add(checkBoxBuy);
+		panelTop.Controls.Add(labelBroker);
+		panelTop.Controls.Add(textBoxBroker);
+		panelTop.Controls.Add(labelBranch);
+		panelTop.Controls.Add(labelFirm);
+		panelTop.Controls.Add(labelClient);
+		panelTop.Controls.Add(labelSymbol);
+		panelTop.Controls.Add(labelExchange);
+		panelTop.Controls.Add(comboBoxExchange);
+		panelTop.Controls.Add(textBoxBranch);
+		panelTop.Controls.Add(textBoxFirm);
+		panelTop.Controls.Add(textBoxClient);
+		panelTop.Controls.Add(textBoxSymbol);
 		panelTop.Controls.Add(buttonExportCsv);
-		panelTop.Controls.Add(buttonPrint);
+		panelTop.Controls.Add(buttonShow);
 		panelTop.Dock = System.Windows.Forms.DockStyle.Top;
 		panelTop.Location = new System.Drawing.Point(0, 0);
 		panelTop.Name = StringTable.Get(587951055);
@@ -1542,154 +1542,154 @@ public sealed class TradelogForm : BaseForm
 		labelMatchMode.Text = StringTable.Get(587945982);
 		labelMatchMode.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 		labelMatchMode.Click += new System.EventHandler(labelMatchMode_Click);
-		checkBoxSS.AutoSize = true;
-		checkBoxSS.BackColor = System.Drawing.Color.Transparent;
-		checkBoxSS.Checked = true;
-		checkBoxSS.CheckState = System.Windows.Forms.CheckState.Checked;
-		checkBoxSS.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		checkBoxSS.ForeColor = System.Drawing.Color.OrangeRed;
-		checkBoxSS.Location = new System.Drawing.Point(464, 20);
-		checkBoxSS.Name = StringTable.Get(587950470);
-		checkBoxSS.Size = new System.Drawing.Size(56, 17);
-		checkBoxSS.TabIndex = 207;
-		checkBoxSS.Text = StringTable.Get(587950517);
-		checkBoxSS.UseVisualStyleBackColor = false;
-		checkBoxSL.AutoSize = true;
-		checkBoxSL.BackColor = System.Drawing.Color.Transparent;
-		checkBoxSL.Checked = true;
-		checkBoxSL.CheckState = System.Windows.Forms.CheckState.Checked;
-		checkBoxSL.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		checkBoxSL.ForeColor = System.Drawing.Color.OrangeRed;
-		checkBoxSL.Location = new System.Drawing.Point(464, 2);
-		checkBoxSL.Name = StringTable.Get(587950994);
-		checkBoxSL.Size = new System.Drawing.Size(47, 17);
-		checkBoxSL.TabIndex = 206;
-		checkBoxSL.Text = StringTable.Get(587950976);
-		checkBoxSL.UseVisualStyleBackColor = false;
-		checkBoxLL.AutoSize = true;
-		checkBoxLL.BackColor = System.Drawing.Color.Transparent;
-		checkBoxLL.Checked = true;
-		checkBoxLL.CheckState = System.Windows.Forms.CheckState.Checked;
-		checkBoxLL.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		checkBoxLL.ForeColor = System.Drawing.Color.Blue;
-		checkBoxLL.Location = new System.Drawing.Point(408, 21);
-		checkBoxLL.Name = StringTable.Get(587950521);
-		checkBoxLL.Size = new System.Drawing.Size(54, 17);
-		checkBoxLL.TabIndex = 205;
-		checkBoxLL.Text = StringTable.Get(587950511);
-		checkBoxLL.UseVisualStyleBackColor = false;
-		checkBoxLS.AutoSize = true;
-		checkBoxLS.BackColor = System.Drawing.Color.Transparent;
-		checkBoxLS.Checked = true;
-		checkBoxLS.CheckState = System.Windows.Forms.CheckState.Checked;
-		checkBoxLS.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		checkBoxLS.ForeColor = System.Drawing.Color.Blue;
-		checkBoxLS.Location = new System.Drawing.Point(408, 3);
-		checkBoxLS.Name = StringTable.Get(587950987);
-		checkBoxLS.Size = new System.Drawing.Size(47, 17);
-		checkBoxLS.TabIndex = 204;
-		checkBoxLS.Text = StringTable.Get(587951032);
-		checkBoxLS.UseVisualStyleBackColor = false;
-		labelSource.AutoSize = true;
-		labelSource.BackColor = System.Drawing.Color.Transparent;
-		labelSource.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		labelSource.Location = new System.Drawing.Point(309, 3);
-		labelSource.Name = StringTable.Get(587953718);
-		labelSource.Size = new System.Drawing.Size(50, 13);
-		labelSource.TabIndex = 203;
-		labelSource.Text = StringTable.Get(587954091);
-		textBoxSource.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-		textBoxSource.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		textBoxSource.Location = new System.Drawing.Point(308, 17);
-		textBoxSource.Name = StringTable.Get(587953765);
-		textBoxSource.Size = new System.Drawing.Size(53, 20);
-		textBoxSource.TabIndex = 16;
-		textBoxSource.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
-		labelAccuracy.AutoSize = true;
-		labelAccuracy.BackColor = System.Drawing.Color.Transparent;
-		labelAccuracy.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		labelAccuracy.Location = new System.Drawing.Point(261, 3);
-		labelAccuracy.Name = StringTable.Get(587953705);
-		labelAccuracy.Size = new System.Drawing.Size(43, 13);
-		labelAccuracy.TabIndex = 199;
-		labelAccuracy.Text = StringTable.Get(587950162);
-		labelLevel.AutoSize = true;
-		labelLevel.BackColor = System.Drawing.Color.Transparent;
-		labelLevel.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		labelLevel.Location = new System.Drawing.Point(212, 3);
-		labelLevel.Name = StringTable.Get(587953891);
-		labelLevel.Size = new System.Drawing.Size(44, 13);
-		labelLevel.TabIndex = 199;
-		labelLevel.Text = StringTable.Get(587950649);
-		labelCode.AutoSize = true;
-		labelCode.BackColor = System.Drawing.Color.Transparent;
-		labelCode.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		labelCode.Location = new System.Drawing.Point(59, 3);
-		labelCode.Name = StringTable.Get(587953797);
-		labelCode.Size = new System.Drawing.Size(54, 13);
-		labelCode.TabIndex = 199;
-		labelCode.Text = StringTable.Get(587953723);
-		labelKey.AutoSize = true;
-		labelKey.BackColor = System.Drawing.Color.Transparent;
-		labelKey.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		labelKey.Location = new System.Drawing.Point(130, 3);
-		labelKey.Name = StringTable.Get(587953855);
-		labelKey.Size = new System.Drawing.Size(47, 13);
-		labelKey.TabIndex = 199;
-		labelKey.Text = StringTable.Get(587953808);
-		labelLogType.AutoSize = true;
-		labelLogType.BackColor = System.Drawing.Color.Transparent;
-		labelLogType.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		labelLogType.Location = new System.Drawing.Point(6, 3);
-		labelLogType.Name = StringTable.Get(587955953);
-		labelLogType.Size = new System.Drawing.Size(46, 13);
-		labelLogType.TabIndex = 199;
-		labelLogType.Text = StringTable.Get(587953489);
-		comboBoxLogType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-		comboBoxLogType.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		comboBoxLogType.FormattingEnabled = true;
-		comboBoxLogType.Items.AddRange(new object[10] { StringTable.Get(587950638), StringTable.Get(587954373), StringTable.Get(587955102), StringTable.Get(587954217), StringTable.Get(587952430), StringTable.Get(587978591), StringTable.Get(587953429), StringTable.Get(587950800), StringTable.Get(587954387), StringTable.Get(587985465) });
-		comboBoxLogType.Location = new System.Drawing.Point(6, 17);
-		comboBoxLogType.Name = StringTable.Get(587950810);
-		comboBoxLogType.Size = new System.Drawing.Size(49, 21);
-		comboBoxLogType.TabIndex = 11;
-		textBoxAccuracy.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-		textBoxAccuracy.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		textBoxAccuracy.Location = new System.Drawing.Point(259, 17);
-		textBoxAccuracy.Name = StringTable.Get(587950151);
-		textBoxAccuracy.Size = new System.Drawing.Size(46, 20);
-		textBoxAccuracy.TabIndex = 15;
-		textBoxAccuracy.Enter += new System.EventHandler(TextBox_Enter);
-		textBoxAccuracy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
-		textBoxLevel.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-		textBoxLevel.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		textBoxLevel.Location = new System.Drawing.Point(211, 17);
-		textBoxLevel.Name = StringTable.Get(587950799);
-		textBoxLevel.Size = new System.Drawing.Size(46, 20);
-		textBoxLevel.TabIndex = 14;
-		textBoxLevel.Enter += new System.EventHandler(TextBox_Enter);
-		textBoxLevel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
-		textBoxCode.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
-		textBoxCode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
-		textBoxCode.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-		textBoxCode.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		textBoxCode.Location = new System.Drawing.Point(56, 17);
-		textBoxCode.Name = StringTable.Get(587950847);
-		textBoxCode.Size = new System.Drawing.Size(61, 20);
-		textBoxCode.TabIndex = 12;
-		textBoxCode.Enter += new System.EventHandler(TextBox_Enter);
-		textBoxCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
-		textBoxCode.Validating += new System.ComponentModel.CancelEventHandler(textBoxCode_Validating);
-		textBoxKey.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-		textBoxKey.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
-		textBoxKey.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-		textBoxKey.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		textBoxKey.Location = new System.Drawing.Point(118, 17);
-		textBoxKey.Name = StringTable.Get(587953907);
-		textBoxKey.Size = new System.Drawing.Size(91, 20);
-		textBoxKey.TabIndex = 13;
-		textBoxKey.Enter += new System.EventHandler(TextBox_Enter);
-		textBoxKey.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
+		checkBoxShort.AutoSize = true;
+		checkBoxShort.BackColor = System.Drawing.Color.Transparent;
+		checkBoxShort.Checked = true;
+		checkBoxShort.CheckState = System.Windows.Forms.CheckState.Checked;
+		checkBoxShort.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		checkBoxShort.ForeColor = System.Drawing.Color.OrangeRed;
+		checkBoxShort.Location = new System.Drawing.Point(464, 20);
+		checkBoxShort.Name = StringTable.Get(587950470);
+		checkBoxShort.Size = new System.Drawing.Size(56, 17);
+		checkBoxShort.TabIndex = 207;
+		checkBoxShort.Text = StringTable.Get(587950517);
+		checkBoxShort.UseVisualStyleBackColor = false;
+		checkBoxSell.AutoSize = true;
+		checkBoxSell.BackColor = System.Drawing.Color.Transparent;
+		checkBoxSell.Checked = true;
+		checkBoxSell.CheckState = System.Windows.Forms.CheckState.Checked;
+		checkBoxSell.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		checkBoxSell.ForeColor = System.Drawing.Color.OrangeRed;
+		checkBoxSell.Location = new System.Drawing.Point(464, 2);
+		checkBoxSell.Name = StringTable.Get(587950994);
+		checkBoxSell.Size = new System.Drawing.Size(47, 17);
+		checkBoxSell.TabIndex = 206;
+		checkBoxSell.Text = StringTable.Get(587950976);
+		checkBoxSell.UseVisualStyleBackColor = false;
+		checkBoxCBuy.AutoSize = true;
+		checkBoxCBuy.BackColor = System.Drawing.Color.Transparent;
+		checkBoxCBuy.Checked = true;
+		checkBoxCBuy.CheckState = System.Windows.Forms.CheckState.Checked;
+		checkBoxCBuy.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		checkBoxCBuy.ForeColor = System.Drawing.Color.Blue;
+		checkBoxCBuy.Location = new System.Drawing.Point(408, 21);
+		checkBoxCBuy.Name = StringTable.Get(587950521);
+		checkBoxCBuy.Size = new System.Drawing.Size(54, 17);
+		checkBoxCBuy.TabIndex = 205;
+		checkBoxCBuy.Text = StringTable.Get(587950511);
+		checkBoxCBuy.UseVisualStyleBackColor = false;
+		checkBoxBuy.AutoSize = true;
+		checkBoxBuy.BackColor = System.Drawing.Color.Transparent;
+		checkBoxBuy.Checked = true;
+		checkBoxBuy.CheckState = System.Windows.Forms.CheckState.Checked;
+		checkBoxBuy.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		checkBoxBuy.ForeColor = System.Drawing.Color.Blue;
+		checkBoxBuy.Location = new System.Drawing.Point(408, 3);
+		checkBoxBuy.Name = StringTable.Get(587950987);
+		checkBoxBuy.Size = new System.Drawing.Size(47, 17);
+		checkBoxBuy.TabIndex = 204;
+		checkBoxBuy.Text = StringTable.Get(587951032);
+		checkBoxBuy.UseVisualStyleBackColor = false;
+		labelBroker.AutoSize = true;
+		labelBroker.BackColor = System.Drawing.Color.Transparent;
+		labelBroker.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelBroker.Location = new System.Drawing.Point(309, 3);
+		labelBroker.Name = StringTable.Get(587953718);
+		labelBroker.Size = new System.Drawing.Size(50, 13);
+		labelBroker.TabIndex = 203;
+		labelBroker.Text = StringTable.Get(587954091);
+		textBoxBroker.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+		textBoxBroker.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxBroker.Location = new System.Drawing.Point(308, 17);
+		textBoxBroker.Name = StringTable.Get(587953765);
+		textBoxBroker.Size = new System.Drawing.Size(53, 20);
+		textBoxBroker.TabIndex = 16;
+		textBoxBroker.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
+		labelBranch.AutoSize = true;
+		labelBranch.BackColor = System.Drawing.Color.Transparent;
+		labelBranch.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelBranch.Location = new System.Drawing.Point(261, 3);
+		labelBranch.Name = StringTable.Get(587953705);
+		labelBranch.Size = new System.Drawing.Size(43, 13);
+		labelBranch.TabIndex = 199;
+		labelBranch.Text = StringTable.Get(587950162);
+		labelFirm.AutoSize = true;
+		labelFirm.BackColor = System.Drawing.Color.Transparent;
+		labelFirm.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelFirm.Location = new System.Drawing.Point(212, 3);
+		labelFirm.Name = StringTable.Get(587953891);
+		labelFirm.Size = new System.Drawing.Size(44, 13);
+		labelFirm.TabIndex = 199;
+		labelFirm.Text = StringTable.Get(587950649);
+		labelClient.AutoSize = true;
+		labelClient.BackColor = System.Drawing.Color.Transparent;
+		labelClient.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelClient.Location = new System.Drawing.Point(59, 3);
+		labelClient.Name = StringTable.Get(587953797);
+		labelClient.Size = new System.Drawing.Size(54, 13);
+		labelClient.TabIndex = 199;
+		labelClient.Text = StringTable.Get(587953723);
+		labelSymbol.AutoSize = true;
+		labelSymbol.BackColor = System.Drawing.Color.Transparent;
+		labelSymbol.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelSymbol.Location = new System.Drawing.Point(130, 3);
+		labelSymbol.Name = StringTable.Get(587953855);
+		labelSymbol.Size = new System.Drawing.Size(47, 13);
+		labelSymbol.TabIndex = 199;
+		labelSymbol.Text = StringTable.Get(587953808);
+		labelExchange.AutoSize = true;
+		labelExchange.BackColor = System.Drawing.Color.Transparent;
+		labelExchange.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		labelExchange.Location = new System.Drawing.Point(6, 3);
+		labelExchange.Name = StringTable.Get(587955953);
+		labelExchange.Size = new System.Drawing.Size(46, 13);
+		labelExchange.TabIndex = 199;
+		labelExchange.Text = StringTable.Get(587953489);
+		comboBoxExchange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+		comboBoxExchange.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		comboBoxExchange.FormattingEnabled = true;
+		comboBoxExchange.Items.AddRange(new object[10] { StringTable.Get(587950638), StringTable.Get(587954373), StringTable.Get(587955102), StringTable.Get(587954217), StringTable.Get(587952430), StringTable.Get(587978591), StringTable.Get(587953429), StringTable.Get(587950800), StringTable.Get(587954387), StringTable.Get(587985465) });
+		comboBoxExchange.Location = new System.Drawing.Point(6, 17);
+		comboBoxExchange.Name = StringTable.Get(587950810);
+		comboBoxExchange.Size = new System.Drawing.Size(49, 21);
+		comboBoxExchange.TabIndex = 11;
+		textBoxBranch.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+		textBoxBranch.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxBranch.Location = new System.Drawing.Point(259, 17);
+		textBoxBranch.Name = StringTable.Get(587950151);
+		textBoxBranch.Size = new System.Drawing.Size(46, 20);
+		textBoxBranch.TabIndex = 15;
+		textBoxBranch.Enter += new System.EventHandler(TextBox_Enter);
+		textBoxBranch.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
+		textBoxFirm.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+		textBoxFirm.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxFirm.Location = new System.Drawing.Point(211, 17);
+		textBoxFirm.Name = StringTable.Get(587950799);
+		textBoxFirm.Size = new System.Drawing.Size(46, 20);
+		textBoxFirm.TabIndex = 14;
+		textBoxFirm.Enter += new System.EventHandler(TextBox_Enter);
+		textBoxFirm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
+		textBoxClient.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+		textBoxClient.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
+		textBoxClient.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+		textBoxClient.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxClient.Location = new System.Drawing.Point(56, 17);
+		textBoxClient.Name = StringTable.Get(587950847);
+		textBoxClient.Size = new System.Drawing.Size(61, 20);
+		textBoxClient.TabIndex = 12;
+		textBoxClient.Enter += new System.EventHandler(TextBox_Enter);
+		textBoxClient.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
+		textBoxClient.Validating += new System.ComponentModel.CancelEventHandler(textBoxClient_Validating);
+		textBoxSymbol.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
+		textBoxSymbol.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
+		textBoxSymbol.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+		textBoxSymbol.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		textBoxSymbol.Location = new System.Drawing.Point(118, 17);
+		textBoxSymbol.Name = StringTable.Get(587953907);
+		textBoxSymbol.Size = new System.Drawing.Size(91, 20);
+		textBoxSymbol.TabIndex = 13;
+		textBoxSymbol.Enter += new System.EventHandler(TextBox_Enter);
+		textBoxSymbol.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_KeyPress);
 		buttonExportCsv.BackColor = System.Drawing.Color.Transparent;
 		buttonExportCsv.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		buttonExportCsv.Location = new System.Drawing.Point(596, 9);
@@ -1699,15 +1699,15 @@ public sealed class TradelogForm : BaseForm
 		buttonExportCsv.Text = StringTable.Get(587942344);
 		buttonExportCsv.UseVisualStyleBackColor = false;
 		buttonExportCsv.Click += new System.EventHandler(buttonExportCsv_Click);
-		buttonPrint.BackColor = System.Drawing.Color.Transparent;
-		buttonPrint.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		buttonPrint.Location = new System.Drawing.Point(532, 9);
-		buttonPrint.Name = StringTable.Get(587950954);
-		buttonPrint.Size = new System.Drawing.Size(63, 23);
-		buttonPrint.TabIndex = 17;
-		buttonPrint.Text = StringTable.Get(587950875);
-		buttonPrint.UseVisualStyleBackColor = false;
-		buttonPrint.Click += new System.EventHandler(RequestQuery);
+		buttonShow.BackColor = System.Drawing.Color.Transparent;
+		buttonShow.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		buttonShow.Location = new System.Drawing.Point(532, 9);
+		buttonShow.Name = StringTable.Get(587950954);
+		buttonShow.Size = new System.Drawing.Size(63, 23);
+		buttonShow.TabIndex = 17;
+		buttonShow.Text = StringTable.Get(587950875);
+		buttonShow.UseVisualStyleBackColor = false;
+		buttonShow.Click += new System.EventHandler(RequestQuery);
 		printPreviewDialog.AutoScrollMargin = new System.Drawing.Size(0, 0);
 		printPreviewDialog.AutoScrollMinSize = new System.Drawing.Size(0, 0);
 		printPreviewDialog.ClientSize = new System.Drawing.Size(400, 300);
@@ -1763,7 +1763,7 @@ public sealed class TradelogForm : BaseForm
 		menuItemMatchEnd.Size = new System.Drawing.Size(139, 22);
 		menuItemMatchEnd.Text = StringTable.Get(587945076);
 		menuItemMatchEnd.Click += new System.EventHandler(menuItemMatch_Click);
-		base.AcceptButton = buttonPrint;
+		base.AcceptButton = buttonShow;
 		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		base.ClientSize = new System.Drawing.Size(895, 539);
@@ -1798,7 +1798,7 @@ public sealed class TradelogForm : BaseForm
 					foreach (KeyValuePair<string, CachedRecord> entry in CachedRecord.Trades)
 					{
 						CachedRecord value = entry.Value;
-						if ((textBoxCode.Text != value.Client && textBoxCode.Text != string.Empty) || !((textBoxKey.Text == value.Symbol && labelMatchMode.Text == StringTable.Get(587945982)) || textBoxKey.Text == string.Empty || (value.Symbol.StartsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587945958)) || (value.Symbol.EndsWith(textBoxKey.Text) && labelMatchMode.Text == StringTable.Get(587952287))) || (textBoxLevel.Text != value.Firm && textBoxLevel.Text != string.Empty) || (comboBoxLogType.Text != value.Exchange && comboBoxLogType.Text != StringTable.Get(587950638)) || (textBoxSource.Text != value.Broker && textBoxSource.Text != string.Empty) || (textBoxAccuracy.Text != value.Branch && textBoxAccuracy.Text != string.Empty) || ((!checkBoxLS.Checked || !(value.Side == StringTable.Get(587954944))) && (!checkBoxSL.Checked || !(value.Side == StringTable.Get(587954954))) && (!checkBoxLL.Checked || !(value.Side == StringTable.Get(587955005))) && (!checkBoxSS.Checked || !(value.Side == StringTable.Get(587955141)))) || value.Time.CompareTo(timeStart.Text) < 0 || value.Time.CompareTo(timeEnd.Text) > 0)
+						if ((textBoxClient.Text != value.Client && textBoxClient.Text != string.Empty) || !((textBoxSymbol.Text == value.Symbol && labelMatchMode.Text == StringTable.Get(587945982)) || textBoxSymbol.Text == string.Empty || (value.Symbol.StartsWith(textBoxSymbol.Text) && labelMatchMode.Text == StringTable.Get(587945958)) || (value.Symbol.EndsWith(textBoxSymbol.Text) && labelMatchMode.Text == StringTable.Get(587952287))) || (textBoxFirm.Text != value.Firm && textBoxFirm.Text != string.Empty) || (comboBoxExchange.Text != value.Exchange && comboBoxExchange.Text != StringTable.Get(587950638)) || (textBoxBroker.Text != value.Broker && textBoxBroker.Text != string.Empty) || (textBoxBranch.Text != value.Branch && textBoxBranch.Text != string.Empty) || ((!checkBoxBuy.Checked || !(value.Side == StringTable.Get(587954944))) && (!checkBoxSell.Checked || !(value.Side == StringTable.Get(587954954))) && (!checkBoxCBuy.Checked || !(value.Side == StringTable.Get(587955005))) && (!checkBoxShort.Checked || !(value.Side == StringTable.Get(587955141)))) || value.Time.CompareTo(timeStart.Text) < 0 || value.Time.CompareTo(timeEnd.Text) > 0)
 						{
 							continue;
 						}
