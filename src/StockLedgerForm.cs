@@ -9,8 +9,8 @@ using C1.Win.C1FlexGrid;
 
 public sealed class StockLedgerForm : BaseForm
 {
-    private static CellRange crg;
-    private static CellStyle csTemp;
+    private static CellRange cellRange;
+    private static CellStyle cellStyle;
     private bool IsFormLoaded = false;
     int printRecords = 0;
 
@@ -20,8 +20,8 @@ public sealed class StockLedgerForm : BaseForm
     private Label lblLoginID;
     private Label lblUserID;
     private Label lblType;
-    private ComboBox cboType;
-    private TextBox txtLoginID;
+    private ComboBox cboExchange;
+    private TextBox txtClient;
     private TextBox txtUserID;
     private Label lblRecords;
     private Button btnPrtExport;
@@ -29,7 +29,7 @@ public sealed class StockLedgerForm : BaseForm
     private PrintDocument printDocument;
     private CheckBox chkSell;
     private CheckBox chkBuy;
-    private C1FlexGrid c1FlexGridPayment;
+    private C1FlexGrid grid;
     private ContextMenuStrip cmsMatchMode;
     private ToolStripMenuItem menuExact;
     private ToolStripMenuItem menuStartsWith;
@@ -40,24 +40,24 @@ public sealed class StockLedgerForm : BaseForm
     private DateTimePicker _FromDate;
     private Label lblToDate;
     private Label lblSeries;
-    private TextBox txtSeries;
+    private TextBox txtBranch;
 
     public StockLedgerForm(MainForm _owner) { owner = _owner; InitializeComponent(); }
 
-    private delegate void FillGridDelegate(System.Collections.Hashtable tb, int records);
+    private delegate void FillGridDelegate(System.Collections.Hashtable trades, int count);
 
-    void ldShow(System.Collections.Hashtable tb, int records)
+    void InvokeFillRows(System.Collections.Hashtable trades, int count)
     {
         try
         {
-            if (c1FlexGridPayment.InvokeRequired)
+            if (grid.InvokeRequired)
             {
-                FillGridDelegate d = new FillGridDelegate(Noload1);
-                this.Invoke(d, new object[] { tb, records });
+                FillGridDelegate d = new FillGridDelegate(FillRows);
+                this.Invoke(d, new object[] { trades, count });
             }
             else
             {
-                Noload1(tb, records);
+                FillRows(trades, count);
             }
         }
         catch (Exception)
@@ -65,90 +65,90 @@ public sealed class StockLedgerForm : BaseForm
         }
     }
 
-    void Noload1(System.Collections.Hashtable tb, int records)
+    void FillRows(System.Collections.Hashtable trades, int count)
     {
-        c1FlexGridPayment.Rows.Count = 1;
+        grid.Rows.Count = 1;
 
         double buyQty = 0;
         double buyValue = 0;
         double sellQty = 0;
         double sellValue = 0;
 
-        c1FlexGridPayment.Rows.Count = records + 1;
+        grid.Rows.Count = count + 1;
 
         int drow = 0;
-        foreach (DictionaryEntry entry in tb)
+        foreach (DictionaryEntry entry in trades)
         {
             CachedRecord record = (CachedRecord)entry.Value;
 
-            if (txtLoginID.Text == record.Client || txtLoginID.Text == string.Empty)
+            if (txtClient.Text == record.Client || txtClient.Text == string.Empty)
             {
                 if (txtUserID.Text == record.Symbol && lblMatchMode.Text == StringTable.Get(587945982)
                     || txtUserID.Text == string.Empty
                     || record.Symbol.StartsWith(txtUserID.Text) && lblMatchMode.Text == StringTable.Get(587945958)
                     || record.Symbol.EndsWith(txtUserID.Text) && lblMatchMode.Text == StringTable.Get(587952287))
                 {
-                    if (cboType.Text == record.Exchange || cboType.Text == StringTable.Get(587950638))
+                    if (cboExchange.Text == record.Exchange || cboExchange.Text == StringTable.Get(587950638))
                     {
                         if (chkBuy.Checked && record.Side == StringTable.Get(587954944) || chkSell.Checked && record.Side == StringTable.Get(587954954))
                         {
                             drow++;
-                            c1FlexGridPayment[drow, StringTable.Get(587952303)] = record.Symbol;
-                            crg = c1FlexGridPayment.GetCellRange(drow, 0, drow, c1FlexGridPayment.Cols.Count - 1);
-                            crg.Style = c1FlexGridPayment.Styles[record.Side];
+                            grid[drow, StringTable.Get(587952303)] = record.Symbol;
+                            cellRange = grid.GetCellRange(drow, 0, drow, grid.Cols.Count - 1);
+                            cellRange.Style = grid.Styles[record.Side];
 
                             if (record.Side == StringTable.Get(587954944) || record.Side == StringTable.Get(587955005))
                             {
-                                c1FlexGridPayment[drow, StringTable.Get(587951937)] = StringTable.Get(587954968);
-                                c1FlexGridPayment[drow, StringTable.Get(587951991)] = StringTable.Get(587954968);
-                                c1FlexGridPayment[drow, StringTable.Get(587951974)] = record.Quantity;
-                                c1FlexGridPayment[drow, StringTable.Get(587951979)] = record.Price;
+                                grid[drow, StringTable.Get(587951937)] = StringTable.Get(587954968);
+                                grid[drow, StringTable.Get(587951991)] = StringTable.Get(587954968);
+                                grid[drow, StringTable.Get(587951974)] = record.Quantity;
+                                grid[drow, StringTable.Get(587951979)] = record.Price;
                                 buyQty += Convert.ToDouble(record.Quantity);
                                 buyValue += Convert.ToDouble(record.Quantity) * record.Price;
                             }
                             else
                             {
-                                c1FlexGridPayment[drow, StringTable.Get(587951937)] = record.Quantity;
-                                c1FlexGridPayment[drow, StringTable.Get(587951991)] = record.Price;
-                                c1FlexGridPayment[drow, StringTable.Get(587951974)] = StringTable.Get(587954968);
-                                c1FlexGridPayment[drow, StringTable.Get(587951979)] = StringTable.Get(587954968);
+                                grid[drow, StringTable.Get(587951937)] = record.Quantity;
+                                grid[drow, StringTable.Get(587951991)] = record.Price;
+                                grid[drow, StringTable.Get(587951974)] = StringTable.Get(587954968);
+                                grid[drow, StringTable.Get(587951979)] = StringTable.Get(587954968);
                                 sellQty += Convert.ToDouble(record.Quantity);
                                 sellValue += Convert.ToDouble(record.Quantity) * record.Price;
                             }
 
-                            c1FlexGridPayment[drow, StringTable.Get(587950438)] = record.Client;
-                            c1FlexGridPayment[drow, StringTable.Get(587945312)] = record.Side;
-                            c1FlexGridPayment[drow, StringTable.Get(587952267)] = record.OrderNo;
-                            c1FlexGridPayment[drow, StringTable.Get(587950367)] = record.Branch;
-                            c1FlexGridPayment[drow, StringTable.Get(587954091)] = record.Broker;
-                            c1FlexGridPayment[drow, StringTable.Get(587953489)] = record.Exchange;
-                            c1FlexGridPayment[drow, StringTable.Get(587945323)] = record.Time;
-                            c1FlexGridPayment[drow, StringTable.Get(587950649)] = record.Firm;
-                            c1FlexGridPayment[drow, StringTable.Get(587949900)] = record.ExchangeOrderId;
+                            grid[drow, StringTable.Get(587950438)] = record.Client;
+                            grid[drow, StringTable.Get(587945312)] = record.Side;
+                            grid[drow, StringTable.Get(587952267)] = record.OrderNo;
+                            grid[drow, StringTable.Get(587950367)] = record.Branch;
+                            grid[drow, StringTable.Get(587954091)] = record.Broker;
+                            grid[drow, StringTable.Get(587953489)] = record.Exchange;
+                            grid[drow, StringTable.Get(587945323)] = record.Time;
+                            grid[drow, StringTable.Get(587950649)] = record.Firm;
+                            grid[drow, StringTable.Get(587949900)] = record.ExchangeOrderId;
                         }
                     }
                 }
             }
         }
-        c1FlexGridPayment.Rows.Count = drow + 1;
+        grid.Rows.Count = drow + 1;
         lblRecords.Text = "Total Records : " + drow;
 
-        Row totaldata = c1FlexGridPayment.Rows.Add();
-        totaldata[StringTable.Get(587953808)] = StringTable.Get(587945695);
-        totaldata[StringTable.Get(587953489)] = buyQty == 0 ? 0d : Math.Round(buyValue / buyQty, 2);
-        totaldata[StringTable.Get(587951974)] = buyQty;
-        totaldata[StringTable.Get(587951979)] = Math.Round(buyValue, 2);
-        totaldata[StringTable.Get(587951937)] = sellQty;
-        totaldata[StringTable.Get(587951991)] = Math.Round(sellValue, 2);
-        totaldata[StringTable.Get(587952267)] = sellQty == 0 ? 0d : Math.Round(sellValue / sellQty, 2);
-        totaldata[StringTable.Get(587950367)] = Math.Round(sellValue - buyValue, 2);
-        totaldata[StringTable.Get(587954091)] = sellQty - buyQty;
+        Row totalRow = grid.Rows.Add();
+        totalRow[StringTable.Get(587953808)] = StringTable.Get(587945695);
+        totalRow[StringTable.Get(587953489)] = buyQty == 0 ? 0d : Math.Round(buyValue / buyQty, 2);
+        totalRow[StringTable.Get(587951974)] = buyQty;
+        totalRow[StringTable.Get(587951979)] = Math.Round(buyValue, 2);
+        totalRow[StringTable.Get(587951937)] = sellQty;
+        totalRow[StringTable.Get(587951991)] = Math.Round(sellValue, 2);
+        totalRow[StringTable.Get(587952267)] = sellQty == 0 ? 0d : Math.Round(sellValue / sellQty, 2);
+        totalRow[StringTable.Get(587950367)] = Math.Round(sellValue - buyValue, 2);
+        totalRow[StringTable.Get(587954091)] = sellQty - buyQty;
 
-        crg = c1FlexGridPayment.GetCellRange(this.c1FlexGridPayment.Rows.Count - 1, 0, this.c1FlexGridPayment.Rows.Count - 1, this.c1FlexGridPayment.Cols.Count - 1);
-        crg.Style = c1FlexGridPayment.Styles[StringTable.Get(587951737)];
+        cellRange = grid.GetCellRange(this.grid.Rows.Count - 1, 0, this.grid.Rows.Count - 1, this.grid.Cols.Count - 1);
+        cellRange.Style = grid.Styles[StringTable.Get(587951737)];
     }
 
-    void ldhide(object s, EventArgs e)
+    void RequestQuery(object sender, EventArgs e)
     {
         object tmpLock;
 
@@ -156,9 +156,9 @@ public sealed class StockLedgerForm : BaseForm
         System.Threading.Monitor.Enter(tmpLock);
         try
         {
-            c1FlexGridPayment.Rows.MinSize = 25;
+            grid.Rows.MinSize = 25;
 
-            string query = string.Format(StringTable.Get(587940007), txtLoginID.Text, txtUserID.Text,
+            string query = string.Format(StringTable.Get(587940007), txtClient.Text, txtUserID.Text,
                 _FromDate.Value.ToString(StringTable.Get(587954191)),
                 _ToDate.Value.ToString(StringTable.Get(587954191)));
 
@@ -182,7 +182,7 @@ public sealed class StockLedgerForm : BaseForm
             {
                 try
                 {
-                    c1FlexGridPayment.Rows.Count = 1;
+                    grid.Rows.Count = 1;
                     string[] lines = data.Split(new string[] { StringTable.Get(587948584) }, StringSplitOptions.RemoveEmptyEntries);
 
                     double buyQty = 0;
@@ -197,37 +197,37 @@ public sealed class StockLedgerForm : BaseForm
                         string scrip = fields[1];
                         string qty = fields[2];
                         string rate = fields[3];
-                        string type = fields[4];
-                        string field5 = fields[5];
-                        string field6 = fields[6];
-                        string code = fields[7];
-                        string series = StringTable.Get(587939648);
-                        if (code.Length == 10)
+                        string side = fields[4];
+                        string time = fields[5];
+                        string remark = fields[6];
+                        string orderNo = fields[7];
+                        string branch = StringTable.Get(587939648);
+                        if (orderNo.Length == 10)
                         {
-                            string part = code.Substring(1, 3);
-                            series = part == StringTable.Get(587950357) ? client : part;
+                            string prefix = orderNo.Substring(1, 3);
+                            branch = prefix == StringTable.Get(587950357) ? client : prefix;
                         }
-                        string field8 = fields[8];
+                        string exchangeOrderId = fields[8];
                         string exchange = fields[9];
                         string flag = fields[10];
 
-                        if (txtSeries.Text.Trim().Length <= 1 || series == txtSeries.Text)
+                        if (txtBranch.Text.Trim().Length <= 1 || branch == txtBranch.Text)
                         {
-                            Row row = c1FlexGridPayment.Rows.Add();
+                            Row row = grid.Rows.Add();
                             row[StringTable.Get(587952303)] = scrip;
 
                             if (flag == StringTable.Get(587952026))
                             {
-                                type = StringTable.Get(587955141);
+                                side = StringTable.Get(587955141);
                             }
                             if (flag == StringTable.Get(587939657))
                             {
-                                type = StringTable.Get(587955005);
+                                side = StringTable.Get(587955005);
                             }
 
-                            row.Style = c1FlexGridPayment.Styles[type];
+                            row.Style = grid.Styles[side];
 
-                            if (type == StringTable.Get(587954944) || type == StringTable.Get(587955005))
+                            if (side == StringTable.Get(587954944) || side == StringTable.Get(587955005))
                             {
                                 row[StringTable.Get(587951937)] = StringTable.Get(587954968);
                                 row[StringTable.Get(587951991)] = StringTable.Get(587954968);
@@ -246,41 +246,41 @@ public sealed class StockLedgerForm : BaseForm
                                 sellValue += Convert.ToDouble(qty) * Convert.ToDouble(rate);
                             }
 
-                            row[StringTable.Get(587939697)] = field6;
+                            row[StringTable.Get(587939697)] = remark;
                             row[StringTable.Get(587950438)] = client;
-                            row[StringTable.Get(587945312)] = type;
-                            row[StringTable.Get(587952267)] = code;
+                            row[StringTable.Get(587945312)] = side;
+                            row[StringTable.Get(587952267)] = orderNo;
                             row[StringTable.Get(587953489)] = exchange;
-                            row[StringTable.Get(587945323)] = field5;
-                            row[StringTable.Get(587949900)] = field8;
+                            row[StringTable.Get(587945323)] = time;
+                            row[StringTable.Get(587949900)] = exchangeOrderId;
                         }
                     }
 
-                    c1FlexGridPayment.AllowMerging = AllowMergingEnum.Free;
+                    grid.AllowMerging = AllowMergingEnum.Free;
 
-                    Row totaldata = c1FlexGridPayment.Rows.Add();
-                    totaldata.AllowMerging = true;
-                    totaldata[StringTable.Get(587951974)] = buyQty;
-                    totaldata[StringTable.Get(587951979)] = buyQty == 0 ? 0d : Math.Round(buyValue / buyQty, 2);
-                    totaldata[StringTable.Get(587951937)] = sellQty;
-                    totaldata[StringTable.Get(587951991)] = sellQty == 0 ? 0d : Math.Round(sellValue / sellQty, 2);
+                    Row totalRow = grid.Rows.Add();
+                    totalRow.AllowMerging = true;
+                    totalRow[StringTable.Get(587951974)] = buyQty;
+                    totalRow[StringTable.Get(587951979)] = buyQty == 0 ? 0d : Math.Round(buyValue / buyQty, 2);
+                    totalRow[StringTable.Get(587951937)] = sellQty;
+                    totalRow[StringTable.Get(587951991)] = sellQty == 0 ? 0d : Math.Round(sellValue / sellQty, 2);
 
                     string summary = string.Format(StringTable.Get(587939686), buyValue, sellValue);
-                    totaldata[StringTable.Get(587939697)] =
-                        totaldata[StringTable.Get(587939599)] =
-                        totaldata[StringTable.Get(587953808)] =
-                        totaldata[StringTable.Get(587953489)] =
-                        totaldata[StringTable.Get(587945312)] = summary;
+                    totalRow[StringTable.Get(587939697)] =
+                        totalRow[StringTable.Get(587939599)] =
+                        totalRow[StringTable.Get(587953808)] =
+                        totalRow[StringTable.Get(587953489)] =
+                        totalRow[StringTable.Get(587945312)] = summary;
 
-                    crg = c1FlexGridPayment.GetCellRange(c1FlexGridPayment.Rows.Count - 1, 0, c1FlexGridPayment.Rows.Count - 1, c1FlexGridPayment.Cols.Count - 1);
-                    crg.Style = c1FlexGridPayment.Styles[StringTable.Get(587951737)];
+                    cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
+                    cellRange.Style = grid.Styles[StringTable.Get(587951737)];
                 }
                 catch (Exception)
                 {
                 }
             }
 
-            lblRecords.Text = (c1FlexGridPayment.Rows.Count - 2).ToString();
+            lblRecords.Text = (grid.Rows.Count - 2).ToString();
         }
         finally
         {
@@ -294,53 +294,53 @@ public sealed class StockLedgerForm : BaseForm
         Monitor.Enter(tmpLock);
         try
         {
-            SetDefaultControls(txtLoginID, btnShow);
+            SetDefaultControls(txtClient, btnShow);
             btnPrtExport.BackColor = btnShow.BackColor;
             btnPrtExport.ForeColor = btnShow.ForeColor;
-            cboType.SelectedIndex = 0;
+            cboExchange.SelectedIndex = 0;
             lblRecords.Text = StringTable.Get(587951684);
 
-            csTemp = c1FlexGridPayment.Styles[CellStyleEnum.GrandTotal];
-            csTemp.BackColor = Color.Black;
-            csTemp.ForeColor = Color.White;
-            csTemp.Font = new Font(this.Font.FontFamily, 10, FontStyle.Bold);
+            cellStyle = grid.Styles[CellStyleEnum.GrandTotal];
+            cellStyle.BackColor = Color.Black;
+            cellStyle.ForeColor = Color.White;
+            cellStyle.Font = new Font(this.Font.FontFamily, 10, FontStyle.Bold);
 
-            csTemp = c1FlexGridPayment.Styles[CellStyleEnum.Subtotal0];
-            csTemp.BackColor = Color.DarkBlue;
-            csTemp.ForeColor = Color.White;
-            csTemp.Font = new Font(this.Font.FontFamily, 10, FontStyle.Bold);
+            cellStyle = grid.Styles[CellStyleEnum.Subtotal0];
+            cellStyle.BackColor = Color.DarkBlue;
+            cellStyle.ForeColor = Color.White;
+            cellStyle.Font = new Font(this.Font.FontFamily, 10, FontStyle.Bold);
 
-            csTemp = c1FlexGridPayment.Styles[CellStyleEnum.Subtotal1];
-            csTemp.BackColor = Color.DarkRed;
-            csTemp.ForeColor = Color.White;
+            cellStyle = grid.Styles[CellStyleEnum.Subtotal1];
+            cellStyle.BackColor = Color.DarkRed;
+            cellStyle.ForeColor = Color.White;
 
-            csTemp = c1FlexGridPayment.Styles.Add(StringTable.Get(587954954));
-            csTemp.BackColor = Color.FromArgb(227, 211, 162);
-            csTemp.ForeColor = Color.FromArgb(126, 95, 1);
+            cellStyle = grid.Styles.Add(StringTable.Get(587954954));
+            cellStyle.BackColor = Color.FromArgb(227, 211, 162);
+            cellStyle.ForeColor = Color.FromArgb(126, 95, 1);
 
-            csTemp = c1FlexGridPayment.Styles.Add(StringTable.Get(587955141));
-            csTemp.BackColor = Color.FromArgb(227, 211, 162);
-            csTemp.ForeColor = Color.FromArgb(126, 95, 1);
+            cellStyle = grid.Styles.Add(StringTable.Get(587955141));
+            cellStyle.BackColor = Color.FromArgb(227, 211, 162);
+            cellStyle.ForeColor = Color.FromArgb(126, 95, 1);
 
-            csTemp = c1FlexGridPayment.Styles.Add(StringTable.Get(587954944));
-            csTemp.BackColor = Color.FromArgb(167, 220, 246);
-            csTemp.ForeColor = Color.FromArgb(9, 116, 168);
+            cellStyle = grid.Styles.Add(StringTable.Get(587954944));
+            cellStyle.BackColor = Color.FromArgb(167, 220, 246);
+            cellStyle.ForeColor = Color.FromArgb(9, 116, 168);
 
-            csTemp = c1FlexGridPayment.Styles.Add(StringTable.Get(587955005));
-            csTemp.BackColor = Color.FromArgb(167, 220, 246);
-            csTemp.ForeColor = Color.FromArgb(9, 116, 168);
+            cellStyle = grid.Styles.Add(StringTable.Get(587955005));
+            cellStyle.BackColor = Color.FromArgb(167, 220, 246);
+            cellStyle.ForeColor = Color.FromArgb(9, 116, 168);
 
-            csTemp = c1FlexGridPayment.Styles.Add(StringTable.Get(587951694));
-            csTemp.ForeColor = Color.Black;
-            csTemp.BackColor = Color.LightGray;
-            string fontName = csTemp.Font.FontFamily.Name;
-            csTemp.Font = new Font(fontName, 10, FontStyle.Bold);
+            cellStyle = grid.Styles.Add(StringTable.Get(587951694));
+            cellStyle.ForeColor = Color.Black;
+            cellStyle.BackColor = Color.LightGray;
+            string fontName = cellStyle.Font.FontFamily.Name;
+            cellStyle.Font = new Font(fontName, 10, FontStyle.Bold);
 
-            csTemp = c1FlexGridPayment.Styles.Add(StringTable.Get(587951737));
-            csTemp.ForeColor = Color.Black;
-            csTemp.BackColor = Color.LightGray;
-            fontName = csTemp.Font.FontFamily.Name;
-            csTemp.Font = new Font(fontName, 9, FontStyle.Bold);
+            cellStyle = grid.Styles.Add(StringTable.Get(587951737));
+            cellStyle.ForeColor = Color.Black;
+            cellStyle.BackColor = Color.LightGray;
+            fontName = cellStyle.Font.FontFamily.Name;
+            cellStyle.Font = new Font(fontName, 9, FontStyle.Bold);
 
             IsFormLoaded = true;
         }
@@ -349,18 +349,18 @@ public sealed class StockLedgerForm : BaseForm
             Monitor.Exit(tmpLock);
         }
 
-        ldhide(null, (EventArgs)null);
+        RequestQuery(null, (EventArgs)null);
     }
 
     void RemoveTotalRows()
     {
-        for (int i = 1; i < c1FlexGridPayment.Rows.Count; i++)
+        for (int i = 1; i < grid.Rows.Count; i++)
         {
-            if (c1FlexGridPayment[i, 0].ToString().Contains(StringTable.Get(587952263))
-                || c1FlexGridPayment[i, 0].ToString().Contains(StringTable.Get(587951837))
-                || c1FlexGridPayment[i, 0].ToString().Contains(StringTable.Get(587939646)))
+            if (grid[i, 0].ToString().Contains(StringTable.Get(587952263))
+                || grid[i, 0].ToString().Contains(StringTable.Get(587951837))
+                || grid[i, 0].ToString().Contains(StringTable.Get(587939646)))
             {
-                c1FlexGridPayment.Rows.Remove(i);
+                grid.Rows.Remove(i);
                 i--;
             }
         }
@@ -368,19 +368,19 @@ public sealed class StockLedgerForm : BaseForm
 
     void AddSubTotals()
     {
-        int groupCol = c1FlexGridPayment.Cols[StringTable.Get(587953808)].Index;
-        c1FlexGridPayment.Sort(SortFlags.Ascending, groupCol);
+        int groupCol = grid.Cols[StringTable.Get(587953808)].Index;
+        grid.Sort(SortFlags.Ascending, groupCol);
 
-        if (c1FlexGridPayment.Rows.Count < 2)
+        if (grid.Rows.Count < 2)
         {
             return;
         }
 
-        c1FlexGridPayment.Rows.Add();
-        c1FlexGridPayment[c1FlexGridPayment.Rows.Count - 1, 0] = StringTable.Get(587951837);
-        c1FlexGridPayment[c1FlexGridPayment.Rows.Count - 1, groupCol] = StringTable.Get(587951837);
+        grid.Rows.Add();
+        grid[grid.Rows.Count - 1, 0] = StringTable.Get(587951837);
+        grid[grid.Rows.Count - 1, groupCol] = StringTable.Get(587951837);
 
-        string group = c1FlexGridPayment[1, StringTable.Get(587953808)].ToString();
+        string group = grid[1, StringTable.Get(587953808)].ToString();
         int groupBuyQty = 0;
         int groupSellQty = 0;
         double groupBuyValue = 0;
@@ -390,16 +390,16 @@ public sealed class StockLedgerForm : BaseForm
         int totalBuyQty = 0;
         int totalSellQty = 0;
 
-        for (int i = 1; i < c1FlexGridPayment.Rows.Count; i++)
+        for (int i = 1; i < grid.Rows.Count; i++)
         {
-            if (group != c1FlexGridPayment[i, StringTable.Get(587953808)].ToString())
+            if (group != grid[i, StringTable.Get(587953808)].ToString())
             {
                 string previousGroup = group;
-                group = c1FlexGridPayment[i, StringTable.Get(587953808)].ToString();
+                group = grid[i, StringTable.Get(587953808)].ToString();
 
-                Row subTotal = c1FlexGridPayment.Rows.Insert(i);
-                crg = c1FlexGridPayment.GetCellRange(i, 0, i, c1FlexGridPayment.Cols.Count - 1);
-                crg.Style = c1FlexGridPayment.Styles[StringTable.Get(587951737)];
+                Row subTotal = grid.Rows.Insert(i);
+                cellRange = grid.GetCellRange(i, 0, i, grid.Cols.Count - 1);
+                cellRange.Style = grid.Styles[StringTable.Get(587951737)];
                 subTotal.AllowMerging = true;
                 subTotal[StringTable.Get(587951974)] = groupBuyQty;
                 subTotal[StringTable.Get(587951979)] = groupBuyQty == 0 ? 0d : Math.Round(groupBuyValue / groupBuyQty, 2);
@@ -413,8 +413,8 @@ public sealed class StockLedgerForm : BaseForm
                     subTotal[StringTable.Get(587953489)] =
                     subTotal[StringTable.Get(587945312)] = caption;
 
-                crg = c1FlexGridPayment.GetCellRange(c1FlexGridPayment.Rows.Count - 1, 0, c1FlexGridPayment.Rows.Count - 1, c1FlexGridPayment.Cols.Count - 1);
-                crg.Style = c1FlexGridPayment.Styles[StringTable.Get(587951737)];
+                cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
+                cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 
                 groupBuyQty = 0;
                 groupSellQty = 0;
@@ -423,49 +423,49 @@ public sealed class StockLedgerForm : BaseForm
             }
             else
             {
-                int buy = Convert.ToInt32(c1FlexGridPayment[i, StringTable.Get(587951974)]);
-                int sell = Convert.ToInt32(c1FlexGridPayment[i, StringTable.Get(587951937)]);
+                int buy = Convert.ToInt32(grid[i, StringTable.Get(587951974)]);
+                int sell = Convert.ToInt32(grid[i, StringTable.Get(587951937)]);
                 groupBuyQty += buy;
                 groupSellQty += sell;
                 totalBuyQty += buy;
                 totalSellQty += sell;
-                groupBuyValue += Convert.ToDouble(c1FlexGridPayment[i, StringTable.Get(587951979)]) * buy;
-                groupSellValue += Convert.ToDouble(c1FlexGridPayment[i, StringTable.Get(587951991)]) * sell;
-                totalBuyValue += Convert.ToDouble(c1FlexGridPayment[i, StringTable.Get(587951979)]) * buy;
-                totalSellValue += Convert.ToDouble(c1FlexGridPayment[i, StringTable.Get(587951991)]) * sell;
+                groupBuyValue += Convert.ToDouble(grid[i, StringTable.Get(587951979)]) * buy;
+                groupSellValue += Convert.ToDouble(grid[i, StringTable.Get(587951991)]) * sell;
+                totalBuyValue += Convert.ToDouble(grid[i, StringTable.Get(587951979)]) * buy;
+                totalSellValue += Convert.ToDouble(grid[i, StringTable.Get(587951991)]) * sell;
             }
         }
 
-        int lastRow = c1FlexGridPayment.Rows.Count - 1;
-        c1FlexGridPayment.Rows[lastRow].AllowMerging = true;
-        c1FlexGridPayment[lastRow, StringTable.Get(587939697)] =
-            c1FlexGridPayment[lastRow, StringTable.Get(587939599)] =
-            c1FlexGridPayment[lastRow, StringTable.Get(587953808)] =
-            c1FlexGridPayment[lastRow, StringTable.Get(587953489)] = StringTable.Get(587945695);
-        c1FlexGridPayment[lastRow, StringTable.Get(587951974)] = totalBuyQty;
-        c1FlexGridPayment[lastRow, StringTable.Get(587951979)] = totalBuyQty == 0 ? 0d : Math.Round(totalBuyValue / totalBuyQty, 2);
-        c1FlexGridPayment[lastRow, StringTable.Get(587951937)] = totalSellQty;
-        c1FlexGridPayment[lastRow, StringTable.Get(587951991)] = totalSellQty == 0 ? 0d : Math.Round(totalSellValue / totalSellQty, 2);
+        int lastRow = grid.Rows.Count - 1;
+        grid.Rows[lastRow].AllowMerging = true;
+        grid[lastRow, StringTable.Get(587939697)] =
+            grid[lastRow, StringTable.Get(587939599)] =
+            grid[lastRow, StringTable.Get(587953808)] =
+            grid[lastRow, StringTable.Get(587953489)] = StringTable.Get(587945695);
+        grid[lastRow, StringTable.Get(587951974)] = totalBuyQty;
+        grid[lastRow, StringTable.Get(587951979)] = totalBuyQty == 0 ? 0d : Math.Round(totalBuyValue / totalBuyQty, 2);
+        grid[lastRow, StringTable.Get(587951937)] = totalSellQty;
+        grid[lastRow, StringTable.Get(587951991)] = totalSellQty == 0 ? 0d : Math.Round(totalSellValue / totalSellQty, 2);
 
         string summary = string.Format(StringTable.Get(587939686), totalBuyValue, totalSellValue);
-        c1FlexGridPayment[lastRow, StringTable.Get(587939697)] =
-            c1FlexGridPayment[lastRow, StringTable.Get(587939599)] =
-            c1FlexGridPayment[lastRow, StringTable.Get(587953808)] =
-            c1FlexGridPayment[lastRow, StringTable.Get(587953489)] =
-            c1FlexGridPayment[lastRow, StringTable.Get(587945312)] = summary;
+        grid[lastRow, StringTable.Get(587939697)] =
+            grid[lastRow, StringTable.Get(587939599)] =
+            grid[lastRow, StringTable.Get(587953808)] =
+            grid[lastRow, StringTable.Get(587953489)] =
+            grid[lastRow, StringTable.Get(587945312)] = summary;
 
-        crg = c1FlexGridPayment.GetCellRange(lastRow, 0, lastRow, c1FlexGridPayment.Cols.Count - 1);
-        crg.Style = c1FlexGridPayment.Styles[StringTable.Get(587951737)];
+        cellRange = grid.GetCellRange(lastRow, 0, lastRow, grid.Cols.Count - 1);
+        cellRange.Style = grid.Styles[StringTable.Get(587951737)];
     }
 
-    void c1FlexGridPayment_AfterSort(object sender, SortColEventArgs e)
+    void grid_AfterSort(object sender, SortColEventArgs e)
     {
         object tmpLock = syncLock;
         Monitor.Enter(tmpLock);
         try
         {
             RemoveTotalRows();
-            if (c1FlexGridPayment.Cols[e.Col].Name == StringTable.Get(587953808))
+            if (grid.Cols[e.Col].Name == StringTable.Get(587953808))
             {
                 AddSubTotals();
             }
@@ -483,7 +483,7 @@ public sealed class StockLedgerForm : BaseForm
     {
         if (e.KeyChar == '\r')
         {
-            ldhide(sender, (EventArgs)null);
+            RequestQuery(sender, (EventArgs)null);
         }
 
         if (e.KeyChar >= 'A' && e.KeyChar <= 'Z'
@@ -503,20 +503,20 @@ public sealed class StockLedgerForm : BaseForm
         ((TextBox)sender).SelectAll();
     }
 
-    void txt_TextChanged(object sender, EventArgs e)
+    void StockLedgerForm_VisibleChanged(object sender, EventArgs e)
     {
         if (this.Visible)
         {
             txtUserID.Text = string.Empty;
 
-            if (txtLoginID.ReadOnly)
+            if (txtClient.ReadOnly)
             {
                 txtUserID.Focus();
             }
             else
             {
-                txtLoginID.Text = string.Empty;
-                txtLoginID.Focus();
+                txtClient.Text = string.Empty;
+                txtClient.Focus();
             }
         }
     }
@@ -525,19 +525,19 @@ public sealed class StockLedgerForm : BaseForm
     {
         printRecords = 0;
 
-        c1FlexGridPayment.Cols[StringTable.Get(587949919)].Visible = false;
-        c1FlexGridPayment.Cols[StringTable.Get(587952267)].Visible = false;
-        c1FlexGridPayment.Cols[StringTable.Get(587952086)].Visible = false;
+        grid.Cols[StringTable.Get(587949919)].Visible = false;
+        grid.Cols[StringTable.Get(587952267)].Visible = false;
+        grid.Cols[StringTable.Get(587952086)].Visible = false;
 
-        c1FlexGridPayment.PrintGrid(StringTable.Get(587939829), PrintGridFlags.ShowPrintDialog,
+        grid.PrintGrid(StringTable.Get(587939829), PrintGridFlags.ShowPrintDialog,
                                     StringTable.Get(587939829), string.Empty);
 
-        c1FlexGridPayment.Cols[StringTable.Get(587949919)].Visible = true;
-        c1FlexGridPayment.Cols[StringTable.Get(587952267)].Visible = true;
-        c1FlexGridPayment.Cols[StringTable.Get(587952086)].Visible = true;
+        grid.Cols[StringTable.Get(587949919)].Visible = true;
+        grid.Cols[StringTable.Get(587952267)].Visible = true;
+        grid.Cols[StringTable.Get(587952086)].Visible = true;
     }
 
-    void prtExportDoc(object sender, PrintPageEventArgs e)
+    void printDocument_PrintPage(object sender, PrintPageEventArgs e)
     {
         int X = 50;
         int Y = e.MarginBounds.Top;
@@ -581,42 +581,42 @@ public sealed class StockLedgerForm : BaseForm
                                 + "___________", TitleFont, blackbrush, X, Y);
         Y = Y + 15;
 
-        while (printRecords < c1FlexGridPayment.Rows.Count - 1)
+        while (printRecords < grid.Rows.Count - 1)
         {
-            string scrip = c1FlexGridPayment[printRecords + 1, StringTable.Get(587952303)].ToString();
+            string scrip = grid[printRecords + 1, StringTable.Get(587952303)].ToString();
 
             if (!scrip.Contains(StringTable.Get(587952263)))
             {
                 TitleFont = new Font(this.Font.FontFamily, 10);
 
-                string Dates = c1FlexGridPayment[printRecords + 1, StringTable.Get(587939409)].ToString();
-                string exchange = c1FlexGridPayment[printRecords + 1, StringTable.Get(587953489)].ToString();
-                string code = c1FlexGridPayment[printRecords + 1, StringTable.Get(587952267)].ToString();
-                string Qty = c1FlexGridPayment[printRecords + 1, StringTable.Get(587951974)].ToString();
-                string type = c1FlexGridPayment[printRecords + 1, StringTable.Get(587945312)].ToString();
-                string detail = c1FlexGridPayment[printRecords + 1, StringTable.Get(587945323)].ToString();
-                string Rate = NumberFormatter.FormatPrice(c1FlexGridPayment[printRecords + 1, StringTable.Get(587951979)].ToString());
-                string LoginID = c1FlexGridPayment[printRecords + 1, StringTable.Get(587950438)].ToString();
+                string date = grid[printRecords + 1, StringTable.Get(587939409)].ToString();
+                string exchange = grid[printRecords + 1, StringTable.Get(587953489)].ToString();
+                string orderNo = grid[printRecords + 1, StringTable.Get(587952267)].ToString();
+                string quantity = grid[printRecords + 1, StringTable.Get(587951974)].ToString();
+                string side = grid[printRecords + 1, StringTable.Get(587945312)].ToString();
+                string time = grid[printRecords + 1, StringTable.Get(587945323)].ToString();
+                string rate = NumberFormatter.FormatPrice(grid[printRecords + 1, StringTable.Get(587951979)].ToString());
+                string client = grid[printRecords + 1, StringTable.Get(587950438)].ToString();
 
-                if (type == StringTable.Get(587954954) || type == StringTable.Get(587955141))
+                if (side == StringTable.Get(587954954) || side == StringTable.Get(587955141))
                 {
-                    Qty = c1FlexGridPayment[printRecords + 1, StringTable.Get(587951937)].ToString();
-                    Rate = NumberFormatter.FormatPrice(c1FlexGridPayment[printRecords + 1, StringTable.Get(587951991)].ToString());
+                    quantity = grid[printRecords + 1, StringTable.Get(587951937)].ToString();
+                    rate = NumberFormatter.FormatPrice(grid[printRecords + 1, StringTable.Get(587951991)].ToString());
                 }
 
-                e.Graphics.DrawString(Dates, TitleFont, blackbrush, X, Y);
+                e.Graphics.DrawString(date, TitleFont, blackbrush, X, Y);
                 e.Graphics.DrawString(scrip, TitleFont, blackbrush, X + 90, Y);
                 e.Graphics.DrawString(exchange, TitleFont, blackbrush, X + 180, Y);
-                e.Graphics.DrawString(detail, TitleFont, blackbrush, X + 230, Y);
-                e.Graphics.DrawString(code, TitleFont, blackbrush, X + 300, Y);
-                e.Graphics.DrawString(type, TitleFont, blackbrush, X + 420, Y);
-                SizeF size = e.Graphics.MeasureString(Qty, TitleFont);
+                e.Graphics.DrawString(time, TitleFont, blackbrush, X + 230, Y);
+                e.Graphics.DrawString(orderNo, TitleFont, blackbrush, X + 300, Y);
+                e.Graphics.DrawString(side, TitleFont, blackbrush, X + 420, Y);
+                SizeF size = e.Graphics.MeasureString(quantity, TitleFont);
                 int width = (int)size.Width;
-                e.Graphics.DrawString(Qty, TitleFont, blackbrush, X + 520 - width, Y);
-                size = e.Graphics.MeasureString(Rate, TitleFont);
+                e.Graphics.DrawString(quantity, TitleFont, blackbrush, X + 520 - width, Y);
+                size = e.Graphics.MeasureString(rate, TitleFont);
                 width = (int)size.Width;
-                e.Graphics.DrawString(Rate, TitleFont, blackbrush, X + 590 - width, Y);
-                e.Graphics.DrawString(LoginID, TitleFont, blackbrush, X + 600, Y);
+                e.Graphics.DrawString(rate, TitleFont, blackbrush, X + 590 - width, Y);
+                e.Graphics.DrawString(client, TitleFont, blackbrush, X + 600, Y);
 
                 Y = Y + 15;
 
@@ -635,11 +635,11 @@ public sealed class StockLedgerForm : BaseForm
                 {
                     TitleFont = new Font(this.Font.FontFamily, 10, FontStyle.Bold);
 
-                    string buyRate = c1FlexGridPayment[printRecords + 1, StringTable.Get(587951979)].ToString();
-                    string buyQty = c1FlexGridPayment[printRecords + 1, StringTable.Get(587951974)].ToString();
-                    string sellQty = c1FlexGridPayment[printRecords + 1, StringTable.Get(587951937)].ToString();
-                    string sellRate = c1FlexGridPayment[printRecords + 1, StringTable.Get(587951991)].ToString();
-                    string code = c1FlexGridPayment[printRecords + 1, StringTable.Get(587952267)].ToString();
+                    string buyRate = grid[printRecords + 1, StringTable.Get(587951979)].ToString();
+                    string buyQty = grid[printRecords + 1, StringTable.Get(587951974)].ToString();
+                    string sellQty = grid[printRecords + 1, StringTable.Get(587951937)].ToString();
+                    string sellRate = grid[printRecords + 1, StringTable.Get(587951991)].ToString();
+                    string orderNo = grid[printRecords + 1, StringTable.Get(587952267)].ToString();
                     int width = 0;
 
                     e.Graphics.DrawString(scrip, TitleFont, blackbrush, X, Y);
@@ -655,7 +655,7 @@ public sealed class StockLedgerForm : BaseForm
                     size = e.Graphics.MeasureString(sellRate, TitleFont);
                     width = (int)size.Width;
                     e.Graphics.DrawString(sellRate, TitleFont, blackbrush, X + 400 - width, Y);
-                    e.Graphics.DrawString(code, TitleFont, blackbrush, X + 400, Y);
+                    e.Graphics.DrawString(orderNo, TitleFont, blackbrush, X + 400, Y);
 
                     if (scrip.Contains(StringTable.Get(587945224)))
                     {
@@ -705,12 +705,12 @@ public sealed class StockLedgerForm : BaseForm
         }
     }
 
-    void txtLoginID_Validating(object sender, CancelEventArgs e)
+    void txtClient_Validating(object sender, CancelEventArgs e)
     {
-        string loginID;
-        if (SharedState.TryParseCode(txtLoginID.Text, out loginID))
+        string client;
+        if (SharedState.TryParseCode(txtClient.Text, out client))
         {
-            txtLoginID.Text = loginID;
+            txtClient.Text = client;
         }
     }
 
@@ -734,7 +734,7 @@ public sealed class StockLedgerForm : BaseForm
     {
         MainForm.PaintHeader(sender, e);
 
-        c1FlexGridPayment.Cols[StringTable.Get(587939440)].Visible = false;
+        grid.Cols[StringTable.Get(587939440)].Visible = false;
     }
 
     protected override void Dispose(bool disposing)
@@ -763,28 +763,28 @@ public sealed class StockLedgerForm : BaseForm
         this.lblLoginID = new Label();
         this.lblUserID = new Label();
         this.lblType = new Label();
-        this.cboType = new ComboBox();
-        this.txtLoginID = new TextBox();
+        this.cboExchange = new ComboBox();
+        this.txtClient = new TextBox();
         this.txtUserID = new TextBox();
         this.btnShow = new Button();
         this.printPreviewDialog = new PrintPreviewDialog();
         this.printDocument = new PrintDocument();
-        this.c1FlexGridPayment = new C1FlexGrid();
+        this.grid = new C1FlexGrid();
         this.cmsMatchMode = new ContextMenuStrip(this.components);
         this.menuExact = new ToolStripMenuItem();
         this.menuStartsWith = new ToolStripMenuItem();
         this.menuEndsWith = new ToolStripMenuItem();
         this.lblSeries = new Label();
-        this.txtSeries = new TextBox();
+        this.txtBranch = new TextBox();
         this.panelTop.SuspendLayout();
-        ((ISupportInitialize)this.c1FlexGridPayment).BeginInit();
+        ((ISupportInitialize)this.grid).BeginInit();
         this.cmsMatchMode.SuspendLayout();
         this.SuspendLayout();
         //
         // panelTop
         //
         this.panelTop.Controls.Add(this.lblSeries);
-        this.panelTop.Controls.Add(this.txtSeries);
+        this.panelTop.Controls.Add(this.txtBranch);
         this.panelTop.Controls.Add(this.lblToDate);
         this.panelTop.Controls.Add(this._ToDate);
         this.panelTop.Controls.Add(this.lblFromDate);
@@ -797,8 +797,8 @@ public sealed class StockLedgerForm : BaseForm
         this.panelTop.Controls.Add(this.lblLoginID);
         this.panelTop.Controls.Add(this.lblUserID);
         this.panelTop.Controls.Add(this.lblType);
-        this.panelTop.Controls.Add(this.cboType);
-        this.panelTop.Controls.Add(this.txtLoginID);
+        this.panelTop.Controls.Add(this.cboExchange);
+        this.panelTop.Controls.Add(this.txtClient);
         this.panelTop.Controls.Add(this.txtUserID);
         this.panelTop.Controls.Add(this.btnShow);
         this.panelTop.Dock = DockStyle.Top;
@@ -951,36 +951,36 @@ public sealed class StockLedgerForm : BaseForm
         this.lblType.TabIndex = 199;
         this.lblType.Text = StringTable.Get(587953489);
         //
-        // cboType
+        // cboExchange
         //
-        this.cboType.DropDownStyle = ComboBoxStyle.DropDownList;
-        this.cboType.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        this.cboType.FormattingEnabled = true;
-        this.cboType.Items.AddRange(new object[] {
+        this.cboExchange.DropDownStyle = ComboBoxStyle.DropDownList;
+        this.cboExchange.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.cboExchange.FormattingEnabled = true;
+        this.cboExchange.Items.AddRange(new object[] {
             StringTable.Get(587950638),
             StringTable.Get(587954373),
             StringTable.Get(587954217),
             StringTable.Get(587953429),
             StringTable.Get(587955102),
             StringTable.Get(587950800)});
-        this.cboType.Location = new Point(6, 17);
-        this.cboType.Name = StringTable.Get(587950810);
-        this.cboType.Size = new Size(49, 21);
-        this.cboType.TabIndex = 11;
+        this.cboExchange.Location = new Point(6, 17);
+        this.cboExchange.Name = StringTable.Get(587950810);
+        this.cboExchange.Size = new Size(49, 21);
+        this.cboExchange.TabIndex = 11;
         //
-        // txtLoginID
+        // txtClient
         //
-        this.txtLoginID.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-        this.txtLoginID.AutoCompleteSource = AutoCompleteSource.CustomSource;
-        this.txtLoginID.CharacterCasing = CharacterCasing.Upper;
-        this.txtLoginID.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        this.txtLoginID.Location = new Point(56, 17);
-        this.txtLoginID.Name = StringTable.Get(587950847);
-        this.txtLoginID.Size = new Size(61, 20);
-        this.txtLoginID.TabIndex = 12;
-        this.txtLoginID.Enter += new EventHandler(this.txtEnter);
-        this.txtLoginID.KeyPress += new KeyPressEventHandler(this.txtKeyPress);
-        this.txtLoginID.Validating += new CancelEventHandler(this.txtLoginID_Validating);
+        this.txtClient.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+        this.txtClient.AutoCompleteSource = AutoCompleteSource.CustomSource;
+        this.txtClient.CharacterCasing = CharacterCasing.Upper;
+        this.txtClient.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.txtClient.Location = new Point(56, 17);
+        this.txtClient.Name = StringTable.Get(587950847);
+        this.txtClient.Size = new Size(61, 20);
+        this.txtClient.TabIndex = 12;
+        this.txtClient.Enter += new EventHandler(this.txtEnter);
+        this.txtClient.KeyPress += new KeyPressEventHandler(this.txtKeyPress);
+        this.txtClient.Validating += new CancelEventHandler(this.txtClient_Validating);
         //
         // txtUserID
         //
@@ -1005,7 +1005,7 @@ public sealed class StockLedgerForm : BaseForm
         this.btnShow.TabIndex = 17;
         this.btnShow.Text = StringTable.Get(587950875);
         this.btnShow.UseVisualStyleBackColor = false;
-        this.btnShow.Click += new EventHandler(this.ldhide);
+        this.btnShow.Click += new EventHandler(this.RequestQuery);
         //
         // printPreviewDialog
         //
@@ -1021,32 +1021,32 @@ public sealed class StockLedgerForm : BaseForm
         // printDocument
         //
         this.printDocument.BeginPrint += new PrintEventHandler(this.printDocument_BeginPrint);
-        this.printDocument.PrintPage += new PrintPageEventHandler(this.prtExportDoc);
+        this.printDocument.PrintPage += new PrintPageEventHandler(this.printDocument_PrintPage);
         //
-        // c1FlexGridPayment
+        // grid
         //
-        this.c1FlexGridPayment.AllowDragging = AllowDraggingEnum.None;
-        this.c1FlexGridPayment.AllowEditing = false;
-        this.c1FlexGridPayment.AllowMerging = AllowMergingEnum.FixedOnly;
-        this.c1FlexGridPayment.BackColor = SystemColors.HighlightText;
-        this.c1FlexGridPayment.ColumnInfo = resources.GetString(StringTable.Get(587955355));
-        this.c1FlexGridPayment.Dock = DockStyle.Fill;
-        this.c1FlexGridPayment.ExtendLastCol = true;
-        this.c1FlexGridPayment.FocusRect = FocusRectEnum.Heavy;
-        this.c1FlexGridPayment.Font = new Font(StringTable.Get(587955523), 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        this.c1FlexGridPayment.ForeColor = SystemColors.WindowText;
-        this.c1FlexGridPayment.HighLight = HighLightEnum.WithFocus;
-        this.c1FlexGridPayment.Location = new Point(0, 40);
-        this.c1FlexGridPayment.Name = StringTable.Get(587955386);
-        this.c1FlexGridPayment.Rows.Count = 1;
-        this.c1FlexGridPayment.Rows.MinSize = 25;
-        this.c1FlexGridPayment.ScrollTips = true;
-        this.c1FlexGridPayment.ShowCursor = true;
-        this.c1FlexGridPayment.ShowSort = false;
-        this.c1FlexGridPayment.Size = new Size(906, 461);
-        this.c1FlexGridPayment.Styles = new CellStyleCollection(resources.GetString(StringTable.Get(587955030)));
-        this.c1FlexGridPayment.TabIndex = 22;
-        this.c1FlexGridPayment.AfterSort += new SortColEventHandler(this.c1FlexGridPayment_AfterSort);
+        this.grid.AllowDragging = AllowDraggingEnum.None;
+        this.grid.AllowEditing = false;
+        this.grid.AllowMerging = AllowMergingEnum.FixedOnly;
+        this.grid.BackColor = SystemColors.HighlightText;
+        this.grid.ColumnInfo = resources.GetString(StringTable.Get(587955355));
+        this.grid.Dock = DockStyle.Fill;
+        this.grid.ExtendLastCol = true;
+        this.grid.FocusRect = FocusRectEnum.Heavy;
+        this.grid.Font = new Font(StringTable.Get(587955523), 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.grid.ForeColor = SystemColors.WindowText;
+        this.grid.HighLight = HighLightEnum.WithFocus;
+        this.grid.Location = new Point(0, 40);
+        this.grid.Name = StringTable.Get(587955386);
+        this.grid.Rows.Count = 1;
+        this.grid.Rows.MinSize = 25;
+        this.grid.ScrollTips = true;
+        this.grid.ShowCursor = true;
+        this.grid.ShowSort = false;
+        this.grid.Size = new Size(906, 461);
+        this.grid.Styles = new CellStyleCollection(resources.GetString(StringTable.Get(587955030)));
+        this.grid.TabIndex = 22;
+        this.grid.AfterSort += new SortColEventHandler(this.grid_AfterSort);
         //
         // cmsMatchMode
         //
@@ -1092,16 +1092,16 @@ public sealed class StockLedgerForm : BaseForm
         this.lblSeries.TabIndex = 212;
         this.lblSeries.Text = StringTable.Get(587950162);
         //
-        // txtSeries
+        // txtBranch
         //
-        this.txtSeries.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-        this.txtSeries.AutoCompleteSource = AutoCompleteSource.CustomSource;
-        this.txtSeries.CharacterCasing = CharacterCasing.Upper;
-        this.txtSeries.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        this.txtSeries.Location = new Point(210, 17);
-        this.txtSeries.Name = StringTable.Get(587950151);
-        this.txtSeries.Size = new Size(61, 20);
-        this.txtSeries.TabIndex = 211;
+        this.txtBranch.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+        this.txtBranch.AutoCompleteSource = AutoCompleteSource.CustomSource;
+        this.txtBranch.CharacterCasing = CharacterCasing.Upper;
+        this.txtBranch.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.txtBranch.Location = new Point(210, 17);
+        this.txtBranch.Name = StringTable.Get(587950151);
+        this.txtBranch.Size = new Size(61, 20);
+        this.txtBranch.TabIndex = 211;
         //
         // StockLedgerForm
         //
@@ -1109,15 +1109,15 @@ public sealed class StockLedgerForm : BaseForm
         this.AutoScaleDimensions = new SizeF(6F, 13F);
         this.AutoScaleMode = AutoScaleMode.Font;
         this.ClientSize = new Size(906, 501);
-        this.Controls.Add(this.c1FlexGridPayment);
+        this.Controls.Add(this.grid);
         this.Controls.Add(this.panelTop);
         this.Name = StringTable.Get(587939391);
         this.Text = StringTable.Get(587939370);
         this.Load += new EventHandler(this.StockLedgerForm_Load);
-        this.VisibleChanged += new EventHandler(this.txt_TextChanged);
+        this.VisibleChanged += new EventHandler(this.StockLedgerForm_VisibleChanged);
         this.panelTop.ResumeLayout(false);
         this.panelTop.PerformLayout();
-        ((ISupportInitialize)this.c1FlexGridPayment).EndInit();
+        ((ISupportInitialize)this.grid).EndInit();
         this.cmsMatchMode.ResumeLayout(false);
         this.ResumeLayout(false);
     }

@@ -204,7 +204,7 @@ public class ReportTests
 
 			TestSession.Find<DateTimePicker>(ledger, "_FromDate").Value = DateTime.Today;
 			TestSession.Find<DateTimePicker>(ledger, "_ToDate").Value = DateTime.Today;
-			TestSession.Find<TextBox>(ledger, "txtSeries").Text = "002";
+			TestSession.Find<TextBox>(ledger, "txtBranch").Text = "002";
 			Show(ledger, grid);
 			Assert.Equal(2, grid.Rows.Count);
 			Assert.Equal("0", TestSession.Find<Label>(ledger, "lblRecords").Text);
