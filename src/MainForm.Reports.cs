@@ -47,7 +47,7 @@ public sealed partial class MainForm
 				Screen<MessageLogForm>().AddPosition(payload);
 				break;
 			case "RECON":
-				OpenScreen<TradeLogForm>()?.RunOnUiThread(payload);
+				OpenScreen<TradeLogForm>()?.InvokeFillGrid(payload);
 				break;
 			case "LEDGER":
 				OpenScreen<StockLedgerForm>()?.LoadRows(payload);

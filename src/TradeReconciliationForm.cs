@@ -9,617 +9,617 @@ using Vtrade.Properties;
 
 public sealed class TradeLogForm : BaseForm
 {
-    private static CellRange cr;
-    private static CellStyle cs;
-    private bool status;
-    private int Rcount;
+    private static CellRange cellRange;
+    private static CellStyle cellStyle;
+    private bool isLoaded;
+    private int printRowIndex;
 
     private IContainer components;
-    private Panel panel1;
+    private Panel panelTop;
     private Button btnShow;
-    private Label lblProductName;
-    private Label lblExchangeToken;
+    private Label lblClient;
+    private Label lblSymbol;
     private Label lblExchange;
     private ComboBox cmbExchange;
-    private TextBox txtPrdouctName;
-    private TextBox txtExchageToken;
-    private Label lblStatus;
+    private TextBox txtClient;
+    private TextBox txtSymbol;
+    private Label lblRecords;
     private Button btnPrint;
-    private PrintPreviewDialog printPreviewVtradeDialog;
-    private PrintDocument VtradeReport;
-    private C1.Win.C1FlexGrid.C1FlexGrid C1VtradeDetails;
-    private ContextMenuStrip cms01;
-    private ToolStripMenuItem contextMenuStrip1ToolStripMenuItem;
-    private ToolStripMenuItem enterForceOrderToolStripMenuItem1;
-    private ToolStripMenuItem removedToolStripMenuItem2;
-    private Label lbldd;
-    private RadioButton rdoTrade;
-    private RadioButton rdoExec;
+    private PrintPreviewDialog printPreviewDialog;
+    private PrintDocument printDocument;
+    private C1.Win.C1FlexGrid.C1FlexGrid grid;
+    private ContextMenuStrip cmsMatchMode;
+    private ToolStripMenuItem menuExact;
+    private ToolStripMenuItem menuStartsWith;
+    private ToolStripMenuItem menuEndsWith;
+    private Label lblMatchMode;
+    private RadioButton rdoValue;
+    private RadioButton rdoVolume;
 
-    delegate void TableUpdateHandler(Hashtable Savehash, int Ttype);
+    delegate void TableUpdateHandler(Hashtable rows, int count);
 
-    public TradeLogForm(MainForm mybase)
+    public TradeLogForm(MainForm mainForm)
     {
-        owner = mybase;
+        owner = mainForm;
         InitializeComponent();
     }
 
     #region MakeAutoSugestion
-    private void autolistView(String[] autote)
+    private void AddAutoComplete(String[] values)
     {
-        txtExchageToken.AutoCompleteCustomSource.AddRange(autote);
+        txtSymbol.AutoCompleteCustomSource.AddRange(values);
     }
     #endregion
 
     #region OnLoad
-    private void BalanceUtznLoad(object sender, EventArgs e)
+    private void RequestQuery(object sender, EventArgs e)
     {
         lock (syncLock)
         {
-            C1VtradeDetails.Rows.MinSize = 25;
-            var fform = string.Format(StringTable.Get(587945921), SharedState.UserName);
-            owner.SendRequest(fform);
+            grid.Rows.MinSize = 25;
+            var query = string.Format(StringTable.Get(587945921), SharedState.UserName);
+            owner.SendRequest(query);
         }
     }
 
-    private void TradeLogLoad(object sender, EventArgs e)
+    private void TradeLogForm_Load(object sender, EventArgs e)
     {
         SetDefaultControls(null, btnShow);
         btnPrint.BackColor = btnShow.BackColor;
         btnPrint.ForeColor = btnShow.ForeColor;
-        C1VtradeDetails.Cols[StringTable.Get(587945875)].Visible = false;
-        C1VtradeDetails.Cols[StringTable.Get(587945910)].Visible = false;
-        C1VtradeDetails.Cols[StringTable.Get(587945897)].Visible = false;
-        C1VtradeDetails.Cols[StringTable.Get(587945537)].Visible = false;
+        grid.Cols[StringTable.Get(587945875)].Visible = false;
+        grid.Cols[StringTable.Get(587945910)].Visible = false;
+        grid.Cols[StringTable.Get(587945897)].Visible = false;
+        grid.Cols[StringTable.Get(587945537)].Visible = false;
         PrepareGrid();
         lock (syncLock)
         {
-            SetDefaultControls(txtPrdouctName, btnShow);
+            SetDefaultControls(txtClient, btnShow);
             cmbExchange.SelectedIndex = 0;
-            lblStatus.Text = StringTable.Get(587951684);
+            lblRecords.Text = StringTable.Get(587951684);
             ApplyGridFontSize(Settings.Default.TradelogFontSize);
-            status = true;
+            isLoaded = true;
         }
-        BalanceUtznLoad(null, null);
+        RequestQuery(null, null);
     }
 
     public void ApplyGridFontSize(float fontSize)
     {
-        cs = C1VtradeDetails.Styles[CellStyleEnum.GrandTotal];
-        string fontName = cs.Font.FontFamily.Name;
-        cs.BackColor = Color.Black;
-        cs.ForeColor = Color.White;
-        cs.Font = new Font(Font.FontFamily, fontSize, FontStyle.Bold);
+        cellStyle = grid.Styles[CellStyleEnum.GrandTotal];
+        string fontName = cellStyle.Font.FontFamily.Name;
+        cellStyle.BackColor = Color.Black;
+        cellStyle.ForeColor = Color.White;
+        cellStyle.Font = new Font(Font.FontFamily, fontSize, FontStyle.Bold);
 
-        cs = C1VtradeDetails.Styles[CellStyleEnum.Subtotal0];
-        cs.BackColor = Color.DarkBlue;
-        cs.ForeColor = Color.White;
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = grid.Styles[CellStyleEnum.Subtotal0];
+        cellStyle.BackColor = Color.DarkBlue;
+        cellStyle.ForeColor = Color.White;
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = C1VtradeDetails.Styles[CellStyleEnum.Subtotal1];
-        cs.BackColor = Color.DarkRed;
-        cs.ForeColor = Color.White;
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = grid.Styles[CellStyleEnum.Subtotal1];
+        cellStyle.BackColor = Color.DarkRed;
+        cellStyle.ForeColor = Color.White;
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = C1VtradeDetails.Styles.Add(StringTable.Get(587954954));
-        cs.BackColor = Color.FromArgb(227, 211, 162);
-        cs.ForeColor = Color.FromArgb(126, 95, 1);
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = grid.Styles.Add(StringTable.Get(587954954));
+        cellStyle.BackColor = Color.FromArgb(227, 211, 162);
+        cellStyle.ForeColor = Color.FromArgb(126, 95, 1);
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = C1VtradeDetails.Styles.Add(StringTable.Get(587955141));
-        cs.BackColor = Color.FromArgb(227, 211, 162);
-        cs.ForeColor = Color.FromArgb(126, 95, 1);
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = grid.Styles.Add(StringTable.Get(587955141));
+        cellStyle.BackColor = Color.FromArgb(227, 211, 162);
+        cellStyle.ForeColor = Color.FromArgb(126, 95, 1);
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = C1VtradeDetails.Styles.Add(StringTable.Get(587954944));
-        cs.BackColor = Color.FromArgb(167, 220, 246);
-        cs.ForeColor = Color.FromArgb(9, 116, 168);
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = grid.Styles.Add(StringTable.Get(587954944));
+        cellStyle.BackColor = Color.FromArgb(167, 220, 246);
+        cellStyle.ForeColor = Color.FromArgb(9, 116, 168);
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = C1VtradeDetails.Styles.Add(StringTable.Get(587955005));
-        cs.BackColor = Color.FromArgb(167, 220, 246);
-        cs.ForeColor = Color.FromArgb(9, 116, 168);
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = grid.Styles.Add(StringTable.Get(587955005));
+        cellStyle.BackColor = Color.FromArgb(167, 220, 246);
+        cellStyle.ForeColor = Color.FromArgb(9, 116, 168);
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = C1VtradeDetails.Styles.Add(StringTable.Get(587951694));
-        cs.ForeColor = Color.Black;
-        cs.BackColor = Color.LightGray;
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = grid.Styles.Add(StringTable.Get(587951694));
+        cellStyle.ForeColor = Color.Black;
+        cellStyle.BackColor = Color.LightGray;
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = C1VtradeDetails.Styles.Add(StringTable.Get(587951737));
-        cs.ForeColor = Color.Black;
-        cs.BackColor = Color.LightGray;
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = grid.Styles.Add(StringTable.Get(587951737));
+        cellStyle.ForeColor = Color.Black;
+        cellStyle.BackColor = Color.LightGray;
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
     }
     #endregion
 
     #region VTRADE DATA
-    public void RunOnUiThread(string s)
+    public void InvokeFillGrid(string text)
     {
-        Invoke((MethodInvoker)(() => getDataToGrid(s)));
+        Invoke((MethodInvoker)(() => FillGrid(text)));
     }
 
-    private void getDataToGrid(string s)
+    private void FillGrid(string text)
     {
-        C1VtradeDetails.Rows.Count = 1;
-        var data = s.Split(new[] { '*' }, StringSplitOptions.RemoveEmptyEntries);
-        double qty = 0, ExchageQty = 0, lotSize = 0, avgp = 0, exctotval = 0, avgtotval = 0, Torder = 0;
-        foreach (var op in data)
+        grid.Rows.Count = 1;
+        var lines = text.Split(new[] { '*' }, StringSplitOptions.RemoveEmptyEntries);
+        double terminalQtyTotal = 0, exchangeQtyTotal = 0, terminalAmountTotal = 0, exchangeAmountTotal = 0, terminalPriceTotal = 0, exchangePriceTotal = 0, priceDiffTotal = 0;
+        foreach (var line in lines)
         {
-            var token = op.Split(',');
-            var symbol = token[0].ToString();
-            var exchtoken = token[1].ToString();
-            if ((txtPrdouctName.Text == symbol) || (txtPrdouctName.Text == string.Empty))
+            var fields = line.Split(',');
+            var client = fields[0].ToString();
+            var symbol = fields[1].ToString();
+            if ((txtClient.Text == client) || (txtClient.Text == string.Empty))
             {
-                if (txtExchageToken.Text == exchtoken && lbldd.Text == StringTable.Get(587945982) || (txtExchageToken.Text == string.Empty) || (exchtoken.StartsWith(txtExchageToken.Text) && lbldd.Text == StringTable.Get(587945958)) || (txtExchageToken.Text == string.Empty) || (exchtoken.EndsWith(txtExchageToken.Text) && lbldd.Text == StringTable.Get(587952287)) || (txtExchageToken.Text == string.Empty))
+                if (txtSymbol.Text == symbol && lblMatchMode.Text == StringTable.Get(587945982) || (txtSymbol.Text == string.Empty) || (symbol.StartsWith(txtSymbol.Text) && lblMatchMode.Text == StringTable.Get(587945958)) || (txtSymbol.Text == string.Empty) || (symbol.EndsWith(txtSymbol.Text) && lblMatchMode.Text == StringTable.Get(587952287)) || (txtSymbol.Text == string.Empty))
                 {
-                    var Vtradeqty = 0.00;
-                    double.TryParse(token[2], out Vtradeqty);
+                    var terminalQty = 0.00;
+                    double.TryParse(fields[2], out terminalQty);
 
-                    var ExchangeQty = 0.00;
-                    double.TryParse(token[3], out ExchangeQty);
+                    var exchangeQty = 0.00;
+                    double.TryParse(fields[3], out exchangeQty);
 
-                    var Vtradeamt = 0.00;
-                    double.TryParse(token[4], out Vtradeamt);
+                    var terminalAmount = 0.00;
+                    double.TryParse(fields[4], out terminalAmount);
 
-                    var ExchangeAmt = 0.00;
-                    double.TryParse(token[5], out ExchangeAmt);
+                    var exchangeAmount = 0.00;
+                    double.TryParse(fields[5], out exchangeAmount);
 
-                    var Tradeprice = Vtradeqty == 0 ? 0 : (Vtradeamt / Vtradeqty);
-                    var ExchangePrice = ExchangeQty == 0 ? 0 : (ExchangeAmt / ExchangeQty);
-                    var lot = Math.Min(Vtradeqty, ExchangeQty);
-                    var diff = (ExchangePrice - Tradeprice) * lot;
+                    var terminalPrice = terminalQty == 0 ? 0 : (terminalAmount / terminalQty);
+                    var exchangePrice = exchangeQty == 0 ? 0 : (exchangeAmount / exchangeQty);
+                    var lot = Math.Min(terminalQty, exchangeQty);
+                    var diff = (exchangePrice - terminalPrice) * lot;
 
-                    var row = C1VtradeDetails.Rows.Add();
-                    row[StringTable.Get(587949924)] = symbol;
-                    row[StringTable.Get(587953808)] = exchtoken;
-                    row[StringTable.Get(587951974)] = Vtradeqty;
-                    row[StringTable.Get(587945966)] = Tradeprice;
-                    row[StringTable.Get(587945875)] = Vtradeamt;
-                    row[StringTable.Get(587951937)] = ExchangeQty;
-                    row[StringTable.Get(587945856)] = ExchangePrice;
-                    row[StringTable.Get(587945910)] = ExchangeAmt;
-                    row[StringTable.Get(587945892)] = Vtradeqty - ExchangeQty;
-                    row[StringTable.Get(587945897)] = Vtradeamt - ExchangeAmt;
-                    row[StringTable.Get(587945566)] = ExchangeQty + Vtradeqty;
-                    row[StringTable.Get(587945537)] = ExchangeAmt + Vtradeamt;
+                    var row = grid.Rows.Add();
+                    row[StringTable.Get(587949924)] = client;
+                    row[StringTable.Get(587953808)] = symbol;
+                    row[StringTable.Get(587951974)] = terminalQty;
+                    row[StringTable.Get(587945966)] = terminalPrice;
+                    row[StringTable.Get(587945875)] = terminalAmount;
+                    row[StringTable.Get(587951937)] = exchangeQty;
+                    row[StringTable.Get(587945856)] = exchangePrice;
+                    row[StringTable.Get(587945910)] = exchangeAmount;
+                    row[StringTable.Get(587945892)] = terminalQty - exchangeQty;
+                    row[StringTable.Get(587945897)] = terminalAmount - exchangeAmount;
+                    row[StringTable.Get(587945566)] = exchangeQty + terminalQty;
+                    row[StringTable.Get(587945537)] = exchangeAmount + terminalAmount;
                     row[StringTable.Get(587945588)] = diff;
-                    qty += Vtradeqty;
-                    ExchageQty += ExchangeQty;
-                    lotSize += Vtradeamt;
-                    avgp += ExchangeAmt;
-                    exctotval += Tradeprice;
-                    avgtotval += ExchangePrice;
-                    Torder += diff;
+                    terminalQtyTotal += terminalQty;
+                    exchangeQtyTotal += exchangeQty;
+                    terminalAmountTotal += terminalAmount;
+                    exchangeAmountTotal += exchangeAmount;
+                    terminalPriceTotal += terminalPrice;
+                    exchangePriceTotal += exchangePrice;
+                    priceDiffTotal += diff;
                 }
             }
         }
-        var exctotal = C1VtradeDetails.Rows.Add();
-        exctotal[StringTable.Get(587949924)] = StringTable.Get(587952263);
-        exctotal[StringTable.Get(587953808)] = StringTable.Get(587945598);
-        exctotal[StringTable.Get(587951974)] = qty;
-        exctotal[StringTable.Get(587945875)] = lotSize;
-        exctotal[StringTable.Get(587951937)] = ExchageQty;
-        exctotal[StringTable.Get(587945910)] = avgp;
-        exctotal[StringTable.Get(587945892)] = qty - ExchageQty;
-        exctotal[StringTable.Get(587945897)] = lotSize - avgp;
-        exctotal[StringTable.Get(587945566)] = ExchageQty + qty;
-        exctotal[StringTable.Get(587945537)] = avgp + lotSize;
-        exctotal[StringTable.Get(587945588)] = Torder;
+        var totalRow = grid.Rows.Add();
+        totalRow[StringTable.Get(587949924)] = StringTable.Get(587952263);
+        totalRow[StringTable.Get(587953808)] = StringTable.Get(587945598);
+        totalRow[StringTable.Get(587951974)] = terminalQtyTotal;
+        totalRow[StringTable.Get(587945875)] = terminalAmountTotal;
+        totalRow[StringTable.Get(587951937)] = exchangeQtyTotal;
+        totalRow[StringTable.Get(587945910)] = exchangeAmountTotal;
+        totalRow[StringTable.Get(587945892)] = terminalQtyTotal - exchangeQtyTotal;
+        totalRow[StringTable.Get(587945897)] = terminalAmountTotal - exchangeAmountTotal;
+        totalRow[StringTable.Get(587945566)] = exchangeQtyTotal + terminalQtyTotal;
+        totalRow[StringTable.Get(587945537)] = exchangeAmountTotal + terminalAmountTotal;
+        totalRow[StringTable.Get(587945588)] = priceDiffTotal;
     }
     #endregion
 
     #region Calculation
     private void RemoveTotalRows()
     {
-        for (int i = 1; i < C1VtradeDetails.Rows.Count; i++)
+        for (int i = 1; i < grid.Rows.Count; i++)
         {
-            if (C1VtradeDetails[i, 0].ToString().Contains(StringTable.Get(587952263)) || C1VtradeDetails[i, 0].ToString().Contains(StringTable.Get(587951837)))
+            if (grid[i, 0].ToString().Contains(StringTable.Get(587952263)) || grid[i, 0].ToString().Contains(StringTable.Get(587951837)))
             {
-                C1VtradeDetails.Rows.Remove(i);
+                grid.Rows.Remove(i);
                 i--;
             }
         }
     }
 
-    private void calumation()
+    private void GroupByFirstColumn()
     {
-        int index = C1VtradeDetails.Cols[StringTable.Get(587950438)].Index;
-        C1VtradeDetails.Sort(SortFlags.Ascending, index);
-        C1VtradeDetails.Sort(SortFlags.Ascending, 0);
-        if (C1VtradeDetails.Rows.Count < 2) return;
+        int clientIndex = grid.Cols[StringTable.Get(587950438)].Index;
+        grid.Sort(SortFlags.Ascending, clientIndex);
+        grid.Sort(SortFlags.Ascending, 0);
+        if (grid.Rows.Count < 2) return;
 
-        C1VtradeDetails.Rows.Add();
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, 0] = StringTable.Get(587951837);
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, index] = StringTable.Get(587951837);
+        grid.Rows.Add();
+        grid[grid.Rows.Count - 1, 0] = StringTable.Get(587951837);
+        grid[grid.Rows.Count - 1, clientIndex] = StringTable.Get(587951837);
 
-        string order = C1VtradeDetails[1, 0].ToString();
-        var oqty = 0;
-        var oavgp = 0;
-        double vtradeqty = 0;
-        double ExsgngAvgp = 0;
-        double gqty = 0;
-        double gavgp = 0;
-        var grdtradeqty = 0;
-        var grdexecqty = 0;
-        for (var i = 1; i < C1VtradeDetails.Rows.Count; i++)
+        string currentSymbol = grid[1, 0].ToString();
+        var groupTradeQty = 0;
+        var groupExecQty = 0;
+        double groupTradeAmount = 0;
+        double groupExecAmount = 0;
+        double totalTradeAmount = 0;
+        double totalExecAmount = 0;
+        var totalTradeQty = 0;
+        var totalExecQty = 0;
+        for (var i = 1; i < grid.Rows.Count; i++)
         {
-            if (order != C1VtradeDetails[i, 0].ToString())
+            if (currentSymbol != grid[i, 0].ToString())
             {
-                var told = order;
-                order = C1VtradeDetails[i, 0].ToString();
+                var previousSymbol = currentSymbol;
+                currentSymbol = grid[i, 0].ToString();
 
-                C1VtradeDetails.AllowMerging = AllowMergingEnum.Free;
-                var r = C1VtradeDetails.Rows.Insert(i);
-                cr = C1VtradeDetails.GetCellRange(i, 0, i, C1VtradeDetails.Cols.Count - 1);
-                cr.Style = C1VtradeDetails.Styles[StringTable.Get(587951737)];
-                r.AllowMerging = true;
-                r[StringTable.Get(587953808)] = r[StringTable.Get(587953489)] = string.Format(StringTable.Get(587950558), told);
+                grid.AllowMerging = AllowMergingEnum.Free;
+                var row = grid.Rows.Insert(i);
+                cellRange = grid.GetCellRange(i, 0, i, grid.Cols.Count - 1);
+                cellRange.Style = grid.Styles[StringTable.Get(587951737)];
+                row.AllowMerging = true;
+                row[StringTable.Get(587953808)] = row[StringTable.Get(587953489)] = string.Format(StringTable.Get(587950558), previousSymbol);
 
-                r[2] = oqty;
-                r[3] = Math.Round((vtradeqty == 0 ? 0 : vtradeqty / oqty), 2);
+                row[2] = groupTradeQty;
+                row[3] = Math.Round((groupTradeAmount == 0 ? 0 : groupTradeAmount / groupTradeQty), 2);
 
-                r[4] = oavgp;
-                r[5] = Math.Round((ExsgngAvgp == 0 ? 0 : ExsgngAvgp / oavgp), 2);
+                row[4] = groupExecQty;
+                row[5] = Math.Round((groupExecAmount == 0 ? 0 : groupExecAmount / groupExecQty), 2);
 
-                var tradeAmt = Math.Round(vtradeqty, 2);
-                var execAmt = Math.Round(ExsgngAvgp, 2);
+                var tradeAmt = Math.Round(groupTradeAmount, 2);
+                var execAmt = Math.Round(groupExecAmount, 2);
 
-                r[StringTable.Get(587952267)] = r[StringTable.Get(587954159)] = string.Format(StringTable.Get(587945569), tradeAmt);
-                r[StringTable.Get(587950438)] = r[StringTable.Get(587949900)] = string.Format(StringTable.Get(587945503), execAmt);
-                r[StringTable.Get(587950367)] = r[StringTable.Get(587954091)] = string.Format(StringTable.Get(587945526), (execAmt - tradeAmt));
-                r[StringTable.Get(587950649)] = r[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), (oqty - oavgp));
+                row[StringTable.Get(587952267)] = row[StringTable.Get(587954159)] = string.Format(StringTable.Get(587945569), tradeAmt);
+                row[StringTable.Get(587950438)] = row[StringTable.Get(587949900)] = string.Format(StringTable.Get(587945503), execAmt);
+                row[StringTable.Get(587950367)] = row[StringTable.Get(587954091)] = string.Format(StringTable.Get(587945526), (execAmt - tradeAmt));
+                row[StringTable.Get(587950649)] = row[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), (groupTradeQty - groupExecQty));
 
-                oqty = 0;
-                oavgp = 0;
-                vtradeqty = 0;
-                ExsgngAvgp = 0;
+                groupTradeQty = 0;
+                groupExecQty = 0;
+                groupTradeAmount = 0;
+                groupExecAmount = 0;
             }
             else
             {
-                var toqty = 0;
-                var toavgp = 0;
-                toqty = Convert.ToInt32(C1VtradeDetails[i, 2]);
-                toavgp = Convert.ToInt32(C1VtradeDetails[i, 4]);
-                oqty += toqty;
-                oavgp += toavgp;
-                grdtradeqty += toqty;
-                grdexecqty += toavgp;
-                vtradeqty += Convert.ToDouble(C1VtradeDetails[i, 3]) * toqty;
-                ExsgngAvgp += Convert.ToDouble(C1VtradeDetails[i, 5]) * toavgp;
-                gqty += Convert.ToDouble(C1VtradeDetails[i, 3]) * toqty;
-                gavgp += Convert.ToDouble(C1VtradeDetails[i, 5]) * toavgp;
+                var tradeQty = 0;
+                var execQty = 0;
+                tradeQty = Convert.ToInt32(grid[i, 2]);
+                execQty = Convert.ToInt32(grid[i, 4]);
+                groupTradeQty += tradeQty;
+                groupExecQty += execQty;
+                totalTradeQty += tradeQty;
+                totalExecQty += execQty;
+                groupTradeAmount += Convert.ToDouble(grid[i, 3]) * tradeQty;
+                groupExecAmount += Convert.ToDouble(grid[i, 5]) * execQty;
+                totalTradeAmount += Convert.ToDouble(grid[i, 3]) * tradeQty;
+                totalExecAmount += Convert.ToDouble(grid[i, 5]) * execQty;
             }
         }
-        Row rlst = C1VtradeDetails.Rows[C1VtradeDetails.Rows.Count - 1];
-        rlst.AllowMerging = true;
-        rlst[StringTable.Get(587953808)] = StringTable.Get(587945695);
-        rlst[StringTable.Get(587953489)] = StringTable.Get(587945695);
-        rlst[StringTable.Get(587951979)] = Math.Round((grdtradeqty == 0 ? 0 : gqty / grdtradeqty), 2);
-        rlst[StringTable.Get(587951991)] = Math.Round((grdexecqty == 0 ? 0 : gavgp / grdexecqty), 2);
-        rlst[StringTable.Get(587951974)] = grdtradeqty;
-        rlst[StringTable.Get(587951937)] = grdexecqty;
+        Row totalRow = grid.Rows[grid.Rows.Count - 1];
+        totalRow.AllowMerging = true;
+        totalRow[StringTable.Get(587953808)] = StringTable.Get(587945695);
+        totalRow[StringTable.Get(587953489)] = StringTable.Get(587945695);
+        totalRow[StringTable.Get(587951979)] = Math.Round((totalTradeQty == 0 ? 0 : totalTradeAmount / totalTradeQty), 2);
+        totalRow[StringTable.Get(587951991)] = Math.Round((totalExecQty == 0 ? 0 : totalExecAmount / totalExecQty), 2);
+        totalRow[StringTable.Get(587951974)] = totalTradeQty;
+        totalRow[StringTable.Get(587951937)] = totalExecQty;
 
-        rlst[StringTable.Get(587952267)] = rlst[StringTable.Get(587954159)] = string.Format(StringTable.Get(587945569), gqty);
-        rlst[StringTable.Get(587950438)] = rlst[StringTable.Get(587949900)] = string.Format(StringTable.Get(587945503), gavgp);
-        rlst[StringTable.Get(587950367)] = rlst[StringTable.Get(587954091)] = string.Format(StringTable.Get(587945526), (gavgp - gqty));
-        rlst[StringTable.Get(587950649)] = rlst[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), (grdtradeqty - grdexecqty));
+        totalRow[StringTable.Get(587952267)] = totalRow[StringTable.Get(587954159)] = string.Format(StringTable.Get(587945569), totalTradeAmount);
+        totalRow[StringTable.Get(587950438)] = totalRow[StringTable.Get(587949900)] = string.Format(StringTable.Get(587945503), totalExecAmount);
+        totalRow[StringTable.Get(587950367)] = totalRow[StringTable.Get(587954091)] = string.Format(StringTable.Get(587945526), (totalExecAmount - totalTradeAmount));
+        totalRow[StringTable.Get(587950649)] = totalRow[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), (totalTradeQty - totalExecQty));
 
-        cr = C1VtradeDetails.GetCellRange(C1VtradeDetails.Rows.Count - 1, 0, C1VtradeDetails.Rows.Count - 1, C1VtradeDetails.Cols.Count - 1);
-        cr.Style = C1VtradeDetails.Styles[StringTable.Get(587951737)];
+        cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
+        cellRange.Style = grid.Styles[StringTable.Get(587951737)];
     }
-    private void new4Calumation()
+    private void GroupByClient()
     {
-        int temp = 0;
-        int index = C1VtradeDetails.Cols[StringTable.Get(587950438)].Index;
-        C1VtradeDetails.AllowMerging = AllowMergingEnum.Free;
-        C1VtradeDetails.Sort(SortFlags.Ascending, temp);
-        C1VtradeDetails.Sort(SortFlags.Ascending, index);
-        if (C1VtradeDetails.Rows.Count < 2) return;
+        int symbolIndex = 0;
+        int clientIndex = grid.Cols[StringTable.Get(587950438)].Index;
+        grid.AllowMerging = AllowMergingEnum.Free;
+        grid.Sort(SortFlags.Ascending, symbolIndex);
+        grid.Sort(SortFlags.Ascending, clientIndex);
+        if (grid.Rows.Count < 2) return;
 
-        Row rdwn1 = C1VtradeDetails.Rows.Add();
-        rdwn1.AllowMerging = true;
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, temp] = StringTable.Get(587945673);
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, index] = StringTable.Get(587951837);
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, StringTable.Get(587945700)] = StringTable.Get(587951837);
+        Row totalRow = grid.Rows.Add();
+        totalRow.AllowMerging = true;
+        grid[grid.Rows.Count - 1, symbolIndex] = StringTable.Get(587945673);
+        grid[grid.Rows.Count - 1, clientIndex] = StringTable.Get(587951837);
+        grid[grid.Rows.Count - 1, StringTable.Get(587945700)] = StringTable.Get(587951837);
 
-        string order = C1VtradeDetails[1, temp].ToString();
-        string exchTok = C1VtradeDetails[1, index].ToString();
+        string currentSymbol = grid[1, symbolIndex].ToString();
+        string currentClient = grid[1, clientIndex].ToString();
 
-        int oqty = 0;
-        int oavgp = 0;
-        var ogqty = 0.00;
-        var ogavgp = 0.00;
-        int grdtradeqty = 0;
-        int grdexecqty = 0;
-        var gqty = 0.00;
-        var gavgp = 0.00;
-        for (int i = 1; i < C1VtradeDetails.Rows.Count; i++)
+        int groupTradeQty = 0;
+        int groupExecQty = 0;
+        var groupTradeAmount = 0.00;
+        var groupExecAmount = 0.00;
+        int totalTradeQty = 0;
+        int totalExecQty = 0;
+        var totalTradeAmount = 0.00;
+        var totalExecAmount = 0.00;
+        for (int i = 1; i < grid.Rows.Count; i++)
         {
-            if ((order != C1VtradeDetails[i, temp].ToString()) || (exchTok != C1VtradeDetails[i, index].ToString()))
+            if ((currentSymbol != grid[i, symbolIndex].ToString()) || (currentClient != grid[i, clientIndex].ToString()))
             {
-                var told = order;
-                order = C1VtradeDetails[i, temp].ToString();
+                var previousSymbol = currentSymbol;
+                currentSymbol = grid[i, symbolIndex].ToString();
 
-                Row r1 = C1VtradeDetails.Rows.Insert(i);
-                r1.AllowMerging = true;
+                Row row = grid.Rows.Insert(i);
+                row.AllowMerging = true;
 
-                cr = C1VtradeDetails.GetCellRange(i, temp, i, C1VtradeDetails.Cols.Count - 1);
-                cr.Style = C1VtradeDetails.Styles[StringTable.Get(587951737)];
+                cellRange = grid.GetCellRange(i, symbolIndex, i, grid.Cols.Count - 1);
+                cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 
-                r1[0] = r1[1] = string.Format(StringTable.Get(587950558), told);
+                row[0] = row[1] = string.Format(StringTable.Get(587950558), previousSymbol);
 
-                r1[2] = oqty;
-                r1[3] = Math.Round((ogqty == 0 ? 0 : ogqty / oqty), 2);
+                row[2] = groupTradeQty;
+                row[3] = Math.Round((groupTradeAmount == 0 ? 0 : groupTradeAmount / groupTradeQty), 2);
 
-                r1[4] = oavgp;
-                r1[5] = Math.Round((ogavgp == 0 ? 0 : ogavgp / oavgp), 2);
+                row[4] = groupExecQty;
+                row[5] = Math.Round((groupExecAmount == 0 ? 0 : groupExecAmount / groupExecQty), 2);
 
-                var tradeAmt = Math.Round(ogqty, 2);
-                var execAmt = Math.Round(ogavgp, 2);
+                var tradeAmt = Math.Round(groupTradeAmount, 2);
+                var execAmt = Math.Round(groupExecAmount, 2);
 
-                r1[StringTable.Get(587952267)] = r1[StringTable.Get(587954159)] = string.Format(StringTable.Get(587945569), tradeAmt);
-                r1[StringTable.Get(587950438)] = r1[StringTable.Get(587949900)] = string.Format(StringTable.Get(587945503), execAmt);
-                r1[StringTable.Get(587950367)] = r1[StringTable.Get(587954091)] = string.Format(StringTable.Get(587945526), (execAmt - tradeAmt));
-                r1[StringTable.Get(587950649)] = r1[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), (oqty - oavgp));
+                row[StringTable.Get(587952267)] = row[StringTable.Get(587954159)] = string.Format(StringTable.Get(587945569), tradeAmt);
+                row[StringTable.Get(587950438)] = row[StringTable.Get(587949900)] = string.Format(StringTable.Get(587945503), execAmt);
+                row[StringTable.Get(587950367)] = row[StringTable.Get(587954091)] = string.Format(StringTable.Get(587945526), (execAmt - tradeAmt));
+                row[StringTable.Get(587950649)] = row[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), (groupTradeQty - groupExecQty));
 
-                r1[StringTable.Get(587945700)] = exchTok;
+                row[StringTable.Get(587945700)] = currentClient;
 
                 i++;
-                exchTok = C1VtradeDetails[i, index].ToString();
+                currentClient = grid[i, clientIndex].ToString();
 
-                var toqty = 0;
-                var toavgp = 0;
-                toqty = Convert.ToInt32(C1VtradeDetails[i, 2]);
-                toavgp = Convert.ToInt32(C1VtradeDetails[i, 4]);
-                oqty = toqty;
-                oavgp = toavgp;
-                ogqty = Convert.ToDouble(C1VtradeDetails[i, 3]) * toqty;
-                ogavgp = Convert.ToDouble(C1VtradeDetails[i, 5]) * toavgp;
+                var tradeQty = 0;
+                var execQty = 0;
+                tradeQty = Convert.ToInt32(grid[i, 2]);
+                execQty = Convert.ToInt32(grid[i, 4]);
+                groupTradeQty = tradeQty;
+                groupExecQty = execQty;
+                groupTradeAmount = Convert.ToDouble(grid[i, 3]) * tradeQty;
+                groupExecAmount = Convert.ToDouble(grid[i, 5]) * execQty;
             }
             else
             {
-                var toqty = 0;
-                var toavgp = 0;
-                toqty = Convert.ToInt32(C1VtradeDetails[i, 2]);
-                toavgp = Convert.ToInt32(C1VtradeDetails[i, 4]);
-                oqty += toqty;
-                oavgp += toavgp;
-                ogqty += Convert.ToDouble(C1VtradeDetails[i, 3]) * toqty;
-                ogavgp += Convert.ToDouble(C1VtradeDetails[i, 5]) * toavgp;
+                var tradeQty = 0;
+                var execQty = 0;
+                tradeQty = Convert.ToInt32(grid[i, 2]);
+                execQty = Convert.ToInt32(grid[i, 4]);
+                groupTradeQty += tradeQty;
+                groupExecQty += execQty;
+                groupTradeAmount += Convert.ToDouble(grid[i, 3]) * tradeQty;
+                groupExecAmount += Convert.ToDouble(grid[i, 5]) * execQty;
             }
-            grdtradeqty += Convert.ToInt32(C1VtradeDetails[i, 2]);
-            grdexecqty += Convert.ToInt32(C1VtradeDetails[i, 4]);
-            gqty += Convert.ToDouble(C1VtradeDetails[i, 3]) * Convert.ToDouble(C1VtradeDetails[i, 2]);
-            gavgp += Convert.ToDouble(C1VtradeDetails[i, 5]) * Convert.ToDouble(C1VtradeDetails[i, 4]);
+            totalTradeQty += Convert.ToInt32(grid[i, 2]);
+            totalExecQty += Convert.ToInt32(grid[i, 4]);
+            totalTradeAmount += Convert.ToDouble(grid[i, 3]) * Convert.ToDouble(grid[i, 2]);
+            totalExecAmount += Convert.ToDouble(grid[i, 5]) * Convert.ToDouble(grid[i, 4]);
         }
 
-        int order_last_row = 0;
-        for (int i = 1; i < C1VtradeDetails.Rows.Count; i++)
+        int groupRow = 0;
+        for (int i = 1; i < grid.Rows.Count; i++)
         {
-            if (C1VtradeDetails[i, 0].ToString().Contains(StringTable.Get(587951656)))
+            if (grid[i, 0].ToString().Contains(StringTable.Get(587951656)))
             {
-                exchTok = C1VtradeDetails[i, StringTable.Get(587945700)].ToString();
-                order_last_row = i;
+                currentClient = grid[i, StringTable.Get(587945700)].ToString();
+                groupRow = i;
                 break;
             }
         }
 
-        for (int i = 1; i < C1VtradeDetails.Rows.Count; i++)
+        for (int i = 1; i < grid.Rows.Count; i++)
         {
-            if (C1VtradeDetails[i, 0].ToString().Contains(StringTable.Get(587945673)))
+            if (grid[i, 0].ToString().Contains(StringTable.Get(587945673)))
             {
-                if (exchTok != C1VtradeDetails[i, StringTable.Get(587945700)].ToString())
+                if (currentClient != grid[i, StringTable.Get(587945700)].ToString())
                 {
-                    var texchtok = exchTok;
+                    var previousClient = currentClient;
 
-                    order = C1VtradeDetails[i, temp].ToString();
-                    Row r1 = C1VtradeDetails.Rows.Insert(order_last_row + 1);
-                    r1.AllowMerging = true;
-                    cr = C1VtradeDetails.GetCellRange(order_last_row + 1, 0, order_last_row + 1, C1VtradeDetails.Cols.Count - 1);
-                    cr.Style = C1VtradeDetails.Styles[StringTable.Get(587951737)];
-                    r1[0] = r1[1] = string.Format(StringTable.Get(587951764), texchtok);
+                    currentSymbol = grid[i, symbolIndex].ToString();
+                    Row row = grid.Rows.Insert(groupRow + 1);
+                    row.AllowMerging = true;
+                    cellRange = grid.GetCellRange(groupRow + 1, 0, groupRow + 1, grid.Cols.Count - 1);
+                    cellRange.Style = grid.Styles[StringTable.Get(587951737)];
+                    row[0] = row[1] = string.Format(StringTable.Get(587951764), previousClient);
 
-                    r1[2] = oqty;
-                    r1[3] = Math.Round((ogqty == 0 ? 0 : ogqty / oqty), 2);
+                    row[2] = groupTradeQty;
+                    row[3] = Math.Round((groupTradeAmount == 0 ? 0 : groupTradeAmount / groupTradeQty), 2);
 
-                    r1[4] = oavgp;
-                    r1[5] = Math.Round((ogavgp == 0 ? 0 : ogavgp / oavgp), 2);
+                    row[4] = groupExecQty;
+                    row[5] = Math.Round((groupExecAmount == 0 ? 0 : groupExecAmount / groupExecQty), 2);
 
-                    var tradeAmt = Math.Round(ogqty, 2);
-                    var execAmt = Math.Round(ogavgp, 2);
+                    var tradeAmt = Math.Round(groupTradeAmount, 2);
+                    var execAmt = Math.Round(groupExecAmount, 2);
 
-                    r1[StringTable.Get(587952267)] = r1[StringTable.Get(587954159)] = string.Format(StringTable.Get(587945569), tradeAmt);
-                    r1[StringTable.Get(587950438)] = r1[StringTable.Get(587949900)] = string.Format(StringTable.Get(587945503), execAmt);
-                    r1[StringTable.Get(587950367)] = r1[StringTable.Get(587954091)] = string.Format(StringTable.Get(587945526), (execAmt - tradeAmt));
-                    r1[StringTable.Get(587950649)] = r1[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), (oqty - oavgp));
+                    row[StringTable.Get(587952267)] = row[StringTable.Get(587954159)] = string.Format(StringTable.Get(587945569), tradeAmt);
+                    row[StringTable.Get(587950438)] = row[StringTable.Get(587949900)] = string.Format(StringTable.Get(587945503), execAmt);
+                    row[StringTable.Get(587950367)] = row[StringTable.Get(587954091)] = string.Format(StringTable.Get(587945526), (execAmt - tradeAmt));
+                    row[StringTable.Get(587950649)] = row[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), (groupTradeQty - groupExecQty));
 
-                    r1[StringTable.Get(587945700)] = exchTok;
+                    row[StringTable.Get(587945700)] = currentClient;
 
-                    oqty = 0;
-                    oavgp = 0;
-                    ogqty = 0.00;
-                    ogavgp = 0.00;
+                    groupTradeQty = 0;
+                    groupExecQty = 0;
+                    groupTradeAmount = 0.00;
+                    groupExecAmount = 0.00;
                     i++;
-                    exchTok = C1VtradeDetails[i, StringTable.Get(587945700)].ToString();
-                    order_last_row = i;
+                    currentClient = grid[i, StringTable.Get(587945700)].ToString();
+                    groupRow = i;
                 }
                 else
                 {
-                    order_last_row = i;
+                    groupRow = i;
                 }
-                var toqty = 0;
-                var toavgp = 0;
-                toqty = Convert.ToInt32(C1VtradeDetails[i, 2]);
-                toavgp = Convert.ToInt32(C1VtradeDetails[i, 4]);
-                oqty += toqty;
-                oavgp += toavgp;
-                ogqty += Convert.ToDouble(C1VtradeDetails[i, 3]) * toqty;
-                ogavgp += Convert.ToDouble(C1VtradeDetails[i, 5]) * toavgp;
+                var tradeQty = 0;
+                var execQty = 0;
+                tradeQty = Convert.ToInt32(grid[i, 2]);
+                execQty = Convert.ToInt32(grid[i, 4]);
+                groupTradeQty += tradeQty;
+                groupExecQty += execQty;
+                groupTradeAmount += Convert.ToDouble(grid[i, 3]) * tradeQty;
+                groupExecAmount += Convert.ToDouble(grid[i, 5]) * execQty;
             }
         }
         //Footer
-        rdwn1[0] = rdwn1[1] = StringTable.Get(587945695);
-        rdwn1[2] = grdtradeqty;
-        rdwn1[3] = Math.Round((grdtradeqty == 0 ? 0 : gqty / grdtradeqty), 2);
-        rdwn1[4] = grdexecqty;
-        rdwn1[5] = Math.Round((grdexecqty == 0 ? 0 : gavgp / grdexecqty), 2);
-        rdwn1[StringTable.Get(587952267)] = rdwn1[StringTable.Get(587954159)] = string.Format(StringTable.Get(587945569), gqty);
-        rdwn1[StringTable.Get(587950438)] = rdwn1[StringTable.Get(587949900)] = string.Format(StringTable.Get(587945503), gavgp);
-        rdwn1[StringTable.Get(587950367)] = rdwn1[StringTable.Get(587954091)] = string.Format(StringTable.Get(587945526), (gavgp - gqty));
-        rdwn1[StringTable.Get(587950649)] = rdwn1[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), (grdtradeqty - grdexecqty));
-        rdwn1[StringTable.Get(587945700)] = exchTok;
+        totalRow[0] = totalRow[1] = StringTable.Get(587945695);
+        totalRow[2] = totalTradeQty;
+        totalRow[3] = Math.Round((totalTradeQty == 0 ? 0 : totalTradeAmount / totalTradeQty), 2);
+        totalRow[4] = totalExecQty;
+        totalRow[5] = Math.Round((totalExecQty == 0 ? 0 : totalExecAmount / totalExecQty), 2);
+        totalRow[StringTable.Get(587952267)] = totalRow[StringTable.Get(587954159)] = string.Format(StringTable.Get(587945569), totalTradeAmount);
+        totalRow[StringTable.Get(587950438)] = totalRow[StringTable.Get(587949900)] = string.Format(StringTable.Get(587945503), totalExecAmount);
+        totalRow[StringTable.Get(587950367)] = totalRow[StringTable.Get(587954091)] = string.Format(StringTable.Get(587945526), (totalExecAmount - totalTradeAmount));
+        totalRow[StringTable.Get(587950649)] = totalRow[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), (totalTradeQty - totalExecQty));
+        totalRow[StringTable.Get(587945700)] = currentClient;
 
-        cr = C1VtradeDetails.GetCellRange(C1VtradeDetails.Rows.Count - 1, 0, C1VtradeDetails.Rows.Count - 1, C1VtradeDetails.Cols.Count - 1);
-        cr.Style = C1VtradeDetails.Styles[StringTable.Get(587951737)];
+        cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
+        cellRange.Style = grid.Styles[StringTable.Get(587951737)];
     }
-    private void new43Calumation()
+    private void GroupByBroker()
     {
-        var temp = 0;
-        var index = 11;
-        C1VtradeDetails.Sort(SortFlags.Ascending, temp);
-        C1VtradeDetails.Sort(SortFlags.Ascending, index);
+        var symbolIndex = 0;
+        var groupIndex = 11;
+        grid.Sort(SortFlags.Ascending, symbolIndex);
+        grid.Sort(SortFlags.Ascending, groupIndex);
 
-        if (C1VtradeDetails.Rows.Count < 2) return;
+        if (grid.Rows.Count < 2) return;
 
-        C1VtradeDetails.Rows.Add();
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, temp] = StringTable.Get(587945673);
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, index] = StringTable.Get(587951837);
+        grid.Rows.Add();
+        grid[grid.Rows.Count - 1, symbolIndex] = StringTable.Get(587945673);
+        grid[grid.Rows.Count - 1, groupIndex] = StringTable.Get(587951837);
 
-        var order = C1VtradeDetails[1, temp].ToString();
-        var i_row = C1VtradeDetails[1, index].ToString();
-        int oqty = 0;
-        int oavgp = 0;
-        double ogqty = 0;
-        double ogavgp = 0;
-        int grdtradeqty = 0;
-        int grdexecqty = 0;
-        double gqty = 0;
-        double gavgp = 0;
-        for (var i = 1; i < C1VtradeDetails.Rows.Count; i++)
+        var currentSymbol = grid[1, symbolIndex].ToString();
+        var currentGroup = grid[1, groupIndex].ToString();
+        int groupTradeQty = 0;
+        int groupExecQty = 0;
+        double groupTradeAmount = 0;
+        double groupExecAmount = 0;
+        int totalTradeQty = 0;
+        int totalExecQty = 0;
+        double totalTradeAmount = 0;
+        double totalExecAmount = 0;
+        for (var i = 1; i < grid.Rows.Count; i++)
         {
-            if ((order != C1VtradeDetails[i, temp].ToString()) || (i_row != C1VtradeDetails[i, index].ToString()))
+            if ((currentSymbol != grid[i, symbolIndex].ToString()) || (currentGroup != grid[i, groupIndex].ToString()))
             {
-                var told = order; order = C1VtradeDetails[i, temp].ToString();
-                C1VtradeDetails.Rows.Insert(i);
-                cr = C1VtradeDetails.GetCellRange(i, temp, i, C1VtradeDetails.Cols.Count - 1);
-                cr.Style = C1VtradeDetails.Styles[StringTable.Get(587951737)];
+                var previousSymbol = currentSymbol; currentSymbol = grid[i, symbolIndex].ToString();
+                grid.Rows.Insert(i);
+                cellRange = grid.GetCellRange(i, symbolIndex, i, grid.Cols.Count - 1);
+                cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 
-                C1VtradeDetails[i, 0] = string.Format(StringTable.Get(587950558), told);
-                C1VtradeDetails[i, 1] = Math.Round(ogqty, 2);
+                grid[i, 0] = string.Format(StringTable.Get(587950558), previousSymbol);
+                grid[i, 1] = Math.Round(groupTradeAmount, 2);
 
-                C1VtradeDetails[i, 2] = oqty;
-                C1VtradeDetails[i, 4] = oavgp;
+                grid[i, 2] = groupTradeQty;
+                grid[i, 4] = groupExecQty;
 
-                C1VtradeDetails[i, 3] = Math.Round((ogqty == 0 ? 0 : ogqty / oqty), 2);
-                C1VtradeDetails[i, 5] = Math.Round((ogavgp == 0 ? 0 : ogavgp / oavgp), 2);
+                grid[i, 3] = Math.Round((groupTradeAmount == 0 ? 0 : groupTradeAmount / groupTradeQty), 2);
+                grid[i, 5] = Math.Round((groupExecAmount == 0 ? 0 : groupExecAmount / groupExecQty), 2);
 
-                C1VtradeDetails[i, 6] = Math.Round(ogavgp, 2);
-                C1VtradeDetails[i, index] = i_row;
+                grid[i, 6] = Math.Round(groupExecAmount, 2);
+                grid[i, groupIndex] = currentGroup;
 
                 i++;
-                i_row = C1VtradeDetails[i, index].ToString();
+                currentGroup = grid[i, groupIndex].ToString();
 
-                var toqty = 0;
-                var toavgp = 0;
-                toqty = Convert.ToInt32(C1VtradeDetails[i, 2]);
-                toavgp = Convert.ToInt32(C1VtradeDetails[i, 4]);
-                oqty = toqty;
-                oavgp = toavgp;
-                ogqty = Convert.ToDouble(C1VtradeDetails[i, 3]) * toqty;
-                ogavgp = Convert.ToDouble(C1VtradeDetails[i, 5]) * toavgp;
+                var tradeQty = 0;
+                var execQty = 0;
+                tradeQty = Convert.ToInt32(grid[i, 2]);
+                execQty = Convert.ToInt32(grid[i, 4]);
+                groupTradeQty = tradeQty;
+                groupExecQty = execQty;
+                groupTradeAmount = Convert.ToDouble(grid[i, 3]) * tradeQty;
+                groupExecAmount = Convert.ToDouble(grid[i, 5]) * execQty;
             }
             else
             {
-                var toqty = 0;
-                var toavgp = 0;
-                toqty = Convert.ToInt32(C1VtradeDetails[i, 2]);
-                toavgp = Convert.ToInt32(C1VtradeDetails[i, 4]);
-                oqty += toqty;
-                oavgp += toavgp;
-                ogqty += Convert.ToDouble(C1VtradeDetails[i, 3]) * toqty;
-                ogavgp += Convert.ToDouble(C1VtradeDetails[i, 5]) * toavgp;
+                var tradeQty = 0;
+                var execQty = 0;
+                tradeQty = Convert.ToInt32(grid[i, 2]);
+                execQty = Convert.ToInt32(grid[i, 4]);
+                groupTradeQty += tradeQty;
+                groupExecQty += execQty;
+                groupTradeAmount += Convert.ToDouble(grid[i, 3]) * tradeQty;
+                groupExecAmount += Convert.ToDouble(grid[i, 5]) * execQty;
             }
-            grdtradeqty += Convert.ToInt32(C1VtradeDetails[i, 2]);
-            grdexecqty += Convert.ToInt32(C1VtradeDetails[i, 4]);
-            gqty += Convert.ToDouble(C1VtradeDetails[i, 3]) * Convert.ToDouble(C1VtradeDetails[i, 2]);
-            gavgp += Convert.ToDouble(C1VtradeDetails[i, 5]) * Convert.ToDouble(C1VtradeDetails[i, 4]);
+            totalTradeQty += Convert.ToInt32(grid[i, 2]);
+            totalExecQty += Convert.ToInt32(grid[i, 4]);
+            totalTradeAmount += Convert.ToDouble(grid[i, 3]) * Convert.ToDouble(grid[i, 2]);
+            totalExecAmount += Convert.ToDouble(grid[i, 5]) * Convert.ToDouble(grid[i, 4]);
         }
         //Total 
-        int order_last_row = 0;
-        for (var i = 1; i < C1VtradeDetails.Rows.Count; i++)
+        int groupRow = 0;
+        for (var i = 1; i < grid.Rows.Count; i++)
         {
-            if (C1VtradeDetails[i, 0].ToString().Contains(StringTable.Get(587951656)))
+            if (grid[i, 0].ToString().Contains(StringTable.Get(587951656)))
             {
-                i_row = C1VtradeDetails[i, index].ToString();
-                order_last_row = i;
+                currentGroup = grid[i, groupIndex].ToString();
+                groupRow = i;
                 break;
             }
         }
 
-        for (var i = 1; i < C1VtradeDetails.Rows.Count; i++)
+        for (var i = 1; i < grid.Rows.Count; i++)
         {
-            if (C1VtradeDetails[i, 0].ToString().Contains(StringTable.Get(587945673)))
+            if (grid[i, 0].ToString().Contains(StringTable.Get(587945673)))
             {
-                if (i_row != C1VtradeDetails[i, index].ToString())
+                if (currentGroup != grid[i, groupIndex].ToString())
                 {
-                    var ti_rows = i_row; order = C1VtradeDetails[i, temp].ToString();
-                    C1VtradeDetails.Rows.Insert(order_last_row + 1);
-                    cr = C1VtradeDetails.GetCellRange(order_last_row + 1, 0, order_last_row + 1, C1VtradeDetails.Cols.Count - 1);
-                    cr.Style = C1VtradeDetails.Styles[StringTable.Get(587951694)];
+                    var previousGroup = currentGroup; currentSymbol = grid[i, symbolIndex].ToString();
+                    grid.Rows.Insert(groupRow + 1);
+                    cellRange = grid.GetCellRange(groupRow + 1, 0, groupRow + 1, grid.Cols.Count - 1);
+                    cellRange.Style = grid.Styles[StringTable.Get(587951694)];
 
-                    C1VtradeDetails[order_last_row + 1, 0] = string.Format(StringTable.Get(587951764), ti_rows);
-                    C1VtradeDetails[order_last_row + 1, 1] = Math.Round(ogqty, 2);
+                    grid[groupRow + 1, 0] = string.Format(StringTable.Get(587951764), previousGroup);
+                    grid[groupRow + 1, 1] = Math.Round(groupTradeAmount, 2);
 
-                    C1VtradeDetails[order_last_row + 1, 2] = oqty;
-                    C1VtradeDetails[order_last_row + 1, 3] = (oqty == 0 ? 0.0 : Math.Round(ogqty / oqty, 2));
+                    grid[groupRow + 1, 2] = groupTradeQty;
+                    grid[groupRow + 1, 3] = (groupTradeQty == 0 ? 0.0 : Math.Round(groupTradeAmount / groupTradeQty, 2));
 
-                    C1VtradeDetails[order_last_row + 1, 4] = oavgp;
-                    C1VtradeDetails[order_last_row + 1, 5] = (oavgp == 0 ? 0.0 : Math.Round(ogavgp / oavgp, 2));
+                    grid[groupRow + 1, 4] = groupExecQty;
+                    grid[groupRow + 1, 5] = (groupExecQty == 0 ? 0.0 : Math.Round(groupExecAmount / groupExecQty, 2));
 
-                    C1VtradeDetails[order_last_row + 1, 6] = Math.Round(ogavgp, 2);
-                    C1VtradeDetails[order_last_row + 1, StringTable.Get(587950438)] = ti_rows;
+                    grid[groupRow + 1, 6] = Math.Round(groupExecAmount, 2);
+                    grid[groupRow + 1, StringTable.Get(587950438)] = previousGroup;
 
-                    oqty = 0;
-                    oavgp = 0;
-                    ogqty = 0;
-                    ogavgp = 0;
+                    groupTradeQty = 0;
+                    groupExecQty = 0;
+                    groupTradeAmount = 0;
+                    groupExecAmount = 0;
                     i++;
-                    i_row = C1VtradeDetails[i, index].ToString();
-                    order_last_row = i;
+                    currentGroup = grid[i, groupIndex].ToString();
+                    groupRow = i;
                 }
                 else
                 {
-                    order_last_row = i;
+                    groupRow = i;
                 }
 
-                var toqty = 0;
-                var toavgp = 0;
-                toqty = Convert.ToInt32(C1VtradeDetails[i, 2]);
-                toavgp = Convert.ToInt32(C1VtradeDetails[i, 4]);
-                oqty += toqty;
-                oavgp += toavgp;
-                ogqty += Convert.ToDouble(C1VtradeDetails[i, 3]) * toqty;
-                ogavgp += Convert.ToDouble(C1VtradeDetails[i, 5]) * toavgp;
+                var tradeQty = 0;
+                var execQty = 0;
+                tradeQty = Convert.ToInt32(grid[i, 2]);
+                execQty = Convert.ToInt32(grid[i, 4]);
+                groupTradeQty += tradeQty;
+                groupExecQty += execQty;
+                groupTradeAmount += Convert.ToDouble(grid[i, 3]) * tradeQty;
+                groupExecAmount += Convert.ToDouble(grid[i, 5]) * execQty;
             }
         }
         //Footer        
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, StringTable.Get(587953808)] = StringTable.Get(587945695);
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, 1] = NumberFormatter.FormatNumber(grdtradeqty == 0 ? StringTable.Get(587954968) : ("" + (gqty / grdtradeqty)));
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, 2] = NumberFormatter.FormatNumber("" + grdtradeqty);
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, 4] = NumberFormatter.FormatNumber("" + grdexecqty);
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, 3] = NumberFormatter.FormatAmount("" + gqty);
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, 5] = NumberFormatter.FormatAmount("" + gavgp);
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, 6] = NumberFormatter.FormatNumber(grdexecqty == 0 ? StringTable.Get(587954968) : ("" + (gavgp / grdexecqty)));
-        C1VtradeDetails[C1VtradeDetails.Rows.Count - 1, StringTable.Get(587950438)] = StringTable.Get(587945706);
+        grid[grid.Rows.Count - 1, StringTable.Get(587953808)] = StringTable.Get(587945695);
+        grid[grid.Rows.Count - 1, 1] = NumberFormatter.FormatNumber(totalTradeQty == 0 ? StringTable.Get(587954968) : ("" + (totalTradeAmount / totalTradeQty)));
+        grid[grid.Rows.Count - 1, 2] = NumberFormatter.FormatNumber("" + totalTradeQty);
+        grid[grid.Rows.Count - 1, 4] = NumberFormatter.FormatNumber("" + totalExecQty);
+        grid[grid.Rows.Count - 1, 3] = NumberFormatter.FormatAmount("" + totalTradeAmount);
+        grid[grid.Rows.Count - 1, 5] = NumberFormatter.FormatAmount("" + totalExecAmount);
+        grid[grid.Rows.Count - 1, 6] = NumberFormatter.FormatNumber(totalExecQty == 0 ? StringTable.Get(587954968) : ("" + (totalExecAmount / totalExecQty)));
+        grid[grid.Rows.Count - 1, StringTable.Get(587950438)] = StringTable.Get(587945706);
 
-        cr = C1VtradeDetails.GetCellRange(C1VtradeDetails.Rows.Count - 1, 0, C1VtradeDetails.Rows.Count - 1, C1VtradeDetails.Cols.Count - 1);
-        cr.Style = C1VtradeDetails.Styles[StringTable.Get(587951737)];
+        cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
+        cellRange.Style = grid.Styles[StringTable.Get(587951737)];
     }
     #endregion
 
     #region GrpChange
-    private void C1VtradeDetails_SortColEvent(object sender, C1.Win.C1FlexGrid.SortColEventArgs e)
+    private void grid_AfterSort(object sender, C1.Win.C1FlexGrid.SortColEventArgs e)
     {
         lock (syncLock)
         {
@@ -628,13 +628,13 @@ public sealed class TradeLogForm : BaseForm
                 RemoveTotalRows();
 
                 if (e.Col == 0)
-                    calumation();
+                    GroupByFirstColumn();
 
-                if (e.Col == C1VtradeDetails.Cols[StringTable.Get(587950438)].Index)
-                    new4Calumation();
+                if (e.Col == grid.Cols[StringTable.Get(587950438)].Index)
+                    GroupByClient();
 
-                if (e.Col == C1VtradeDetails.Cols[StringTable.Get(587954091)].Index)
-                    new43Calumation();
+                if (e.Col == grid.Cols[StringTable.Get(587954091)].Index)
+                    GroupByBroker();
             }
             catch
             {
@@ -648,7 +648,7 @@ public sealed class TradeLogForm : BaseForm
     {
         if (e.KeyChar == 13)
         {
-            BalanceUtznLoad(sender, null);
+            RequestQuery(sender, null);
         }
         if ((e.KeyChar >= 65 && e.KeyChar <= 90) || (e.KeyChar >= 97 && e.KeyChar <= 122) || (e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == 8) || e.KeyChar == 45 || e.KeyChar == 92 || e.KeyChar == 47)
         {
@@ -668,191 +668,191 @@ public sealed class TradeLogForm : BaseForm
     }
     #endregion
 
-    #region RefreshClick
-    private void RefreshClick(object sender, EventArgs e)
+    #region VisibleChanged
+    private void TradeLogForm_VisibleChanged(object sender, EventArgs e)
     {
         if (!Visible) return;
-        txtExchageToken.Text = string.Empty;
+        txtSymbol.Text = string.Empty;
 
-        if (txtPrdouctName.ReadOnly)
+        if (txtClient.ReadOnly)
         {
-            txtExchageToken.Focus();
+            txtSymbol.Focus();
             return;
         }
-        txtPrdouctName.Text = string.Empty;
-        txtPrdouctName.Focus();
+        txtClient.Text = string.Empty;
+        txtClient.Focus();
     }
     #endregion
 
     #region Pritn Click
-    private void PrintClick(object sender, EventArgs e)
+    private void btnPrint_Click(object sender, EventArgs e)
     {
-        Rcount = 0;
-        printPreviewVtradeDialog.ShowDialog();
+        printRowIndex = 0;
+        printPreviewDialog.ShowDialog();
     }
     #endregion
 
     #region Print Page                      
-    private void OrderBookPrintPage(object sender, PrintPageEventArgs e)
+    private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
     {
         var left = 50;
-        var line_offset = e.MarginBounds.Top;
+        var top = e.MarginBounds.Top;
         Brush brush = new SolidBrush(Color.Black);
         var font = new Font(Font.FontFamily, 10, FontStyle.Bold);
-        SizeF textsize;
-        textsize = new SizeF();
-        textsize = e.Graphics.MeasureString(SharedState.Phone, font);
-        int center = (e.MarginBounds.Width - (int)textsize.Width) / 2;
+        SizeF size;
+        size = new SizeF();
+        size = e.Graphics.MeasureString(SharedState.Phone, font);
+        int titleLeft = (e.MarginBounds.Width - (int)size.Width) / 2;
 
-        e.Graphics.DrawString(SharedState.Phone, font, brush, center + 100, line_offset);
-        line_offset = line_offset + 15;
-        e.Graphics.DrawString(StringTable.Get(587945628), font, brush, left, line_offset);
-        line_offset = line_offset + 15;
+        e.Graphics.DrawString(SharedState.Phone, font, brush, titleLeft + 100, top);
+        top = top + 15;
+        e.Graphics.DrawString(StringTable.Get(587945628), font, brush, left, top);
+        top = top + 15;
 
-        e.Graphics.DrawString(StringTable.Get(587945661) + DateTime.Now, font, brush, left, line_offset);
-        line_offset = line_offset + 15;
+        e.Graphics.DrawString(StringTable.Get(587945661) + DateTime.Now, font, brush, left, top);
+        top = top + 15;
 
-        e.Graphics.DrawString(StringTable.Get(587945640), font, brush, left, line_offset);
-        line_offset = line_offset + 15;
+        e.Graphics.DrawString(StringTable.Get(587945640), font, brush, left, top);
+        top = top + 15;
 
-        e.Graphics.DrawString(StringTable.Get(587953808), font, brush, left, line_offset);
-        e.Graphics.DrawString(StringTable.Get(587953489), font, brush, left + 90, line_offset);
-        e.Graphics.DrawString(StringTable.Get(587952086), font, brush, left + 150, line_offset);
-        e.Graphics.DrawString(StringTable.Get(587950162), font, brush, left + 220, line_offset);
-        e.Graphics.DrawString(StringTable.Get(587945330), font, brush, left + 300, line_offset);
+        e.Graphics.DrawString(StringTable.Get(587953808), font, brush, left, top);
+        e.Graphics.DrawString(StringTable.Get(587953489), font, brush, left + 90, top);
+        e.Graphics.DrawString(StringTable.Get(587952086), font, brush, left + 150, top);
+        e.Graphics.DrawString(StringTable.Get(587950162), font, brush, left + 220, top);
+        e.Graphics.DrawString(StringTable.Get(587945330), font, brush, left + 300, top);
 
-        e.Graphics.DrawString(StringTable.Get(587954159), font, brush, left + 410, line_offset);
-        e.Graphics.DrawString(StringTable.Get(587953802), font, brush, left + 470, line_offset);
-        e.Graphics.DrawString(StringTable.Get(587949937), font, brush, left + 545, line_offset);
-        e.Graphics.DrawString(StringTable.Get(587953723), font, brush, left + 610, line_offset);
-        e.Graphics.DrawString(StringTable.Get(587954091), font, brush, left + 680, line_offset);
-        line_offset = line_offset + 6;
-        e.Graphics.DrawString(StringTable.Get(587945640), font, brush, left, line_offset);
-        line_offset = line_offset + 15;
-        while (Rcount < C1VtradeDetails.Rows.Count - 1)
+        e.Graphics.DrawString(StringTable.Get(587954159), font, brush, left + 410, top);
+        e.Graphics.DrawString(StringTable.Get(587953802), font, brush, left + 470, top);
+        e.Graphics.DrawString(StringTable.Get(587949937), font, brush, left + 545, top);
+        e.Graphics.DrawString(StringTable.Get(587953723), font, brush, left + 610, top);
+        e.Graphics.DrawString(StringTable.Get(587954091), font, brush, left + 680, top);
+        top = top + 6;
+        e.Graphics.DrawString(StringTable.Get(587945640), font, brush, left, top);
+        top = top + 15;
+        while (printRowIndex < grid.Rows.Count - 1)
         {
-            var str_symbol = C1VtradeDetails[Rcount + 1, StringTable.Get(587952303)].ToString();
-            if (!str_symbol.Contains(StringTable.Get(587952263)))
+            var symbol = grid[printRowIndex + 1, StringTable.Get(587952303)].ToString();
+            if (!symbol.Contains(StringTable.Get(587952263)))
             {
                 font = new Font(Font.FontFamily, 10);
-                var toqty = C1VtradeDetails[Rcount + 1, StringTable.Get(587953489)].ToString();
-                var toavgpt = C1VtradeDetails[Rcount + 1, StringTable.Get(587952267)].ToString();
-                var Toexqty = C1VtradeDetails[Rcount + 1, StringTable.Get(587950367)].ToString();
-                var Totradeavgp = C1VtradeDetails[Rcount + 1, StringTable.Get(587951974)].ToString();
-                var OTOBseExg = C1VtradeDetails[Rcount + 1, StringTable.Get(587945312)].ToString();
-                var Toesgavgp = C1VtradeDetails[Rcount + 1, StringTable.Get(587945323)].ToString();
-                var Toexecavgp = NumberFormatter.FormatPrice(C1VtradeDetails[Rcount + 1, StringTable.Get(587951979)].ToString());
-                var TOavgp = C1VtradeDetails[Rcount + 1, StringTable.Get(587950438)].ToString();
-                var TOmin = C1VtradeDetails[Rcount + 1, StringTable.Get(587954091)].ToString();
+                var exchange = grid[printRowIndex + 1, StringTable.Get(587953489)].ToString();
+                var orderNo = grid[printRowIndex + 1, StringTable.Get(587952267)].ToString();
+                var branch = grid[printRowIndex + 1, StringTable.Get(587950367)].ToString();
+                var quantity = grid[printRowIndex + 1, StringTable.Get(587951974)].ToString();
+                var side = grid[printRowIndex + 1, StringTable.Get(587945312)].ToString();
+                var time = grid[printRowIndex + 1, StringTable.Get(587945323)].ToString();
+                var price = NumberFormatter.FormatPrice(grid[printRowIndex + 1, StringTable.Get(587951979)].ToString());
+                var client = grid[printRowIndex + 1, StringTable.Get(587950438)].ToString();
+                var broker = grid[printRowIndex + 1, StringTable.Get(587954091)].ToString();
 
-                if (OTOBseExg == StringTable.Get(587954954) || OTOBseExg == StringTable.Get(587955141))
+                if (side == StringTable.Get(587954954) || side == StringTable.Get(587955141))
                 {
-                    Totradeavgp = C1VtradeDetails[Rcount + 1, StringTable.Get(587951937)].ToString();
-                    Toexecavgp = NumberFormatter.FormatPrice(C1VtradeDetails[Rcount + 1, StringTable.Get(587951991)].ToString());
+                    quantity = grid[printRowIndex + 1, StringTable.Get(587951937)].ToString();
+                    price = NumberFormatter.FormatPrice(grid[printRowIndex + 1, StringTable.Get(587951991)].ToString());
                 }
 
-                e.Graphics.DrawString(str_symbol, font, brush, left, line_offset);
-                e.Graphics.DrawString(toqty, font, brush, left + 100, line_offset);
-                e.Graphics.DrawString(Toesgavgp, font, brush, left + 150, line_offset);
-                e.Graphics.DrawString(Toexqty, font, brush, left + 220, line_offset);
-                e.Graphics.DrawString(toavgpt, font, brush, left + 290, line_offset);
-                e.Graphics.DrawString(OTOBseExg, font, brush, left + 420, line_offset);
-                textsize = e.Graphics.MeasureString(Totradeavgp, font);
-                var tempF = (int)textsize.Width;
-                e.Graphics.DrawString(Totradeavgp, font, brush, left + 530 - tempF, line_offset);
-                textsize = e.Graphics.MeasureString(Toexecavgp, font);
-                tempF = (int)textsize.Width;
-                e.Graphics.DrawString(Toexecavgp, font, brush, left + 600 - tempF, line_offset);
-                e.Graphics.DrawString(TOavgp, font, brush, left + 615, line_offset);
-                e.Graphics.DrawString(TOmin, font, brush, left + 685, line_offset);
+                e.Graphics.DrawString(symbol, font, brush, left, top);
+                e.Graphics.DrawString(exchange, font, brush, left + 100, top);
+                e.Graphics.DrawString(time, font, brush, left + 150, top);
+                e.Graphics.DrawString(branch, font, brush, left + 220, top);
+                e.Graphics.DrawString(orderNo, font, brush, left + 290, top);
+                e.Graphics.DrawString(side, font, brush, left + 420, top);
+                size = e.Graphics.MeasureString(quantity, font);
+                var width = (int)size.Width;
+                e.Graphics.DrawString(quantity, font, brush, left + 530 - width, top);
+                size = e.Graphics.MeasureString(price, font);
+                width = (int)size.Width;
+                e.Graphics.DrawString(price, font, brush, left + 600 - width, top);
+                e.Graphics.DrawString(client, font, brush, left + 615, top);
+                e.Graphics.DrawString(broker, font, brush, left + 685, top);
 
-                line_offset = line_offset + 15;
-                if (line_offset >= e.MarginBounds.Bottom)
+                top = top + 15;
+                if (top >= e.MarginBounds.Bottom)
                 {
-                    Rcount++;
+                    printRowIndex++;
                     e.HasMorePages = true;
                     return;
                 }
             }
             else
             {
-                line_offset = line_offset + 3;
-                if (str_symbol.Contains(StringTable.Get(587952263)))
+                top = top + 3;
+                if (symbol.Contains(StringTable.Get(587952263)))
                 {
                     font = new Font(Font.FontFamily, 10, FontStyle.Bold);
-                    var Totalfirst = string.Format(StringTable.Get(587945246), C1VtradeDetails[Rcount + 1, 2], C1VtradeDetails[Rcount + 1, 3]);
-                    var Totalsecond = string.Format(StringTable.Get(587945246), C1VtradeDetails[Rcount + 1, 4], C1VtradeDetails[Rcount + 1, 5]);
-                    var AvgDiff = C1VtradeDetails[Rcount + 1, 6].ToString();
-                    var OrderPend = C1VtradeDetails[Rcount + 1, 8].ToString();
-                    var OrderTotal = C1VtradeDetails[Rcount + 1, 10].ToString();
-                    var OrderDone = C1VtradeDetails[Rcount + 1, 12].ToString();
+                    var terminalText = string.Format(StringTable.Get(587945246), grid[printRowIndex + 1, 2], grid[printRowIndex + 1, 3]);
+                    var exchangeText = string.Format(StringTable.Get(587945246), grid[printRowIndex + 1, 4], grid[printRowIndex + 1, 5]);
+                    var column6 = grid[printRowIndex + 1, 6].ToString();
+                    var column8 = grid[printRowIndex + 1, 8].ToString();
+                    var column10 = grid[printRowIndex + 1, 10].ToString();
+                    var column12 = grid[printRowIndex + 1, 12].ToString();
 
-                    e.Graphics.DrawString(str_symbol, font, brush, left, line_offset);
-                    SizeF arg = e.Graphics.MeasureString(Totalfirst, font);
-                    var width = arg.Width;
-                    e.Graphics.DrawString(Totalfirst, font, brush, left + 200, line_offset);
+                    e.Graphics.DrawString(symbol, font, brush, left, top);
+                    SizeF totalSize = e.Graphics.MeasureString(terminalText, font);
+                    var width = totalSize.Width;
+                    e.Graphics.DrawString(terminalText, font, brush, left + 200, top);
 
-                    arg = e.Graphics.MeasureString(Totalsecond, font);
-                    width = arg.Width;
-                    e.Graphics.DrawString(Totalsecond, font, brush, left + 200 + 200, line_offset);
+                    totalSize = e.Graphics.MeasureString(exchangeText, font);
+                    width = totalSize.Width;
+                    e.Graphics.DrawString(exchangeText, font, brush, left + 200 + 200, top);
 
-                    arg = e.Graphics.MeasureString(OrderDone, font);
-                    width = arg.Width;
-                    e.Graphics.DrawString(OrderDone, font, brush, left + 200 + 200 + 200, line_offset);
+                    totalSize = e.Graphics.MeasureString(column12, font);
+                    width = totalSize.Width;
+                    e.Graphics.DrawString(column12, font, brush, left + 200 + 200 + 200, top);
 
-                    line_offset = line_offset + 20;
+                    top = top + 20;
 
-                    arg = e.Graphics.MeasureString(AvgDiff, font);
-                    width = arg.Width;
-                    e.Graphics.DrawString(AvgDiff, font, brush, left + 200, line_offset);
+                    totalSize = e.Graphics.MeasureString(column6, font);
+                    width = totalSize.Width;
+                    e.Graphics.DrawString(column6, font, brush, left + 200, top);
 
-                    arg = e.Graphics.MeasureString(OrderPend, font);
-                    width = arg.Width;
-                    e.Graphics.DrawString(OrderPend, font, brush, left + 400, line_offset);
+                    totalSize = e.Graphics.MeasureString(column8, font);
+                    width = totalSize.Width;
+                    e.Graphics.DrawString(column8, font, brush, left + 400, top);
 
-                    arg = e.Graphics.MeasureString(OrderTotal, font);
-                    width = arg.Width;
-                    e.Graphics.DrawString(OrderTotal, font, brush, left + 600, line_offset);
+                    totalSize = e.Graphics.MeasureString(column10, font);
+                    width = totalSize.Width;
+                    e.Graphics.DrawString(column10, font, brush, left + 600, top);
 
-                    line_offset = line_offset + 5;
-                    if (str_symbol.Contains(StringTable.Get(587945224)))
+                    top = top + 5;
+                    if (symbol.Contains(StringTable.Get(587945224)))
                     {
-                        line_offset = line_offset + 10;
+                        top = top + 10;
                     }
                     else
                     {
-                        line_offset = line_offset + 3;
+                        top = top + 3;
                     }
-                    line_offset = line_offset + 15;
-                    if (line_offset >= e.MarginBounds.Bottom)
+                    top = top + 15;
+                    if (top >= e.MarginBounds.Bottom)
                     {
-                        Rcount++;
+                        printRowIndex++;
                         e.HasMorePages = true;
                         return;
                     }
                 }
             }
-            Rcount++;
+            printRowIndex++;
         }
-        Rcount = 0;
+        printRowIndex = 0;
         e.HasMorePages = false;
     }
     #endregion
 
     #region Print
-    private void OnPrintPage(object sender, PrintEventArgs e)
+    private void printDocument_BeginPrint(object sender, PrintEventArgs e)
     {
-        if (VtradeReport.PrintController.IsPreview) return;
-        var printDialog1 = new PrintDialog();
-        VtradeReport.DocumentName = StringTable.Get(587953224);
-        printDialog1.Document = VtradeReport;
-        printDialog1.AllowSelection = false;
-        printDialog1.AllowSomePages = true;
-        printDialog1.UseEXDialog = true;
-        if (printDialog1.ShowDialog() == DialogResult.OK)
+        if (printDocument.PrintController.IsPreview) return;
+        var printDialog = new PrintDialog();
+        printDocument.DocumentName = StringTable.Get(587953224);
+        printDialog.Document = printDocument;
+        printDialog.AllowSelection = false;
+        printDialog.AllowSomePages = true;
+        printDialog.UseEXDialog = true;
+        if (printDialog.ShowDialog() == DialogResult.OK)
         {
-            VtradeReport.PrinterSettings.PrinterName = printDialog1.PrinterSettings.PrinterName;
-            VtradeReport.PrinterSettings.PrintRange = printDialog1.PrinterSettings.PrintRange;
+            printDocument.PrinterSettings.PrinterName = printDialog.PrinterSettings.PrinterName;
+            printDocument.PrinterSettings.PrintRange = printDialog.PrinterSettings.PrintRange;
         }
         else
         {
@@ -862,39 +862,39 @@ public sealed class TradeLogForm : BaseForm
     #endregion
 
     #region Validating
-    private void txtProduct_Validated(object sender, CancelEventArgs e)
+    private void txtClient_Validating(object sender, CancelEventArgs e)
     {
-        string strValue;
-        if (SharedState.TryParseCode(txtPrdouctName.Text, out strValue)) txtPrdouctName.Text = strValue;
+        string client;
+        if (SharedState.TryParseCode(txtClient.Text, out client)) txtClient.Text = client;
     }
     #endregion
 
-    #region Context Click&&MouseClick
-    private void ContexClick(object sender, EventArgs e)
+    #region Context Click&&Menu Click
+    private void lblMatchMode_Click(object sender, EventArgs e)
     {
-        var lbl01 = (Label)sender;
-        cms01.Show(this.panel1, lbl01.Location);
+        var label = (Label)sender;
+        cmsMatchMode.Show(this.panelTop, label.Location);
     }
-    void MouseClick(object sender, EventArgs e)
+    void menuMatch_Click(object sender, EventArgs e)
     {
-        contextMenuStrip1ToolStripMenuItem.Checked = false;
-        enterForceOrderToolStripMenuItem1.Checked = false;
-        removedToolStripMenuItem2.Checked = false;
-        var menu01 = (ToolStripMenuItem)sender;
-        menu01.Checked = true;
-        lbldd.Text = menu01.Text.Substring(0, 1);
+        menuExact.Checked = false;
+        menuStartsWith.Checked = false;
+        menuEndsWith.Checked = false;
+        var item = (ToolStripMenuItem)sender;
+        item.Checked = true;
+        lblMatchMode.Text = item.Text.Substring(0, 1);
     }
     #endregion
 
     #region Painting
-    private void PnlTitle_Paint(object sender, PaintEventArgs e)
+    private void panelTop_Paint(object sender, PaintEventArgs e)
     {
         MainForm.PaintHeader(sender, e);
     }
     #endregion
 
     #region GrpCell
-    private void C1VtradeDetails_EnterCell(object sender, RowColEventArgs e)
+    private void grid_AfterResizeColumn(object sender, RowColEventArgs e)
     {
         SetForeColorforPvtPnl();
     }
@@ -911,28 +911,28 @@ public sealed class TradeLogForm : BaseForm
     #endregion
 
     #region Radio Button Change
-    private void rdoExec_CheckedChanged(object sender, EventArgs e)
+    private void rdoVolume_CheckedChanged(object sender, EventArgs e)
     {
-        C1VtradeDetails.Cols[StringTable.Get(587951974)].Visible = true;
-        C1VtradeDetails.Cols[StringTable.Get(587945875)].Visible = false;
-        C1VtradeDetails.Cols[StringTable.Get(587951937)].Visible = true;
-        C1VtradeDetails.Cols[StringTable.Get(587945910)].Visible = false;
-        C1VtradeDetails.Cols[StringTable.Get(587945892)].Visible = true;
-        C1VtradeDetails.Cols[StringTable.Get(587945897)].Visible = false;
-        C1VtradeDetails.Cols[StringTable.Get(587945566)].Visible = true;
-        C1VtradeDetails.Cols[StringTable.Get(587945537)].Visible = false;
+        grid.Cols[StringTable.Get(587951974)].Visible = true;
+        grid.Cols[StringTable.Get(587945875)].Visible = false;
+        grid.Cols[StringTable.Get(587951937)].Visible = true;
+        grid.Cols[StringTable.Get(587945910)].Visible = false;
+        grid.Cols[StringTable.Get(587945892)].Visible = true;
+        grid.Cols[StringTable.Get(587945897)].Visible = false;
+        grid.Cols[StringTable.Get(587945566)].Visible = true;
+        grid.Cols[StringTable.Get(587945537)].Visible = false;
     }
 
-    private void rdoTrade_CheckedChanged(object sender, EventArgs e)
+    private void rdoValue_CheckedChanged(object sender, EventArgs e)
     {
-        C1VtradeDetails.Cols[StringTable.Get(587951974)].Visible = false;
-        C1VtradeDetails.Cols[StringTable.Get(587945875)].Visible = true;
-        C1VtradeDetails.Cols[StringTable.Get(587951937)].Visible = false;
-        C1VtradeDetails.Cols[StringTable.Get(587945910)].Visible = true;
-        C1VtradeDetails.Cols[StringTable.Get(587945892)].Visible = false;
-        C1VtradeDetails.Cols[StringTable.Get(587945897)].Visible = true;
-        C1VtradeDetails.Cols[StringTable.Get(587945566)].Visible = false;
-        C1VtradeDetails.Cols[StringTable.Get(587945537)].Visible = true;
+        grid.Cols[StringTable.Get(587951974)].Visible = false;
+        grid.Cols[StringTable.Get(587945875)].Visible = true;
+        grid.Cols[StringTable.Get(587951937)].Visible = false;
+        grid.Cols[StringTable.Get(587945910)].Visible = true;
+        grid.Cols[StringTable.Get(587945892)].Visible = false;
+        grid.Cols[StringTable.Get(587945897)].Visible = true;
+        grid.Cols[StringTable.Get(587945566)].Visible = false;
+        grid.Cols[StringTable.Get(587945537)].Visible = true;
     }
     #endregion
 
@@ -950,92 +950,92 @@ public sealed class TradeLogForm : BaseForm
     {
         components = new Container();
         var resources = new ComponentResourceManager(typeof(TradeLogForm));
-        panel1 = new Panel();
-        rdoTrade = new RadioButton();
-        rdoExec = new RadioButton();
-        lbldd = new Label();
+        panelTop = new Panel();
+        rdoValue = new RadioButton();
+        rdoVolume = new RadioButton();
+        lblMatchMode = new Label();
         btnPrint = new Button();
-        lblStatus = new Label();
-        lblProductName = new Label();
-        lblExchangeToken = new Label();
+        lblRecords = new Label();
+        lblClient = new Label();
+        lblSymbol = new Label();
         lblExchange = new Label();
         cmbExchange = new ComboBox();
-        txtPrdouctName = new TextBox();
-        txtExchageToken = new TextBox();
+        txtClient = new TextBox();
+        txtSymbol = new TextBox();
         btnShow = new Button();
-        printPreviewVtradeDialog = new PrintPreviewDialog();
-        VtradeReport = new PrintDocument();
-        C1VtradeDetails = new C1.Win.C1FlexGrid.C1FlexGrid();
-        cms01 = new ContextMenuStrip(components);
-        contextMenuStrip1ToolStripMenuItem = new ToolStripMenuItem();
-        enterForceOrderToolStripMenuItem1 = new ToolStripMenuItem();
-        removedToolStripMenuItem2 = new ToolStripMenuItem();
-        panel1.SuspendLayout();
-        ((ISupportInitialize)C1VtradeDetails).BeginInit();
-        cms01.SuspendLayout();
+        printPreviewDialog = new PrintPreviewDialog();
+        printDocument = new PrintDocument();
+        grid = new C1.Win.C1FlexGrid.C1FlexGrid();
+        cmsMatchMode = new ContextMenuStrip(components);
+        menuExact = new ToolStripMenuItem();
+        menuStartsWith = new ToolStripMenuItem();
+        menuEndsWith = new ToolStripMenuItem();
+        panelTop.SuspendLayout();
+        ((ISupportInitialize)grid).BeginInit();
+        cmsMatchMode.SuspendLayout();
         SuspendLayout();
         // 
-        // panel1
+        // panelTop
         // 
-        panel1.Controls.Add(rdoTrade);
-        panel1.Controls.Add(rdoExec);
-        panel1.Controls.Add(lbldd);
-        panel1.Controls.Add(btnPrint);
-        panel1.Controls.Add(lblStatus);
-        panel1.Controls.Add(lblProductName);
-        panel1.Controls.Add(lblExchangeToken);
-        panel1.Controls.Add(lblExchange);
-        panel1.Controls.Add(cmbExchange);
-        panel1.Controls.Add(txtPrdouctName);
-        panel1.Controls.Add(txtExchageToken);
-        panel1.Controls.Add(btnShow);
-        panel1.Dock = DockStyle.Top;
-        panel1.Location = new Point(0, 0);
-        panel1.Name = StringTable.Get(587951055);
-        panel1.Size = new Size(895, 40);
-        panel1.TabIndex = 0;
-        panel1.Paint += PnlTitle_Paint;
+        panelTop.Controls.Add(rdoValue);
+        panelTop.Controls.Add(rdoVolume);
+        panelTop.Controls.Add(lblMatchMode);
+        panelTop.Controls.Add(btnPrint);
+        panelTop.Controls.Add(lblRecords);
+        panelTop.Controls.Add(lblClient);
+        panelTop.Controls.Add(lblSymbol);
+        panelTop.Controls.Add(lblExchange);
+        panelTop.Controls.Add(cmbExchange);
+        panelTop.Controls.Add(txtClient);
+        panelTop.Controls.Add(txtSymbol);
+        panelTop.Controls.Add(btnShow);
+        panelTop.Dock = DockStyle.Top;
+        panelTop.Location = new Point(0, 0);
+        panelTop.Name = StringTable.Get(587951055);
+        panelTop.Size = new Size(895, 40);
+        panelTop.TabIndex = 0;
+        panelTop.Paint += panelTop_Paint;
         // 
-        // rdoTrade
+        // rdoValue
         // 
-        rdoTrade.AutoSize = true;
-        rdoTrade.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold);
-        rdoTrade.Location = new Point(321, 12);
-        rdoTrade.Name = StringTable.Get(587945275);
-        rdoTrade.Size = new Size(57, 17);
-        rdoTrade.TabIndex = 204;
-        rdoTrade.TabStop = true;
-        rdoTrade.Text = StringTable.Get(587946414);
-        rdoTrade.UseVisualStyleBackColor = true;
-        rdoTrade.CheckedChanged += rdoTrade_CheckedChanged;
+        rdoValue.AutoSize = true;
+        rdoValue.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold);
+        rdoValue.Location = new Point(321, 12);
+        rdoValue.Name = StringTable.Get(587945275);
+        rdoValue.Size = new Size(57, 17);
+        rdoValue.TabIndex = 204;
+        rdoValue.TabStop = true;
+        rdoValue.Text = StringTable.Get(587946414);
+        rdoValue.UseVisualStyleBackColor = true;
+        rdoValue.CheckedChanged += rdoValue_CheckedChanged;
         // 
-        // rdoExec
+        // rdoVolume
         // 
-        rdoExec.AutoSize = true;
-        rdoExec.Checked = true;
-        rdoExec.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold);
-        rdoExec.Location = new Point(236, 12);
-        rdoExec.Name = StringTable.Get(587945258);
-        rdoExec.Size = new Size(66, 17);
-        rdoExec.TabIndex = 23;
-        rdoExec.TabStop = true;
-        rdoExec.Text = StringTable.Get(587953802);
-        rdoExec.UseVisualStyleBackColor = true;
-        rdoExec.CheckedChanged += rdoExec_CheckedChanged;
+        rdoVolume.AutoSize = true;
+        rdoVolume.Checked = true;
+        rdoVolume.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold);
+        rdoVolume.Location = new Point(236, 12);
+        rdoVolume.Name = StringTable.Get(587945258);
+        rdoVolume.Size = new Size(66, 17);
+        rdoVolume.TabIndex = 23;
+        rdoVolume.TabStop = true;
+        rdoVolume.Text = StringTable.Get(587953802);
+        rdoVolume.UseVisualStyleBackColor = true;
+        rdoVolume.CheckedChanged += rdoVolume_CheckedChanged;
         // 
-        // lbldd
+        // lblMatchMode
         // 
-        lbldd.AutoSize = true;
-        lbldd.BackColor = Color.Transparent;
-        lbldd.BorderStyle = BorderStyle.FixedSingle;
-        lbldd.FlatStyle = FlatStyle.Flat;
-        lbldd.Location = new Point(183, 2);
-        lbldd.Name = StringTable.Get(587945434);
-        lbldd.Size = new Size(15, 15);
-        lbldd.TabIndex = 23;
-        lbldd.Text = StringTable.Get(587945982);
-        lbldd.TextAlign = ContentAlignment.TopCenter;
-        lbldd.Click += ContexClick;
+        lblMatchMode.AutoSize = true;
+        lblMatchMode.BackColor = Color.Transparent;
+        lblMatchMode.BorderStyle = BorderStyle.FixedSingle;
+        lblMatchMode.FlatStyle = FlatStyle.Flat;
+        lblMatchMode.Location = new Point(183, 2);
+        lblMatchMode.Name = StringTable.Get(587945434);
+        lblMatchMode.Size = new Size(15, 15);
+        lblMatchMode.TabIndex = 23;
+        lblMatchMode.Text = StringTable.Get(587945982);
+        lblMatchMode.TextAlign = ContentAlignment.TopCenter;
+        lblMatchMode.Click += lblMatchMode_Click;
         // 
         // btnPrint
         // 
@@ -1048,41 +1048,41 @@ public sealed class TradeLogForm : BaseForm
         btnPrint.Text = StringTable.Get(587950673);
         btnPrint.UseVisualStyleBackColor = false;
         btnPrint.Visible = false;
-        btnPrint.Click += PrintClick;
+        btnPrint.Click += btnPrint_Click;
         // 
-        // lblStatus
+        // lblRecords
         // 
-        lblStatus.AutoSize = true;
-        lblStatus.BackColor = Color.Transparent;
-        lblStatus.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        lblStatus.Location = new Point(815, 16);
-        lblStatus.Name = StringTable.Get(587950598);
-        lblStatus.Size = new Size(40, 13);
-        lblStatus.TabIndex = 21;
-        lblStatus.Text = StringTable.Get(587950645);
-        lblStatus.Visible = false;
+        lblRecords.AutoSize = true;
+        lblRecords.BackColor = Color.Transparent;
+        lblRecords.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        lblRecords.Location = new Point(815, 16);
+        lblRecords.Name = StringTable.Get(587950598);
+        lblRecords.Size = new Size(40, 13);
+        lblRecords.TabIndex = 21;
+        lblRecords.Text = StringTable.Get(587950645);
+        lblRecords.Visible = false;
         // 
-        // lblProductName
+        // lblClient
         // 
-        lblProductName.AutoSize = true;
-        lblProductName.BackColor = Color.Transparent;
-        lblProductName.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        lblProductName.Location = new Point(59, 3);
-        lblProductName.Name = StringTable.Get(587953797);
-        lblProductName.Size = new Size(54, 13);
-        lblProductName.TabIndex = 199;
-        lblProductName.Text = StringTable.Get(587953723);
+        lblClient.AutoSize = true;
+        lblClient.BackColor = Color.Transparent;
+        lblClient.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        lblClient.Location = new Point(59, 3);
+        lblClient.Name = StringTable.Get(587953797);
+        lblClient.Size = new Size(54, 13);
+        lblClient.TabIndex = 199;
+        lblClient.Text = StringTable.Get(587953723);
         // 
-        // lblExchangeToken
+        // lblSymbol
         // 
-        lblExchangeToken.AutoSize = true;
-        lblExchangeToken.BackColor = Color.Transparent;
-        lblExchangeToken.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        lblExchangeToken.Location = new Point(130, 3);
-        lblExchangeToken.Name = StringTable.Get(587953855);
-        lblExchangeToken.Size = new Size(47, 13);
-        lblExchangeToken.TabIndex = 199;
-        lblExchangeToken.Text = StringTable.Get(587953808);
+        lblSymbol.AutoSize = true;
+        lblSymbol.BackColor = Color.Transparent;
+        lblSymbol.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        lblSymbol.Location = new Point(130, 3);
+        lblSymbol.Name = StringTable.Get(587953855);
+        lblSymbol.Size = new Size(47, 13);
+        lblSymbol.TabIndex = 199;
+        lblSymbol.Text = StringTable.Get(587953808);
         // 
         // lblExchange
         // 
@@ -1112,32 +1112,32 @@ public sealed class TradeLogForm : BaseForm
         cmbExchange.Size = new Size(49, 21);
         cmbExchange.TabIndex = 11;
         // 
-        // txtPrdouctName
+        // txtClient
         // 
-        txtPrdouctName.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-        txtPrdouctName.AutoCompleteSource = AutoCompleteSource.CustomSource;
-        txtPrdouctName.CharacterCasing = CharacterCasing.Upper;
-        txtPrdouctName.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        txtPrdouctName.Location = new Point(56, 17);
-        txtPrdouctName.Name = StringTable.Get(587950847);
-        txtPrdouctName.Size = new Size(61, 20);
-        txtPrdouctName.TabIndex = 12;
-        txtPrdouctName.KeyPress += CheckKeyPress;
-        txtPrdouctName.Enter += txt_GotFocus;
-        txtPrdouctName.Validating += txtProduct_Validated;
+        txtClient.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+        txtClient.AutoCompleteSource = AutoCompleteSource.CustomSource;
+        txtClient.CharacterCasing = CharacterCasing.Upper;
+        txtClient.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        txtClient.Location = new Point(56, 17);
+        txtClient.Name = StringTable.Get(587950847);
+        txtClient.Size = new Size(61, 20);
+        txtClient.TabIndex = 12;
+        txtClient.KeyPress += CheckKeyPress;
+        txtClient.Enter += txt_GotFocus;
+        txtClient.Validating += txtClient_Validating;
         // 
-        // txtExchageToken
+        // txtSymbol
         // 
-        txtExchageToken.AutoCompleteMode = AutoCompleteMode.Suggest;
-        txtExchageToken.AutoCompleteSource = AutoCompleteSource.CustomSource;
-        txtExchageToken.CharacterCasing = CharacterCasing.Upper;
-        txtExchageToken.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        txtExchageToken.Location = new Point(118, 17);
-        txtExchageToken.Name = StringTable.Get(587953907);
-        txtExchageToken.Size = new Size(91, 20);
-        txtExchageToken.TabIndex = 13;
-        txtExchageToken.KeyPress += CheckKeyPress;
-        txtExchageToken.Enter += txt_GotFocus;
+        txtSymbol.AutoCompleteMode = AutoCompleteMode.Suggest;
+        txtSymbol.AutoCompleteSource = AutoCompleteSource.CustomSource;
+        txtSymbol.CharacterCasing = CharacterCasing.Upper;
+        txtSymbol.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        txtSymbol.Location = new Point(118, 17);
+        txtSymbol.Name = StringTable.Get(587953907);
+        txtSymbol.Size = new Size(91, 20);
+        txtSymbol.TabIndex = 13;
+        txtSymbol.KeyPress += CheckKeyPress;
+        txtSymbol.Enter += txt_GotFocus;
         // 
         // btnShow
         // 
@@ -1149,84 +1149,84 @@ public sealed class TradeLogForm : BaseForm
         btnShow.TabIndex = 17;
         btnShow.Text = StringTable.Get(587950875);
         btnShow.UseVisualStyleBackColor = false;
-        btnShow.Click += BalanceUtznLoad;
+        btnShow.Click += RequestQuery;
         // 
-        // printPreviewVtradeDialog
+        // printPreviewDialog
         // 
-        printPreviewVtradeDialog.AutoScrollMargin = new Size(0, 0);
-        printPreviewVtradeDialog.AutoScrollMinSize = new Size(0, 0);
-        printPreviewVtradeDialog.ClientSize = new Size(400, 300);
-        printPreviewVtradeDialog.Document = VtradeReport;
-        printPreviewVtradeDialog.Enabled = true;
-        printPreviewVtradeDialog.Icon = ((Icon)(resources.GetObject(StringTable.Get(587950929))));
-        printPreviewVtradeDialog.Name = StringTable.Get(587950960);
-        printPreviewVtradeDialog.Visible = false;
+        printPreviewDialog.AutoScrollMargin = new Size(0, 0);
+        printPreviewDialog.AutoScrollMinSize = new Size(0, 0);
+        printPreviewDialog.ClientSize = new Size(400, 300);
+        printPreviewDialog.Document = printDocument;
+        printPreviewDialog.Enabled = true;
+        printPreviewDialog.Icon = ((Icon)(resources.GetObject(StringTable.Get(587950929))));
+        printPreviewDialog.Name = StringTable.Get(587950960);
+        printPreviewDialog.Visible = false;
         // 
-        // VtradeReport
+        // printDocument
         // 
-        VtradeReport.PrintPage += OrderBookPrintPage;
-        VtradeReport.BeginPrint += OnPrintPage;
+        printDocument.PrintPage += printDocument_PrintPage;
+        printDocument.BeginPrint += printDocument_BeginPrint;
         // 
-        // C1VtradeDetails
+        // grid
         // 
-        C1VtradeDetails.AllowDragging = AllowDraggingEnum.None;
-        C1VtradeDetails.AllowEditing = false;
-        C1VtradeDetails.AllowMerging = AllowMergingEnum.FixedOnly;
-        C1VtradeDetails.AutoSearch = AutoSearchEnum.FromTop;
-        C1VtradeDetails.AutoSearchDelay = 2D;
-        C1VtradeDetails.BackColor = Color.FromArgb(215, 215, 215);
-        C1VtradeDetails.ColumnInfo = resources.GetString(StringTable.Get(587950911));
-        C1VtradeDetails.Dock = DockStyle.Fill;
-        C1VtradeDetails.ExtendLastCol = true;
-        C1VtradeDetails.FocusRect = FocusRectEnum.Heavy;
-        C1VtradeDetails.Font = new Font(StringTable.Get(587955523), 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        C1VtradeDetails.ForeColor = SystemColors.WindowText;
-        C1VtradeDetails.HighLight = HighLightEnum.WithFocus;
-        C1VtradeDetails.Location = new Point(0, 40);
-        C1VtradeDetails.Name = StringTable.Get(587951060);
-        C1VtradeDetails.Rows.Count = 1;
-        C1VtradeDetails.Rows.MinSize = 25;
-        C1VtradeDetails.ScrollTips = true;
-        C1VtradeDetails.ShowCursor = true;
-        C1VtradeDetails.ShowSort = false;
-        C1VtradeDetails.Size = new Size(895, 448);
-        C1VtradeDetails.Styles = new CellStyleCollection(resources.GetString(StringTable.Get(587951070)));
-        C1VtradeDetails.TabIndex = 22;
-        C1VtradeDetails.AfterSort += C1VtradeDetails_SortColEvent;
-        C1VtradeDetails.AfterResizeColumn += C1VtradeDetails_EnterCell;
+        grid.AllowDragging = AllowDraggingEnum.None;
+        grid.AllowEditing = false;
+        grid.AllowMerging = AllowMergingEnum.FixedOnly;
+        grid.AutoSearch = AutoSearchEnum.FromTop;
+        grid.AutoSearchDelay = 2D;
+        grid.BackColor = Color.FromArgb(215, 215, 215);
+        grid.ColumnInfo = resources.GetString(StringTable.Get(587950911));
+        grid.Dock = DockStyle.Fill;
+        grid.ExtendLastCol = true;
+        grid.FocusRect = FocusRectEnum.Heavy;
+        grid.Font = new Font(StringTable.Get(587955523), 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        grid.ForeColor = SystemColors.WindowText;
+        grid.HighLight = HighLightEnum.WithFocus;
+        grid.Location = new Point(0, 40);
+        grid.Name = StringTable.Get(587951060);
+        grid.Rows.Count = 1;
+        grid.Rows.MinSize = 25;
+        grid.ScrollTips = true;
+        grid.ShowCursor = true;
+        grid.ShowSort = false;
+        grid.Size = new Size(895, 448);
+        grid.Styles = new CellStyleCollection(resources.GetString(StringTable.Get(587951070)));
+        grid.TabIndex = 22;
+        grid.AfterSort += grid_AfterSort;
+        grid.AfterResizeColumn += grid_AfterResizeColumn;
         // 
-        // cms01
+        // cmsMatchMode
         // 
-        cms01.Items.AddRange(new ToolStripItem[] {
-            contextMenuStrip1ToolStripMenuItem,
-            enterForceOrderToolStripMenuItem1,
-            removedToolStripMenuItem2});
-        cms01.Name = StringTable.Get(587945461);
-        cms01.Size = new Size(148, 70);
-        cms01.Text = StringTable.Get(587945448);
+        cmsMatchMode.Items.AddRange(new ToolStripItem[] {
+            menuExact,
+            menuStartsWith,
+            menuEndsWith});
+        cmsMatchMode.Name = StringTable.Get(587945461);
+        cmsMatchMode.Size = new Size(148, 70);
+        cmsMatchMode.Text = StringTable.Get(587945448);
         // 
-        // contextMenuStrip1ToolStripMenuItem
+        // menuExact
         // 
-        contextMenuStrip1ToolStripMenuItem.Checked = true;
-        contextMenuStrip1ToolStripMenuItem.CheckState = CheckState.Checked;
-        contextMenuStrip1ToolStripMenuItem.Name = StringTable.Get(587945349);
-        contextMenuStrip1ToolStripMenuItem.Size = new Size(147, 22);
-        contextMenuStrip1ToolStripMenuItem.Text = StringTable.Get(587945396);
-        contextMenuStrip1ToolStripMenuItem.Click += MouseClick;
+        menuExact.Checked = true;
+        menuExact.CheckState = CheckState.Checked;
+        menuExact.Name = StringTable.Get(587945349);
+        menuExact.Size = new Size(147, 22);
+        menuExact.Text = StringTable.Get(587945396);
+        menuExact.Click += menuMatch_Click;
         // 
-        // enterForceOrderToolStripMenuItem1
+        // menuStartsWith
         // 
-        enterForceOrderToolStripMenuItem1.Name = StringTable.Get(587945403);
-        enterForceOrderToolStripMenuItem1.Size = new Size(147, 22);
-        enterForceOrderToolStripMenuItem1.Text = StringTable.Get(587945386);
-        enterForceOrderToolStripMenuItem1.Click += MouseClick;
+        menuStartsWith.Name = StringTable.Get(587945403);
+        menuStartsWith.Size = new Size(147, 22);
+        menuStartsWith.Text = StringTable.Get(587945386);
+        menuStartsWith.Click += menuMatch_Click;
         // 
-        // removedToolStripMenuItem2
+        // menuEndsWith
         // 
-        removedToolStripMenuItem2.Name = StringTable.Get(587945031);
-        removedToolStripMenuItem2.Size = new Size(147, 22);
-        removedToolStripMenuItem2.Text = StringTable.Get(587945076);
-        removedToolStripMenuItem2.Click += MouseClick;
+        menuEndsWith.Name = StringTable.Get(587945031);
+        menuEndsWith.Size = new Size(147, 22);
+        menuEndsWith.Text = StringTable.Get(587945076);
+        menuEndsWith.Click += menuMatch_Click;
         // 
         // TradeLogForm
         // 
@@ -1234,16 +1234,16 @@ public sealed class TradeLogForm : BaseForm
         AutoScaleDimensions = new SizeF(6F, 13F);
         AutoScaleMode = AutoScaleMode.Font;
         ClientSize = new Size(895, 488);
-        Controls.Add(C1VtradeDetails);
-        Controls.Add(panel1);
+        Controls.Add(grid);
+        Controls.Add(panelTop);
         Name = StringTable.Get(587945063);
         Text = StringTable.Get(587944988);
-        Load += TradeLogLoad;
-        VisibleChanged += RefreshClick;
-        panel1.ResumeLayout(false);
-        panel1.PerformLayout();
-        ((ISupportInitialize)C1VtradeDetails).EndInit();
-        cms01.ResumeLayout(false);
+        Load += TradeLogForm_Load;
+        VisibleChanged += TradeLogForm_VisibleChanged;
+        panelTop.ResumeLayout(false);
+        panelTop.PerformLayout();
+        ((ISupportInitialize)grid).EndInit();
+        cmsMatchMode.ResumeLayout(false);
         ResumeLayout(false);
     }
     #endregion
