@@ -18,11 +18,11 @@ public sealed class MessageLogForm : BaseForm
     static CellStyle cellStyle;
     static TextWriter MessageFileHandler;
 
-    static CellRange cellRange2;
-    static CellStyle cellStyle2;
+    static CellRange summaryRange;
+    static CellStyle summaryStyle;
 
-    int i;
-    C1.Win.C1FlexGrid.Row row;
+    int newRowNumber;
+    C1.Win.C1FlexGrid.Row statusRow;
 
     Point startPoint = new Point(0, 0);
 
@@ -38,29 +38,29 @@ public sealed class MessageLogForm : BaseForm
 
     public void SetStatusText(string text)
     {
-        if (this.row == null)
+        if (this.statusRow == null)
         {
             if (Settings.Default.mnuScrollup_Checked)
             {
-                row = this.messageGrid.Rows.Insert(0);
-                i = 1;
+                statusRow = this.messageGrid.Rows.Insert(0);
+                newRowNumber = 1;
                 this.messageGrid.Row = 0;
             }
             else
             {
-                row = this.messageGrid.Rows.Add();
-                i = this.messageGrid.Rows.Count;
+                statusRow = this.messageGrid.Rows.Add();
+                newRowNumber = this.messageGrid.Rows.Count;
                 this.messageGrid.Row = this.messageGrid.Rows.Count - 1;
             }
 
-            cellRange = this.messageGrid.GetCellRange(i - 1, 0, i - 1, this.messageGrid.Cols.Count - 1);
+            cellRange = this.messageGrid.GetCellRange(newRowNumber - 1, 0, newRowNumber - 1, this.messageGrid.Cols.Count - 1);
             cellRange.Style = this.messageGrid.Styles[StringTable.Get(587924369)];
 
-            this.messageGrid.Row = i - 1;
+            this.messageGrid.Row = newRowNumber - 1;
         }
 
-        row[0] = String.Empty;
-        row[1] = text;
+        statusRow[0] = String.Empty;
+        statusRow[1] = text;
     }
 
     public void AddInfoMessage(string text)
@@ -73,13 +73,13 @@ public sealed class MessageLogForm : BaseForm
                 if (Settings.Default.mnuScrollup_Checked)
                 {
                     row = this.messageGrid.Rows.Insert(0);
-                    i = 1;
+                    newRowNumber = 1;
                     this.messageGrid.Row = 0;
                 }
                 else
                 {
                     row = this.messageGrid.Rows.Add();
-                    i = this.messageGrid.Rows.Count;
+                    newRowNumber = this.messageGrid.Rows.Count;
                     this.messageGrid.Row = this.messageGrid.Rows.Count - 1;
                 }
 
@@ -129,7 +129,7 @@ public sealed class MessageLogForm : BaseForm
 
                     row.Style = this.messageGrid.Styles[fields[0]];
 
-                    this.messageGrid.Row = i - 1;
+                    this.messageGrid.Row = newRowNumber - 1;
                 }
             }
             catch
@@ -159,9 +159,9 @@ public sealed class MessageLogForm : BaseForm
                     row[0] = String.Empty;
                     row[1] = fields[5];
 
-                    cellRange = this.messageGrid.GetCellRange(i - 1, 0, i - 1, this.messageGrid.Cols.Count - 1);
+                    cellRange = this.messageGrid.GetCellRange(newRowNumber - 1, 0, newRowNumber - 1, this.messageGrid.Cols.Count - 1);
                     cellRange.Style = this.messageGrid.Styles[StringTable.Get(587924369)];
-                    this.messageGrid.Row = i - 1;
+                    this.messageGrid.Row = newRowNumber - 1;
 
                     return;
                 }
@@ -169,7 +169,7 @@ public sealed class MessageLogForm : BaseForm
                 if (fields[0] == StringTable.Get(587924089))
                 {
                     time = DateTime.Now;
-                    cellRange = this.messageGrid.GetCellRange(i - 1, 0, i - 1, this.messageGrid.Cols.Count - 1);
+                    cellRange = this.messageGrid.GetCellRange(newRowNumber - 1, 0, newRowNumber - 1, this.messageGrid.Cols.Count - 1);
                     cellRange.Style = this.messageGrid.Styles[StringTable.Get(587924089)];
                     message = String.Format("Yeni vade eklendi {0} {1}", fields[6], fields[9], fields[8], fields[10], fields[11], fields[2]);
 
@@ -188,7 +188,7 @@ public sealed class MessageLogForm : BaseForm
 
                     row[0] = time.ToString("dd-MM-yy HH:mm:ss");
 
-                    cellRange = this.messageGrid.GetCellRange(i - 1, 0, i - 1, this.messageGrid.Cols.Count - 1);
+                    cellRange = this.messageGrid.GetCellRange(newRowNumber - 1, 0, newRowNumber - 1, this.messageGrid.Cols.Count - 1);
                     cellRange.Style = this.messageGrid.Styles[StringTable.Get(587924089)];
 
                     message = String.Format("Vade silindi {0} {1}", fields[6], fields[8]);
@@ -222,7 +222,7 @@ public sealed class MessageLogForm : BaseForm
                 {
                 }
 
-                this.messageGrid[this.i - 1, 0] = time.ToString("dd-MM-yy HH:mm:ss");
+                this.messageGrid[this.newRowNumber - 1, 0] = time.ToString("dd-MM-yy HH:mm:ss");
 
                 string detail = String.Empty;
                 string expiryNote = String.Empty;
@@ -416,7 +416,7 @@ public sealed class MessageLogForm : BaseForm
                     }
                 }
 
-                this.messageGrid.Row = i - 1;
+                this.messageGrid.Row = newRowNumber - 1;
             }
             catch (Exception)
             {
@@ -431,13 +431,13 @@ public sealed class MessageLogForm : BaseForm
         if (Settings.Default.mnuScrollup_Checked)
         {
             row = this.messageGrid.Rows.Insert(0);
-            i = 1;
+            newRowNumber = 1;
             this.messageGrid.Row = 0;
         }
         else
         {
             row = this.messageGrid.Rows.Add();
-            i = this.messageGrid.Rows.Count;
+            newRowNumber = this.messageGrid.Rows.Count;
             this.messageGrid.Row = this.messageGrid.Rows.Count - 1;
         }
 
@@ -477,8 +477,8 @@ public sealed class MessageLogForm : BaseForm
                 MainForm.TrayBalloons.Enqueue(parts);
                 this.summaryGrid.Tree.Column = 5;
 
-                cellRange2 = this.summaryGrid.GetCellRange(0, 0, 0, this.summaryGrid.Cols.Count - 1);
-                cellRange2.Style = this.summaryGrid.Styles["CELL1STYLE"];
+                summaryRange = this.summaryGrid.GetCellRange(0, 0, 0, this.summaryGrid.Cols.Count - 1);
+                summaryRange.Style = this.summaryGrid.Styles["CELL1STYLE"];
 
                 this.summaryGrid.Sort(SortFlags.Descending, 1);
 
@@ -499,13 +499,13 @@ public sealed class MessageLogForm : BaseForm
         this.messageGrid.Cols[0].Width = ((int)fontSize) * 7;
         this.messageGrid.Cols[2].Visible = false;
 
-        cellStyle2 = this.summaryGrid.Styles.Add("CELL1STYLE");
-        cellStyle2.BackColor = System.Drawing.Color.AliceBlue;
-        cellStyle2.ForeColor = System.Drawing.Color.Red;
+        summaryStyle = this.summaryGrid.Styles.Add("CELL1STYLE");
+        summaryStyle.BackColor = System.Drawing.Color.AliceBlue;
+        summaryStyle.ForeColor = System.Drawing.Color.Red;
 
-        cellStyle2 = this.summaryGrid.Styles.Add("CELL2STYLE");
-        cellStyle2.BackColor = System.Drawing.Color.White;
-        cellStyle2.ForeColor = System.Drawing.Color.Black;
+        summaryStyle = this.summaryGrid.Styles.Add("CELL2STYLE");
+        summaryStyle.BackColor = System.Drawing.Color.White;
+        summaryStyle.ForeColor = System.Drawing.Color.Black;
 
         cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587954944));
         cellStyle.BackColor = System.Drawing.Color.FromArgb(167, 220, 246);
@@ -648,34 +648,34 @@ public sealed class MessageLogForm : BaseForm
 
                 string[] data = text.Split(new char[] { '|' });
 
-                string vade = data[12];
-                string ayarla = data[15];
-                string tip = data[17];
+                string symbol = data[12];
+                string side = data[15];
+                string market = data[17];
                 string client = data[10];
-                string dur = data[11];
+                string orderNo = data[11];
 
-                string ips = "B";
+                string sideCode = "B";
 
-                double prce;
-                double.TryParse(data[5], out prce);
+                double price;
+                double.TryParse(data[5], out price);
 
-                string pricest = data[6];
-                string msgiid = data[1];
-                string islem = data[38];
+                string quantity = data[6];
+                string reference = data[1];
+                string transactionId = data[38];
 
                 if (data[16] == "1")
-                    ips = "B";
+                    sideCode = "B";
                 else if (data[16] == "2")
-                    ips = "S";
+                    sideCode = "S";
                 else if (data[16] == StringTable.Get(587935268))
-                    ips = "C";
+                    sideCode = "C";
 
-                if (ips != "B")
+                if (sideCode != "B")
                 {
                     return;
                 }
 
-                owner.OrderTicket.bms("B", vade, ayarla, StringTable.Get(587935276), ips, tip, client, dur, pricest, prce.ToString("f4"), msgiid, islem);
+                owner.OrderTicket.bms("B", symbol, side, StringTable.Get(587935276), sideCode, market, client, orderNo, quantity, price.ToString("f4"), reference, transactionId);
 
                 owner.ShowOrderTicket();
             }
@@ -714,29 +714,29 @@ public sealed class MessageLogForm : BaseForm
                 if (data.Length < 2)
                     return;
 
-                string vade = data[12];
-                string ayarla = data[15];
-                string tip = data[17];
+                string symbol = data[12];
+                string side = data[15];
+                string market = data[17];
                 string client = data[10];
-                string dur = data[11];
+                string orderNo = data[11];
 
-                string ips = "B";
-                string msgiid = data[1];
+                string sideCode = "B";
+                string reference = data[1];
 
-                double prce;
-                double.TryParse(data[5], out prce);
+                double price;
+                double.TryParse(data[5], out price);
 
-                string pricest = data[6];
-                string islem = data[38];
+                string quantity = data[6];
+                string transactionId = data[38];
 
                 if (data[16] == "1")
-                    ips = "B";
+                    sideCode = "B";
                 else if (data[16] == "2")
-                    ips = "S";
+                    sideCode = "S";
                 else if (data[16] == StringTable.Get(587935268))
-                    ips = "C";
+                    sideCode = "C";
 
-                owner.OrderTicket.bms("BD", vade, ayarla, StringTable.Get(587935455), ips, tip, client, dur, pricest, prce.ToString("f4"), msgiid, islem);
+                owner.OrderTicket.bms("BD", symbol, side, StringTable.Get(587935455), sideCode, market, client, orderNo, quantity, price.ToString("f4"), reference, transactionId);
 
                 owner.ShowOrderTicket();
             }
@@ -753,19 +753,19 @@ public sealed class MessageLogForm : BaseForm
 
     public void SelectTab(int index)
     {
-        tabControl1.SelectedIndex = index;
+        tabControl.SelectedIndex = index;
     }
 
-    private void tabControl1_SelectedIndexChanged(Object sender, EventArgs ev)
+    private void tabControl_SelectedIndexChanged(Object sender, EventArgs ev)
     {
-        if (tabControl1.SelectedIndex == 0)
+        if (tabControl.SelectedIndex == 0)
         {
             for (int i = 0; i < this.summaryGrid.Rows.Count; i++)
             {
                 if (!this.summaryGrid.Rows[i].IsNode)
                 {
-                    cellRange2 = this.summaryGrid.GetCellRange(i, 0, i, this.summaryGrid.Cols.Count - 1);
-                    cellRange2.Style = this.summaryGrid.Styles["CELL2STYLE"];
+                    summaryRange = this.summaryGrid.GetCellRange(i, 0, i, this.summaryGrid.Cols.Count - 1);
+                    summaryRange.Style = this.summaryGrid.Styles["CELL2STYLE"];
                 }
             }
         }
@@ -792,7 +792,7 @@ public sealed class MessageLogForm : BaseForm
     {
         if (MainForm.IsRunning)
         {
-            this.tabControl1.SelectedIndex = 1;
+            this.tabControl.SelectedIndex = 1;
         }
     }
 
@@ -809,43 +809,43 @@ public sealed class MessageLogForm : BaseForm
     private void InitializeComponent()
     {
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MessageLogForm));
-        this.tabControl1 = new System.Windows.Forms.TabControl();
-        this.tabPage1 = new System.Windows.Forms.TabPage();
+        this.tabControl = new System.Windows.Forms.TabControl();
+        this.ordersPage = new System.Windows.Forms.TabPage();
         this.messageGrid = new C1.Win.C1FlexGrid.C1FlexGrid();
-        this.tabPage2 = new System.Windows.Forms.TabPage();
+        this.positionsPage = new System.Windows.Forms.TabPage();
         this.summaryGrid = new C1.Win.C1FlexGrid.C1FlexGrid();
-        this.tabControl1.SuspendLayout();
-        this.tabPage1.SuspendLayout();
+        this.tabControl.SuspendLayout();
+        this.ordersPage.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.messageGrid)).BeginInit();
-        this.tabPage2.SuspendLayout();
+        this.positionsPage.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.summaryGrid)).BeginInit();
         this.SuspendLayout();
         // 
-        // tabControl1
+        // tabControl
         // 
-        this.tabControl1.Controls.Add(this.tabPage1);
-        this.tabControl1.Controls.Add(this.tabPage2);
-        this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.tabControl1.Location = new System.Drawing.Point(0, 0);
-        this.tabControl1.Margin = new System.Windows.Forms.Padding(0);
-        this.tabControl1.Multiline = true;
-        this.tabControl1.Name = "tabControl1";
-        this.tabControl1.Padding = new System.Drawing.Point(0, 0);
-        this.tabControl1.SelectedIndex = 0;
-        this.tabControl1.Size = new System.Drawing.Size(807, 157);
-        this.tabControl1.TabIndex = 2;
-        this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+        this.tabControl.Controls.Add(this.ordersPage);
+        this.tabControl.Controls.Add(this.positionsPage);
+        this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.tabControl.Location = new System.Drawing.Point(0, 0);
+        this.tabControl.Margin = new System.Windows.Forms.Padding(0);
+        this.tabControl.Multiline = true;
+        this.tabControl.Name = "tabControl";
+        this.tabControl.Padding = new System.Drawing.Point(0, 0);
+        this.tabControl.SelectedIndex = 0;
+        this.tabControl.Size = new System.Drawing.Size(807, 157);
+        this.tabControl.TabIndex = 2;
+        this.tabControl.SelectedIndexChanged += new System.EventHandler(this.tabControl_SelectedIndexChanged);
         // 
-        // tabPage1
+        // ordersPage
         // 
-        this.tabPage1.Controls.Add(this.messageGrid);
-        this.tabPage1.Location = new System.Drawing.Point(4, 22);
-        this.tabPage1.Margin = new System.Windows.Forms.Padding(0);
-        this.tabPage1.Name = "tabPage1";
-        this.tabPage1.Size = new System.Drawing.Size(799, 131);
-        this.tabPage1.TabIndex = 0;
-        this.tabPage1.Text = "Emir Ekranı";
-        this.tabPage1.UseVisualStyleBackColor = true;
+        this.ordersPage.Controls.Add(this.messageGrid);
+        this.ordersPage.Location = new System.Drawing.Point(4, 22);
+        this.ordersPage.Margin = new System.Windows.Forms.Padding(0);
+        this.ordersPage.Name = "ordersPage";
+        this.ordersPage.Size = new System.Drawing.Size(799, 131);
+        this.ordersPage.TabIndex = 0;
+        this.ordersPage.Text = "Emir Ekranı";
+        this.ordersPage.UseVisualStyleBackColor = true;
         // 
         // messageGrid
         // 
@@ -874,16 +874,16 @@ public sealed class MessageLogForm : BaseForm
         this.messageGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.CopyOrderOnRightClick);
         this.messageGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.messageGrid_KeyDown);
         // 
-        // tabPage2
+        // positionsPage
         // 
-        this.tabPage2.Controls.Add(this.summaryGrid);
-        this.tabPage2.Location = new System.Drawing.Point(4, 22);
-        this.tabPage2.Margin = new System.Windows.Forms.Padding(0);
-        this.tabPage2.Name = "tabPage2";
-        this.tabPage2.Size = new System.Drawing.Size(799, 131);
-        this.tabPage2.TabIndex = 1;
-        this.tabPage2.Text = "Pozisyon";
-        this.tabPage2.UseVisualStyleBackColor = true;
+        this.positionsPage.Controls.Add(this.summaryGrid);
+        this.positionsPage.Location = new System.Drawing.Point(4, 22);
+        this.positionsPage.Margin = new System.Windows.Forms.Padding(0);
+        this.positionsPage.Name = "positionsPage";
+        this.positionsPage.Size = new System.Drawing.Size(799, 131);
+        this.positionsPage.TabIndex = 1;
+        this.positionsPage.Text = "Pozisyon";
+        this.positionsPage.UseVisualStyleBackColor = true;
         // 
         // summaryGrid
         // 
@@ -915,22 +915,22 @@ public sealed class MessageLogForm : BaseForm
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(807, 157);
-        this.Controls.Add(this.tabControl1);
+        this.Controls.Add(this.tabControl);
         this.Name = "MessageLogForm";
         this.Text = "Emir Ekranı";
         this.Load += new System.EventHandler(this.MessageLogForm_Load);
-        this.tabControl1.ResumeLayout(false);
-        this.tabPage1.ResumeLayout(false);
+        this.tabControl.ResumeLayout(false);
+        this.ordersPage.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.messageGrid)).EndInit();
-        this.tabPage2.ResumeLayout(false);
+        this.positionsPage.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.summaryGrid)).EndInit();
         this.ResumeLayout(false);
     }
 
     private IContainer components;
-    private TabControl tabControl1;
-    private TabPage tabPage1;
-    private TabPage tabPage2;
+    private TabControl tabControl;
+    private TabPage ordersPage;
+    private TabPage positionsPage;
     public C1FlexGrid messageGrid;
     public C1FlexGrid summaryGrid;
 }
