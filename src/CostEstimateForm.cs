@@ -9,8 +9,8 @@ using C1.Win.C1FlexGrid;
 public sealed class CostEstimateForm : BaseForm
 {
 	private static CellStyle gridStyle;
-	private int callPrintRow;
-	private int putPrintRow;
+	private int chainPrintRow;
+	private int summaryPrintRow;
 	private bool printFirstSection = true;
 	private System.ComponentModel.IContainer components;
 	private C1.Win.C1FlexGrid.C1FlexGrid summaryGrid;
@@ -370,18 +370,18 @@ public sealed class CostEstimateForm : BaseForm
 	private void ShowSymbolDetails(object sender, EventArgs e)
 	{
 		string symbol = GetSelectedSymbol(sender);
-		string first = string.Empty;
-		string second = string.Empty;
-		owner.TryGetInstrumentName(symbol, out first, out second);
-		owner.ShowMarketByOrder(symbol, first);
+		string market = string.Empty;
+		string name = string.Empty;
+		owner.TryGetInstrumentName(symbol, out market, out name);
+		owner.ShowMarketByOrder(symbol, market);
 	}
 	private void ShowSymbolWindow(object sender, EventArgs e)
 	{
 		string symbol = GetSelectedSymbol(sender);
-		string first = string.Empty;
-		string second = string.Empty;
-		owner.TryGetInstrumentName(symbol, out first, out second);
-		owner.MarketByPrice.bip(symbol, first);
+		string market = string.Empty;
+		string name = string.Empty;
+		owner.TryGetInstrumentName(symbol, out market, out name);
+		owner.MarketByPrice.bip(symbol, market);
 		owner.ShowChild(owner.MarketByPrice);
 	}
 	private void ShowFirstChart(object sender, EventArgs e)
@@ -422,19 +422,19 @@ public sealed class CostEstimateForm : BaseForm
 	{
 		lock (syncLock)
 		{
-			double total1 = 0;
-			double total2 = 0;
-			double total3 = 0;
-			double weighted1 = 0;
-			double weighted2 = 0;
-			double weighted3 = 0;
-			double weighted7 = 0;
-			double weighted8 = 0;
-			double total4 = 0;
-			double total5 = 0;
-			double total6 = 0;
-			double total7 = 0;
-			double total8 = 0;
+			double buyQty = 0;
+			double sellQty = 0;
+			double netQty = 0;
+			double buyAmount = 0;
+			double sellAmount = 0;
+			double netAmount = 0;
+			double todayBuyAmount = 0;
+			double todaySellAmount = 0;
+			double booked = 0;
+			double unbooked = 0;
+			double profitLoss = 0;
+			double todayBuyQty = 0;
+			double todaySellQty = 0;
 			for (int i = 3; i < chainGrid.Rows.Count; i++)
 			{
 				if (chainGrid[i, 0].ToString() == StringTable.Get(587938815))
@@ -443,29 +443,29 @@ public sealed class CostEstimateForm : BaseForm
 					i--;
 					continue;
 				}
-				double amount1 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939163)]);
-				double value1 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939150)]);
-				total1 = total1 + amount1;
-				weighted1 = weighted1 + (amount1 * value1);
-				double amount2 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939186)]);
-				double value2 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939173)]);
-				total2 = total2 + amount2;
-				weighted2 = weighted2 + (amount2 * value2);
-				double amount3 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939177)]);
-				double value3 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939100)]);
-				total3 = total3 + amount3;
-				weighted3 = weighted3 + (amount3 * value3);
-				total4 += Convert.ToDouble(chainGrid[i, StringTable.Get(587938868)]);
-				total5 += Convert.ToDouble(chainGrid[i, StringTable.Get(587939031)]);
-				total6 += Convert.ToDouble(chainGrid[i, StringTable.Get(587939108)]);
-				double amount7 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939119)]);
-				double value7 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939283)]);
-				total7 += amount7;
-				weighted7 += amount7 * value7;
-				double amount8 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939264)]);
-				double value8 = Convert.ToDouble(chainGrid[i, StringTable.Get(587939316)]);
-				total8 += amount8;
-				weighted8 += amount8 * value8;
+				double rowBuyQty = Convert.ToDouble(chainGrid[i, StringTable.Get(587939163)]);
+				double rowBuyRate = Convert.ToDouble(chainGrid[i, StringTable.Get(587939150)]);
+				buyQty = buyQty + rowBuyQty;
+				buyAmount = buyAmount + (rowBuyQty * rowBuyRate);
+				double rowSellQty = Convert.ToDouble(chainGrid[i, StringTable.Get(587939186)]);
+				double rowSellRate = Convert.ToDouble(chainGrid[i, StringTable.Get(587939173)]);
+				sellQty = sellQty + rowSellQty;
+				sellAmount = sellAmount + (rowSellQty * rowSellRate);
+				double rowNetQty = Convert.ToDouble(chainGrid[i, StringTable.Get(587939177)]);
+				double rowNetRate = Convert.ToDouble(chainGrid[i, StringTable.Get(587939100)]);
+				netQty = netQty + rowNetQty;
+				netAmount = netAmount + (rowNetQty * rowNetRate);
+				booked += Convert.ToDouble(chainGrid[i, StringTable.Get(587938868)]);
+				unbooked += Convert.ToDouble(chainGrid[i, StringTable.Get(587939031)]);
+				profitLoss += Convert.ToDouble(chainGrid[i, StringTable.Get(587939108)]);
+				double rowTodayBuyQty = Convert.ToDouble(chainGrid[i, StringTable.Get(587939119)]);
+				double rowTodayBuyRate = Convert.ToDouble(chainGrid[i, StringTable.Get(587939283)]);
+				todayBuyQty += rowTodayBuyQty;
+				todayBuyAmount += rowTodayBuyQty * rowTodayBuyRate;
+				double rowTodaySellQty = Convert.ToDouble(chainGrid[i, StringTable.Get(587939264)]);
+				double rowTodaySellRate = Convert.ToDouble(chainGrid[i, StringTable.Get(587939316)]);
+				todaySellQty += rowTodaySellQty;
+				todaySellAmount += rowTodaySellQty * rowTodaySellRate;
 			}
 			Row totalRow;
 			totalRow = chainGrid.Rows.Add();
@@ -477,19 +477,19 @@ public sealed class CostEstimateForm : BaseForm
 			totalRange = chainGrid.GetCellRange(chainGrid.Rows.Count - 1, 0, chainGrid.Rows.Count - 1, chainGrid.Cols.Count - 1);
 			totalRange.Style = chainGrid.Styles[StringTable.Get(587938797)];
 			totalRow[StringTable.Get(587949328)] = StringTable.Get(587938815);
-			totalRow[StringTable.Get(587939163)] = total1;
-			totalRow[StringTable.Get(587939150)] = (total1 == 0) ? 0 : Math.Round(weighted1 / total1, 2);
-			totalRow[StringTable.Get(587939186)] = total2;
-			totalRow[StringTable.Get(587939173)] = (total2 == 0) ? 0 : Math.Round(weighted2 / total2, 2);
-			totalRow[StringTable.Get(587939177)] = total3;
-			totalRow[StringTable.Get(587939100)] = (total3 == 0) ? 0 : Math.Round(weighted3 / total3, 2);
-			totalRow[StringTable.Get(587938868)] = total4;
-			totalRow[StringTable.Get(587939031)] = total5;
-			totalRow[StringTable.Get(587939108)] = total6;
-			totalRow[StringTable.Get(587939119)] = total7;
-			totalRow[StringTable.Get(587939283)] = (total7 != 0) ? Math.Round(weighted7 / total7, 2) : 0;
-			totalRow[StringTable.Get(587939264)] = total8;
-			totalRow[StringTable.Get(587939316)] = (total8 != 0) ? Math.Round(weighted8 / total8, 2) : 0;
+			totalRow[StringTable.Get(587939163)] = buyQty;
+			totalRow[StringTable.Get(587939150)] = (buyQty == 0) ? 0 : Math.Round(buyAmount / buyQty, 2);
+			totalRow[StringTable.Get(587939186)] = sellQty;
+			totalRow[StringTable.Get(587939173)] = (sellQty == 0) ? 0 : Math.Round(sellAmount / sellQty, 2);
+			totalRow[StringTable.Get(587939177)] = netQty;
+			totalRow[StringTable.Get(587939100)] = (netQty == 0) ? 0 : Math.Round(netAmount / netQty, 2);
+			totalRow[StringTable.Get(587938868)] = booked;
+			totalRow[StringTable.Get(587939031)] = unbooked;
+			totalRow[StringTable.Get(587939108)] = profitLoss;
+			totalRow[StringTable.Get(587939119)] = todayBuyQty;
+			totalRow[StringTable.Get(587939283)] = (todayBuyQty != 0) ? Math.Round(todayBuyAmount / todayBuyQty, 2) : 0;
+			totalRow[StringTable.Get(587939264)] = todaySellQty;
+			totalRow[StringTable.Get(587939316)] = (todaySellQty != 0) ? Math.Round(todaySellAmount / todaySellQty, 2) : 0;
 			try
 			{
 				chainGrid.Row = 1;
@@ -503,12 +503,12 @@ public sealed class CostEstimateForm : BaseForm
 		{
 			double quantityTotal = 0;
 			double weightedAverage = 0;
-			double namedTotal1 = 0;
-			double namedTotal2 = 0;
-			double namedTotal3 = 0;
-			double namedTotal4 = 0;
-			double column6Total = 0;
-			double column4Total = 0;
+			double balanceTotal = 0;
+			double marketValueTotal = 0;
+			double costValueTotal = 0;
+			double profitLossTotal = 0;
+			double todayBuyQtyTotal = 0;
+			double pendingSellQtyTotal = 0;
 			for (int i = 2; i < summaryGrid.Rows.Count; i++)
 			{
 				if (summaryGrid[i, 0].ToString() == StringTable.Get(587938815))
@@ -519,12 +519,12 @@ public sealed class CostEstimateForm : BaseForm
 				}
 				quantityTotal += Convert.ToDouble(summaryGrid[i, 1]);
 				weightedAverage += Convert.ToDouble(summaryGrid[i, 2]) * Convert.ToDouble(summaryGrid[i, 1]);
-				column4Total += Convert.ToDouble(summaryGrid[i, 4]);
-				column6Total += Convert.ToDouble(summaryGrid[i, 6]);
-				namedTotal1 += Convert.ToDouble(summaryGrid[i, StringTable.Get(587939003)]);
-				namedTotal2 += Convert.ToDouble(summaryGrid[i, StringTable.Get(587938717)]);
-				namedTotal3 += Convert.ToDouble(summaryGrid[i, StringTable.Get(587939509)]);
-				namedTotal4 += Convert.ToDouble(summaryGrid[i, StringTable.Get(587939493)]);
+				pendingSellQtyTotal += Convert.ToDouble(summaryGrid[i, 4]);
+				todayBuyQtyTotal += Convert.ToDouble(summaryGrid[i, 6]);
+				balanceTotal += Convert.ToDouble(summaryGrid[i, StringTable.Get(587939003)]);
+				marketValueTotal += Convert.ToDouble(summaryGrid[i, StringTable.Get(587938717)]);
+				costValueTotal += Convert.ToDouble(summaryGrid[i, StringTable.Get(587939509)]);
+				profitLossTotal += Convert.ToDouble(summaryGrid[i, StringTable.Get(587939493)]);
 			}
 			weightedAverage = (quantityTotal == 0) ? 0 : weightedAverage / quantityTotal;
 			Row totalRow;
@@ -540,13 +540,13 @@ public sealed class CostEstimateForm : BaseForm
 			totalRow[1] = quantityTotal;
 			totalRow[2] = Math.Round(weightedAverage, 2);
 			totalRow[3] = 0;
-			totalRow[4] = column4Total;
+			totalRow[4] = pendingSellQtyTotal;
 			totalRow[5] = 0;
-			totalRow[6] = column6Total;
-			totalRow[StringTable.Get(587938717)] = namedTotal2;
-			totalRow[StringTable.Get(587939003)] = namedTotal1;
-			totalRow[StringTable.Get(587939509)] = NumberFormatter.FormatNumber(namedTotal3);
-			totalRow[StringTable.Get(587939493)] = NumberFormatter.FormatNumber(namedTotal4);
+			totalRow[6] = todayBuyQtyTotal;
+			totalRow[StringTable.Get(587938717)] = marketValueTotal;
+			totalRow[StringTable.Get(587939003)] = balanceTotal;
+			totalRow[StringTable.Get(587939509)] = NumberFormatter.FormatNumber(costValueTotal);
+			totalRow[StringTable.Get(587939493)] = NumberFormatter.FormatNumber(profitLossTotal);
 			try
 			{
 				summaryGrid.Row = 1;
@@ -565,23 +565,23 @@ public sealed class CostEstimateForm : BaseForm
 		{
 			string symbol = chainGrid[chainGrid.Row, 0].ToString();
 			string script = scriptTextBox.Text;
-			string value = chainGrid[chainGrid.Row, 5].ToString();
-			if (value.StartsWith(StringTable.Get(587955988)))
+			string netQty = chainGrid[chainGrid.Row, 5].ToString();
+			if (netQty.StartsWith(StringTable.Get(587955988)))
 			{
-				value = value.Replace(StringTable.Get(587955988), string.Empty);
-				owner.OrderTicket.bms(StringTable.Get(587954960), symbol, StringTable.Get(587954944), StringTable.Get(587938701), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, value, script, string.Empty);
+				netQty = netQty.Replace(StringTable.Get(587955988), string.Empty);
+				owner.OrderTicket.bms(StringTable.Get(587954960), symbol, StringTable.Get(587954944), StringTable.Get(587938701), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, netQty, script, string.Empty);
 			}
 			else
 			{
-				owner.OrderTicket.bms(StringTable.Get(587954960), symbol, StringTable.Get(587954954), StringTable.Get(587938636), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, value, script, string.Empty);
+				owner.OrderTicket.bms(StringTable.Get(587954960), symbol, StringTable.Get(587954954), StringTable.Get(587938636), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, netQty, script, string.Empty);
 			}
 			owner.ShowOrderTicket();
 		}
 	}
 	private void PrintButton_Click(object sender, EventArgs e)
 	{
-		callPrintRow = 0;
-		putPrintRow = 0;
+		chainPrintRow = 0;
+		summaryPrintRow = 0;
 		printFirstSection = true;
 		printPreviewDialog.ShowDialog();
 	}
@@ -624,9 +624,9 @@ System.Drawing.FontStyle.Underline);
 			top = top + 5;
 			top = top + 15;
 			font = new System.Drawing.Font(this.Font.FontFamily, 10);
-			while (callPrintRow < chainGrid.Rows.Count - 3)
+			while (chainPrintRow < chainGrid.Rows.Count - 3)
 			{
-				int row = callPrintRow + 3;
+				int row = chainPrintRow + 3;
 				string symbol = chainGrid[row, 0].ToString();
 				if (symbol == StringTable.Get(587938815))
 				{
@@ -671,15 +671,15 @@ System.Drawing.FontStyle.Underline);
 				top = top + 15;
 				if (top >= e.MarginBounds.Bottom)
 				{
-					callPrintRow++;
+					chainPrintRow++;
 					e.HasMorePages = true;
 					return;
 				}
-				callPrintRow++;
+				chainPrintRow++;
 			}
 		}
 		printFirstSection = false;
-		callPrintRow = 0;
+		chainPrintRow = 0;
 		top = top + 15;
 		font = new System.Drawing.Font(this.Font.FontFamily, 12, System.Drawing.FontStyle.Bold |
 System.Drawing.FontStyle.Underline);
@@ -711,17 +711,17 @@ System.Drawing.FontStyle.Underline);
 		top = top + 6;
 		top = top + 15;
 		font = new System.Drawing.Font(this.Font.FontFamily, 10);
-		while (putPrintRow < summaryGrid.Rows.Count - 2)
+		while (summaryPrintRow < summaryGrid.Rows.Count - 2)
 		{
-			string symbol = summaryGrid[putPrintRow + 2, 0].ToString();
-			string value1 = summaryGrid[putPrintRow + 2, 1].ToString();
-			string value2 = string.Format(StringTable.Get(587946174), summaryGrid[putPrintRow + 2, 2]);
-			string value4 = summaryGrid[putPrintRow + 2, 4] == null ? string.Empty : summaryGrid[putPrintRow + 2, 4].ToString();
-			string value5 = summaryGrid[putPrintRow + 2, 5] == null ? string.Empty : summaryGrid[putPrintRow + 2, 5].ToString();
-			string value6 = summaryGrid[putPrintRow + 2, 6] == null ? string.Empty : summaryGrid[putPrintRow + 2, 6].ToString();
-			string value7 = summaryGrid[putPrintRow + 2, 7] == null ? string.Empty : summaryGrid[putPrintRow + 2, 7].ToString();
-			string value8 = summaryGrid[putPrintRow + 2, 8].ToString();
-			string value9 = summaryGrid[putPrintRow + 2, 9].ToString();
+			string symbol = summaryGrid[summaryPrintRow + 2, 0].ToString();
+			string value1 = summaryGrid[summaryPrintRow + 2, 1].ToString();
+			string value2 = string.Format(StringTable.Get(587946174), summaryGrid[summaryPrintRow + 2, 2]);
+			string value4 = summaryGrid[summaryPrintRow + 2, 4] == null ? string.Empty : summaryGrid[summaryPrintRow + 2, 4].ToString();
+			string value5 = summaryGrid[summaryPrintRow + 2, 5] == null ? string.Empty : summaryGrid[summaryPrintRow + 2, 5].ToString();
+			string value6 = summaryGrid[summaryPrintRow + 2, 6] == null ? string.Empty : summaryGrid[summaryPrintRow + 2, 6].ToString();
+			string value7 = summaryGrid[summaryPrintRow + 2, 7] == null ? string.Empty : summaryGrid[summaryPrintRow + 2, 7].ToString();
+			string value8 = summaryGrid[summaryPrintRow + 2, 8].ToString();
+			string value9 = summaryGrid[summaryPrintRow + 2, 9].ToString();
 			if (symbol == StringTable.Get(587938815))
 			{
 				top = top - 10;
@@ -757,13 +757,13 @@ System.Drawing.FontStyle.Underline);
 			top = top + 15;
 			if (top >= e.MarginBounds.Bottom)
 			{
-				putPrintRow++;
+				summaryPrintRow++;
 				e.HasMorePages = true;
 				return;
 			}
-			putPrintRow++;
+			summaryPrintRow++;
 		}
-		putPrintRow = 0;
+		summaryPrintRow = 0;
 		e.HasMorePages = false;
 	}
 	private void PrintDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
