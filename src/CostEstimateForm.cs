@@ -12,12 +12,12 @@ public sealed class CostEstimateForm : BaseForm
 	private int chainPrintRow;
 	private int summaryPrintRow;
 	private bool printFirstSection = true;
-	private System.ComponentModel.IContainer components;
-	private C1.Win.C1FlexGrid.C1FlexGrid summaryGrid;
+	private IContainer components;
+	private C1FlexGrid summaryGrid;
 	private TextBox scriptTextBox;
 	private Label scriptLabel;
 	private Button viewButton;
-	private C1.Win.C1FlexGrid.C1FlexGrid chainGrid;
+	private C1FlexGrid chainGrid;
 	private ContextMenuStrip gridContextMenu;
 	private ToolStripMenuItem symbolDetailsMenuItem;
 	private ToolStripMenuItem symbolWindowMenuItem;
@@ -108,7 +108,7 @@ public sealed class CostEstimateForm : BaseForm
 			foreach (string line in data.Split(new string[] { StringTable.Get(587948584) }, StringSplitOptions.RemoveEmptyEntries))
 			{
 				string[] fields = line.Split(new string[] { StringTable.Get(587952018) }, StringSplitOptions.None);
-				C1.Win.C1FlexGrid.C1FlexGrid grid = fields[0] == "P" ? chainGrid : summaryGrid;
+				C1FlexGrid grid = fields[0] == "P" ? chainGrid : summaryGrid;
 				Row row = grid.Rows.Add();
 				for (int i = 1; i < fields.Length && i <= grid.Cols.Count; i++)
 				{
@@ -123,7 +123,7 @@ public sealed class CostEstimateForm : BaseForm
 	private void ViewButton_Click(object sender, EventArgs e)
 	{
 		statusLabel.Text = string.Empty;
-		if (SharedState.TryParseSymbol(scriptTextBox.Text, out string symbol, out string status) == false)
+		if (!SharedState.TryParseSymbol(scriptTextBox.Text, out string symbol, out string status))
 		{
 			lock (syncLock) { summaryGrid.Rows.Count = 2; chainGrid.Rows.Count = 3; }
 			statusLabel.Text = StringTable.Get(587956185);
@@ -414,7 +414,7 @@ public sealed class CostEstimateForm : BaseForm
 	}
 	private static string GetSelectedSymbol(object sender)
 	{
-		var grid = (C1.Win.C1FlexGrid.C1FlexGrid)((ContextMenuStrip)((ToolStripMenuItem)sender).Owner).SourceControl;
+		var grid = (C1FlexGrid)((ContextMenuStrip)((ToolStripMenuItem)sender).Owner).SourceControl;
 		string symbol = grid[grid.Row, 0].ToString();
 		return symbol;
 	}
@@ -590,16 +590,16 @@ public sealed class CostEstimateForm : BaseForm
 		int left = 30;
 		int top = e.MarginBounds.Top;
 		int titleLeft;
-		System.Drawing.Brush brush = new SolidBrush(Color.Black);
-		Font font = new System.Drawing.Font(this.Font.FontFamily, 14, System.Drawing.FontStyle.Bold |
-System.Drawing.FontStyle.Underline);
-		System.Drawing.SizeF size;
-		size = new System.Drawing.SizeF();
+		Brush brush = new SolidBrush(Color.Black);
+		Font font = new Font(this.Font.FontFamily, 14, FontStyle.Bold |
+FontStyle.Underline);
+		SizeF size;
+		size = new SizeF();
 		size = e.Graphics.MeasureString(SharedState.Phone, font);
 		titleLeft = (e.MarginBounds.Width - (int)size.Width) / 2;
 		e.Graphics.DrawString(SharedState.Phone, font, brush, titleLeft + 100, top);
-		font = new System.Drawing.Font(this.Font.FontFamily, 10, System.Drawing.FontStyle.Bold |
-System.Drawing.FontStyle.Underline);
+		font = new Font(this.Font.FontFamily, 10, FontStyle.Bold |
+FontStyle.Underline);
 		top = top + 10;
 		if (printFirstSection)
 		{
@@ -607,11 +607,11 @@ System.Drawing.FontStyle.Underline);
 			e.Graphics.DrawString(StringTable.Get(587938749) + scriptTextBox.Text, font, brush, left, top);
 			e.Graphics.DrawString(StringTable.Get(587945661) + DateTime.Now, font, brush, left + 530, top);
 			top = top + 30;
-			font = new System.Drawing.Font(this.Font.FontFamily, 12, System.Drawing.FontStyle.Bold |
-System.Drawing.FontStyle.Underline);
+			font = new Font(this.Font.FontFamily, 12, FontStyle.Bold |
+FontStyle.Underline);
 			e.Graphics.DrawString(StringTable.Get(587938939), font, brush, left, top);
-			font = new System.Drawing.Font(this.Font.FontFamily, 10, System.Drawing.FontStyle.Bold |
-System.Drawing.FontStyle.Underline);
+			font = new Font(this.Font.FontFamily, 10, FontStyle.Bold |
+FontStyle.Underline);
 			top = top + 15;
 			top = top + 15;
 			e.Graphics.DrawString(StringTable.Get(587953808), font, brush, left, top);
@@ -623,7 +623,7 @@ System.Drawing.FontStyle.Underline);
 			e.Graphics.DrawString(StringTable.Get(587938401), font, brush, left + 555, top);
 			top = top + 5;
 			top = top + 15;
-			font = new System.Drawing.Font(this.Font.FontFamily, 10);
+			font = new Font(this.Font.FontFamily, 10);
 			while (chainPrintRow < chainGrid.Rows.Count - 3)
 			{
 				int row = chainPrintRow + 3;
@@ -632,13 +632,13 @@ System.Drawing.FontStyle.Underline);
 				{
 					top = top - 10;
 					top = top + 15;
-					font = new System.Drawing.Font(this.Font.FontFamily, 10, System.Drawing.FontStyle.Bold |
-System.Drawing.FontStyle.Underline);
+					font = new Font(this.Font.FontFamily, 10, FontStyle.Bold |
+FontStyle.Underline);
 				}
 				string value1 = chainGrid[row, 1].ToString();
-				string value2 = System.Math.Round(Convert.ToDouble(chainGrid[row, 2]), 2).ToString();
+				string value2 = Math.Round(Convert.ToDouble(chainGrid[row, 2]), 2).ToString();
 				string value3 = chainGrid[row, 3].ToString();
-				string value4 = System.Math.Round(Convert.ToDouble(chainGrid[row, 4]), 2).ToString();
+				string value4 = Math.Round(Convert.ToDouble(chainGrid[row, 4]), 2).ToString();
 				string value11 = chainGrid[row, 11].ToString();
 				string value12 = chainGrid[row, 12].ToString();
 				string value13 = chainGrid[row, 13].ToString();
@@ -681,10 +681,10 @@ System.Drawing.FontStyle.Underline);
 		printFirstSection = false;
 		chainPrintRow = 0;
 		top = top + 15;
-		font = new System.Drawing.Font(this.Font.FontFamily, 12, System.Drawing.FontStyle.Bold |
-System.Drawing.FontStyle.Underline);
+		font = new Font(this.Font.FontFamily, 12, FontStyle.Bold |
+FontStyle.Underline);
 		e.Graphics.DrawString(StringTable.Get(587953176), font, brush, left, top);
-		font = new System.Drawing.Font(this.Font.FontFamily, 10, System.Drawing.FontStyle.Bold);
+		font = new Font(this.Font.FontFamily, 10, FontStyle.Bold);
 		top = top + 15;
 		top = top + 15;
 		e.Graphics.DrawString(StringTable.Get(587953808), font, brush, left, top);
@@ -698,8 +698,8 @@ System.Drawing.FontStyle.Underline);
 		e.Graphics.DrawString(StringTable.Get(587938985), font, brush, left + 710, top);
 		top = top + 6;
 		top = top + 15;
-		font = new System.Drawing.Font(this.Font.FontFamily, 10, System.Drawing.FontStyle.Bold |
-System.Drawing.FontStyle.Underline);
+		font = new Font(this.Font.FontFamily, 10, FontStyle.Bold |
+FontStyle.Underline);
 		e.Graphics.DrawString(StringTable.Get(587939071), font, brush, left + 100, top);
 		e.Graphics.DrawString(StringTable.Get(587949937), font, brush, left + 170, top);
 		e.Graphics.DrawString(StringTable.Get(587939071), font, brush, left + 260, top);
@@ -710,7 +710,7 @@ System.Drawing.FontStyle.Underline);
 		e.Graphics.DrawString(StringTable.Get(587946414), font, brush, left + 710, top);
 		top = top + 6;
 		top = top + 15;
-		font = new System.Drawing.Font(this.Font.FontFamily, 10);
+		font = new Font(this.Font.FontFamily, 10);
 		while (summaryPrintRow < summaryGrid.Rows.Count - 2)
 		{
 			string symbol = summaryGrid[summaryPrintRow + 2, 0].ToString();
@@ -726,8 +726,8 @@ System.Drawing.FontStyle.Underline);
 			{
 				top = top - 10;
 				top = top + 15;
-				font = new System.Drawing.Font(this.Font.FontFamily, 10, System.Drawing.FontStyle.Bold |
-System.Drawing.FontStyle.Underline);
+				font = new Font(this.Font.FontFamily, 10, FontStyle.Bold |
+FontStyle.Underline);
 			}
 			e.Graphics.DrawString(symbol, font, brush, left, top);
 			size = e.Graphics.MeasureString(value1, font);

@@ -22,7 +22,7 @@ public sealed class MessageLogForm : BaseForm
     static CellStyle summaryStyle;
 
     int newRowNumber;
-    C1.Win.C1FlexGrid.Row statusRow;
+    Row statusRow;
 
     Point startPoint = new Point(0, 0);
 
@@ -261,7 +261,7 @@ public sealed class MessageLogForm : BaseForm
                         message = String.Format(StringTable.Get(587923795), orderType, fields[11], fields[8].Replace("/09 ", String.Empty), fields[12], fields[9], fields[7].Replace("/09 ", String.Empty), fields[1], detail, expiryNote, fields[17]);
                         row[1] = message;
                         if (Settings.Default.mnuBeepOnExecution_Checked)
-                            System.Console.Beep(810, 50);
+                            Console.Beep(810, 50);
                     }
 
                     if (fields[14].Contains("EmriGerçekleşmiştirESBAŞARI"))
@@ -348,7 +348,7 @@ public sealed class MessageLogForm : BaseForm
                         message = String.Format(StringTable.Get(587988327), orderType, fields[11], fields[7], fields[12], fields[6], fields[1], detail, expiryNote, fields[17]);
 
                         if (Settings.Default.mnuBeepOnCancel_Checked)
-                            System.Console.Beep(250, 55);
+                            Console.Beep(250, 55);
                     }
 
                     if (message.Length > 5)
@@ -500,113 +500,113 @@ public sealed class MessageLogForm : BaseForm
         this.messageGrid.Cols[2].Visible = false;
 
         summaryStyle = this.summaryGrid.Styles.Add("CELL1STYLE");
-        summaryStyle.BackColor = System.Drawing.Color.AliceBlue;
-        summaryStyle.ForeColor = System.Drawing.Color.Red;
+        summaryStyle.BackColor = Color.AliceBlue;
+        summaryStyle.ForeColor = Color.Red;
 
         summaryStyle = this.summaryGrid.Styles.Add("CELL2STYLE");
-        summaryStyle.BackColor = System.Drawing.Color.White;
-        summaryStyle.ForeColor = System.Drawing.Color.Black;
+        summaryStyle.BackColor = Color.White;
+        summaryStyle.ForeColor = Color.Black;
 
         cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587954944));
-        cellStyle.BackColor = System.Drawing.Color.FromArgb(167, 220, 246);
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(13, 81, 115);
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.BackColor = Color.FromArgb(167, 220, 246);
+        cellStyle.ForeColor = Color.FromArgb(13, 81, 115);
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587955005), cellStyle);
         cellStyle = this.messageGrid.Styles.Add("BANKER");
-        cellStyle.BackColor = System.Drawing.Color.FromArgb(167, 220, 246);
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(0, 0, 255);
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.BackColor = Color.FromArgb(167, 220, 246);
+        cellStyle.ForeColor = Color.FromArgb(0, 0, 255);
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add("CHOCO");
-        cellStyle.BackColor = System.Drawing.Color.FromArgb(227, 211, 162);
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(207, 64, 56);
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.BackColor = Color.FromArgb(227, 211, 162);
+        cellStyle.ForeColor = Color.FromArgb(207, 64, 56);
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587954954));
-        cellStyle.BackColor = System.Drawing.Color.FromArgb(227, 211, 162);
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(89, 75, 29);
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.BackColor = Color.FromArgb(227, 211, 162);
+        cellStyle.ForeColor = Color.FromArgb(89, 75, 29);
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587955141), cellStyle);
 
         cellStyle = this.messageGrid.Styles.Add("ORO");
-        cellStyle.BackColor = System.Drawing.Color.FromArgb(192, 192, 192);
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(13, 81, 115);
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.BackColor = Color.FromArgb(192, 192, 192);
+        cellStyle.ForeColor = Color.FromArgb(13, 81, 115);
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add("ORCH", cellStyle);
         cellStyle = this.messageGrid.Styles.Add("PRI");
-        cellStyle.BackColor = System.Drawing.Color.FromArgb(192, 192, 192);
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(89, 75, 29);
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.BackColor = Color.FromArgb(192, 192, 192);
+        cellStyle.ForeColor = Color.FromArgb(89, 75, 29);
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add("PRICHO", cellStyle);
 
         cellStyle = this.messageGrid.Styles.Add("RONY");
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(10, 81, 115);
-        cellStyle.BackColor = System.Drawing.Color.WhiteSmoke;
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.ForeColor = Color.FromArgb(10, 81, 115);
+        cellStyle.BackColor = Color.WhiteSmoke;
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add("RONCH", cellStyle);
         cellStyle = this.messageGrid.Styles.Add("RORC");
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(165, 130, 14);
-        cellStyle.BackColor = System.Drawing.Color.WhiteSmoke;
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.ForeColor = Color.FromArgb(165, 130, 14);
+        cellStyle.BackColor = Color.WhiteSmoke;
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add("RORCH", cellStyle);
         cellStyle = this.messageGrid.Styles.Add("PROY");
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(89, 75, 29);
-        cellStyle.BackColor = System.Drawing.Color.FromArgb(253, 208, 224);
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.ForeColor = Color.FromArgb(89, 75, 29);
+        cellStyle.BackColor = Color.FromArgb(253, 208, 224);
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add("PROCH", cellStyle);
         cellStyle = this.messageGrid.Styles.Add("RED1");
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(13, 81, 115);
-        cellStyle.BackColor = System.Drawing.Color.FromArgb(253, 208, 224);
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.ForeColor = Color.FromArgb(13, 81, 115);
+        cellStyle.BackColor = Color.FromArgb(253, 208, 224);
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add("RED1CHO", cellStyle);
 
         cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587924089));
-        cellStyle.ForeColor = System.Drawing.Color.Black;
-        cellStyle.BackColor = System.Drawing.Color.AliceBlue;
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.ForeColor = Color.Black;
+        cellStyle.BackColor = Color.AliceBlue;
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587924369));
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(225, 225, 0);
-        cellStyle.BackColor = System.Drawing.Color.FromArgb(36, 83, 125);
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.ForeColor = Color.FromArgb(225, 225, 0);
+        cellStyle.BackColor = Color.FromArgb(36, 83, 125);
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add("BEKLEYEN");
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(5, 60, 160);
-        cellStyle.BackColor = System.Drawing.Color.White;
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.ForeColor = Color.FromArgb(5, 60, 160);
+        cellStyle.BackColor = Color.White;
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add("BEKLER");
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(193, 18, 160);
-        cellStyle.BackColor = System.Drawing.Color.White;
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.ForeColor = Color.FromArgb(193, 18, 160);
+        cellStyle.BackColor = Color.White;
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add(StringTable.Get(587936860));
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(5, 60, 160);
-        cellStyle.BackColor = System.Drawing.Color.White;
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.ForeColor = Color.FromArgb(5, 60, 160);
+        cellStyle.BackColor = Color.White;
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add("S");
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(193, 18, 160);
-        cellStyle.BackColor = System.Drawing.Color.White;
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.ForeColor = Color.FromArgb(193, 18, 160);
+        cellStyle.BackColor = Color.White;
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add("BB");
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(5, 60, 160);
-        cellStyle.BackColor = System.Drawing.Color.FromArgb(166, 210, 255);
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.ForeColor = Color.FromArgb(5, 60, 160);
+        cellStyle.BackColor = Color.FromArgb(166, 210, 255);
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
 
         cellStyle = this.messageGrid.Styles.Add("SS");
-        cellStyle.ForeColor = System.Drawing.Color.FromArgb(193, 18, 160);
-        cellStyle.BackColor = System.Drawing.Color.FromArgb(247, 204, 240);
-        cellStyle.Font = new System.Drawing.Font("Tahoma", fontSize, FontStyle.Bold);
+        cellStyle.ForeColor = Color.FromArgb(193, 18, 160);
+        cellStyle.BackColor = Color.FromArgb(247, 204, 240);
+        cellStyle.Font = new Font("Tahoma", fontSize, FontStyle.Bold);
     }
 
     private void MessageLogForm_Load(object sender, EventArgs e)
@@ -620,7 +620,7 @@ public sealed class MessageLogForm : BaseForm
             if ((e.Button == MouseButtons.Left) && SharedState.IsOnline)
             {
                 // Get The Row in which the mouse up happened 
-                C1.Win.C1FlexGrid.HitTestInfo rowHitInfo = this.messageGrid.HitTest(e.X, e.Y);
+                HitTestInfo rowHitInfo = this.messageGrid.HitTest(e.X, e.Y);
 
                 if (rowHitInfo.Row < 0) return;
                 int row = rowHitInfo.Row;
@@ -689,7 +689,7 @@ public sealed class MessageLogForm : BaseForm
             if (e.Button == MouseButtons.Right)
             {
                 // Get The Row in which the mouse up happened 
-                C1.Win.C1FlexGrid.HitTestInfo rowHitInfo = this.messageGrid.HitTest(e.X, e.Y);
+                HitTestInfo rowHitInfo = this.messageGrid.HitTest(e.X, e.Y);
                 if (rowHitInfo.Row < 0) return;
                 int row = rowHitInfo.Row;
                 string text;
@@ -775,7 +775,7 @@ public sealed class MessageLogForm : BaseForm
     {
         try
         {
-            C1.Win.C1FlexGrid.HitTestInfo hitTest = this.summaryGrid.HitTest(e.X, e.Y);
+            HitTestInfo hitTest = this.summaryGrid.HitTest(e.X, e.Y);
 
             if (!this.summaryGrid.Rows[hitTest.Row].IsNode)
             {

@@ -44,9 +44,9 @@ public sealed class StockLedgerForm : BaseForm
 
     public StockLedgerForm(MainForm _owner) { owner = _owner; InitializeComponent(); }
 
-    private delegate void FillGridDelegate(System.Collections.Hashtable trades, int count);
+    private delegate void FillGridDelegate(Hashtable trades, int count);
 
-    void InvokeFillRows(System.Collections.Hashtable trades, int count)
+    void InvokeFillRows(Hashtable trades, int count)
     {
         try
         {
@@ -65,7 +65,7 @@ public sealed class StockLedgerForm : BaseForm
         }
     }
 
-    void FillRows(System.Collections.Hashtable trades, int count)
+    void FillRows(Hashtable trades, int count)
     {
         grid.Rows.Count = 1;
 
@@ -153,7 +153,7 @@ public sealed class StockLedgerForm : BaseForm
         object tmpLock;
 
         tmpLock = syncLock;
-        System.Threading.Monitor.Enter(tmpLock);
+        Monitor.Enter(tmpLock);
         try
         {
             grid.Rows.MinSize = 25;
@@ -349,7 +349,7 @@ public sealed class StockLedgerForm : BaseForm
             Monitor.Exit(tmpLock);
         }
 
-        RequestQuery(null, (EventArgs)null);
+        RequestQuery(null, null);
     }
 
     void RemoveTotalRows()
@@ -483,7 +483,7 @@ public sealed class StockLedgerForm : BaseForm
     {
         if (e.KeyChar == '\r')
         {
-            RequestQuery(sender, (EventArgs)null);
+            RequestQuery(sender, null);
         }
 
         if (e.KeyChar >= 'A' && e.KeyChar <= 'Z'
@@ -681,9 +681,9 @@ public sealed class StockLedgerForm : BaseForm
         e.HasMorePages = false;
     }
 
-    void printDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
+    void printDocument_BeginPrint(object sender, PrintEventArgs e)
     {
-        if (printDocument.PrintController.IsPreview == false)
+        if (!printDocument.PrintController.IsPreview)
         {
             PrintDialog printDialog1 = new PrintDialog();
             printDocument.DocumentName = StringTable.Get(587939398);

@@ -27,7 +27,7 @@ public sealed class TradeLogForm : BaseForm
     private Button btnPrint;
     private PrintPreviewDialog printPreviewDialog;
     private PrintDocument printDocument;
-    private C1.Win.C1FlexGrid.C1FlexGrid grid;
+    private C1FlexGrid grid;
     private ContextMenuStrip cmsMatchMode;
     private ToolStripMenuItem menuExact;
     private ToolStripMenuItem menuStartsWith;
@@ -147,8 +147,8 @@ public sealed class TradeLogForm : BaseForm
         foreach (var line in lines)
         {
             var fields = line.Split(',');
-            var client = fields[0].ToString();
-            var symbol = fields[1].ToString();
+            var client = fields[0];
+            var symbol = fields[1];
             if ((txtClient.Text == client) || (txtClient.Text == string.Empty))
             {
                 if (txtSymbol.Text == symbol && lblMatchMode.Text == StringTable.Get(587945982) || (txtSymbol.Text == string.Empty) || (symbol.StartsWith(txtSymbol.Text) && lblMatchMode.Text == StringTable.Get(587945958)) || (txtSymbol.Text == string.Empty) || (symbol.EndsWith(txtSymbol.Text) && lblMatchMode.Text == StringTable.Get(587952287)) || (txtSymbol.Text == string.Empty))
@@ -619,7 +619,7 @@ public sealed class TradeLogForm : BaseForm
     #endregion
 
     #region GrpChange
-    private void grid_AfterSort(object sender, C1.Win.C1FlexGrid.SortColEventArgs e)
+    private void grid_AfterSort(object sender, SortColEventArgs e)
     {
         lock (syncLock)
         {

@@ -168,7 +168,7 @@ public sealed class TradelogForm : BaseForm
 		row[StringTable.Get(587953808)] = StringTable.Get(587945695);
 		row[StringTable.Get(587953489)] = StringTable.Get(587945695);
 		row[StringTable.Get(587951974)] = longQty;
-		row[StringTable.Get(587951979)] = ((longQty != 0) ? Math.Round(longAmount / (double)longQty, 2) : 0.0);
+		row[StringTable.Get(587951979)] = ((longQty != 0) ? Math.Round(longAmount / longQty, 2) : 0.0);
 		row[StringTable.Get(587951937)] = shortQty;
 		row[StringTable.Get(587951991)] = ((shortQty != 0.0) ? Math.Round(shortAmount / shortQty, 2) : 0.0);
 		double roundedLong = Math.Round(longAmount, 2);
@@ -502,45 +502,45 @@ public sealed class TradelogForm : BaseForm
 		string fontName = cellStyle.Font.FontFamily.Name;
 		cellStyle.BackColor = Color.Black;
 		cellStyle.ForeColor = Color.White;
-		cellStyle.Font = new System.Drawing.Font(base.Font.FontFamily, size, FontStyle.Bold);
+		cellStyle.Font = new Font(base.Font.FontFamily, size, FontStyle.Bold);
 		cellStyle = grid.Styles[CellStyleEnum.Subtotal0];
-		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle.Font = new Font(fontName, size, FontStyle.Bold);
 		cellStyle.BackColor = Color.DarkBlue;
 		cellStyle.ForeColor = Color.White;
-		cellStyle.Font = new System.Drawing.Font(base.Font.FontFamily, size, FontStyle.Bold);
-		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle.Font = new Font(base.Font.FontFamily, size, FontStyle.Bold);
+		cellStyle.Font = new Font(fontName, size, FontStyle.Bold);
 		cellStyle = grid.Styles[CellStyleEnum.Subtotal1];
 		cellStyle.BackColor = Color.DarkRed;
 		cellStyle.ForeColor = Color.White;
-		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle.Font = new Font(fontName, size, FontStyle.Bold);
 		cellStyle = grid.Styles.Add(StringTable.Get(587954954));
 		cellStyle.BackColor = Color.FromArgb(227, 211, 162);
 		cellStyle.ForeColor = Color.FromArgb(126, 95, 1);
-		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle.Font = new Font(fontName, size, FontStyle.Bold);
 		cellStyle = grid.Styles.Add(StringTable.Get(587955141), cellStyle);
 		cellStyle = grid.Styles.Add(StringTable.Get(587988134));
 		cellStyle.BackColor = Color.FromArgb(227, 211, 162);
 		cellStyle.ForeColor = Color.FromArgb(207, 64, 56);
-		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle.Font = new Font(fontName, size, FontStyle.Bold);
 		cellStyle = grid.Styles.Add(StringTable.Get(587979119), cellStyle);
 		cellStyle = grid.Styles.Add(StringTable.Get(587954944));
 		cellStyle.BackColor = Color.FromArgb(167, 220, 246);
 		cellStyle.ForeColor = Color.FromArgb(9, 116, 168);
-		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle.Font = new Font(fontName, size, FontStyle.Bold);
 		cellStyle = grid.Styles.Add(StringTable.Get(587955005), cellStyle);
 		cellStyle = grid.Styles.Add(StringTable.Get(587988144));
 		cellStyle.BackColor = Color.FromArgb(167, 220, 246);
 		cellStyle.ForeColor = Color.FromArgb(0, 0, 255);
-		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle.Font = new Font(fontName, size, FontStyle.Bold);
 		cellStyle = grid.Styles.Add(StringTable.Get(587979039), cellStyle);
 		cellStyle = grid.Styles.Add(StringTable.Get(587951694));
 		cellStyle.ForeColor = Color.Black;
 		cellStyle.BackColor = Color.LightGray;
-		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle.Font = new Font(fontName, size, FontStyle.Bold);
 		cellStyle = grid.Styles.Add(StringTable.Get(587951737));
 		cellStyle.ForeColor = Color.Black;
 		cellStyle.BackColor = Color.LightGray;
-		cellStyle.Font = new System.Drawing.Font(fontName, size, FontStyle.Bold);
+		cellStyle.Font = new Font(fontName, size, FontStyle.Bold);
 	}
 
 	private void RemoveSummaryRows()
@@ -591,9 +591,9 @@ public sealed class TradelogForm : BaseForm
 				row.AllowMerging = true;
 				row[StringTable.Get(587953808)] = (row[StringTable.Get(587953489)] = string.Format(StringTable.Get(587950558), previousSymbol));
 				row[2] = string.Format(StringTable.Get(587935935), groupLongQty, groupLongCount);
-				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
+				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / groupLongQty), 2);
 				row[4] = string.Format(StringTable.Get(587935935), groupShortQty, groupShortCount);
-				row[5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / (double)groupShortQty), 2);
+				row[5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / groupShortQty), 2);
 				double longRounded = Math.Round(groupLongAmount, 2);
 				double shortRounded = Math.Round(groupShortAmount, 2);
 				row[StringTable.Get(587945330)] = (row[StringTable.Get(587954159)] = string.Format(StringTable.Get(587979395), longRounded));
@@ -617,10 +617,10 @@ public sealed class TradelogForm : BaseForm
 				groupShortQty += shortQty;
 				totalLongQty += longQty;
 				totalShortQty += shortQty;
-				groupLongAmount += Convert.ToDouble(grid[i, 3]) * (double)longQty;
-				groupShortAmount += Convert.ToDouble(grid[i, 5]) * (double)shortQty;
-				totalLongAmount += Convert.ToDouble(grid[i, 3]) * (double)longQty;
-				totalShortAmount += Convert.ToDouble(grid[i, 5]) * (double)shortQty;
+				groupLongAmount += Convert.ToDouble(grid[i, 3]) * longQty;
+				groupShortAmount += Convert.ToDouble(grid[i, 5]) * shortQty;
+				totalLongAmount += Convert.ToDouble(grid[i, 3]) * longQty;
+				totalShortAmount += Convert.ToDouble(grid[i, 5]) * shortQty;
 				if (longQty > 0)
 				{
 					groupLongCount++;
@@ -634,8 +634,8 @@ public sealed class TradelogForm : BaseForm
 		Row totalRow = grid.Rows[grid.Rows.Count - 1];
 		totalRow.AllowMerging = true;
 		totalRow[StringTable.Get(587953808)] = (totalRow[StringTable.Get(587953489)] = StringTable.Get(587945695));
-		totalRow[StringTable.Get(587951979)] = Math.Round((totalLongQty == 0) ? 0.0 : (totalLongAmount / (double)totalLongQty), 2);
-		totalRow[StringTable.Get(587951991)] = Math.Round((totalShortQty == 0) ? 0.0 : (totalShortAmount / (double)totalShortQty), 2);
+		totalRow[StringTable.Get(587951979)] = Math.Round((totalLongQty == 0) ? 0.0 : (totalLongAmount / totalLongQty), 2);
+		totalRow[StringTable.Get(587951991)] = Math.Round((totalShortQty == 0) ? 0.0 : (totalShortAmount / totalShortQty), 2);
 		totalRow[StringTable.Get(587951974)] = totalLongQty;
 		totalRow[StringTable.Get(587951937)] = totalShortQty;
 		totalRow[StringTable.Get(587945330)] = (totalRow[StringTable.Get(587954159)] = string.Format(StringTable.Get(587979395), totalLongAmount));
@@ -686,9 +686,9 @@ public sealed class TradelogForm : BaseForm
 				cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 				row[0] = (row[1] = string.Format(StringTable.Get(587950558), previousSymbol));
 				row[2] = groupLongQty;
-				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
+				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / groupLongQty), 2);
 				row[4] = groupShortQty;
-				row[5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / (double)groupShortQty), 2);
+				row[5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / groupShortQty), 2);
 				double longRounded = Math.Round(groupLongAmount, 2);
 				double shortRounded = Math.Round(groupShortAmount, 2);
 				row[StringTable.Get(587945330)] = (row[StringTable.Get(587954159)] = string.Format(StringTable.Get(587979046), longRounded, longCount));
@@ -704,8 +704,8 @@ public sealed class TradelogForm : BaseForm
 				shortQty = Convert.ToInt32(grid[i, 4]);
 				groupLongQty = longQty;
 				groupShortQty = shortQty;
-				groupLongAmount = Convert.ToDouble(grid[i, 3]) * (double)longQty;
-				groupShortAmount = Convert.ToDouble(grid[i, 5]) * (double)shortQty;
+				groupLongAmount = Convert.ToDouble(grid[i, 3]) * longQty;
+				groupShortAmount = Convert.ToDouble(grid[i, 5]) * shortQty;
 				longCount = 0;
 				shortCount = 0;
 			}
@@ -717,8 +717,8 @@ public sealed class TradelogForm : BaseForm
 				shortQty = Convert.ToInt32(grid[i, 4]);
 				groupLongQty += longQty;
 				groupShortQty += shortQty;
-				groupLongAmount += Convert.ToDouble(grid[i, 3]) * (double)longQty;
-				groupShortAmount += Convert.ToDouble(grid[i, 5]) * (double)shortQty;
+				groupLongAmount += Convert.ToDouble(grid[i, 3]) * longQty;
+				groupShortAmount += Convert.ToDouble(grid[i, 5]) * shortQty;
 				if (longQty > 0)
 				{
 					longCount++;
@@ -759,9 +759,9 @@ public sealed class TradelogForm : BaseForm
 				cellRange.Style = grid.Styles[StringTable.Get(587951737)];
 				row[0] = (row[1] = string.Format(StringTable.Get(587951764), previousClient));
 				row[2] = groupLongQty;
-				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
+				row[3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / groupLongQty), 2);
 				row[4] = groupShortQty;
-				row[5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / (double)groupShortQty), 2);
+				row[5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / groupShortQty), 2);
 				double longRounded = Math.Round(groupLongAmount, 2);
 				double shortRounded = Math.Round(groupShortAmount, 2);
 				row[StringTable.Get(587945330)] = (row[StringTable.Get(587954159)] = string.Format(StringTable.Get(587979395), longRounded));
@@ -785,14 +785,14 @@ public sealed class TradelogForm : BaseForm
 			int rowShortQty = Convert.ToInt32(grid[k, 4]);
 			groupLongQty += rowLongQty;
 			groupShortQty += rowShortQty;
-			groupLongAmount += Convert.ToDouble(grid[k, 3]) * (double)rowLongQty;
-			groupShortAmount += Convert.ToDouble(grid[k, 5]) * (double)rowShortQty;
+			groupLongAmount += Convert.ToDouble(grid[k, 3]) * rowLongQty;
+			groupShortAmount += Convert.ToDouble(grid[k, 5]) * rowShortQty;
 		}
 		totalRow[0] = (totalRow[1] = StringTable.Get(587945695));
 		totalRow[2] = totalLongQty;
-		totalRow[3] = Math.Round((totalLongQty == 0) ? 0.0 : (totalLongAmount / (double)totalLongQty), 2);
+		totalRow[3] = Math.Round((totalLongQty == 0) ? 0.0 : (totalLongAmount / totalLongQty), 2);
 		totalRow[4] = totalShortQty;
-		totalRow[5] = Math.Round((totalShortQty == 0) ? 0.0 : (totalShortAmount / (double)totalShortQty), 2);
+		totalRow[5] = Math.Round((totalShortQty == 0) ? 0.0 : (totalShortAmount / totalShortQty), 2);
 		totalRow[StringTable.Get(587945330)] = (totalRow[StringTable.Get(587954159)] = string.Format(StringTable.Get(587979395), totalLongAmount));
 		totalRow[StringTable.Get(587950438)] = (totalRow[StringTable.Get(587949900)] = string.Format(StringTable.Get(587979430), totalShortAmount));
 		totalRow[StringTable.Get(587950367)] = (totalRow[StringTable.Get(587954091)] = string.Format(StringTable.Get(587979098), totalShortAmount - totalLongAmount));
@@ -838,8 +838,8 @@ public sealed class TradelogForm : BaseForm
 				grid[i, 1] = Math.Round(groupLongAmount, 2);
 				grid[i, 2] = groupLongQty;
 				grid[i, 4] = groupShortQty;
-				grid[i, 3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / (double)groupLongQty), 2);
-				grid[i, 5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / (double)groupShortQty), 2);
+				grid[i, 3] = Math.Round((groupLongAmount == 0.0) ? 0.0 : (groupLongAmount / groupLongQty), 2);
+				grid[i, 5] = Math.Round((groupShortAmount == 0.0) ? 0.0 : (groupShortAmount / groupShortQty), 2);
 				grid[i, 6] = Math.Round(groupShortAmount, 2);
 				grid[i, brokerIndex] = currentBroker;
 				i++;
@@ -850,8 +850,8 @@ public sealed class TradelogForm : BaseForm
 				shortQty = Convert.ToInt32(grid[i, 4]);
 				groupLongQty = longQty;
 				groupShortQty = shortQty;
-				groupLongAmount = Convert.ToDouble(grid[i, 3]) * (double)longQty;
-				groupShortAmount = Convert.ToDouble(grid[i, 5]) * (double)shortQty;
+				groupLongAmount = Convert.ToDouble(grid[i, 3]) * longQty;
+				groupShortAmount = Convert.ToDouble(grid[i, 5]) * shortQty;
 			}
 			else
 			{
@@ -861,8 +861,8 @@ public sealed class TradelogForm : BaseForm
 				shortQty = Convert.ToInt32(grid[i, 4]);
 				groupLongQty += longQty;
 				groupShortQty += shortQty;
-				groupLongAmount += Convert.ToDouble(grid[i, 3]) * (double)longQty;
-				groupShortAmount += Convert.ToDouble(grid[i, 5]) * (double)shortQty;
+				groupLongAmount += Convert.ToDouble(grid[i, 3]) * longQty;
+				groupShortAmount += Convert.ToDouble(grid[i, 5]) * shortQty;
 			}
 			totalLongQty += Convert.ToInt32(grid[i, 2]);
 			totalShortQty += Convert.ToInt32(grid[i, 4]);
@@ -895,9 +895,9 @@ public sealed class TradelogForm : BaseForm
 				grid[groupRow + 1, 0] = string.Format(StringTable.Get(587951764), previousBroker);
 				grid[groupRow + 1, 1] = Math.Round(groupLongAmount, 2);
 				grid[groupRow + 1, 2] = groupLongQty;
-				grid[groupRow + 1, 3] = ((groupLongQty != 0) ? Math.Round(groupLongAmount / (double)groupLongQty) : 0.0);
+				grid[groupRow + 1, 3] = ((groupLongQty != 0) ? Math.Round(groupLongAmount / groupLongQty) : 0.0);
 				grid[groupRow + 1, 4] = groupShortQty;
-				grid[groupRow + 1, 5] = ((groupShortQty != 0) ? Math.Round(groupShortAmount / (double)groupShortQty) : 0.0);
+				grid[groupRow + 1, 5] = ((groupShortQty != 0) ? Math.Round(groupShortAmount / groupShortQty) : 0.0);
 				grid[groupRow + 1, 6] = Math.Round(groupShortAmount, 2);
 				grid[groupRow + 1, StringTable.Get(587950438)] = previousBroker;
 				groupLongQty = 0;
@@ -916,16 +916,16 @@ public sealed class TradelogForm : BaseForm
 			int rowShortQty = Convert.ToInt32(grid[k, 4]);
 			groupLongQty += rowLongQty;
 			groupShortQty += rowShortQty;
-			groupLongAmount += Convert.ToDouble(grid[k, 3]) * (double)rowLongQty;
-			groupShortAmount += Convert.ToDouble(grid[k, 5]) * (double)rowShortQty;
+			groupLongAmount += Convert.ToDouble(grid[k, 3]) * rowLongQty;
+			groupShortAmount += Convert.ToDouble(grid[k, 5]) * rowShortQty;
 		}
 		grid[grid.Rows.Count - 1, StringTable.Get(587953808)] = StringTable.Get(587945695);
-		grid[grid.Rows.Count - 1, 1] = NumberFormatter.FormatNumber((totalLongQty == 0) ? StringTable.Get(587954968) : (totalLongAmount / (double)totalLongQty + string.Empty));
+		grid[grid.Rows.Count - 1, 1] = NumberFormatter.FormatNumber((totalLongQty == 0) ? StringTable.Get(587954968) : (totalLongAmount / totalLongQty + string.Empty));
 		grid[grid.Rows.Count - 1, 2] = string.Format(StringTable.Get(587979247), totalLongQty);
 		grid[grid.Rows.Count - 1, 4] = string.Format(StringTable.Get(587979247), totalShortQty);
 		grid[grid.Rows.Count - 1, 3] = string.Format(StringTable.Get(587979247), totalLongAmount);
 		grid[grid.Rows.Count - 1, 5] = string.Format(StringTable.Get(587979247), totalShortAmount);
-		grid[grid.Rows.Count - 1, 6] = NumberFormatter.FormatNumber((totalShortQty == 0) ? StringTable.Get(587954968) : (totalShortAmount / (double)totalShortQty + string.Empty));
+		grid[grid.Rows.Count - 1, 6] = NumberFormatter.FormatNumber((totalShortQty == 0) ? StringTable.Get(587954968) : (totalShortAmount / totalShortQty + string.Empty));
 		grid[grid.Rows.Count - 1, StringTable.Get(587950438)] = StringTable.Get(587945706);
 		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
 		cellRange.Style = grid.Styles[StringTable.Get(587951737)];
@@ -960,7 +960,7 @@ public sealed class TradelogForm : BaseForm
 		}
 	}
 
-	private void TextBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+	private void TextBox_KeyPress(object sender, KeyPressEventArgs e)
 	{
 		if (e.KeyChar == '\r')
 		{
@@ -1007,7 +1007,7 @@ public sealed class TradelogForm : BaseForm
 		int left = 50;
 		int top = e.MarginBounds.Top;
 		Brush brush = new SolidBrush(Color.Black);
-		System.Drawing.Font font = new System.Drawing.Font(base.Font.FontFamily, 10f, FontStyle.Bold);
+		Font font = new Font(base.Font.FontFamily, 10f, FontStyle.Bold);
 		SizeF size = default(SizeF);
 		size = e.Graphics.MeasureString(SharedState.Phone, font);
 		int titleLeft = (e.MarginBounds.Width - (int)size.Width) / 2;
@@ -1037,7 +1037,7 @@ public sealed class TradelogForm : BaseForm
 			string symbol = grid[printRowIndex + 1, StringTable.Get(587952303)].ToString();
 			if (!symbol.Contains(StringTable.Get(587952263)))
 			{
-				font = new System.Drawing.Font(base.Font.FontFamily, 10f);
+				font = new Font(base.Font.FontFamily, 10f);
 				string exchange = grid[printRowIndex + 1, StringTable.Get(587953489)].ToString();
 				string orderNo = grid[printRowIndex + 1, StringTable.Get(587945330)].ToString();
 				string branch = grid[printRowIndex + 1, StringTable.Get(587950367)].ToString();
@@ -1079,7 +1079,7 @@ public sealed class TradelogForm : BaseForm
 				top += 3;
 				if (symbol.Contains(StringTable.Get(587952263)))
 				{
-					font = new System.Drawing.Font(base.Font.FontFamily, 10f, FontStyle.Bold);
+					font = new Font(base.Font.FontFamily, 10f, FontStyle.Bold);
 					string longText = string.Format(StringTable.Get(587945246), grid[printRowIndex + 1, 2], grid[printRowIndex + 1, 3]);
 					string shortText = string.Format(StringTable.Get(587945246), grid[printRowIndex + 1, 4], grid[printRowIndex + 1, 5]);
 					string column6 = grid[printRowIndex + 1, 6].ToString();
@@ -1180,7 +1180,7 @@ public sealed class TradelogForm : BaseForm
 	{
 		if (!printDocument.PrintController.IsPreview)
 		{
-			System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
+			PrintDialog printDialog = new PrintDialog();
 			printDocument.DocumentName = StringTable.Get(587953224);
 			printDialog.Document = printDocument;
 			printDialog.AllowSelection = false;
@@ -1244,7 +1244,7 @@ public sealed class TradelogForm : BaseForm
 	private void SaveColumnLayout()
 	{
 		string columnInfo = grid.ColumnInfo;
-		System.IO.FileInfo fileInfo = new System.IO.FileInfo(StringTable.Get(587978888));
+		FileInfo fileInfo = new FileInfo(StringTable.Get(587978888));
 		StreamWriter streamWriter = fileInfo.CreateText();
 		streamWriter.WriteLine(columnInfo);
 		streamWriter.Close();
@@ -1252,9 +1252,9 @@ public sealed class TradelogForm : BaseForm
 
 	private void LoadColumnLayout()
 	{
-		if (System.IO.File.Exists(StringTable.Get(587978888)))
+		if (File.Exists(StringTable.Get(587978888)))
 		{
-			System.IO.FileInfo fileInfo = new System.IO.FileInfo(StringTable.Get(587978888));
+			FileInfo fileInfo = new FileInfo(StringTable.Get(587978888));
 			StreamReader streamReader = fileInfo.OpenText();
 			string columnInfo = streamReader.ReadLine();
 			streamReader.Close();
@@ -1286,7 +1286,7 @@ public sealed class TradelogForm : BaseForm
 		}
 	}
 
-	private void TimeBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+	private void TimeBox_KeyPress(object sender, KeyPressEventArgs e)
 	{
 		if (e.KeyChar == '\r')
 		{
