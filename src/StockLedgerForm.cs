@@ -12,7 +12,7 @@ public sealed class StockLedgerForm : BaseForm
     private static CellRange cellRange;
     private static CellStyle cellStyle;
     private bool IsFormLoaded = false;
-    int printRecords = 0;
+    int printRowIndex = 0;
 
     private IContainer components;
     private Panel panelTop;
@@ -523,7 +523,7 @@ public sealed class StockLedgerForm : BaseForm
 
     void btnPrtExport_Click(object sender, EventArgs e)
     {
-        printRecords = 0;
+        printRowIndex = 0;
 
         grid.Cols[StringTable.Get(587949919)].Visible = false;
         grid.Cols[StringTable.Get(587952267)].Visible = false;
@@ -581,27 +581,27 @@ public sealed class StockLedgerForm : BaseForm
                                 + "___________", TitleFont, blackbrush, X, Y);
         Y = Y + 15;
 
-        while (printRecords < grid.Rows.Count - 1)
+        while (printRowIndex < grid.Rows.Count - 1)
         {
-            string scrip = grid[printRecords + 1, StringTable.Get(587952303)].ToString();
+            string scrip = grid[printRowIndex + 1, StringTable.Get(587952303)].ToString();
 
             if (!scrip.Contains(StringTable.Get(587952263)))
             {
                 TitleFont = new Font(this.Font.FontFamily, 10);
 
-                string date = grid[printRecords + 1, StringTable.Get(587939409)].ToString();
-                string exchange = grid[printRecords + 1, StringTable.Get(587953489)].ToString();
-                string orderNo = grid[printRecords + 1, StringTable.Get(587952267)].ToString();
-                string quantity = grid[printRecords + 1, StringTable.Get(587951974)].ToString();
-                string side = grid[printRecords + 1, StringTable.Get(587945312)].ToString();
-                string time = grid[printRecords + 1, StringTable.Get(587945323)].ToString();
-                string rate = NumberFormatter.FormatPrice(grid[printRecords + 1, StringTable.Get(587951979)].ToString());
-                string client = grid[printRecords + 1, StringTable.Get(587950438)].ToString();
+                string date = grid[printRowIndex + 1, StringTable.Get(587939409)].ToString();
+                string exchange = grid[printRowIndex + 1, StringTable.Get(587953489)].ToString();
+                string orderNo = grid[printRowIndex + 1, StringTable.Get(587952267)].ToString();
+                string quantity = grid[printRowIndex + 1, StringTable.Get(587951974)].ToString();
+                string side = grid[printRowIndex + 1, StringTable.Get(587945312)].ToString();
+                string time = grid[printRowIndex + 1, StringTable.Get(587945323)].ToString();
+                string rate = NumberFormatter.FormatPrice(grid[printRowIndex + 1, StringTable.Get(587951979)].ToString());
+                string client = grid[printRowIndex + 1, StringTable.Get(587950438)].ToString();
 
                 if (side == StringTable.Get(587954954) || side == StringTable.Get(587955141))
                 {
-                    quantity = grid[printRecords + 1, StringTable.Get(587951937)].ToString();
-                    rate = NumberFormatter.FormatPrice(grid[printRecords + 1, StringTable.Get(587951991)].ToString());
+                    quantity = grid[printRowIndex + 1, StringTable.Get(587951937)].ToString();
+                    rate = NumberFormatter.FormatPrice(grid[printRowIndex + 1, StringTable.Get(587951991)].ToString());
                 }
 
                 e.Graphics.DrawString(date, TitleFont, blackbrush, X, Y);
@@ -622,7 +622,7 @@ public sealed class StockLedgerForm : BaseForm
 
                 if (Y >= e.MarginBounds.Bottom)
                 {
-                    printRecords++;
+                    printRowIndex++;
                     e.HasMorePages = true;
                     return;
                 }
@@ -635,11 +635,11 @@ public sealed class StockLedgerForm : BaseForm
                 {
                     TitleFont = new Font(this.Font.FontFamily, 10, FontStyle.Bold);
 
-                    string buyRate = grid[printRecords + 1, StringTable.Get(587951979)].ToString();
-                    string buyQty = grid[printRecords + 1, StringTable.Get(587951974)].ToString();
-                    string sellQty = grid[printRecords + 1, StringTable.Get(587951937)].ToString();
-                    string sellRate = grid[printRecords + 1, StringTable.Get(587951991)].ToString();
-                    string orderNo = grid[printRecords + 1, StringTable.Get(587952267)].ToString();
+                    string buyRate = grid[printRowIndex + 1, StringTable.Get(587951979)].ToString();
+                    string buyQty = grid[printRowIndex + 1, StringTable.Get(587951974)].ToString();
+                    string sellQty = grid[printRowIndex + 1, StringTable.Get(587951937)].ToString();
+                    string sellRate = grid[printRowIndex + 1, StringTable.Get(587951991)].ToString();
+                    string orderNo = grid[printRowIndex + 1, StringTable.Get(587952267)].ToString();
                     int width = 0;
 
                     e.Graphics.DrawString(scrip, TitleFont, blackbrush, X, Y);
@@ -669,15 +669,15 @@ public sealed class StockLedgerForm : BaseForm
                     Y = Y + 15;
                     if (Y >= e.MarginBounds.Bottom)
                     {
-                        printRecords++;
+                        printRowIndex++;
                         e.HasMorePages = true;
                         return;
                     }
                 }
             }
-            printRecords++;
+            printRowIndex++;
         }
-        printRecords = 0;
+        printRowIndex = 0;
         e.HasMorePages = false;
     }
 
