@@ -161,8 +161,6 @@ public sealed class ChartForm : BaseForm
         GoButton_Click(null, null);
     }
 
-    public void cga(string e, int x) => LoadSymbol(e, x);
-
     public void LoadQuotes(SampleLog e)
     {
         try

@@ -1220,8 +1220,8 @@ public sealed partial class MainForm
 		{
 			HandOverSymbol(code);
 		}
-		(screen as ChartForm)?.cga(code, 0);
-		(screen as QuoteChartForm)?.aei(code, 0);
+		(screen as ChartForm)?.LoadSymbol(code, 0);
+		(screen as QuoteChartForm)?.LoadSymbol(code, 0);
 		if (screen is MarginCalculatorForm)
 		{
 			SendRequest("MARGIN|" + code);

@@ -366,7 +366,7 @@ public sealed class QuoteChartForm : BaseForm
 	}
 
 	// A code chosen in another screen: the code box takes it, as if typed.
-	public void aei(string code, int view)
+	public void LoadSymbol(string code, int view)
 	{
 		this.CódigoAção.Text = code;
 	}

@@ -174,8 +174,6 @@ public sealed class TradeDetailForm : BaseForm
 			codeTextBox.Text = code;
 		}
 	}
-
-	public void bip(string code, string market) => SetCodes(code, market);
 	
 	public void LoadGridData(string data)
 	{

@@ -381,19 +381,19 @@ public sealed class CostEstimateForm : BaseForm
 		string first = string.Empty;
 		string second = string.Empty;
 		owner.TryGetInstrumentName(symbol, out first, out second);
-		owner.MarketByPrice.bip(symbol, first);
+		owner.MarketByPrice.SetCodes(symbol, first);
 		owner.ShowChild(owner.MarketByPrice);
 	}
 	private void ShowFirstChart(object sender, EventArgs e)
 	{
 		string symbol = GetSelectedSymbol(sender);
 		owner.ShowChild(owner.QuoteChart);
-		owner.QuoteChart.aei(symbol, 0);
+		owner.QuoteChart.LoadSymbol(symbol, 0);
 	}
 	private void ShowSecondChart(object sender, EventArgs e)
 	{
 		string symbol = GetSelectedSymbol(sender);
-		owner.TickChart.cga(symbol, 0);
+		owner.TickChart.LoadSymbol(symbol, 0);
 		owner.ShowChild(owner.TickChart);
 	}
 	private void OpenFirstWebsite(object sender, EventArgs e)
@@ -409,7 +409,7 @@ public sealed class CostEstimateForm : BaseForm
 	private void ShowSecondChartAlternate(object sender, EventArgs e)
 	{
 		string symbol = GetSelectedSymbol(sender);
-		owner.TickChart.cga(symbol, 1);
+		owner.TickChart.LoadSymbol(symbol, 1);
 		owner.ShowChild(owner.TickChart);
 	}
 	private static string GetSelectedSymbol(object sender)
