@@ -30,11 +30,11 @@ public sealed class ChartForm : BaseForm
     private Hashtable intervalNames = new Hashtable();
     private string firstTime = StringTable.Get(587942045);
     private string lastTime = StringTable.Get(587942028);
-    public ChartForm(MainForm e)
+    public ChartForm(MainForm mainForm)
     {
         lock (this.syncLock)
         {
-            this.owner = e;
+            this.owner = mainForm;
             InitializeComponent();
             this.intervalNames.Add(0, StringTable.Get(587954968));
             this.intervalNames.Add(1, StringTable.Get(587942612));
@@ -45,13 +45,13 @@ public sealed class ChartForm : BaseForm
 
     private void UpdateAxes()
     {
-        string e = this.symbolBox.Text.ToUpper();
-        string x = string.Empty;
-        string y = this.symbolBox.Text.ToUpper();
-        if (this.owner.TryGetInstrumentName(y, out x, out e) == true)
+        string name = this.symbolBox.Text.ToUpper();
+        string market = string.Empty;
+        string title = this.symbolBox.Text.ToUpper();
+        if (this.owner.TryGetInstrumentName(title, out market, out name) == true)
         {
             chart.Header.Text = this.symbolBox.Text.ToUpper();
-            y = string.Format(StringTable.Get(587954233), this.symbolBox.Text, e);
+            title = string.Format(StringTable.Get(587954233), this.symbolBox.Text, name);
         }
 
         if (this.minPrice == this.maxPrice)
@@ -60,7 +60,7 @@ public sealed class ChartForm : BaseForm
             this.maxPrice++;
         }
 
-        chart.Header.Text = y;
+        chart.Header.Text = title;
         chart.ChartArea.AxisY.Min = this.minPrice;
         chart.ChartArea.AxisY.Max = this.maxPrice;
         chart.ChartArea.AxisY2.Max = this.maxVolume;
@@ -69,11 +69,11 @@ public sealed class ChartForm : BaseForm
 
         double minx;
         double maxx;
-        DateTime x1 = DateTime.Parse(this.firstTime);
-        minx = x1.ToOADate();
-        x1 = DateTime.Parse(this.lastTime);
-        x1 = x1.AddMinutes(5);
-        maxx = x1.ToOADate();
+        DateTime time = DateTime.Parse(this.firstTime);
+        minx = time.ToOADate();
+        time = DateTime.Parse(this.lastTime);
+        time = time.AddMinutes(5);
+        maxx = time.ToOADate();
         chart.ChartArea.AxisX.Min = minx;
         chart.ChartArea.AxisX.Max = maxx;
         chart.ChartArea.AxisY.UnitMajor = ((this.maxPrice - this.minPrice) / 5);
@@ -125,43 +125,43 @@ public sealed class ChartForm : BaseForm
         this.priceSeries = chart.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
     }
 
-    private void LoadVolumes(DataRow[] e)
+    private void LoadVolumes(DataRow[] rows)
     {
         if (this.priceSeries == null)
         {
             return;
         }
-        int x = 0;
-        for (int y = 0; y < e.Length; y++)
+        int lastTotal = 0;
+        for (int i = 0; i < rows.Length; i++)
         {
-            int z = 0;
-            int v = System.Convert.ToInt32(e[y][StringTable.Get(587949929)]);
-            z = v - x;
+            int step = 0;
+            int total = System.Convert.ToInt32(rows[i][StringTable.Get(587949929)]);
+            step = total - lastTotal;
 
-            if (z > 0)
+            if (step > 0)
             {
-                this.opens.Add(double.Parse(e[y][StringTable.Get(587946207)].ToString()));
-                this.highs.Add(double.Parse(e[y][StringTable.Get(587946207)].ToString()));
-                this.lows.Add(double.Parse(e[y][StringTable.Get(587946207)].ToString()));
-                this.closes.Add(double.Parse(e[y][StringTable.Get(587946207)].ToString()));
-                this.times.Add(DateTime.Parse(e[y][StringTable.Get(587946239)].ToString()));
-                this.volumes.Add(double.Parse(z.ToString()));
+                this.opens.Add(double.Parse(rows[i][StringTable.Get(587946207)].ToString()));
+                this.highs.Add(double.Parse(rows[i][StringTable.Get(587946207)].ToString()));
+                this.lows.Add(double.Parse(rows[i][StringTable.Get(587946207)].ToString()));
+                this.closes.Add(double.Parse(rows[i][StringTable.Get(587946207)].ToString()));
+                this.times.Add(DateTime.Parse(rows[i][StringTable.Get(587946239)].ToString()));
+                this.volumes.Add(double.Parse(step.ToString()));
             }
-            x = v;
+            lastTotal = total;
         }
         this.volumeSeries.X.CopyDataIn((DateTime[])times.ToArray(typeof(DateTime)));
         this.volumeSeries.Y.CopyDataIn((double[])volumes.ToArray(typeof(double)));
 
     }
 
-    public void LoadSymbol(string e, int x)
+    public void LoadSymbol(string symbol, int view)
     {
-        symbolBox.Text = e;
-        periodCombo.SelectedIndex = x;
+        symbolBox.Text = symbol;
+        periodCombo.SelectedIndex = view;
         GoButton_Click(null, null);
     }
 
-    public void LoadQuotes(SampleLog e)
+    public void LoadQuotes(SampleLog log)
     {
         try
         {
@@ -177,11 +177,11 @@ public sealed class ChartForm : BaseForm
                 int maxStep = 0;
                 int minStep = 100000;
 
-                this.minPrice = e.MinValue;
-                this.maxPrice = e.MaxValue;
+                this.minPrice = log.MinValue;
+                this.maxPrice = log.MaxValue;
                 this.maxVolume = 0;
 
-                DataRow[] rows = e.GetRows();
+                DataRow[] rows = log.GetRows();
                 try
                 {
                     int lastTotal = 0;
@@ -245,21 +245,21 @@ public sealed class ChartForm : BaseForm
         return symbolBox.Text;
     }
 
-    private void GoButton_Click(object e, EventArgs x)
+    private void GoButton_Click(object sender, EventArgs e)
     {
 
         this.goButton.Enabled = false;
         symbolBox.Text = symbolBox.Text.Trim();
-        string y = this.symbolBox.Text;
-        Text = StringTable.Get(587942067) + y;
+        string symbol = this.symbolBox.Text;
+        Text = StringTable.Get(587942067) + symbol;
         if (this.symbolBox.Text != string.Empty)
         {
-            int z = 0;
-            if (MainForm.IntradayLogs.ContainsKey(y))
+            int level = 0;
+            if (MainForm.IntradayLogs.ContainsKey(symbol))
             {
-                z = MainForm.IntradayLogs[y].GetLevel();
+                level = MainForm.IntradayLogs[symbol].GetLevel();
             }
-            this.owner.SendRequest(string.Format(StringTable.Get(587942059), y, z));
+            this.owner.SendRequest(string.Format(StringTable.Get(587942059), symbol, level));
         }
 
         this.goButton.Enabled = true;
@@ -295,7 +295,7 @@ public sealed class ChartForm : BaseForm
 
     }
 
-    private void PeriodCombo_SelectedIndexChanged(object e, EventArgs x)
+    private void PeriodCombo_SelectedIndexChanged(object sender, EventArgs e)
     {
         if (periodCombo.Text == StringTable.Get(587942554))
         {
@@ -311,24 +311,24 @@ public sealed class ChartForm : BaseForm
         }
     }
 
-    private void SymbolBox_KeyPress(object e, KeyPressEventArgs x)
+    private void SymbolBox_KeyPress(object sender, KeyPressEventArgs e)
     {
-        if (x.KeyChar == 13)
+        if (e.KeyChar == 13)
         {
             GoButton_Click(null, null);
         }
-        if ((x.KeyChar >= 'A' && x.KeyChar <= 'Z') || (x.KeyChar >= 'a' && x.KeyChar <= 'z') || (x.KeyChar >= '0' && x.KeyChar <= '9') || (x.KeyChar == 8) || (x.KeyChar == '-') || (x.KeyChar == 92) || (x.KeyChar == '/'))
+        if ((e.KeyChar >= 'A' && e.KeyChar <= 'Z') || (e.KeyChar >= 'a' && e.KeyChar <= 'z') || (e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar == 8) || (e.KeyChar == '-') || (e.KeyChar == 92) || (e.KeyChar == '/'))
         {
-            x.Handled = false;
+            e.Handled = false;
         }
         else
         {
-            x.Handled = true;
+            e.Handled = true;
         }
 
     }
 
-    private void ClearButton_Click(object e, EventArgs x)
+    private void ClearButton_Click(object sender, EventArgs e)
     {
         lineStarts.Clear();
         lineEnds.Clear();
@@ -339,34 +339,34 @@ public sealed class ChartForm : BaseForm
         chart.Invalidate();
     }
 
-    private void Chart_MouseDown(object e, MouseEventArgs x)
+    private void Chart_MouseDown(object sender, MouseEventArgs e)
     {
-        if (x.Button == MouseButtons.Left)
+        if (e.Button == MouseButtons.Left)
         {
 
-            dragStart = x.Location;
+            dragStart = e.Location;
         }
     }
 
-    private void Chart_MouseMove(object e, MouseEventArgs x)
+    private void Chart_MouseMove(object sender, MouseEventArgs e)
     {
-        if (x.Button == MouseButtons.Left)
+        if (e.Button == MouseButtons.Left)
         {
 
             Graphics g = chart.CreateGraphics();
             Pen p = new Pen(Color.Blue, (float)0.5);
-            g.DrawLine(p, dragStart.X, dragStart.Y, x.X, x.Y);
+            g.DrawLine(p, dragStart.X, dragStart.Y, e.X, e.Y);
             p.Dispose();
             g.Dispose();
-            dragEnd.X = x.X;
-            dragEnd.Y = x.Y;
+            dragEnd.X = e.X;
+            dragEnd.Y = e.Y;
             chart.Invalidate();
         }
     }
 
-    private void Chart_MouseUp(object e, MouseEventArgs x)
+    private void Chart_MouseUp(object sender, MouseEventArgs e)
     {
-        if (x.Button == MouseButtons.Left)
+        if (e.Button == MouseButtons.Left)
         {
             lineStarts.Add(dragStart);
             lineEnds.Add(dragEnd);
@@ -374,10 +374,10 @@ public sealed class ChartForm : BaseForm
         }
     }
 
-    private void Chart_Paint(object e, PaintEventArgs x)
+    private void Chart_Paint(object sender, PaintEventArgs e)
     {
 
-        Graphics g = x.Graphics;
+        Graphics g = e.Graphics;
         Pen p = new Pen(Color.Blue, (float)0.5);
         g.DrawLine(p, dragStart.X, dragStart.Y, dragEnd.X, dragEnd.Y);
         p.Dispose();
@@ -385,7 +385,7 @@ public sealed class ChartForm : BaseForm
         for (int i = 0; i < lineStarts.Count; i++)
         {
 
-            Graphics gp = x.Graphics;
+            Graphics gp = e.Graphics;
             p = new Pen(Color.Blue, (float)0.5);
             gp.DrawLine(p, lineStarts[i].X, lineStarts[i].Y, lineEnds[i].X, lineEnds[i].Y);
             p.Dispose();
@@ -394,12 +394,12 @@ public sealed class ChartForm : BaseForm
 
     }
 
-    private void RefreshTimer_Tick(object e, EventArgs x)
+    private void RefreshTimer_Tick(object sender, EventArgs e)
     {
         GoButton_Click(null, null);
     }
 
-    private void SymbolsCheck_CheckedChanged(object e, EventArgs x)
+    private void SymbolsCheck_CheckedChanged(object sender, EventArgs e)
     {
 
         if (symbolsCheck.Checked == true)
@@ -412,23 +412,23 @@ public sealed class ChartForm : BaseForm
         }
     }
 
-    private void ExportButton_Click(object e, EventArgs x)
+    private void ExportButton_Click(object sender, EventArgs e)
     {
-        SaveFileDialog s = new SaveFileDialog();
-        s.FileName = symbolBox.Text + StringTable.Get(587942575);
-        s.Filter = StringTable.Get(587942226);
-        if (s.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        SaveFileDialog dialog = new SaveFileDialog();
+        dialog.FileName = symbolBox.Text + StringTable.Get(587942575);
+        dialog.Filter = StringTable.Get(587942226);
+        if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
-            grid.SaveGrid(s.FileName, FileFormatEnum.TextComma, true);
+            grid.SaveGrid(dialog.FileName, FileFormatEnum.TextComma, true);
         }
     }
 
-    private void TopPanel_Paint(object e, PaintEventArgs x)
+    private void TopPanel_Paint(object sender, PaintEventArgs e)
     {
-        MainForm.PaintHeader(e, x);
+        MainForm.PaintHeader(sender, e);
     }
 
-    private void ClearLinesItem_Click(object e, EventArgs x)
+    private void ClearLinesItem_Click(object sender, EventArgs e)
     {
         lineStarts.Clear();
         lineEnds.Clear();
@@ -439,7 +439,7 @@ public sealed class ChartForm : BaseForm
         chart.Invalidate();
     }
 
-    private void ChartForm_Load(object e, EventArgs x)
+    private void ChartForm_Load(object sender, EventArgs e)
     {
         SetDefaultControls(null, this.goButton);
         this.clearButton.BackColor = this.goButton.BackColor;

@@ -45,20 +45,20 @@ public sealed class PriceGridForm2 : BaseForm
     {
         lock (syncLock)
         {
-            string text = sideTextBox.Text;
-            string empty = string.Empty;
-            string text2 = codeTextBox.Text.Trim();
+            string market = sideTextBox.Text;
+            string tickSize = string.Empty;
+            string code = codeTextBox.Text.Trim();
             ClearGrid();
-            if (owner.TryGetInstrumentInfo(text2, out text, out empty) || this.forceRefresh)
+            if (owner.TryGetInstrumentInfo(code, out market, out tickSize) || this.forceRefresh)
             {
-                this.Text = string.Format("Order Book (Tick Size: {0})", empty);
-                if (!(sideTextBox.Text == "AKDENIZDIB" && text == "DIBGIRELM"))
+                this.Text = string.Format("Order Book (Tick Size: {0})", tickSize);
+                if (!(sideTextBox.Text == "AKDENIZDIB" && market == "DIBGIRELM"))
                 {
-                    if (!(sideTextBox.Text == "DORRAVIA red" && text == "DIBGIRELM"))
+                    if (!(sideTextBox.Text == "DORRAVIA red" && market == "DIBGIRELM"))
                     {
-                        if (sideTextBox.Text != text)
+                        if (sideTextBox.Text != market)
                         {
-                            sideTextBox.Text = text;
+                            sideTextBox.Text = market;
                         }
                     }
                 }
@@ -92,8 +92,8 @@ public sealed class PriceGridForm2 : BaseForm
                     diffCaptionLabel.ForeColor = Color.Blue;
                 }
                 string buyPrice, sellPrice;
-                string text = sideTextBox.Text;
-                PriceCalculator.CalculateRoundedPrices(codeTextBox.Text, text, quote.PreviousClose, out buyPrice, out sellPrice);
+                string market = sideTextBox.Text;
+                PriceCalculator.CalculateRoundedPrices(codeTextBox.Text, market, quote.PreviousClose, out buyPrice, out sellPrice);
                 sellLabel.Text = sellPrice;
                 buyLabel.Text = buyPrice;
 
@@ -216,84 +216,84 @@ public sealed class PriceGridForm2 : BaseForm
         lock (syncLock)
         {
             data = data.Replace("MBOREFRESH------------------------------------", string.Empty);
-            string[] array = data.Split(new char[]
+            string[] fields = data.Split(new char[]
             {
                 ';'
             });
-            if (this.codeTextBox.Text == array[0] && this.sideTextBox.Text == array[1])
+            if (this.codeTextBox.Text == fields[0] && this.sideTextBox.Text == fields[1])
             {
                 this.ApplyGridStyles();
                 this.ClearGrid();
-                string text = array[3];
-                string text2 = array[5];
-                string[] array2 = text.Split(new char[]
+                string bids = fields[3];
+                string asks = fields[5];
+                string[] bidOrders = bids.Split(new char[]
                 {
                     '|'
                 });
-                double num = 0.0;
-                double num2 = 0.0;
-                double num3 = 0.0;
-                for (int i = 0; i < array2.Length - 1; i++)
+                double totalSize = 0.0;
+                double totalValue = 0.0;
+                double averagePrice = 0.0;
+                for (int i = 0; i < bidOrders.Length - 1; i++)
                 {
-                    double num4 = 0.0;
-                    double num5 = 0.0;
-                    string[] array3 = array2[i].Split(new char[]
+                    double size = 0.0;
+                    double price = 0.0;
+                    string[] order = bidOrders[i].Split(new char[]
                     {
                         ','
                     });
-                    double.TryParse(array3[0], out num5);
-                    double.TryParse(array3[1], out num4);
-                    if (MainForm.OwnOrders.ContainsKey(array3[3]))
+                    double.TryParse(order[0], out price);
+                    double.TryParse(order[1], out size);
+                    if (MainForm.OwnOrders.ContainsKey(order[3]))
                     {
                         s_MBOCellRange = this.priceGrid.GetCellRange(i + 1, 0, i + 1, 2);
                         s_MBOCellRange.Style = this.priceGrid.Styles["MBOTableStyleTotalMatched"];
                     }
-                    this.priceGrid[i + 1, 0] = array3[2];
-                    this.priceGrid[i + 1, 1] = num4.ToString("#,###,###");
-                    this.priceGrid[i + 1, 2] = num5.ToString("#,###,###,###,##0.00");
-                    this.priceGrid[i + 1, 3] = array3[3];
-                    num += num4;
-                    num2 += num5 * num4;
+                    this.priceGrid[i + 1, 0] = order[2];
+                    this.priceGrid[i + 1, 1] = size.ToString("#,###,###");
+                    this.priceGrid[i + 1, 2] = price.ToString("#,###,###,###,##0.00");
+                    this.priceGrid[i + 1, 3] = order[3];
+                    totalSize += size;
+                    totalValue += price * size;
                 }
-                num3 =num2 == 0.0
+                averagePrice =totalValue == 0.0
                 ? 0.0
-                :num2 / num;
-                this.priceGrid[11, 1] = num.ToString("#,###,###");
-                this.priceGrid[11, 2] = num3.ToString("#,###,###,###,##0.00");
-                num = 0.0;
-                num2 = 0.0;
-                num3 = 0.0;
-                string[] array4 = text2.Split(new char[]
+                :totalValue / totalSize;
+                this.priceGrid[11, 1] = totalSize.ToString("#,###,###");
+                this.priceGrid[11, 2] = averagePrice.ToString("#,###,###,###,##0.00");
+                totalSize = 0.0;
+                totalValue = 0.0;
+                averagePrice = 0.0;
+                string[] askOrders = asks.Split(new char[]
                 {
                     '|'
                 });
-                for (int j = 0; j < array4.Length - 1; j++)
+                for (int j = 0; j < askOrders.Length - 1; j++)
                 {
-                    double num6 = 0.0;
-                    double num7 = 0.0;
-                    string[] array5 = array4[j].Split(new char[]
+                    double size = 0.0;
+                    double price = 0.0;
+                    string[] order = askOrders[j].Split(new char[]
                     {
                         ','
                     });
-                    double.TryParse(array5[0], out num7);
-                    double.TryParse(array5[1], out num6);
-                    if (MainForm.OwnOrders.ContainsKey(array5[3]))
+                    double.TryParse(order[0], out price);
+                    double.TryParse(order[1], out size);
+                    if (MainForm.OwnOrders.ContainsKey(order[3]))
                     {
                         s_MBOCellRange = this.priceGrid.GetCellRange(j + 1, 4, j + 1, 7);
                         s_MBOCellRange.Style = this.priceGrid.Styles["MBOTableStyleTotalMatched"];
                     }
-                    this.priceGrid[j + 1, 4] = num7.ToString("#,###,###,###,##0.00");
-                    this.priceGrid[j + 1, 5] = num6.ToString("#,###,###");
-                    this.priceGrid[j + 1, 6] = array5[2];
-                    this.priceGrid[j + 1, 7] = array5[3];
-                    num += num6;
-                    num2 += num6 * num7;
+                    this.priceGrid[j + 1, 4] = price.ToString("#,###,###,###,##0.00");
+                    this.priceGrid[j + 1, 5] = size.ToString("#,###,###");
+                    this.priceGrid[j + 1, 6] = order[2];
+                    this.priceGrid[j + 1, 7] = order[3];
+                    totalSize += size;
+                    totalValue += size * price;
                 }
-                num3 = num2 == 0.0
+                averagePrice = totalValue == 0.0
                 ? 0.0
-                :num2 / num;
-                this.priceGrid[11, 4] = num3.ToString("#,###,###,###,###.00");
-                this.priceGrid[11, 5] = num.ToString("#,##0");
+                :totalValue / totalSize;
+                this.priceGrid[11, 4] = averagePrice.ToString("#,###,###,###,###.00");
+                this.priceGrid[11, 5] = totalSize.ToString("#,##0");
             }
         }
     }
@@ -330,70 +330,70 @@ public sealed class PriceGridForm2 : BaseForm
         HitTestInfo hitTestInfo = this.priceGrid.HitTest(e.X, e.Y);
         if (e.Button == MouseButtons.Left && hitTestInfo.Row != 0)
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
+            double size = 0.0;
+            double price = 0.0;
+            double totalSize = 0.0;
+            double totalValue = 0.0;
             if (hitTestInfo.Column < 3)
             {
                 for (int i = 1; i <= hitTestInfo.Row && i < priceGrid.Rows.Count - 1; i++)
                 {
-                    double.TryParse(priceGrid[i, 1].ToString(), out num);
-                    double.TryParse(priceGrid[i, 2].ToString(), out num2);
-                    num3 += num;
-                    num4 += num * num2;
+                    double.TryParse(priceGrid[i, 1].ToString(), out size);
+                    double.TryParse(priceGrid[i, 2].ToString(), out price);
+                    totalSize += size;
+                    totalValue += size * price;
                 }
             }
             else
             {
                 for (int j = 1; j <= hitTestInfo.Row && j < priceGrid.Rows.Count - 1; j++)
                 {
-                    double.TryParse(priceGrid[j, 5].ToString(), out num);
-                    double.TryParse(priceGrid[j, 4].ToString(), out num2);
-                    num3 += num;
-                    num4 += num * num2;
+                    double.TryParse(priceGrid[j, 5].ToString(), out size);
+                    double.TryParse(priceGrid[j, 4].ToString(), out price);
+                    totalSize += size;
+                    totalValue += size * price;
                 }
             }
             new ToolTip
             {
-                ToolTipTitle = string.Format("TOTAL: {0}\nAvg: {1:#,###,###,###.00}", num3, num4 / num3)
-            }.Show(string.Format("TOTAL: {0}\nAvg: {1:#,###,###,###.00}", num3, num4 / num3), this.priceGrid);
+                ToolTipTitle = string.Format("TOTAL: {0}\nAvg: {1:#,###,###,###.00}", totalSize, totalValue / totalSize)
+            }.Show(string.Format("TOTAL: {0}\nAvg: {1:#,###,###,###.00}", totalSize, totalValue / totalSize), this.priceGrid);
         }
         if (e.Button == MouseButtons.Right && hitTestInfo.Row != 0)
         {
-            string text = string.Empty;
-            string text2;
-            string text3;
+            string orderId = string.Empty;
+            string quantityText;
+            string price;
             lock (syncLock)
             {
                 if (hitTestInfo.Column < 3)
                 {
-                    text2 = priceGrid[hitTestInfo.Row, 1].ToString();
-                    text3 = priceGrid[hitTestInfo.Row, 2].ToString();
-                    text = priceGrid[hitTestInfo.Row, 3].ToString();
+                    quantityText = priceGrid[hitTestInfo.Row, 1].ToString();
+                    price = priceGrid[hitTestInfo.Row, 2].ToString();
+                    orderId = priceGrid[hitTestInfo.Row, 3].ToString();
                 }
                 else
                 {
-                    text3 = priceGrid[hitTestInfo.Row, 4].ToString();
-                    text2 = priceGrid[hitTestInfo.Row, 5].ToString();
-                    text = priceGrid[hitTestInfo.Row, 7].ToString();
+                    price = priceGrid[hitTestInfo.Row, 4].ToString();
+                    quantityText = priceGrid[hitTestInfo.Row, 5].ToString();
+                    orderId = priceGrid[hitTestInfo.Row, 7].ToString();
                 }
             }
-            if (MainForm.OwnOrders.ContainsKey(text))
+            if (MainForm.OwnOrders.ContainsKey(orderId))
             {
-                string[] array = MainForm.OwnOrders[text];
-                string text4 = array[0];
-                string senderCompID = array[1];
-                string text5 = array[2];
-                string targetCompID = array[3];
-                string account = array[4];
-                string id = array[5];
-                double num5;
-                double.TryParse(text2, out num5);
-                string side = array[7];
-                string text6 = text3;
-                MainForm.SessionLog.WriteFormatted(text5, new object[0]);
-                this.owner.OrderTicket.SendOrderMessage("Module", senderCompID, text5, "Pending", "Unknown", targetCompID, account, id, text6, num5.ToString("#,###,###"), text4, side);
+                string[] order = MainForm.OwnOrders[orderId];
+                string exchangeId = order[0];
+                string user = order[1];
+                string symbol = order[2];
+                string board = order[3];
+                string client = order[4];
+                string orderNo = order[5];
+                double quantity;
+                double.TryParse(quantityText, out quantity);
+                string side = order[7];
+                string text6 = price;
+                MainForm.SessionLog.WriteFormatted(symbol, new object[0]);
+                this.owner.OrderTicket.SendOrderMessage("Module", user, symbol, "Pending", "Unknown", board, client, orderNo, text6, quantity.ToString("#,###,###"), exchangeId, side);
                 this.owner.ShowOrderTicket();
             }
         }
@@ -405,38 +405,38 @@ public sealed class PriceGridForm2 : BaseForm
             HitTestInfo hitTestInfo = this.priceGrid.HitTest(e.X, e.Y);
             if (hitTestInfo.Row != 0 && SharedState.IsOnline && e.Button == MouseButtons.Left)
             {
-                string empty = string.Empty;
-                string text;
-                string text2;
+                string orderId = string.Empty;
+                string quantityText;
+                string price;
                 lock (this.syncLock)
                 {
                     if (hitTestInfo.Column < 3)
                     {
-                        text = this.priceGrid[hitTestInfo.Row, 1].ToString();
-                        text2 = this.priceGrid[hitTestInfo.Row, 2].ToString();
-                        empty = this.priceGrid[hitTestInfo.Row, 3].ToString();
+                        quantityText = this.priceGrid[hitTestInfo.Row, 1].ToString();
+                        price = this.priceGrid[hitTestInfo.Row, 2].ToString();
+                        orderId = this.priceGrid[hitTestInfo.Row, 3].ToString();
                     }
                     else
                     {
-                        text2 = this.priceGrid[hitTestInfo.Row, 4].ToString();
-                        text = this.priceGrid[hitTestInfo.Row, 5].ToString();
-                        empty = this.priceGrid[hitTestInfo.Row, 7].ToString();
+                        price = this.priceGrid[hitTestInfo.Row, 4].ToString();
+                        quantityText = this.priceGrid[hitTestInfo.Row, 5].ToString();
+                        orderId = this.priceGrid[hitTestInfo.Row, 7].ToString();
                     }
                 }
-                if (MainForm.OwnOrders.ContainsKey(empty))
+                if (MainForm.OwnOrders.ContainsKey(orderId))
                 {
-                    string[] array = MainForm.OwnOrders[empty];
-                    string text3 = array[0];
-                    string text4 = array[1];
-                    string text5 = array[2];
-                    string text6 = array[3];
-                    string text7 = array[4];
-                    string text8 = array[5];
-                    double num;
-                    double.TryParse(text, out num);
-                    string text9 = array[7];
-                    string text10 = text2;
-                    this.owner.OrderTicket.SendOrderMessage("Cancel", text4, text5, "Cancelled", "Unknown", text6, text7, text8, text10, text, text3, text9);
+                    string[] order = MainForm.OwnOrders[orderId];
+                    string exchangeId = order[0];
+                    string user = order[1];
+                    string symbol = order[2];
+                    string board = order[3];
+                    string client = order[4];
+                    string orderNo = order[5];
+                    double quantity;
+                    double.TryParse(quantityText, out quantity);
+                    string side = order[7];
+                    string text10 = price;
+                    this.owner.OrderTicket.SendOrderMessage("Cancel", user, symbol, "Cancelled", "Unknown", board, client, orderNo, text10, quantityText, exchangeId, side);
                     this.owner.ShowOrderTicket();
                 }
             }

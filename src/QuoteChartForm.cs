@@ -106,9 +106,9 @@ public sealed class QuoteChartForm : BaseForm
 	private string firstTime = "00:00";
 	private string lastTime = "00:00";
 
-	public QuoteChartForm(MainForm win)
+	public QuoteChartForm(MainForm mainForm)
 	{
-		this.owner = win;
+		this.owner = mainForm;
 		this.InitializeComponent();
 		lock (this.syncLock)
 		{
@@ -118,12 +118,12 @@ public sealed class QuoteChartForm : BaseForm
 
 	private void UpdateAxes()
 	{
-		string table = this.CódigoAção.Text.ToUpper();
-		string text = string.Empty;
-		string text2 = this.CódigoAção.Text.ToUpper();
-		if (this.owner.TryGetInstrumentName(text2, out text, out table))
+		string name = this.CódigoAção.Text.ToUpper();
+		string market = string.Empty;
+		string title = this.CódigoAção.Text.ToUpper();
+		if (this.owner.TryGetInstrumentName(title, out market, out name))
 		{
-			text2 = string.Format("{0} ({1})", this.CódigoAção.Text, table);
+			title = string.Format("{0} ({1})", this.CódigoAção.Text, name);
 		}
 		if (this.minPrice == this.maxPrice)
 		{
@@ -181,34 +181,34 @@ public sealed class QuoteChartForm : BaseForm
 		this.priceSeries = this.chart1.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
 	}
 
-	private void LoadVolumeSeries(DataRow[] dataRow_0)
+	private void LoadVolumeSeries(DataRow[] rows)
 	{
 		if (this.priceSeries == null)
 		{
 			return;
 		}
-		int num = 0;
-		for (int i = 0; i < dataRow_0.Length; i++)
+		int lastTotal = 0;
+		for (int i = 0; i < rows.Length; i++)
 		{
-			int num2 = 0;
-			int num3 = Convert.ToInt32(dataRow_0[i]["i"]);
-			num2 = num3 - num;
-			if (num2 > 0)
+			int step = 0;
+			int total = Convert.ToInt32(rows[i]["i"]);
+			step = total - lastTotal;
+			if (step > 0)
 			{
-				this.openValues.Add(double.Parse(dataRow_0[i]["fechamento"].ToString()));
-				this.highValues.Add(double.Parse(dataRow_0[i]["fechamento"].ToString()));
-				this.lowValues.Add(double.Parse(dataRow_0[i]["fechamento"].ToString()));
-				this.closeValues.Add(double.Parse(dataRow_0[i]["fechamento"].ToString()));
-				this.timeValues.Add(DateTime.Parse(dataRow_0[i]["horario"].ToString()));
-				this.volumeValues.Add(double.Parse(string.Concat(num2)));
+				this.openValues.Add(double.Parse(rows[i]["fechamento"].ToString()));
+				this.highValues.Add(double.Parse(rows[i]["fechamento"].ToString()));
+				this.lowValues.Add(double.Parse(rows[i]["fechamento"].ToString()));
+				this.closeValues.Add(double.Parse(rows[i]["fechamento"].ToString()));
+				this.timeValues.Add(DateTime.Parse(rows[i]["horario"].ToString()));
+				this.volumeValues.Add(double.Parse(string.Concat(step)));
 			}
-			num = num3;
+			lastTotal = total;
 		}
 		this.volumeSeries.X.CopyDataIn(this.timeValues.ToArray(typeof(DateTime)));
 		this.volumeSeries.Y.CopyDataIn(this.volumeValues.ToArray(typeof(double)));
 	}
 
-	public void ReloadData(SampleLog cGrouped)
+	public void ReloadData(SampleLog log)
 	{
 		try
 		{
@@ -220,42 +220,42 @@ public sealed class QuoteChartForm : BaseForm
 				this.openValues.Clear();
 				this.closeValues.Clear();
 				this.volumeValues.Clear();
-				int num = 0;
-				this.minPrice = cGrouped.MinValue;
-				this.maxPrice = cGrouped.MaxValue;
+				int maxStep = 0;
+				this.minPrice = log.MinValue;
+				this.maxPrice = log.MaxValue;
 				this.maxVolume = 0L;
-				DataRow[] dataSource = cGrouped.GetRows();
+				DataRow[] rows = log.GetRows();
 				try
 				{
-					int num3 = 0;
-					bool flag = true;
-					for (int i = 0; i < dataSource.Length; i++)
+					int lastTotal = 0;
+					bool first = true;
+					for (int i = 0; i < rows.Length; i++)
 					{
-						int num5 = Convert.ToInt32(dataSource[i]["i"]);
-						int num6 = num5 - num3;
-						if (num6 > 0)
+						int total = Convert.ToInt32(rows[i]["i"]);
+						int step = total - lastTotal;
+						if (step > 0)
 						{
-							if (flag)
+							if (first)
 							{
-								flag = false;
-								this.firstTime = dataSource[i]["horario"].ToString();
+								first = false;
+								this.firstTime = rows[i]["horario"].ToString();
 							}
-							if (num6 > num)
+							if (step > maxStep)
 							{
-								num = num6;
+								maxStep = step;
 							}
-							this.lastTime = dataSource[i]["horario"].ToString();
+							this.lastTime = rows[i]["horario"].ToString();
 						}
-						num3 = num5;
+						lastTotal = total;
 					}
 				}
 				catch (Exception ex)
 				{
 					ex.ToString();
 				}
-				this.maxVolume = (long)((double)num * 1.3);
+				this.maxVolume = (long)((double)maxStep * 1.3);
 				this.UpdateAxes();
-				this.LoadVolumeSeries(dataSource);
+				this.LoadVolumeSeries(rows);
 				this.LoadPriceSeries();
 			}
 		}
@@ -293,34 +293,34 @@ public sealed class QuoteChartForm : BaseForm
 		}
 	}
 
-	public void ApplyQuote(QuoteData info)
+	public void ApplyQuote(QuoteData quote)
 	{
 		try
 		{
 			lock (this.syncLock)
 			{
-				if (this.CódigoAção.Text == info.Symbol && this.cbMercadoComboBox.Text == info.Name)
+				if (this.CódigoAção.Text == quote.Symbol && this.cbMercadoComboBox.Text == quote.Name)
 				{
-					this.txHoje.Text = info.Open.ToString("#,##0.00");
-					this.txMin.Text = info.High.ToString("#,##0.00");
-					this.txAuctionMin.Text = info.Low.ToString("#,##0.00");
-					this.txMin1.Text = info.Close.ToString("#,##0.00");
-					if (info.IsEnabled)
+					this.txHoje.Text = quote.Open.ToString("#,##0.00");
+					this.txMin.Text = quote.High.ToString("#,##0.00");
+					this.txAuctionMin.Text = quote.Low.ToString("#,##0.00");
+					this.txMin1.Text = quote.Close.ToString("#,##0.00");
+					if (quote.IsEnabled)
 					{
-						this.txAuctionMax.Text = info.Status;
-						this.lblAssetClassCode.Text = info.Bid.ToString("#,##0.00");
-						this.txMax.Text = info.ProfitLoss.ToString("#,##0.00");
-						this.txAssetCategory.Text = info.Currency;
-						this.lbTypeOfInstrument.Text = info.Ask.ToString("#,##0.00");
-						this.txDia.Text = info.SplitRatio.ToString("#,##0.00");
-						this.txtAcaoAsCategory.Text = info.Quantity.ToString("#,##0.00");
-						this.txtForce.Text = info.PreviousClose.ToString("#,##0.00");
-						this.txtMargin.Text = info.Margin.ToString("#,##0.00");
-						this.txtPressao.Text = info.Volume.ToString("#,##0.00");
-						this.lbHojeMin1.Text = info.Bid.ToString("#,##0.00");
-						double num = info.SplitRatio * info.Volume;
-						this.txMonetario.Text = num.ToString("#,##0.00");
-						if (info.ProfitLoss < 0.0)
+						this.txAuctionMax.Text = quote.Status;
+						this.lblAssetClassCode.Text = quote.Bid.ToString("#,##0.00");
+						this.txMax.Text = quote.ProfitLoss.ToString("#,##0.00");
+						this.txAssetCategory.Text = quote.Currency;
+						this.lbTypeOfInstrument.Text = quote.Ask.ToString("#,##0.00");
+						this.txDia.Text = quote.SplitRatio.ToString("#,##0.00");
+						this.txtAcaoAsCategory.Text = quote.Quantity.ToString("#,##0.00");
+						this.txtForce.Text = quote.PreviousClose.ToString("#,##0.00");
+						this.txtMargin.Text = quote.Margin.ToString("#,##0.00");
+						this.txtPressao.Text = quote.Volume.ToString("#,##0.00");
+						this.lbHojeMin1.Text = quote.Bid.ToString("#,##0.00");
+						double tradedValue = quote.SplitRatio * quote.Volume;
+						this.txMonetario.Text = tradedValue.ToString("#,##0.00");
+						if (quote.ProfitLoss < 0.0)
 						{
 							this.txMax.BackColor = this.txMax.BackColor;
 							this.txMax.ForeColor = Color.Red;
@@ -332,29 +332,29 @@ public sealed class QuoteChartForm : BaseForm
 							this.txMax.ForeColor = Color.Green;
 							this.changeLabel.ForeColor = Color.Green;
 						}
-						if (info.ProfitLoss == 0.0)
+						if (quote.ProfitLoss == 0.0)
 						{
 							this.txMax.BackColor = this.txMax.BackColor;
 							this.txMax.ForeColor = Color.Blue;
 							this.changeLabel.ForeColor = Color.Blue;
 						}
-						string num2;
-						string num3;
-						PriceCalculator.CalculateRoundedPrices(info.Symbol, info.Name, info.PreviousClose, out num2, out num3);
-						this.txMax1.Text = num3;
-						this.txHojeMin.Text = num2;
-						this.lbHojeMin.Text = info.AverageVolume.ToString("#,##0.00");
-						this.lbHojeMax.Text = info.Dividend.ToString("#,##0.00");
-						this.storeStateValues(info.Bid, num2, num3);
+						string upperLimit;
+						string lowerLimit;
+						PriceCalculator.CalculateRoundedPrices(quote.Symbol, quote.Name, quote.PreviousClose, out upperLimit, out lowerLimit);
+						this.txMax1.Text = lowerLimit;
+						this.txHojeMin.Text = upperLimit;
+						this.lbHojeMin.Text = quote.AverageVolume.ToString("#,##0.00");
+						this.lbHojeMax.Text = quote.Dividend.ToString("#,##0.00");
+						this.storeStateValues(quote.Bid, upperLimit, lowerLimit);
 						if (MainForm.TotalLotSize > 0.0 && this.cbMercadoComboBox.Text == "À VISTA")
 						{
-							this.label48.Text = string.Format("[Lote padrão] B3·{0:0.####}% ", info.SplitRatio / MainForm.TotalLotSize * 100.0);
+							this.label48.Text = string.Format("[Lote padrão] B3·{0:0.####}% ", quote.SplitRatio / MainForm.TotalLotSize * 100.0);
 						}
 						else
 						{
 							this.label48.Text = string.Empty;
 						}
-						this.calculatePivot(info.AverageVolume, info.Dividend, info.Bid);
+						this.calculatePivot(quote.AverageVolume, quote.Dividend, quote.Bid);
 					}
 				}
 			}
@@ -371,57 +371,57 @@ public sealed class QuoteChartForm : BaseForm
 		this.CódigoAção.Text = code;
 	}
 
-	public void FillGrid(string strCat)
+	public void FillGrid(string data)
 	{
 		this.c1FlexGrid1.Rows.Count = 1;
 		this.c1FlexGrid1.Rows.Count = 4;
-		string[] array = strCat.Split(new char[]
+		string[] rows = data.Split(new char[]
 		{
 			'*'
 		}, StringSplitOptions.RemoveEmptyEntries);
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < rows.Length; i++)
 		{
-			string[] array2 = array[i].Split(new char[]
+			string[] fields = rows[i].Split(new char[]
 			{
 				'|'
 			});
-			this.c1FlexGrid1[i + 1, "Valor"] = Convert.ToDouble(array2[0]);
-			this.c1FlexGrid1[i + 1, "CódNomeAção"] = string.Format("{0} ({1})", array2[1], array2[2]);
-			this.c1FlexGrid1[i + 1, "PL"] = array2[3];
-			this.c1FlexGrid1[i + 1, "Validade"] = array2[4];
+			this.c1FlexGrid1[i + 1, "Valor"] = Convert.ToDouble(fields[0]);
+			this.c1FlexGrid1[i + 1, "CódNomeAção"] = string.Format("{0} ({1})", fields[1], fields[2]);
+			this.c1FlexGrid1[i + 1, "PL"] = fields[3];
+			this.c1FlexGrid1[i + 1, "Validade"] = fields[4];
 		}
 	}
 
-	private void calculatePivot(double txtLast, double delta, double txtMedio)
+	private void calculatePivot(double high, double low, double close)
 	{
-		double num = Math.Round((txtLast + txtMedio + delta) / 3.0, 4);
-		double num2 = 2.0 * num - delta;
-		double num3 = 2.0 * num - txtLast;
-		double num4 = num + (num2 - num3);
-		double num5 = num - (num2 - num3);
-		double num6 = txtLast + 2.0 * (num - delta);
-		double num7 = delta - 2.0 * (txtLast - num);
-		this.label37.Text = string.Format("{0:0.00}", num);
-		this.label45.Text = string.Format("{0:0.00}", num2);
-		this.label46.Text = string.Format("{0:0.00}", num4);
-		this.lblPivotMin.Text = string.Format("{0:0.00}", num6);
-		this.lblPivotR1.Text = string.Format("{0:0.00}", num3);
-		this.lblPivotR2.Text = string.Format("{0:0.00}", num5);
-		this.lblPivotS1.Text = string.Format("{0:0.00}", num7);
+		double pivot = Math.Round((high + close + low) / 3.0, 4);
+		double resistance1 = 2.0 * pivot - low;
+		double support1 = 2.0 * pivot - high;
+		double resistance2 = pivot + (resistance1 - support1);
+		double support2 = pivot - (resistance1 - support1);
+		double resistance3 = high + 2.0 * (pivot - low);
+		double support3 = low - 2.0 * (high - pivot);
+		this.label37.Text = string.Format("{0:0.00}", pivot);
+		this.label45.Text = string.Format("{0:0.00}", resistance1);
+		this.label46.Text = string.Format("{0:0.00}", resistance2);
+		this.lblPivotMin.Text = string.Format("{0:0.00}", resistance3);
+		this.lblPivotR1.Text = string.Format("{0:0.00}", support1);
+		this.lblPivotR2.Text = string.Format("{0:0.00}", support2);
+		this.lblPivotS1.Text = string.Format("{0:0.00}", support3);
 	}
 
 	private void txtAcao_TextChanged(object sender, EventArgs e)
 	{
-		string cU = this.CódigoAção.Text;
-		string text = string.Empty;
-		if (SharedState.ChartCatalog.ContainsKey(cU))
+		string code = this.CódigoAção.Text;
+		string market = string.Empty;
+		if (SharedState.ChartCatalog.ContainsKey(code))
 		{
-			CatalogEntry catalogEntry = SharedState.ChartCatalog[cU];
+			CatalogEntry catalogEntry = SharedState.ChartCatalog[code];
 			this.label36.Text = catalogEntry.Code;
 			this.txVolume.Text = catalogEntry.CategoryKey;
 			RecordFields recordFields = SharedState.ChartMarkets[catalogEntry.CategoryKey];
 			this.label16.Text = recordFields.Description;
-			if ((!(this.cbMercadoComboBox.Text == "CONSÓRCIO") || !(text == "À VISTA")))
+			if ((!(this.cbMercadoComboBox.Text == "CONSÓRCIO") || !(market == "À VISTA")))
 			{
 				this.cbMercadoComboBox.Text = recordFields.ListedName;
 			}
@@ -430,12 +430,12 @@ public sealed class QuoteChartForm : BaseForm
 				MainForm.ChartSymbol = this.CódigoAção.Text;
 				this.owner.IntradayFeed.hideCodeActionGrid(this.CódigoAção.Text, recordFields.ListedName);
 				this.owner.IntradayFeed.updateChart();
-				int num = 0;
+				int level = 0;
 				if (MainForm.IntradayLogs.ContainsKey(MainForm.ChartSymbol))
 				{
-					num = MainForm.IntradayLogs[MainForm.ChartSymbol].GetLevel();
+					level = MainForm.IntradayLogs[MainForm.ChartSymbol].GetLevel();
 				}
-				this.owner.updateLoadingStatus(string.Format("Carregando ({0})... {1}", MainForm.ChartSymbol, num));
+				this.owner.updateLoadingStatus(string.Format("Carregando ({0})... {1}", MainForm.ChartSymbol, level));
 				this.owner.updateLoadingStatus(string.Format("Atualizando o gráfico de {0}", MainForm.ChartSymbol));
 			}
 		}
@@ -443,15 +443,15 @@ public sealed class QuoteChartForm : BaseForm
 
 	private void storeStateValues(double value, string maxText, string minText)
 	{
-		double num = 0.0;
-		double num2 = 0.0;
-		num = this.label62.Location.X;
-		num2 = this.label53.Location.X + this.label53.Width;
-		int num3 = (int)((value - Convert.ToDouble(minText)) / (Convert.ToDouble(maxText) - Convert.ToDouble(minText)) * (num2 - num) - this.lblMaxQtd.Width / 2 + num);
+		double left = 0.0;
+		double right = 0.0;
+		left = this.label62.Location.X;
+		right = this.label53.Location.X + this.label53.Width;
+		int markerX = (int)((value - Convert.ToDouble(minText)) / (Convert.ToDouble(maxText) - Convert.ToDouble(minText)) * (right - left) - this.lblMaxQtd.Width / 2 + left);
 		this.lblMaxQtd.Text = value.ToString();
 		this.label51.Text = maxText;
 		this.label52.Text = minText;
-		this.lblMaxQtd.Location = new Point(num3, this.lblMaxQtd.Location.Y);
+		this.lblMaxQtd.Location = new Point(markerX, this.lblMaxQtd.Location.Y);
 	}
 
 	private void SuspendLayoutAffected(object sender, EventArgs e)

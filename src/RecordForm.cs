@@ -87,31 +87,31 @@ public sealed class RecordForm : BaseForm
                     keyLabel.Text = values[1];
                     if (MainForm.Symbols.ContainsKey(values[1]))
                     {
-                        SymbolInfo alert = MainForm.Symbols[values[1]];
+                        SymbolInfo symbol = MainForm.Symbols[values[1]];
 
-                        exchangeLabel.Text = alert.Exchange;
-                        symbolLabel.Text = alert.Symbol;
+                        exchangeLabel.Text = symbol.Exchange;
+                        symbolLabel.Text = symbol.Symbol;
                         detailLabel.Text = values[12];
-                        currencyLabel.Text = alert.Currency;
+                        currencyLabel.Text = symbol.Currency;
 
-                        if (!alert.IsActive)
+                        if (!symbol.IsActive)
                         {
-                            alert.Description = values[3];
-                            alert.Isin = values[5];
-                            alert.Sector = values[6];
-                            alert.Industry = values[7];
-                            alert.Website = values[8];
-                            alert.Cusip = values[9];
-                            alert.Notes = values[10];
-                            alert.IsActive = true;
+                            symbol.Description = values[3];
+                            symbol.Isin = values[5];
+                            symbol.Sector = values[6];
+                            symbol.Industry = values[7];
+                            symbol.Website = values[8];
+                            symbol.Cusip = values[9];
+                            symbol.Notes = values[10];
+                            symbol.IsActive = true;
                         }
-                        descriptionLabel.Text = alert.Description;
-                        isinLabel.Text = alert.Isin;
-                        sectorLabel.Text = alert.Sector;
-                        industryLabel.Text = alert.Industry;
-                        websiteLabel.Text = alert.Website;
-                        cusipLabel.Text = alert.Cusip;
-                        notesLabel.Text = alert.Notes;
+                        descriptionLabel.Text = symbol.Description;
+                        isinLabel.Text = symbol.Isin;
+                        sectorLabel.Text = symbol.Sector;
+                        industryLabel.Text = symbol.Industry;
+                        websiteLabel.Text = symbol.Website;
+                        cusipLabel.Text = symbol.Cusip;
+                        notesLabel.Text = symbol.Notes;
                     }
                 }
             }

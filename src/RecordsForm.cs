@@ -14,9 +14,9 @@ public sealed class RecordsForm : BaseForm
     private DataGridViewTextBoxColumn columnFid, columnOwg, columnCapital, columnSettled, columnTime;
     private object syncLock = new object();
 
-    public RecordsForm(MainForm form1)
+    public RecordsForm(MainForm mainForm)
     {
-        owner = form1;
+        owner = mainForm;
         InitializeComponent();
     }
 
@@ -38,31 +38,31 @@ public sealed class RecordsForm : BaseForm
         }
     }
 
-    public void AddRecord(PageRecord r)
+    public void AddRecord(PageRecord record)
     {
         try
         {
             Invoke(new MethodInvoker(delegate
             {
-                int lc = gridView.Rows.Count;
-                int nr = -1;
+                int rowCount = gridView.Rows.Count;
+                int rowIndex = -1;
 
-                for (int s = 0; s < lc; s++)
+                for (int i = 0; i < rowCount; i++)
                 {
-                    if (r.Category != gridView[0, s].Value.ToString()) continue;
-                    nr = s;
+                    if (record.Category != gridView[0, i].Value.ToString()) continue;
+                    rowIndex = i;
                     break;
                 }
 
-                if (nr == -1)
+                if (rowIndex == -1)
                 {
-                    gridView.Rows.Add(r.Category, r.SizeText, r.Size, r.Weight, r.Code);
+                    gridView.Rows.Add(record.Category, record.SizeText, record.Size, record.Weight, record.Code);
                 }
                 else
                 {
-                    gridView[2, nr].Value = r.Size;
-                    gridView[3, nr].Value = r.Weight;
-                    gridView[4, nr].Value = r.Code;
+                    gridView[2, rowIndex].Value = record.Size;
+                    gridView[3, rowIndex].Value = record.Weight;
+                    gridView[4, rowIndex].Value = record.Code;
                 }
             }));
         }

@@ -11,30 +11,30 @@ public sealed class SampleLog
  {
   this.name = name;
   this.table = new System.Data.DataTable(StringTable.Get(587946024));
-  System.Data.DataColumn valueColumn = new System.Data.DataColumn(StringTable.Get(587946207), System.Type.GetType(StringTable.Get(587946179)));
-  System.Data.DataColumn firstTextColumn = new System.Data.DataColumn(StringTable.Get(587946239), System.Type.GetType(StringTable.Get(587946210)));
-  System.Data.DataColumn secondTextColumn = new System.Data.DataColumn(StringTable.Get(587949929), System.Type.GetType(StringTable.Get(587946142)));
-  System.Data.DataColumn extraColumn = new System.Data.DataColumn(StringTable.Get(587946121), System.Type.GetType(StringTable.Get(587946142)));
-  this.table.Columns.Add(valueColumn);
-  this.table.Columns.Add(firstTextColumn);
-  this.table.Columns.Add(secondTextColumn);
-  this.table.Columns.Add(extraColumn);
+  System.Data.DataColumn priceColumn = new System.Data.DataColumn(StringTable.Get(587946207), System.Type.GetType(StringTable.Get(587946179)));
+  System.Data.DataColumn timeColumn = new System.Data.DataColumn(StringTable.Get(587946239), System.Type.GetType(StringTable.Get(587946210)));
+  System.Data.DataColumn totalVolumeColumn = new System.Data.DataColumn(StringTable.Get(587949929), System.Type.GetType(StringTable.Get(587946142)));
+  System.Data.DataColumn tradesColumn = new System.Data.DataColumn(StringTable.Get(587946121), System.Type.GetType(StringTable.Get(587946142)));
+  this.table.Columns.Add(priceColumn);
+  this.table.Columns.Add(timeColumn);
+  this.table.Columns.Add(totalVolumeColumn);
+  this.table.Columns.Add(tradesColumn);
   // The same three columns under the names QuoteChartForm reads them by.
   this.table.Columns.Add("fechamento", typeof(double), "[" + StringTable.Get(587946207) + "]");
   this.table.Columns.Add("horario", typeof(string), "[" + StringTable.Get(587946239) + "]");
   this.table.Columns.Add("i", typeof(int), "[" + StringTable.Get(587949929) + "]");
   this.dataSet.Tables.Add(this.table);
  }
- public bool AddRow(double value, string firstText, string secondText)
+ public bool AddRow(double price, string time, string totalVolume)
  {
   try
   {
    lock (this.dataSet)
    {
     this.row = this.table.NewRow();
-    this.row[StringTable.Get(587946207)] = value;
-    this.row[StringTable.Get(587946239)] = firstText;
-    this.row[StringTable.Get(587949929)] = secondText;
+    this.row[StringTable.Get(587946207)] = price;
+    this.row[StringTable.Get(587946239)] = time;
+    this.row[StringTable.Get(587949929)] = totalVolume;
     this.dataSet.Tables[0].Rows.Add(this.row);
    }
    return true;

@@ -65,20 +65,20 @@ public sealed class TradeDetailForm : BaseForm
 					rateCaptionLabel.ForeColor = Color.Blue;
 				}
 				
-				string s, t;
-				string ministry = this.marketTextBox.Text;
+				string upperLimit, lowerLimit;
+				string market = this.marketTextBox.Text;
 				
-				PriceCalculator.CalculateRoundedPrices(codeTextBox.Text, ministry, quote.PreviousClose, out s, out t);
+				PriceCalculator.CalculateRoundedPrices(codeTextBox.Text, market, quote.PreviousClose, out upperLimit, out lowerLimit);
 				
-				lowerLimitLabel.Text = t;
-				upperLimitLabel.Text = s;
+				lowerLimitLabel.Text = lowerLimit;
+				upperLimitLabel.Text = upperLimit;
 				
 				if (MainForm.PageRecords.ContainsKey(codeTextBox.Text))
 				{
-					PageRecord order = MainForm.PageRecords[codeTextBox.Text];
+					PageRecord record = MainForm.PageRecords[codeTextBox.Text];
 					
-					weightLabel.Text = string.Format("{0:#,##0.00}", order.Weight);
-					codeLabel.Text = string.Format("{0:##,##0.00}", order.Code);
+					weightLabel.Text = string.Format("{0:#,##0.00}", record.Weight);
+					codeLabel.Text = string.Format("{0:##,##0.00}", record.Code);
 				}
 				else
 				{
@@ -261,23 +261,23 @@ public sealed class TradeDetailForm : BaseForm
 	{
 		lock (syncLock)
 		{
-			string s = "";
-			string t = "";
-			string stock = codeTextBox.Text.Trim();
+			string market = "";
+			string name = "";
+			string code = codeTextBox.Text.Trim();
 
-			if (owner.TryGetInstrumentName(stock, out s, out t) == true)
+			if (owner.TryGetInstrumentName(code, out market, out name) == true)
 			{
-				Text = t + " Orderbook";
+				Text = name + " Orderbook";
 			
-				if (marketTextBox.Text == "Main Board" && s == "KOSPI")
+				if (marketTextBox.Text == "Main Board" && market == "KOSPI")
 				{
 				}
-				else if (marketTextBox.Text == "KOSPI200" && s == "KOSPI")
+				else if (marketTextBox.Text == "KOSPI200" && market == "KOSPI")
 				{
 				}
 				else
 				{
-					marketTextBox.Text = s;
+					marketTextBox.Text = market;
 				}
 
 				ClearGrid();
