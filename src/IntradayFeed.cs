@@ -12,7 +12,7 @@ public sealed class IntradayFeed
 	}
 
 	// A new code in the chart screen: its ticks not yet held (CHART|code|level) and its grid rows are asked for.
-	public void hideCodeActionGrid(string code, string market)
+	public void requestCode(string code, string market)
 	{
 		this.code = code;
 		int level = MainForm.IntradayLogs.ContainsKey(code) ? MainForm.IntradayLogs[code].GetLevel() : 0;

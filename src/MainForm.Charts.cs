@@ -104,7 +104,7 @@ public sealed partial class MainForm
 		QuoteData quote = new QuoteData(payload.Split('|'));
 		ListedMarket(quote);
 		ChartQuotes[quote.Symbol] = quote;
-		lotSizes[quote.Symbol] = quote.SplitRatio;
+		lotSizes[quote.Symbol] = quote.LotSize;
 		TotalLotSize = lotSizes.Values.Sum();
 		QuoteChartForm form = OpenScreen<QuoteChartForm>();
 		if (form != null)
@@ -132,9 +132,9 @@ public sealed partial class MainForm
 	private static void ListedMarket(QuoteData quote)
 	{
 		RecordFields market;
-		if (SharedState.ChartMarkets.TryGetValue(quote.Name, out market))
+		if (SharedState.ChartMarkets.TryGetValue(quote.Market, out market))
 		{
-			quote.Name = market.ListedName;
+			quote.Market = market.ListedName;
 		}
 	}
 }

@@ -50,16 +50,16 @@ public sealed class MainGridForm : BaseForm
 		bool isNew = true;
 		for (int i = 1; i < this.grid.Rows.Count; i++)
 		{
-			if (this.grid[i, StringTable.Get(587946420)].ToString() == measurement.Label)
+			if (this.grid[i, StringTable.Get(587946420)].ToString() == measurement.Symbol)
 			{
-				this.grid[i, StringTable.Get(587946424)] = measurement.Amount;
-				this.grid[i, StringTable.Get(587953802)] = measurement.Basis;
-				this.grid[i, StringTable.Get(587946414)] = measurement.Rate;
-				this.grid[i, StringTable.Get(587946066)] = measurement.Limit;
-				this.grid[i, StringTable.Get(587946053)] = measurement.Ceiling;
-				this.grid[i, StringTable.Get(587947036)] = measurement.Deduction;
-				this.grid[i, StringTable.Get(587946063)] = measurement.Net;
-				if (measurement.Deduction >= 0.0)
+				this.grid[i, StringTable.Get(587946424)] = measurement.Price;
+				this.grid[i, StringTable.Get(587953802)] = measurement.Volume;
+				this.grid[i, StringTable.Get(587946414)] = measurement.Value;
+				this.grid[i, StringTable.Get(587946066)] = measurement.Low;
+				this.grid[i, StringTable.Get(587946053)] = measurement.High;
+				this.grid[i, StringTable.Get(587947036)] = measurement.Change;
+				this.grid[i, StringTable.Get(587946063)] = measurement.PreviousClose;
+				if (measurement.Change >= 0.0)
 				{
 					this.grid.Cols[StringTable.Get(587947036)].Style.ForeColor = Color.Green;
 				}
@@ -74,14 +74,14 @@ public sealed class MainGridForm : BaseForm
 		if (isNew)
 		{
 			Row row = this.grid.Rows.Add();
-			row[StringTable.Get(587946110)] = measurement.Label;
-			row[StringTable.Get(587946424)] = measurement.Amount;
-			row[StringTable.Get(587953802)] = measurement.Basis;
-			row[StringTable.Get(587946414)] = measurement.Rate;
-			row[StringTable.Get(587946066)] = measurement.Limit;
-			row[StringTable.Get(587946053)] = measurement.Ceiling;
-			row[StringTable.Get(587947036)] = measurement.Deduction;
-			row[StringTable.Get(587946063)] = measurement.Net;
+			row[StringTable.Get(587946110)] = measurement.Symbol;
+			row[StringTable.Get(587946424)] = measurement.Price;
+			row[StringTable.Get(587953802)] = measurement.Volume;
+			row[StringTable.Get(587946414)] = measurement.Value;
+			row[StringTable.Get(587946066)] = measurement.Low;
+			row[StringTable.Get(587946053)] = measurement.High;
+			row[StringTable.Get(587947036)] = measurement.Change;
+			row[StringTable.Get(587946063)] = measurement.PreviousClose;
 		}
 	}
 

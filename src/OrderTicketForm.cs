@@ -66,7 +66,7 @@ public sealed class OrderTicketForm : BaseForm
 		if (request == "ORDNEW" && priceTextBox.Text.Length == 0)
 		{
 			QuoteData quote = MainForm.LastQuote(symbol);
-			priceTextBox.Text = quote != null ? quote.Bid.ToString("0.00", CultureInfo.InvariantCulture) : string.Empty;
+			priceTextBox.Text = quote != null ? quote.Price.ToString("0.00", CultureInfo.InvariantCulture) : string.Empty;
 		}
 		orderNoTextBox.Text = request == "ORDNEW" ? string.Empty : orderNo ?? string.Empty;
 		exchangeIdTextBox.Text = request == "ORDNEW" ? string.Empty : exchangeId ?? string.Empty;
@@ -150,7 +150,7 @@ public sealed class OrderTicketForm : BaseForm
 		string symbol, name;
 		QuoteData quote = MainForm.LastQuote(Symbol);
 		SharedState.TryParseSymbol(Symbol, out symbol, out name);
-		quoteLabel.Text = name + (quote == null ? string.Empty : string.Format(CultureInfo.InvariantCulture, "   Last {0:0.00}   Ask {1:0.00}   Chg {2:0.00}", quote.Bid, quote.Ask, quote.ProfitLoss));
+		quoteLabel.Text = name + (quote == null ? string.Empty : string.Format(CultureInfo.InvariantCulture, "   Last {0:0.00}   Ask {1:0.00}   Chg {2:0.00}", quote.Price, quote.Ask, quote.Change));
 	}
 
 	private void OnSendButtonClick(object sender, EventArgs e)

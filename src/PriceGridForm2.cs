@@ -72,11 +72,11 @@ public sealed class PriceGridForm2 : BaseForm
     {
         lock (syncLock)
         {
-            if (codeTextBox.Text == quote.Symbol && sideTextBox.Text == quote.Name)
+            if (codeTextBox.Text == quote.Symbol && sideTextBox.Text == quote.Market)
             {
-                lowLabel.Text = quote.Bid.ToString("#,###,###,###,##0.00");
-                diffLabel.Text = quote.ProfitLoss.ToString("#,###,###,###,##0.00");
-                if (quote.ProfitLoss < 0)
+                lowLabel.Text = quote.Price.ToString("#,###,###,###,##0.00");
+                diffLabel.Text = quote.Change.ToString("#,###,###,###,##0.00");
+                if (quote.Change < 0)
                 {
                     diffLabel.ForeColor = Color.FromArgb(133, 38, 44);
                     diffCaptionLabel.ForeColor = Color.FromArgb(133, 38, 44);
@@ -86,7 +86,7 @@ public sealed class PriceGridForm2 : BaseForm
                     diffLabel.ForeColor = Color.Green;
                     diffCaptionLabel.ForeColor = Color.Green;
                 }
-                if (quote.ProfitLoss == 0)
+                if (quote.Change == 0)
                 {
                     diffLabel.ForeColor = Color.Blue;
                     diffCaptionLabel.ForeColor = Color.Blue;

@@ -299,7 +299,7 @@ public sealed class QuoteChartForm : BaseForm
 		{
 			lock (this.syncLock)
 			{
-				if (this.CódigoAção.Text == quote.Symbol && this.cbMercadoComboBox.Text == quote.Name)
+				if (this.CódigoAção.Text == quote.Symbol && this.cbMercadoComboBox.Text == quote.Market)
 				{
 					this.txHoje.Text = quote.Open.ToString("#,##0.00");
 					this.txMin.Text = quote.High.ToString("#,##0.00");
@@ -308,19 +308,19 @@ public sealed class QuoteChartForm : BaseForm
 					if (quote.IsEnabled)
 					{
 						this.txAuctionMax.Text = quote.Status;
-						this.lblAssetClassCode.Text = quote.Bid.ToString("#,##0.00");
-						this.txMax.Text = quote.ProfitLoss.ToString("#,##0.00");
+						this.lblAssetClassCode.Text = quote.Price.ToString("#,##0.00");
+						this.txMax.Text = quote.Change.ToString("#,##0.00");
 						this.txAssetCategory.Text = quote.Currency;
 						this.lbTypeOfInstrument.Text = quote.Ask.ToString("#,##0.00");
-						this.txDia.Text = quote.SplitRatio.ToString("#,##0.00");
-						this.txtAcaoAsCategory.Text = quote.Quantity.ToString("#,##0.00");
+						this.txDia.Text = quote.LotSize.ToString("#,##0.00");
+						this.txtAcaoAsCategory.Text = quote.LastQuantity.ToString("#,##0.00");
 						this.txtForce.Text = quote.PreviousClose.ToString("#,##0.00");
 						this.txtMargin.Text = quote.Margin.ToString("#,##0.00");
 						this.txtPressao.Text = quote.Volume.ToString("#,##0.00");
-						this.lbHojeMin1.Text = quote.Bid.ToString("#,##0.00");
-						double tradedValue = quote.SplitRatio * quote.Volume;
+						this.lbHojeMin1.Text = quote.Price.ToString("#,##0.00");
+						double tradedValue = quote.LotSize * quote.Volume;
 						this.txMonetario.Text = tradedValue.ToString("#,##0.00");
-						if (quote.ProfitLoss < 0.0)
+						if (quote.Change < 0.0)
 						{
 							this.txMax.BackColor = this.txMax.BackColor;
 							this.txMax.ForeColor = Color.Red;
@@ -332,7 +332,7 @@ public sealed class QuoteChartForm : BaseForm
 							this.txMax.ForeColor = Color.Green;
 							this.changeLabel.ForeColor = Color.Green;
 						}
-						if (quote.ProfitLoss == 0.0)
+						if (quote.Change == 0.0)
 						{
 							this.txMax.BackColor = this.txMax.BackColor;
 							this.txMax.ForeColor = Color.Blue;
@@ -340,21 +340,21 @@ public sealed class QuoteChartForm : BaseForm
 						}
 						string upperLimit;
 						string lowerLimit;
-						PriceCalculator.CalculateRoundedPrices(quote.Symbol, quote.Name, quote.PreviousClose, out upperLimit, out lowerLimit);
+						PriceCalculator.CalculateRoundedPrices(quote.Symbol, quote.Market, quote.PreviousClose, out upperLimit, out lowerLimit);
 						this.txMax1.Text = lowerLimit;
 						this.txHojeMin.Text = upperLimit;
-						this.lbHojeMin.Text = quote.AverageVolume.ToString("#,##0.00");
-						this.lbHojeMax.Text = quote.Dividend.ToString("#,##0.00");
-						this.storeStateValues(quote.Bid, upperLimit, lowerLimit);
+						this.lbHojeMin.Text = quote.DayHigh.ToString("#,##0.00");
+						this.lbHojeMax.Text = quote.DayLow.ToString("#,##0.00");
+						this.storeStateValues(quote.Price, upperLimit, lowerLimit);
 						if (MainForm.TotalLotSize > 0.0 && this.cbMercadoComboBox.Text == "À VISTA")
 						{
-							this.label48.Text = string.Format("[Lote padrão] B3·{0:0.####}% ", quote.SplitRatio / MainForm.TotalLotSize * 100.0);
+							this.label48.Text = string.Format("[Lote padrão] B3·{0:0.####}% ", quote.LotSize / MainForm.TotalLotSize * 100.0);
 						}
 						else
 						{
 							this.label48.Text = string.Empty;
 						}
-						this.calculatePivot(quote.AverageVolume, quote.Dividend, quote.Bid);
+						this.calculatePivot(quote.DayHigh, quote.DayLow, quote.Price);
 					}
 				}
 			}
@@ -428,7 +428,7 @@ public sealed class QuoteChartForm : BaseForm
 			lock (this.syncLock)
 			{
 				MainForm.ChartSymbol = this.CódigoAção.Text;
-				this.owner.IntradayFeed.hideCodeActionGrid(this.CódigoAção.Text, recordFields.ListedName);
+				this.owner.IntradayFeed.requestCode(this.CódigoAção.Text, recordFields.ListedName);
 				this.owner.IntradayFeed.updateChart();
 				int level = 0;
 				if (MainForm.IntradayLogs.ContainsKey(MainForm.ChartSymbol))

@@ -4,14 +4,14 @@ using System.Globalization;
 // price|ask|change|lot size|last quantity|previous close|margin|volume|day high|day low.
 public sealed class QuoteData
 {
-	public string Symbol, Name, Status, Currency;
-	public double Open, High, Low, Close, Bid, Ask, ProfitLoss, SplitRatio, Quantity, PreviousClose, Margin, Volume, AverageVolume, Dividend;
+	public string Symbol, Market, Status, Currency;
+	public double Open, High, Low, Close, Price, Ask, Change, LotSize, LastQuantity, PreviousClose, Margin, Volume, DayHigh, DayLow;
 	public bool IsEnabled;
 
 	public QuoteData(string[] f)
 	{
 		Symbol = f[0];
-		Name = f[1];
+		Market = f[1];
 		Open = Number(f[2]);
 		High = Number(f[3]);
 		Low = Number(f[4]);
@@ -19,16 +19,16 @@ public sealed class QuoteData
 		IsEnabled = f[6] == "1";
 		Status = f[7];
 		Currency = f[8];
-		Bid = Number(f[9]);
+		Price = Number(f[9]);
 		Ask = Number(f[10]);
-		ProfitLoss = Number(f[11]);
-		SplitRatio = Number(f[12]);
-		Quantity = Number(f[13]);
+		Change = Number(f[11]);
+		LotSize = Number(f[12]);
+		LastQuantity = Number(f[13]);
 		PreviousClose = Number(f[14]);
 		Margin = Number(f[15]);
 		Volume = Number(f[16]);
-		AverageVolume = Number(f[17]);
-		Dividend = Number(f[18]);
+		DayHigh = Number(f[17]);
+		DayLow = Number(f[18]);
 	}
 
 	// A number as the server writes it (0 when it is none).

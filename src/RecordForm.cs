@@ -94,7 +94,7 @@ public sealed class RecordForm : BaseForm
                         detailLabel.Text = values[12];
                         currencyLabel.Text = symbol.Currency;
 
-                        if (!symbol.IsActive)
+                        if (!symbol.HasDetails)
                         {
                             symbol.Description = values[3];
                             symbol.Isin = values[5];
@@ -103,7 +103,7 @@ public sealed class RecordForm : BaseForm
                             symbol.Website = values[8];
                             symbol.Cusip = values[9];
                             symbol.Notes = values[10];
-                            symbol.IsActive = true;
+                            symbol.HasDetails = true;
                         }
                         descriptionLabel.Text = symbol.Description;
                         isinLabel.Text = symbol.Isin;

@@ -4,5 +4,5 @@ public sealed class SymbolInfo
 	public string Symbol, Name, Exchange, Currency, TickSize;
 	public string Description, Isin, Sector, Industry, Website, Cusip, Notes;
 	// True once the details have been read from the server.
-	public bool IsActive;
+	public bool HasDetails;
 }

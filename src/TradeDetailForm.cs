@@ -43,12 +43,12 @@ public sealed class TradeDetailForm : BaseForm
 	{
 		lock (syncLock)
 		{
-			if (codeTextBox.Text == quote.Symbol && marketTextBox.Text == quote.Name)
+			if (codeTextBox.Text == quote.Symbol && marketTextBox.Text == quote.Market)
 			{
-				priceLabel.Text = quote.Bid.ToString("#,##0.00");
-				changeLabel.Text = quote.ProfitLoss.ToString("#,##0.00");
+				priceLabel.Text = quote.Price.ToString("#,##0.00");
+				changeLabel.Text = quote.Change.ToString("#,##0.00");
 				
-				if (quote.ProfitLoss < 0)
+				if (quote.Change < 0)
 				{
 					changeLabel.ForeColor = Color.FromArgb(133, 38, 44);
 					rateCaptionLabel.ForeColor = Color.FromArgb(133, 38, 44);
@@ -59,7 +59,7 @@ public sealed class TradeDetailForm : BaseForm
 					rateCaptionLabel.ForeColor = Color.Green;
 				}
 				
-				if (quote.ProfitLoss == 0)
+				if (quote.Change == 0)
 				{
 					changeLabel.ForeColor = Color.Blue;
 					rateCaptionLabel.ForeColor = Color.Blue;

@@ -19,16 +19,16 @@ InitializeComponent();
 bool isNewRow=true;
 
 for(int row=1;row<grid.Rows.Count;row++){
-if(grid[row,StringTable.Get(587946420)].ToString()==item.Label)
+if(grid[row,StringTable.Get(587946420)].ToString()==item.Symbol)
 {
-grid[row,StringTable.Get(587946424)]=item.Amount;
-grid[row,StringTable.Get(587953802)]=item.Basis;
-grid[row,StringTable.Get(587946414)]=item.Rate;
-grid[row,StringTable.Get(587946066)]=item.Limit;
-grid[row,StringTable.Get(587946053)]=item.Ceiling;
-grid[row,StringTable.Get(587947036)]=item.Deduction;
-grid[row,StringTable.Get(587946063)]=item.Net;
-string styleName=string.Format(StringTable.Get(587953402),(item.Deduction*100));
+grid[row,StringTable.Get(587946424)]=item.Price;
+grid[row,StringTable.Get(587953802)]=item.Volume;
+grid[row,StringTable.Get(587946414)]=item.Value;
+grid[row,StringTable.Get(587946066)]=item.Low;
+grid[row,StringTable.Get(587946053)]=item.High;
+grid[row,StringTable.Get(587947036)]=item.Change;
+grid[row,StringTable.Get(587946063)]=item.PreviousClose;
+string styleName=string.Format(StringTable.Get(587953402),(item.Change*100));
 
 
 
@@ -39,14 +39,14 @@ break;}
 }
 if(isNewRow){
 Row newRow=grid.Rows.Add();
-newRow[StringTable.Get(587946110)]=item.Label;
-newRow[StringTable.Get(587946424)]=item.Amount;
-newRow[StringTable.Get(587953802)]=item.Basis;
-newRow[StringTable.Get(587946414)]=item.Rate;
-newRow[StringTable.Get(587946066)]=item.Limit;
-newRow[StringTable.Get(587946053)]=item.Ceiling;
-newRow[StringTable.Get(587947036)]=item.Deduction;
-newRow[StringTable.Get(587946063)]=item.Net;
+newRow[StringTable.Get(587946110)]=item.Symbol;
+newRow[StringTable.Get(587946424)]=item.Price;
+newRow[StringTable.Get(587953802)]=item.Volume;
+newRow[StringTable.Get(587946414)]=item.Value;
+newRow[StringTable.Get(587946066)]=item.Low;
+newRow[StringTable.Get(587946053)]=item.High;
+newRow[StringTable.Get(587947036)]=item.Change;
+newRow[StringTable.Get(587946063)]=item.PreviousClose;
 
 
 
