@@ -157,7 +157,7 @@ public sealed class ChartForm : BaseForm
     public void LoadSymbol(string symbol, int view)
     {
         symbolBox.Text = symbol;
-        periodCombo.SelectedIndex = view;
+        viewCombo.SelectedIndex = view;
         GoButton_Click(null, null);
     }
 
@@ -230,7 +230,7 @@ public sealed class ChartForm : BaseForm
                 UpdateAxes();
                 LoadVolumes(rows);
                 LoadPrices();
-                PeriodCombo_SelectedIndexChanged(null, null);
+                ViewCombo_SelectedIndexChanged(null, null);
             }
         }
         catch
@@ -295,9 +295,9 @@ public sealed class ChartForm : BaseForm
 
     }
 
-    private void PeriodCombo_SelectedIndexChanged(object sender, EventArgs e)
+    private void ViewCombo_SelectedIndexChanged(object sender, EventArgs e)
     {
-        if (periodCombo.Text == StringTable.Get(587942554))
+        if (viewCombo.Text == StringTable.Get(587942554))
         {
             chart.Visible = true;
             chart.Dock = DockStyle.Fill;
@@ -476,8 +476,8 @@ public sealed class ChartForm : BaseForm
         this.exportButton = new System.Windows.Forms.Button();
         this.symbolsCheck = new System.Windows.Forms.CheckBox();
         this.clearButton = new System.Windows.Forms.Button();
-        this.periodLabel = new System.Windows.Forms.Label();
-        this.periodCombo = new System.Windows.Forms.ComboBox();
+        this.viewLabel = new System.Windows.Forms.Label();
+        this.viewCombo = new System.Windows.Forms.ComboBox();
         this.symbolLabel = new System.Windows.Forms.Label();
         this.symbolBox = new System.Windows.Forms.TextBox();
         this.goButton = new System.Windows.Forms.Button();
@@ -512,8 +512,8 @@ public sealed class ChartForm : BaseForm
         this.topPanel.Controls.Add(this.exportButton);
         this.topPanel.Controls.Add(this.symbolsCheck);
         this.topPanel.Controls.Add(this.clearButton);
-        this.topPanel.Controls.Add(this.periodLabel);
-        this.topPanel.Controls.Add(this.periodCombo);
+        this.topPanel.Controls.Add(this.viewLabel);
+        this.topPanel.Controls.Add(this.viewCombo);
         this.topPanel.Controls.Add(this.symbolLabel);
         this.topPanel.Controls.Add(this.symbolBox);
         this.topPanel.Controls.Add(this.goButton);
@@ -564,29 +564,29 @@ public sealed class ChartForm : BaseForm
         this.clearButton.UseVisualStyleBackColor = false;
         this.clearButton.Click += new System.EventHandler(this.ClearButton_Click);
         // 
-        // periodLabel
+        // viewLabel
         // 
-        this.periodLabel.AutoSize = true;
-        this.periodLabel.BackColor = System.Drawing.Color.Transparent;
-        this.periodLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.periodLabel.Location = new System.Drawing.Point(207, 9);
-        this.periodLabel.Name = StringTable.Get(587953855);
-        this.periodLabel.Size = new System.Drawing.Size(78, 13);
-        this.periodLabel.TabIndex = 25;
-        this.periodLabel.Text = StringTable.Get(587942308);
+        this.viewLabel.AutoSize = true;
+        this.viewLabel.BackColor = System.Drawing.Color.Transparent;
+        this.viewLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.viewLabel.Location = new System.Drawing.Point(207, 9);
+        this.viewLabel.Name = StringTable.Get(587953855);
+        this.viewLabel.Size = new System.Drawing.Size(78, 13);
+        this.viewLabel.TabIndex = 25;
+        this.viewLabel.Text = StringTable.Get(587942308);
         // 
-        // periodCombo
+        // viewCombo
         // 
-        this.periodCombo.FormattingEnabled = true;
-        this.periodCombo.Items.AddRange(new object[] {
+        this.viewCombo.FormattingEnabled = true;
+        this.viewCombo.Items.AddRange(new object[] {
             StringTable.Get(587942554),
             StringTable.Get(587946207)});
-        this.periodCombo.Location = new System.Drawing.Point(295, 5);
-        this.periodCombo.Name = StringTable.Get(587941975);
-        this.periodCombo.Size = new System.Drawing.Size(70, 21);
-        this.periodCombo.TabIndex = 22;
-        this.periodCombo.Text = StringTable.Get(587942554);
-        this.periodCombo.SelectedIndexChanged += new System.EventHandler(this.PeriodCombo_SelectedIndexChanged);
+        this.viewCombo.Location = new System.Drawing.Point(295, 5);
+        this.viewCombo.Name = StringTable.Get(587941975);
+        this.viewCombo.Size = new System.Drawing.Size(70, 21);
+        this.viewCombo.TabIndex = 22;
+        this.viewCombo.Text = StringTable.Get(587942554);
+        this.viewCombo.SelectedIndexChanged += new System.EventHandler(this.ViewCombo_SelectedIndexChanged);
         // 
         // symbolLabel
         // 
@@ -686,8 +686,8 @@ public sealed class ChartForm : BaseForm
     private System.ComponentModel.IContainer components;
     private C1.Win.C1Chart.C1Chart chart;
     private System.Windows.Forms.Panel topPanel;
-    private System.Windows.Forms.Label periodLabel;
-    private System.Windows.Forms.ComboBox periodCombo;
+    private System.Windows.Forms.Label viewLabel;
+    private System.Windows.Forms.ComboBox viewCombo;
     private System.Windows.Forms.Label symbolLabel;
     private System.Windows.Forms.TextBox symbolBox;
     private System.Windows.Forms.Button goButton;

@@ -20,7 +20,7 @@ public sealed partial class MainForm
 	// Opens the market-by-order screen on a symbol.
 	public void ShowMarketByOrder(string symbol, string market)
 	{
-		ShowScreen<PriceGridForm2>().SetCodeAndSide(symbol, market);
+		ShowScreen<PriceGridForm2>().SetCodeAndMarket(symbol, market);
 	}
 
 	partial void RouteMarketMessage(string key, string payload)
@@ -114,7 +114,7 @@ public sealed partial class MainForm
 		if (asker is PriceGridForm2 byOrder)
 		{
 			ShowChild(asker);
-			byOrder.SetCodeAndSide(symbol.Symbol, symbol.Exchange);
+			byOrder.SetCodeAndMarket(symbol.Symbol, symbol.Exchange);
 		}
 		else if (asker is TradeDetailForm byPrice)
 		{

@@ -7,14 +7,14 @@ using Selvaria.Properties;
 
 public sealed class PriceGridForm2 : BaseForm
 {
-    private static CellStyle s_MBOHeaderBackground;
+    private static CellStyle s_MBOCellStyle;
     private static CellRange s_MBOCellRange;
 
     private bool forceRefresh;
 
     private System.ComponentModel.IContainer components;
     private C1.Win.C1FlexGrid.C1FlexGrid priceGrid;
-    private TextBox sideTextBox;
+    private TextBox marketTextBox;
     private TextBox codeTextBox;
     private Panel headerPanel;
     private Label lowCaptionLabel;
@@ -27,13 +27,13 @@ public sealed class PriceGridForm2 : BaseForm
     private Label diffCaptionLabel;
     private Label lowLimitLabel;
     private Label highLimitLabel;
-    private ContextMenuStrip sideMenu;
-    private ToolStripMenuItem sideMenuItem1;
-    private ToolStripMenuItem sideMenuItem2;
-    private ToolStripMenuItem sideMenuItem3;
-    private ToolStripMenuItem sideMenuItem4;
-    private ToolStripMenuItem sideMenuItem5;
-    private ToolStripMenuItem sideMenuItem6;
+    private ContextMenuStrip marketMenu;
+    private ToolStripMenuItem dibgirelmMenuItem;
+    private ToolStripMenuItem akdenizdibMenuItem;
+    private ToolStripMenuItem isytrmmMenuItem;
+    private ToolStripMenuItem bidMmMenuItem;
+    private ToolStripMenuItem askMmMenuItem;
+    private ToolStripMenuItem dorraviaRedMenuItem;
     public PriceGridForm2(MainForm mainForm)
     {
         owner = mainForm;
@@ -41,29 +41,29 @@ public sealed class PriceGridForm2 : BaseForm
         InitializeComponent();
         ApplyGridStyles();
     }
-    private void OnCodeOrSideChanged(object sender, System.EventArgs e)
+    private void OnCodeOrMarketChanged(object sender, System.EventArgs e)
     {
         lock (syncLock)
         {
-            string market = sideTextBox.Text;
+            string market = marketTextBox.Text;
             string tickSize = string.Empty;
             string code = codeTextBox.Text.Trim();
             ClearGrid();
             if (owner.TryGetInstrumentInfo(code, out market, out tickSize) || this.forceRefresh)
             {
                 this.Text = string.Format("Order Book (Tick Size: {0})", tickSize);
-                if (!(sideTextBox.Text == "AKDENIZDIB" && market == "DIBGIRELM"))
+                if (!(marketTextBox.Text == "AKDENIZDIB" && market == "DIBGIRELM"))
                 {
-                    if (!(sideTextBox.Text == "DORRAVIA red" && market == "DIBGIRELM"))
+                    if (!(marketTextBox.Text == "DORRAVIA red" && market == "DIBGIRELM"))
                     {
-                        if (sideTextBox.Text != market)
+                        if (marketTextBox.Text != market)
                         {
-                            sideTextBox.Text = market;
+                            marketTextBox.Text = market;
                         }
                     }
                 }
                 ApplyGridStyles();
-                owner.SelectionTracker.Update(codeTextBox.Text, sideTextBox.Text, "OrderBookForm_MBO");
+                owner.SelectionTracker.Update(codeTextBox.Text, marketTextBox.Text, "OrderBookForm_MBO");
             }
         }
         this.forceRefresh = false;
@@ -72,7 +72,7 @@ public sealed class PriceGridForm2 : BaseForm
     {
         lock (syncLock)
         {
-            if (codeTextBox.Text == quote.Symbol && sideTextBox.Text == quote.Market)
+            if (codeTextBox.Text == quote.Symbol && marketTextBox.Text == quote.Market)
             {
                 lowLabel.Text = quote.Price.ToString("#,###,###,###,##0.00");
                 diffLabel.Text = quote.Change.ToString("#,###,###,###,##0.00");
@@ -92,7 +92,7 @@ public sealed class PriceGridForm2 : BaseForm
                     diffCaptionLabel.ForeColor = Color.Blue;
                 }
                 string buyPrice, sellPrice;
-                string market = sideTextBox.Text;
+                string market = marketTextBox.Text;
                 PriceCalculator.CalculateRoundedPrices(codeTextBox.Text, market, quote.PreviousClose, out buyPrice, out sellPrice);
                 sellLabel.Text = sellPrice;
                 buyLabel.Text = buyPrice;
@@ -114,71 +114,71 @@ public sealed class PriceGridForm2 : BaseForm
         priceGrid.Rows.MinSize = Convert.ToInt16(owner.Theme.GridFont.Size) + 10;
         for (int i = 1; i < priceGrid.Rows.Count - 1; i++)
         {
-            s_MBOHeaderBackground = priceGrid.Styles.Add("MBOTableStyle" + i);
+            s_MBOCellStyle = priceGrid.Styles.Add("MBOTableStyle" + i);
 
             if (Settings.Default.MBOBackGround)
             {
-                s_MBOHeaderBackground.BackColor = Color.FromArgb(168, 219, 246);
-                s_MBOHeaderBackground.Font = owner.Theme.GridFont;
-                s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
-                s_MBOHeaderBackground.ForeColor = Color.FromArgb(27, 83, 116);
+                s_MBOCellStyle.BackColor = Color.FromArgb(168, 219, 246);
+                s_MBOCellStyle.Font = owner.Theme.GridFont;
+                s_MBOCellStyle.Border.Color = owner.Theme.GridLine.Foreground;
+                s_MBOCellStyle.ForeColor = Color.FromArgb(27, 83, 116);
             }
             else
             {
-                s_MBOHeaderBackground.BackColor = Color.FromArgb(50 + i * 5 - 5, 120 + i * 12 - 12, 255);
-                s_MBOHeaderBackground.Font = owner.Theme.GridFont;
-                s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
-                s_MBOHeaderBackground.ForeColor = Color.Black;
+                s_MBOCellStyle.BackColor = Color.FromArgb(50 + i * 5 - 5, 120 + i * 12 - 12, 255);
+                s_MBOCellStyle.Font = owner.Theme.GridFont;
+                s_MBOCellStyle.Border.Color = owner.Theme.GridLine.Foreground;
+                s_MBOCellStyle.ForeColor = Color.Black;
             }
             s_MBOCellRange = priceGrid.GetCellRange(i, 0, i, 2);
             s_MBOCellRange.Style = priceGrid.Styles["MBOTableStyle" + i];
 
-            s_MBOHeaderBackground = priceGrid.Styles.Add("MBOTableStyle2" + i);
+            s_MBOCellStyle = priceGrid.Styles.Add("MBOTableStyle2" + i);
 
             if (Settings.Default.MBOBackGround)
             {
-                s_MBOHeaderBackground.BackColor = Color.FromArgb(225, 212, 159);
-                s_MBOHeaderBackground.Font = owner.Theme.GridFont;
-                s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
-                s_MBOHeaderBackground.ForeColor = Color.FromArgb(106, 85, 38);
+                s_MBOCellStyle.BackColor = Color.FromArgb(225, 212, 159);
+                s_MBOCellStyle.Font = owner.Theme.GridFont;
+                s_MBOCellStyle.Border.Color = owner.Theme.GridLine.Foreground;
+                s_MBOCellStyle.ForeColor = Color.FromArgb(106, 85, 38);
             }
             else
             {
-                s_MBOHeaderBackground.ForeColor = Color.Black;
-                s_MBOHeaderBackground.BackColor = Color.FromArgb(210 - i * 6 + 6, 190 - i * 10 + 10, 205 - i * 15 + 15);
-                s_MBOHeaderBackground.Font = owner.Theme.GridFont;
-                s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
+                s_MBOCellStyle.ForeColor = Color.Black;
+                s_MBOCellStyle.BackColor = Color.FromArgb(210 - i * 6 + 6, 190 - i * 10 + 10, 205 - i * 15 + 15);
+                s_MBOCellStyle.Font = owner.Theme.GridFont;
+                s_MBOCellStyle.Border.Color = owner.Theme.GridLine.Foreground;
             }
             s_MBOCellRange = priceGrid.GetCellRange(i, 4, i, 6);
             s_MBOCellRange.Style = priceGrid.Styles["MBOTableStyle2" + i];
         }
-        s_MBOHeaderBackground = priceGrid.Styles.Add("MBOTableStyleTotal");
-        s_MBOHeaderBackground.ForeColor = Color.White;
-        s_MBOHeaderBackground.BackColor = Color.Gray;
-        s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
-        s_MBOHeaderBackground.Font = owner.Theme.GridFont;
-        s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
+        s_MBOCellStyle = priceGrid.Styles.Add("MBOTableStyleTotal");
+        s_MBOCellStyle.ForeColor = Color.White;
+        s_MBOCellStyle.BackColor = Color.Gray;
+        s_MBOCellStyle.Border.Color = owner.Theme.GridLine.Foreground;
+        s_MBOCellStyle.Font = owner.Theme.GridFont;
+        s_MBOCellStyle.Border.Color = owner.Theme.GridLine.Foreground;
         s_MBOCellRange = priceGrid.GetCellRange(11, 0, 11, 2);
         s_MBOCellRange.Style = priceGrid.Styles["MBOTableStyleTotal"];
-        s_MBOHeaderBackground = priceGrid.Styles.Add("MBOTableStyleTotal2");
-        s_MBOHeaderBackground.ForeColor = Color.White;
-        s_MBOHeaderBackground.BackColor = Color.Gray;
-        s_MBOHeaderBackground.Font = this.owner.Theme.GridFont;
-        s_MBOHeaderBackground.Border.Color = this.owner.Theme.GridLine.Foreground;
-        s_MBOHeaderBackground = this.priceGrid.Styles.Add("MBOTableStyleTotalMatched");
-        s_MBOHeaderBackground.ForeColor = Color.Black;
-        s_MBOHeaderBackground.BackColor = Color.FromArgb(225, 225, 128);
-        s_MBOHeaderBackground.Font = this.owner.Theme.GridFont;
-        s_MBOHeaderBackground.Border.Color = this.owner.Theme.GridLine.Foreground;
+        s_MBOCellStyle = priceGrid.Styles.Add("MBOTableStyleTotal2");
+        s_MBOCellStyle.ForeColor = Color.White;
+        s_MBOCellStyle.BackColor = Color.Gray;
+        s_MBOCellStyle.Font = this.owner.Theme.GridFont;
+        s_MBOCellStyle.Border.Color = this.owner.Theme.GridLine.Foreground;
+        s_MBOCellStyle = this.priceGrid.Styles.Add("MBOTableStyleTotalMatched");
+        s_MBOCellStyle.ForeColor = Color.Black;
+        s_MBOCellStyle.BackColor = Color.FromArgb(225, 225, 128);
+        s_MBOCellStyle.Font = this.owner.Theme.GridFont;
+        s_MBOCellStyle.Border.Color = this.owner.Theme.GridLine.Foreground;
         s_MBOCellRange = this.priceGrid.GetCellRange(11, 0, 11, 6);
         s_MBOCellRange.Style = this.priceGrid.Styles["MBOTableStyleTotal2"];
         priceGrid.Styles.Fixed.Border.Color = owner.Theme.GridLine.Foreground;
     }
-    public void SetCodeAndSide(string code, string side)
+    public void SetCodeAndMarket(string code, string market)
     {
         lock (syncLock)
         {
-            this.sideTextBox.Text = side;
+            this.marketTextBox.Text = market;
             this.codeTextBox.Text = code;
         }
     }
@@ -191,12 +191,12 @@ public sealed class PriceGridForm2 : BaseForm
         }
         return result;
     }
-    public string GetSide()
+    public string GetMarket()
     {
         string result;
         lock (syncLock)
         {
-            result = this.sideTextBox.Text;
+            result = this.marketTextBox.Text;
         }
         return result;
     }
@@ -220,7 +220,7 @@ public sealed class PriceGridForm2 : BaseForm
             {
                 ';'
             });
-            if (this.codeTextBox.Text == fields[0] && this.sideTextBox.Text == fields[1])
+            if (this.codeTextBox.Text == fields[0] && this.marketTextBox.Text == fields[1])
             {
                 this.ApplyGridStyles();
                 this.ClearGrid();
@@ -461,7 +461,7 @@ public sealed class PriceGridForm2 : BaseForm
     private void OnCodeLeave(object sender, System.EventArgs e)
     {
         this.ApplyGridStyles();
-        this.owner.SelectionTracker.Update(this.codeTextBox.Text, this.sideTextBox.Text, "OrderBookForm_MBO");
+        this.owner.SelectionTracker.Update(this.codeTextBox.Text, this.marketTextBox.Text, "OrderBookForm_MBO");
     }
     private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
     {
@@ -480,16 +480,16 @@ public sealed class PriceGridForm2 : BaseForm
     {
         GradientPainter.PaintGradient(sender, e);
     }
-    private void OnSideMenuItemClick(object sender, System.EventArgs e)
+    private void OnMarketMenuItemClick(object sender, System.EventArgs e)
     {
         ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)sender;
-        this.sideTextBox.Text = toolStripMenuItem.Text;
+        this.marketTextBox.Text = toolStripMenuItem.Text;
     }
-    private void OnSideMouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void OnMarketMouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        Point location = this.sideTextBox.Location;
-        location.Y += this.sideTextBox.Height;
-        this.sideMenu.Show(this, location);
+        Point location = this.marketTextBox.Location;
+        location.Y += this.marketTextBox.Height;
+        this.marketMenu.Show(this, location);
     }
     protected override void Dispose(bool disposing)
     {
@@ -505,7 +505,7 @@ public sealed class PriceGridForm2 : BaseForm
         System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(PriceGridForm2));
         this.priceGrid = new C1.Win.C1FlexGrid.C1FlexGrid();
         this.codeTextBox = new System.Windows.Forms.TextBox();
-        this.sideTextBox = new System.Windows.Forms.TextBox();
+        this.marketTextBox = new System.Windows.Forms.TextBox();
         this.headerPanel = new System.Windows.Forms.Panel();
         this.lowLimitLabel = new System.Windows.Forms.Label();
         this.highLimitLabel = new System.Windows.Forms.Label();
@@ -517,16 +517,16 @@ public sealed class PriceGridForm2 : BaseForm
         this.buyLabel = new System.Windows.Forms.Label();
         this.lowLabel = new System.Windows.Forms.Label();
         this.lowCaptionLabel = new System.Windows.Forms.Label();
-        this.sideMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.sideMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sideMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sideMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sideMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sideMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sideMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+        this.marketMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+        this.dibgirelmMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.akdenizdibMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.isytrmmMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.bidMmMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.askMmMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.dorraviaRedMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         ((System.ComponentModel.ISupportInitialize)(this.priceGrid)).BeginInit();
         this.headerPanel.SuspendLayout();
-        this.sideMenu.SuspendLayout();
+        this.marketMenu.SuspendLayout();
         base.SuspendLayout();
 
         this.priceGrid.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.None;
@@ -574,19 +574,19 @@ public sealed class PriceGridForm2 : BaseForm
         this.codeTextBox.Name = "status2";
         this.codeTextBox.Size = new System.Drawing.Size(85, 21);
         this.codeTextBox.TabIndex = 22;
-        this.codeTextBox.TextChanged += new System.EventHandler(this.OnCodeOrSideChanged);
+        this.codeTextBox.TextChanged += new System.EventHandler(this.OnCodeOrMarketChanged);
         this.codeTextBox.Enter += new System.EventHandler(this.OnCodeEnter);
         this.codeTextBox.Leave += new System.EventHandler(this.OnCodeLeave);
 
-        this.sideTextBox.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.sideTextBox.Font = new System.Drawing.Font("Consolas", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-        this.sideTextBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-        this.sideTextBox.Location = new System.Drawing.Point(3, 5);
-        this.sideTextBox.Name = "status1";
-        this.sideTextBox.Size = new System.Drawing.Size(30, 21);
-        this.sideTextBox.TabIndex = 19;
-        this.sideTextBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnSideMouseClick);
-        this.sideTextBox.TextChanged += new System.EventHandler(this.OnCodeOrSideChanged);
+        this.marketTextBox.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.marketTextBox.Font = new System.Drawing.Font("Consolas", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+        this.marketTextBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+        this.marketTextBox.Location = new System.Drawing.Point(3, 5);
+        this.marketTextBox.Name = "status1";
+        this.marketTextBox.Size = new System.Drawing.Size(30, 21);
+        this.marketTextBox.TabIndex = 19;
+        this.marketTextBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnMarketMouseClick);
+        this.marketTextBox.TextChanged += new System.EventHandler(this.OnCodeOrMarketChanged);
 
         this.headerPanel.Controls.Add(this.lowLimitLabel);
         this.headerPanel.Controls.Add(this.highLimitLabel);
@@ -598,7 +598,7 @@ public sealed class PriceGridForm2 : BaseForm
         this.headerPanel.Controls.Add(this.buyLabel);
         this.headerPanel.Controls.Add(this.lowLabel);
         this.headerPanel.Controls.Add(this.lowCaptionLabel);
-        this.headerPanel.Controls.Add(this.sideTextBox);
+        this.headerPanel.Controls.Add(this.marketTextBox);
         this.headerPanel.Controls.Add(this.codeTextBox);
         this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
         this.headerPanel.Location = new System.Drawing.Point(0, 0);
@@ -711,41 +711,41 @@ public sealed class PriceGridForm2 : BaseForm
         this.lowCaptionLabel.Text = "Low↓";
         this.lowCaptionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
-        this.sideMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
+        this.marketMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
         {
-            this.sideMenuItem1,
-            this.sideMenuItem2,
-            this.sideMenuItem3,
-            this.sideMenuItem4,
-            this.sideMenuItem5,
-            this.sideMenuItem6
+            this.dibgirelmMenuItem,
+            this.akdenizdibMenuItem,
+            this.isytrmmMenuItem,
+            this.bidMmMenuItem,
+            this.askMmMenuItem,
+            this.dorraviaRedMenuItem
         });
-        this.sideMenu.Name = "ReferenceList";
-        this.sideMenu.Size = new System.Drawing.Size(98, 136);
-        this.sideMenuItem1.Name = "status0";
-        this.sideMenuItem1.Size = new System.Drawing.Size(97, 22);
-        this.sideMenuItem1.Text = "DIBGIRELM";
-        this.sideMenuItem1.Click += new System.EventHandler(this.OnSideMenuItemClick);
-        this.sideMenuItem2.Name = "AKDENIZDIB";
-        this.sideMenuItem2.Size = new System.Drawing.Size(97, 22);
-        this.sideMenuItem2.Text = "AKDENIZDIB";
-        this.sideMenuItem2.Click += new System.EventHandler(this.OnSideMenuItemClick);
-        this.sideMenuItem3.Name = "status5";
-        this.sideMenuItem3.Size = new System.Drawing.Size(97, 22);
-        this.sideMenuItem3.Text = "ISYTRMM";
-        this.sideMenuItem3.Click += new System.EventHandler(this.OnSideMenuItemClick);
-        this.sideMenuItem4.Name = "status3";
-        this.sideMenuItem4.Size = new System.Drawing.Size(97, 22);
-        this.sideMenuItem4.Text = "BID MM";
-        this.sideMenuItem4.Click += new System.EventHandler(this.OnSideMenuItemClick);
-        this.sideMenuItem5.Name = "status4";
-        this.sideMenuItem5.Size = new System.Drawing.Size(97, 22);
-        this.sideMenuItem5.Text = "ASK MM";
-        this.sideMenuItem5.Click += new System.EventHandler(this.OnSideMenuItemClick);
-        this.sideMenuItem6.Name = "DORRAVIA red";
-        this.sideMenuItem6.Size = new System.Drawing.Size(97, 22);
-        this.sideMenuItem6.Text = "DORRAVIA red";
-        this.sideMenuItem6.Click += new System.EventHandler(this.OnSideMenuItemClick);
+        this.marketMenu.Name = "ReferenceList";
+        this.marketMenu.Size = new System.Drawing.Size(98, 136);
+        this.dibgirelmMenuItem.Name = "status0";
+        this.dibgirelmMenuItem.Size = new System.Drawing.Size(97, 22);
+        this.dibgirelmMenuItem.Text = "DIBGIRELM";
+        this.dibgirelmMenuItem.Click += new System.EventHandler(this.OnMarketMenuItemClick);
+        this.akdenizdibMenuItem.Name = "AKDENIZDIB";
+        this.akdenizdibMenuItem.Size = new System.Drawing.Size(97, 22);
+        this.akdenizdibMenuItem.Text = "AKDENIZDIB";
+        this.akdenizdibMenuItem.Click += new System.EventHandler(this.OnMarketMenuItemClick);
+        this.isytrmmMenuItem.Name = "status5";
+        this.isytrmmMenuItem.Size = new System.Drawing.Size(97, 22);
+        this.isytrmmMenuItem.Text = "ISYTRMM";
+        this.isytrmmMenuItem.Click += new System.EventHandler(this.OnMarketMenuItemClick);
+        this.bidMmMenuItem.Name = "status3";
+        this.bidMmMenuItem.Size = new System.Drawing.Size(97, 22);
+        this.bidMmMenuItem.Text = "BID MM";
+        this.bidMmMenuItem.Click += new System.EventHandler(this.OnMarketMenuItemClick);
+        this.askMmMenuItem.Name = "status4";
+        this.askMmMenuItem.Size = new System.Drawing.Size(97, 22);
+        this.askMmMenuItem.Text = "ASK MM";
+        this.askMmMenuItem.Click += new System.EventHandler(this.OnMarketMenuItemClick);
+        this.dorraviaRedMenuItem.Name = "DORRAVIA red";
+        this.dorraviaRedMenuItem.Size = new System.Drawing.Size(97, 22);
+        this.dorraviaRedMenuItem.Text = "DORRAVIA red";
+        this.dorraviaRedMenuItem.Click += new System.EventHandler(this.OnMarketMenuItemClick);
 
         base.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -759,7 +759,7 @@ public sealed class PriceGridForm2 : BaseForm
         ((System.ComponentModel.ISupportInitialize)(this.priceGrid)).EndInit();
         this.headerPanel.ResumeLayout(false);
         this.headerPanel.PerformLayout();
-        this.sideMenu.ResumeLayout(false);
+        this.marketMenu.ResumeLayout(false);
         base.ResumeLayout(false);
     }
 }

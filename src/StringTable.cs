@@ -478,7 +478,7 @@ internal static class StringTable
 		{ 587941510, "Sale Price" },
 		{ 587941698, "symbolsCheck" },
 		{ 587941745, "ChartForm" },
-		{ 587941975, "periodCombo" },
+		{ 587941975, "viewCombo" },
 		{ 587942028, "15:30:00" },
 		{ 587942045, "09:30:00" },
 		{ 587942059, "CHART|{0}|{1}" },
