@@ -15,18 +15,18 @@ public sealed class ChartForm : BaseForm
     private double maxPrice = 0;
     private long maxVolume = 0;
 
-    private System.Collections.ArrayList times = new ArrayList();
-    private System.Collections.ArrayList highs = new ArrayList();
-    private System.Collections.ArrayList lows = new ArrayList();
-    private System.Collections.ArrayList opens = new ArrayList();
-    private System.Collections.ArrayList closes = new ArrayList();
-    private System.Collections.ArrayList volumes = new ArrayList();
+    private ArrayList times = new ArrayList();
+    private ArrayList highs = new ArrayList();
+    private ArrayList lows = new ArrayList();
+    private ArrayList opens = new ArrayList();
+    private ArrayList closes = new ArrayList();
+    private ArrayList volumes = new ArrayList();
     private Point dragStart;
     private Point dragEnd;
     private List<Point> lineStarts = new List<Point>();
     private List<Point> lineEnds = new List<Point>();
-    private C1.Win.C1Chart.ChartDataSeries priceSeries;
-    private C1.Win.C1Chart.ChartDataSeries volumeSeries;
+    private ChartDataSeries priceSeries;
+    private ChartDataSeries volumeSeries;
     private Hashtable intervalNames = new Hashtable();
     private string firstTime = StringTable.Get(587942045);
     private string lastTime = StringTable.Get(587942028);
@@ -48,7 +48,7 @@ public sealed class ChartForm : BaseForm
         string name = this.symbolBox.Text.ToUpper();
         string market = string.Empty;
         string title = this.symbolBox.Text.ToUpper();
-        if (this.owner.TryGetInstrumentName(title, out market, out name) == true)
+        if (this.owner.TryGetInstrumentName(title, out market, out name))
         {
             chart.Header.Text = this.symbolBox.Text.ToUpper();
             title = string.Format(StringTable.Get(587954233), this.symbolBox.Text, name);
@@ -83,17 +83,17 @@ public sealed class ChartForm : BaseForm
     {
 
         chart.ChartArea.AxisX.Thickness = 1;
-        chart.ChartArea.AxisX.AnnoFormat = C1.Win.C1Chart.FormatEnum.DateManual;
+        chart.ChartArea.AxisX.AnnoFormat = FormatEnum.DateManual;
         chart.ChartArea.AxisX.AnnoFormatString = StringTable.Get(587942143);
-        ((C1.Win.C1Chart.ChartLineStyle)chart.ChartArea.AxisX.GridMajor).Color = Color.DarkGray;
-        ((C1.Win.C1Chart.ChartLineStyle)chart.ChartArea.AxisX.GridMajor).Pattern = C1.Win.C1Chart.LinePatternEnum.Dash;
+        chart.ChartArea.AxisX.GridMajor.Color = Color.DarkGray;
+        chart.ChartArea.AxisX.GridMajor.Pattern = LinePatternEnum.Dash;
         chart.ChartArea.AxisX.GridMajor.Visible = true;
-        chart.ChartArea.AxisX.Compass = C1.Win.C1Chart.CompassEnum.South;
+        chart.ChartArea.AxisX.Compass = CompassEnum.South;
 
         chart.ChartArea.AxisY.Thickness = 1;
-        chart.ChartArea.AxisY.AnnoFormat = C1.Win.C1Chart.FormatEnum.NumericGeneral;
-        ((C1.Win.C1Chart.ChartLineStyle)chart.ChartArea.AxisY.GridMajor).Color = Color.DarkGray;
-        ((C1.Win.C1Chart.ChartLineStyle)chart.ChartArea.AxisY.GridMajor).Pattern = C1.Win.C1Chart.LinePatternEnum.Solid;
+        chart.ChartArea.AxisY.AnnoFormat = FormatEnum.NumericGeneral;
+        chart.ChartArea.AxisY.GridMajor.Color = Color.DarkGray;
+        chart.ChartArea.AxisY.GridMajor.Pattern = LinePatternEnum.Solid;
         chart.ChartArea.AxisY.GridMajor.Visible = true;
         chart.ChartArea.AxisY.Text = StringTable.Get(587942115);
 
@@ -112,13 +112,13 @@ public sealed class ChartForm : BaseForm
         chart.ChartGroups[0].HiLoData.ShowClose = true;
 
         this.priceSeries = chart.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
-        this.priceSeries.LineStyle.Color = System.Drawing.Color.Green;
-        this.priceSeries.SymbolStyle.Color = System.Drawing.Color.Green;
+        this.priceSeries.LineStyle.Color = Color.Green;
+        this.priceSeries.SymbolStyle.Color = Color.Green;
 
         chart.ChartGroups[1].ChartType = Chart2DTypeEnum.Bar;
         chart.ChartGroups[1].ChartData.SeriesList.RemoveAll();
         this.volumeSeries = chart.ChartGroups[1].ChartData.SeriesList.AddNewSeries();
-        this.volumeSeries.LineStyle.Color = System.Drawing.Color.FromArgb(40, Color.Blue);
+        this.volumeSeries.LineStyle.Color = Color.FromArgb(40, Color.Blue);
 
 
         chart.ChartGroups[0].ChartData.SeriesList.Remove(this.priceSeries);
@@ -135,7 +135,7 @@ public sealed class ChartForm : BaseForm
         for (int i = 0; i < rows.Length; i++)
         {
             int step = 0;
-            int total = System.Convert.ToInt32(rows[i][StringTable.Get(587949929)]);
+            int total = Convert.ToInt32(rows[i][StringTable.Get(587949929)]);
             step = total - lastTotal;
 
             if (step > 0)
@@ -149,8 +149,8 @@ public sealed class ChartForm : BaseForm
             }
             lastTotal = total;
         }
-        this.volumeSeries.X.CopyDataIn((DateTime[])times.ToArray(typeof(DateTime)));
-        this.volumeSeries.Y.CopyDataIn((double[])volumes.ToArray(typeof(double)));
+        this.volumeSeries.X.CopyDataIn(times.ToArray(typeof(DateTime)));
+        this.volumeSeries.Y.CopyDataIn(volumes.ToArray(typeof(double)));
 
     }
 
@@ -190,7 +190,7 @@ public sealed class ChartForm : BaseForm
                     grid.Rows.Count = rows.Length + 1;
                     for (int i = 0; i < rows.Length; i++)
                     {
-                        int total = System.Convert.ToInt32(rows[i][StringTable.Get(587949929)]);
+                        int total = Convert.ToInt32(rows[i][StringTable.Get(587949929)]);
                         int step = total - lastTotal;
 
                         if (step > 0)
@@ -273,23 +273,23 @@ public sealed class ChartForm : BaseForm
         chart.ChartGroups[0].HiLoData.FillTransparent = true;
         chart.ChartGroups[0].HiLoData.FillFalling = false;
 
-        this.priceSeries.X.CopyDataIn((DateTime[])times.ToArray(typeof(DateTime)));
-        this.priceSeries.Y.CopyDataIn((double[])highs.ToArray(typeof(double)));
-        this.priceSeries.Y1.CopyDataIn((double[])lows.ToArray(typeof(double)));
-        this.priceSeries.Y2.CopyDataIn((double[])opens.ToArray(typeof(double)));
-        this.priceSeries.Y3.CopyDataIn((double[])closes.ToArray(typeof(double)));
-        this.priceSeries.LineStyle.Color = System.Drawing.Color.Blue;
+        this.priceSeries.X.CopyDataIn(times.ToArray(typeof(DateTime)));
+        this.priceSeries.Y.CopyDataIn(highs.ToArray(typeof(double)));
+        this.priceSeries.Y1.CopyDataIn(lows.ToArray(typeof(double)));
+        this.priceSeries.Y2.CopyDataIn(opens.ToArray(typeof(double)));
+        this.priceSeries.Y3.CopyDataIn(closes.ToArray(typeof(double)));
+        this.priceSeries.LineStyle.Color = Color.Blue;
         this.priceSeries.LineStyle.Thickness = 1;
 
-        this.priceSeries.SymbolStyle.Color = System.Drawing.Color.Chocolate;
+        this.priceSeries.SymbolStyle.Color = Color.Chocolate;
         this.priceSeries.SymbolStyle.Size = 3;
-        if (this.symbolsCheck.Checked == true)
+        if (this.symbolsCheck.Checked)
         {
-            this.priceSeries.SymbolStyle.Shape = C1.Win.C1Chart.SymbolShapeEnum.Box;
+            this.priceSeries.SymbolStyle.Shape = SymbolShapeEnum.Box;
         }
         else
         {
-            this.priceSeries.SymbolStyle.Shape = C1.Win.C1Chart.SymbolShapeEnum.None;
+            this.priceSeries.SymbolStyle.Shape = SymbolShapeEnum.None;
         }
 
 
@@ -402,13 +402,13 @@ public sealed class ChartForm : BaseForm
     private void SymbolsCheck_CheckedChanged(object sender, EventArgs e)
     {
 
-        if (symbolsCheck.Checked == true)
+        if (symbolsCheck.Checked)
         {
-            this.priceSeries.SymbolStyle.Shape = C1.Win.C1Chart.SymbolShapeEnum.Box;
+            this.priceSeries.SymbolStyle.Shape = SymbolShapeEnum.Box;
         }
         else
         {
-            this.priceSeries.SymbolStyle.Shape = C1.Win.C1Chart.SymbolShapeEnum.None;
+            this.priceSeries.SymbolStyle.Shape = SymbolShapeEnum.None;
         }
     }
 
@@ -417,7 +417,7 @@ public sealed class ChartForm : BaseForm
         SaveFileDialog dialog = new SaveFileDialog();
         dialog.FileName = symbolBox.Text + StringTable.Get(587942575);
         dialog.Filter = StringTable.Get(587942226);
-        if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        if (dialog.ShowDialog() == DialogResult.OK)
         {
             grid.SaveGrid(dialog.FileName, FileFormatEnum.TextComma, true);
         }

@@ -12,8 +12,8 @@ public sealed class PriceGridForm2 : BaseForm
 
     private bool forceRefresh;
 
-    private System.ComponentModel.IContainer components;
-    private C1.Win.C1FlexGrid.C1FlexGrid priceGrid;
+    private IContainer components;
+    private C1FlexGrid priceGrid;
     private TextBox marketTextBox;
     private TextBox codeTextBox;
     private Panel headerPanel;
@@ -41,7 +41,7 @@ public sealed class PriceGridForm2 : BaseForm
         InitializeComponent();
         ApplyGridStyles();
     }
-    private void OnCodeOrMarketChanged(object sender, System.EventArgs e)
+    private void OnCodeOrMarketChanged(object sender, EventArgs e)
     {
         lock (syncLock)
         {
@@ -313,7 +313,7 @@ public sealed class PriceGridForm2 : BaseForm
             priceGrid[i, 7] = string.Empty;
         }
     }
-    private void OnGridResize(object sender, System.EventArgs e)
+    private void OnGridResize(object sender, EventArgs e)
     {
         lock (syncLock)
         {
@@ -325,7 +325,7 @@ public sealed class PriceGridForm2 : BaseForm
             priceGrid.Cols[6].Width = (int)(priceGrid.Width *0.12);
         }
     }
-    private void OnGridMouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void OnGridMouseClick(object sender, MouseEventArgs e)
     {
         HitTestInfo hitTestInfo = this.priceGrid.HitTest(e.X, e.Y);
         if (e.Button == MouseButtons.Left && hitTestInfo.Row != 0)
@@ -391,14 +391,13 @@ public sealed class PriceGridForm2 : BaseForm
                 double quantity;
                 double.TryParse(quantityText, out quantity);
                 string side = order[7];
-                string text6 = price;
                 MainForm.SessionLog.WriteFormatted(symbol, new object[0]);
-                this.owner.OrderTicket.SendOrderMessage("Module", user, symbol, "Pending", "Unknown", board, client, orderNo, text6, quantity.ToString("#,###,###"), exchangeId, side);
+                this.owner.OrderTicket.SendOrderMessage("Module", user, symbol, "Pending", "Unknown", board, client, orderNo, price, quantity.ToString("#,###,###"), exchangeId, side);
                 this.owner.ShowOrderTicket();
             }
         }
     }
-    private void OnGridMouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void OnGridMouseDoubleClick(object sender, MouseEventArgs e)
     {
         try
         {
@@ -435,8 +434,7 @@ public sealed class PriceGridForm2 : BaseForm
                     double quantity;
                     double.TryParse(quantityText, out quantity);
                     string side = order[7];
-                    string text10 = price;
-                    this.owner.OrderTicket.SendOrderMessage("Cancel", user, symbol, "Cancelled", "Unknown", board, client, orderNo, text10, quantityText, exchangeId, side);
+                    this.owner.OrderTicket.SendOrderMessage("Cancel", user, symbol, "Cancelled", "Unknown", board, client, orderNo, price, quantityText, exchangeId, side);
                     this.owner.ShowOrderTicket();
                 }
             }
@@ -445,7 +443,7 @@ public sealed class PriceGridForm2 : BaseForm
         {
         }
     }
-    private void OnFormLoad(object sender, System.EventArgs e)
+    private void OnFormLoad(object sender, EventArgs e)
     {
         this.codeTextBox.Multiline = false;
         lock (this.syncLock)
@@ -454,16 +452,16 @@ public sealed class PriceGridForm2 : BaseForm
             this.priceGrid.Cols[7].Visible = false;
         }
     }
-    private void OnCodeEnter(object sender, System.EventArgs e)
+    private void OnCodeEnter(object sender, EventArgs e)
     {
         ((TextBox)sender).SelectAll();
     }
-    private void OnCodeLeave(object sender, System.EventArgs e)
+    private void OnCodeLeave(object sender, EventArgs e)
     {
         this.ApplyGridStyles();
         this.owner.SelectionTracker.Update(this.codeTextBox.Text, this.marketTextBox.Text, "OrderBookForm_MBO");
     }
-    private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+    private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
         e.Cancel = false;
     }
@@ -476,16 +474,16 @@ public sealed class PriceGridForm2 : BaseForm
         }
         return base.ProcessCmdKey(ref msg, keyData);
     }
-    private void OnPanelPaint(object sender, System.Windows.Forms.PaintEventArgs e)
+    private void OnPanelPaint(object sender, PaintEventArgs e)
     {
         GradientPainter.PaintGradient(sender, e);
     }
-    private void OnMarketMenuItemClick(object sender, System.EventArgs e)
+    private void OnMarketMenuItemClick(object sender, EventArgs e)
     {
         ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)sender;
         this.marketTextBox.Text = toolStripMenuItem.Text;
     }
-    private void OnMarketMouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void OnMarketMouseClick(object sender, MouseEventArgs e)
     {
         Point location = this.marketTextBox.Location;
         location.Y += this.marketTextBox.Height;

@@ -132,7 +132,7 @@ public sealed class QuoteChartForm : BaseForm
 		}
 		this.chart.ChartArea.AxisY.Min = this.minPrice;
 		this.chart.ChartArea.AxisY.Max = this.maxPrice;
-		this.chart.ChartArea.AxisY2.Max = (double)this.maxVolume;
+		this.chart.ChartArea.AxisY2.Max = this.maxVolume;
 		this.chart.ChartArea.AxisY2.Min = 0.0;
 		double oaDate = DateTime.Parse(this.firstTime).ToOADate();
 		DateTime d = DateTime.Parse(this.lastTime);
@@ -253,7 +253,7 @@ public sealed class QuoteChartForm : BaseForm
 				{
 					ex.ToString();
 				}
-				this.maxVolume = (long)((double)maxStep * 1.3);
+				this.maxVolume = (long)(maxStep * 1.3);
 				this.UpdateAxes();
 				this.LoadVolumeSeries(rows);
 				this.LoadPriceSeries();

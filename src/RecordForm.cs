@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 public sealed class RecordForm : BaseForm

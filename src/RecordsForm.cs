@@ -28,8 +28,7 @@ public sealed class RecordsForm : BaseForm
         {
             try
             {
-                var r = kvp.Value;
-                AddRecord(r);
+                AddRecord(kvp.Value);
             }
             catch (Exception)
             {

@@ -265,7 +265,7 @@ public sealed class TradeDetailForm : BaseForm
 			string name = "";
 			string code = codeTextBox.Text.Trim();
 
-			if (owner.TryGetInstrumentName(code, out market, out name) == true)
+			if (owner.TryGetInstrumentName(code, out market, out name))
 			{
 				Text = name + " Orderbook";
 			
