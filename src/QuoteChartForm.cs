@@ -17,59 +17,59 @@ public sealed class QuoteChartForm : BaseForm
 	private IContainer components;
 	private TextBox CódigoAção;
 	private Label label35;
-	private Label label36;
+	private Label instrumentNameLabel;
 	protected Label legendNeutralLabel;
 	protected Label legendUpLabel;
 	protected Label legendDownLabel;
-	private TextBox txMax1;
-	private TextBox txHojeMin;
-	private TextBox txAuctionMax;
-	private TextBox txMax;
-	private TextBox txAuctionMin;
-	private TextBox txMin;
-	private TextBox txMin1;
+	private TextBox txLowerLimit;
+	private TextBox txUpperLimit;
+	private TextBox txStatus;
+	private TextBox txChange;
+	private TextBox txLow;
+	private TextBox txHigh;
+	private TextBox txClose;
 	protected Label changeLabel;
 	protected Label firstLevelCaption;
 	protected Label secondLevelCaption;
-	private TextBox txHoje;
+	private TextBox txOpen;
 	protected Label secondCaption;
 	protected Label firstCaption;
 	private ComboBox cbMercadoComboBox;
 	private Label label19;
-	private TextBox txDia;
+	private TextBox txLotSize;
 	protected Label pivotPriceLabel;
-	private TextBox txVolume;
+	private TextBox txMarketKey;
 	protected Label descriptionLabel;
-	private Label label16;
+	private Label marketDescriptionLabel;
 	protected Label bidCaption;
-	private TextBox txAssetCategory;
+	private TextBox txCurrency;
 	protected Label bidColumnCaption;
 	protected Label askColumnCaption;
-	private TextBox lblAssetClassCode;
+	private TextBox txPrice;
 	protected Label changeColumnCaption;
-	private TextBox lbTypeOfInstrument;
-	private TextBox txtAcaoAsCategory;
+	private TextBox txAsk;
+	private TextBox txLastQuantity;
 	protected Label highCaption;
 	private TextBox txMonetario;
 	protected Label spreadCaption;
 	protected Label openHeaderCaption;
 	protected Label priceHeaderCaption;
-	private TextBox txtForce;
+	private TextBox txPreviousClose;
 	private TextBox txtMargin;
 	protected Label upHeaderLabel;
 	protected Label downHeaderLabel;
 	private TextBox lbHojeMax;
 	private TextBox lbHojeMin;
 	protected Label volumeHeaderLabel;
-	private TextBox txtPressao;
+	private TextBox txVolume;
 	protected Label amountHeaderLabel;
-	private TextBox lbHojeMin1;
+	private TextBox txLastPrice;
 	private Panel panLBDirLeft;
-	private Label lblMaxQtd;
+	private Label scalePriceLabel;
 	private Label label49;
-	private Label label51;
-	private Label label52;
-	private Label label53;
+	private Label scaleMaxLabel;
+	private Label scaleMinLabel;
+	private Label scaleEndLabel;
 	private Label label54;
 	private Label label55;
 	private Label lbPivotMin;
@@ -77,8 +77,8 @@ public sealed class QuoteChartForm : BaseForm
 	private Label label59;
 	private Label label60;
 	private Label label61;
-	private Label label62;
-	private Label label48;
+	private Label scaleStartLabel;
+	private Label lotShareLabel;
 	private Label lbPivotS1;
 	private Label lblPivotS2;
 	private Label lblPivotS3;
@@ -86,17 +86,17 @@ public sealed class QuoteChartForm : BaseForm
 	private Label lbPivotS3;
 	private Label lblPivotSegment2;
 	private Label lblPivotR3;
-	private Label label46;
-	private Label label45;
-	private Label lblPivotR2;
-	private Label lblPivotR1;
-	private Label lblPivotS1;
-	private Label lblPivotMin;
-	private Label label37;
-	private C1Chart chart1;
+	private Label resistance2Label;
+	private Label resistance1Label;
+	private Label support2Label;
+	private Label support1Label;
+	private Label support3Label;
+	private Label resistance3Label;
+	private Label pivotLabel;
+	private C1Chart chart;
 	private Panel panLBDirBottom;
 	private Panel panLeft;
-	private C1FlexGrid c1FlexGrid1;
+	private C1FlexGrid grid;
 	private ArrayList timeValues = new ArrayList();
 	private ArrayList highValues = new ArrayList();
 	private ArrayList lowValues = new ArrayList();
@@ -106,9 +106,9 @@ public sealed class QuoteChartForm : BaseForm
 	private string firstTime = "00:00";
 	private string lastTime = "00:00";
 
-	public QuoteChartForm(MainForm win)
+	public QuoteChartForm(MainForm mainForm)
 	{
-		this.owner = win;
+		this.owner = mainForm;
 		this.InitializeComponent();
 		lock (this.syncLock)
 		{
@@ -118,97 +118,97 @@ public sealed class QuoteChartForm : BaseForm
 
 	private void UpdateAxes()
 	{
-		string table = this.CódigoAção.Text.ToUpper();
-		string text = string.Empty;
-		string text2 = this.CódigoAção.Text.ToUpper();
-		if (this.owner.TryGetInstrumentName(text2, out text, out table))
+		string name = this.CódigoAção.Text.ToUpper();
+		string market = string.Empty;
+		string title = this.CódigoAção.Text.ToUpper();
+		if (this.owner.TryGetInstrumentName(title, out market, out name))
 		{
-			text2 = string.Format("{0} ({1})", this.CódigoAção.Text, table);
+			title = string.Format("{0} ({1})", this.CódigoAção.Text, name);
 		}
 		if (this.minPrice == this.maxPrice)
 		{
 			this.minPrice -= 1.0;
 			this.maxPrice += 1.0;
 		}
-		this.chart1.ChartArea.AxisY.Min = this.minPrice;
-		this.chart1.ChartArea.AxisY.Max = this.maxPrice;
-		this.chart1.ChartArea.AxisY2.Max = (double)this.maxVolume;
-		this.chart1.ChartArea.AxisY2.Min = 0.0;
+		this.chart.ChartArea.AxisY.Min = this.minPrice;
+		this.chart.ChartArea.AxisY.Max = this.maxPrice;
+		this.chart.ChartArea.AxisY2.Max = this.maxVolume;
+		this.chart.ChartArea.AxisY2.Min = 0.0;
 		double oaDate = DateTime.Parse(this.firstTime).ToOADate();
 		DateTime d = DateTime.Parse(this.lastTime);
 		d = d.AddMinutes(5.0);
 		double oaDate2 = d.ToOADate();
-		this.chart1.ChartArea.AxisX.Min = oaDate;
-		this.chart1.ChartArea.AxisX.Max = oaDate2;
-		this.chart1.ChartArea.AxisY.UnitMajor = (this.maxPrice - this.minPrice) / 5.0;
+		this.chart.ChartArea.AxisX.Min = oaDate;
+		this.chart.ChartArea.AxisX.Max = oaDate2;
+		this.chart.ChartArea.AxisY.UnitMajor = (this.maxPrice - this.minPrice) / 5.0;
 	}
 
 	private void SetupChart()
 	{
-		this.chart1.BackColor = Color.White;
-		this.chart1.Footer.Visible = false;
-		this.chart1.ChartArea.AxisX.Thickness = 1;
-		this.chart1.ChartArea.AxisX.AnnoFormat = FormatEnum.DateManual;
-		this.chart1.ChartArea.AxisX.AnnoFormatString = "HH:mm";
-		this.chart1.ChartArea.AxisX.GridMajor.Color = Color.DarkGray;
-		this.chart1.ChartArea.AxisX.GridMajor.Pattern = LinePatternEnum.Dash;
-		this.chart1.ChartArea.AxisX.GridMajor.Visible = true;
-		this.chart1.ChartArea.AxisX.Compass = CompassEnum.South;
-		this.chart1.ChartArea.AxisY.Thickness = 1;
-		this.chart1.ChartArea.AxisY.AnnoFormat = FormatEnum.NumericGeneral;
-		this.chart1.ChartArea.AxisY.GridMajor.Color = Color.DarkGray;
-		this.chart1.ChartArea.AxisY.GridMajor.Pattern = LinePatternEnum.Solid;
-		this.chart1.ChartArea.AxisY.GridMajor.Visible = true;
-		this.chart1.ChartArea.AxisY2.Thickness = 1;
-		this.chart1.ChartArea.AxisY2.Min = 0.0;
-		this.chart1.ChartArea.AxisY2.Visible = false;
-		this.chart1.ChartArea.AxisY.Visible = false;
-		this.chart1.ChartArea.AxisX.Visible = false;
-		this.chart1.ChartGroups[0].ChartType = Chart2DTypeEnum.XYPlot;
-		this.chart1.ChartGroups[0].ChartData.SeriesList.RemoveAll();
-		this.chart1.ChartGroups[0].HiLoData.FillTransparent = false;
-		this.chart1.ChartGroups[0].HiLoData.FillFalling = true;
-		this.chart1.ChartGroups[0].HiLoData.ShowOpen = true;
-		this.chart1.ChartGroups[0].HiLoData.ShowClose = true;
-		this.priceSeries = this.chart1.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
+		this.chart.BackColor = Color.White;
+		this.chart.Footer.Visible = false;
+		this.chart.ChartArea.AxisX.Thickness = 1;
+		this.chart.ChartArea.AxisX.AnnoFormat = FormatEnum.DateManual;
+		this.chart.ChartArea.AxisX.AnnoFormatString = "HH:mm";
+		this.chart.ChartArea.AxisX.GridMajor.Color = Color.DarkGray;
+		this.chart.ChartArea.AxisX.GridMajor.Pattern = LinePatternEnum.Dash;
+		this.chart.ChartArea.AxisX.GridMajor.Visible = true;
+		this.chart.ChartArea.AxisX.Compass = CompassEnum.South;
+		this.chart.ChartArea.AxisY.Thickness = 1;
+		this.chart.ChartArea.AxisY.AnnoFormat = FormatEnum.NumericGeneral;
+		this.chart.ChartArea.AxisY.GridMajor.Color = Color.DarkGray;
+		this.chart.ChartArea.AxisY.GridMajor.Pattern = LinePatternEnum.Solid;
+		this.chart.ChartArea.AxisY.GridMajor.Visible = true;
+		this.chart.ChartArea.AxisY2.Thickness = 1;
+		this.chart.ChartArea.AxisY2.Min = 0.0;
+		this.chart.ChartArea.AxisY2.Visible = false;
+		this.chart.ChartArea.AxisY.Visible = false;
+		this.chart.ChartArea.AxisX.Visible = false;
+		this.chart.ChartGroups[0].ChartType = Chart2DTypeEnum.XYPlot;
+		this.chart.ChartGroups[0].ChartData.SeriesList.RemoveAll();
+		this.chart.ChartGroups[0].HiLoData.FillTransparent = false;
+		this.chart.ChartGroups[0].HiLoData.FillFalling = true;
+		this.chart.ChartGroups[0].HiLoData.ShowOpen = true;
+		this.chart.ChartGroups[0].HiLoData.ShowClose = true;
+		this.priceSeries = this.chart.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
 		this.priceSeries.LineStyle.Color = Color.Green;
 		this.priceSeries.SymbolStyle.Color = Color.Green;
-		this.chart1.ChartGroups[1].ChartType = Chart2DTypeEnum.Bar;
-		this.chart1.ChartGroups[1].ChartData.SeriesList.RemoveAll();
-		this.volumeSeries = this.chart1.ChartGroups[1].ChartData.SeriesList.AddNewSeries();
+		this.chart.ChartGroups[1].ChartType = Chart2DTypeEnum.Bar;
+		this.chart.ChartGroups[1].ChartData.SeriesList.RemoveAll();
+		this.volumeSeries = this.chart.ChartGroups[1].ChartData.SeriesList.AddNewSeries();
 		this.volumeSeries.LineStyle.Color = Color.FromArgb(40, Color.Blue);
-		this.chart1.ChartGroups[0].ChartData.SeriesList.Remove(this.priceSeries);
-		this.priceSeries = this.chart1.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
+		this.chart.ChartGroups[0].ChartData.SeriesList.Remove(this.priceSeries);
+		this.priceSeries = this.chart.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
 	}
 
-	private void LoadVolumeSeries(DataRow[] dataRow_0)
+	private void LoadVolumeSeries(DataRow[] rows)
 	{
 		if (this.priceSeries == null)
 		{
 			return;
 		}
-		int num = 0;
-		for (int i = 0; i < dataRow_0.Length; i++)
+		int lastTotal = 0;
+		for (int i = 0; i < rows.Length; i++)
 		{
-			int num2 = 0;
-			int num3 = Convert.ToInt32(dataRow_0[i]["i"]);
-			num2 = num3 - num;
-			if (num2 > 0)
+			int step = 0;
+			int total = Convert.ToInt32(rows[i]["i"]);
+			step = total - lastTotal;
+			if (step > 0)
 			{
-				this.openValues.Add(double.Parse(dataRow_0[i]["fechamento"].ToString()));
-				this.highValues.Add(double.Parse(dataRow_0[i]["fechamento"].ToString()));
-				this.lowValues.Add(double.Parse(dataRow_0[i]["fechamento"].ToString()));
-				this.closeValues.Add(double.Parse(dataRow_0[i]["fechamento"].ToString()));
-				this.timeValues.Add(DateTime.Parse(dataRow_0[i]["horario"].ToString()));
-				this.volumeValues.Add(double.Parse(string.Concat(num2)));
+				this.openValues.Add(double.Parse(rows[i]["fechamento"].ToString()));
+				this.highValues.Add(double.Parse(rows[i]["fechamento"].ToString()));
+				this.lowValues.Add(double.Parse(rows[i]["fechamento"].ToString()));
+				this.closeValues.Add(double.Parse(rows[i]["fechamento"].ToString()));
+				this.timeValues.Add(DateTime.Parse(rows[i]["horario"].ToString()));
+				this.volumeValues.Add(double.Parse(string.Concat(step)));
 			}
-			num = num3;
+			lastTotal = total;
 		}
 		this.volumeSeries.X.CopyDataIn(this.timeValues.ToArray(typeof(DateTime)));
 		this.volumeSeries.Y.CopyDataIn(this.volumeValues.ToArray(typeof(double)));
 	}
 
-	public void ReloadData(SampleLog cGrouped)
+	public void ReloadData(SampleLog log)
 	{
 		try
 		{
@@ -220,42 +220,42 @@ public sealed class QuoteChartForm : BaseForm
 				this.openValues.Clear();
 				this.closeValues.Clear();
 				this.volumeValues.Clear();
-				int num = 0;
-				this.minPrice = cGrouped.MinValue;
-				this.maxPrice = cGrouped.MaxValue;
+				int maxStep = 0;
+				this.minPrice = log.MinValue;
+				this.maxPrice = log.MaxValue;
 				this.maxVolume = 0L;
-				DataRow[] dataSource = cGrouped.GetRows();
+				DataRow[] rows = log.GetRows();
 				try
 				{
-					int num3 = 0;
-					bool flag = true;
-					for (int i = 0; i < dataSource.Length; i++)
+					int lastTotal = 0;
+					bool first = true;
+					for (int i = 0; i < rows.Length; i++)
 					{
-						int num5 = Convert.ToInt32(dataSource[i]["i"]);
-						int num6 = num5 - num3;
-						if (num6 > 0)
+						int total = Convert.ToInt32(rows[i]["i"]);
+						int step = total - lastTotal;
+						if (step > 0)
 						{
-							if (flag)
+							if (first)
 							{
-								flag = false;
-								this.firstTime = dataSource[i]["horario"].ToString();
+								first = false;
+								this.firstTime = rows[i]["horario"].ToString();
 							}
-							if (num6 > num)
+							if (step > maxStep)
 							{
-								num = num6;
+								maxStep = step;
 							}
-							this.lastTime = dataSource[i]["horario"].ToString();
+							this.lastTime = rows[i]["horario"].ToString();
 						}
-						num3 = num5;
+						lastTotal = total;
 					}
 				}
 				catch (Exception ex)
 				{
 					ex.ToString();
 				}
-				this.maxVolume = (long)((double)num * 1.3);
+				this.maxVolume = (long)(maxStep * 1.3);
 				this.UpdateAxes();
-				this.LoadVolumeSeries(dataSource);
+				this.LoadVolumeSeries(rows);
 				this.LoadPriceSeries();
 			}
 		}
@@ -266,10 +266,10 @@ public sealed class QuoteChartForm : BaseForm
 
 	private void LoadPriceSeries()
 	{
-		this.chart1.ChartGroups[0].ChartData.SeriesList.Remove(this.priceSeries);
-		this.priceSeries = this.chart1.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
-		this.chart1.ChartGroups[0].HiLoData.FillTransparent = true;
-		this.chart1.ChartGroups[0].HiLoData.FillFalling = false;
+		this.chart.ChartGroups[0].ChartData.SeriesList.Remove(this.priceSeries);
+		this.priceSeries = this.chart.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
+		this.chart.ChartGroups[0].HiLoData.FillTransparent = true;
+		this.chart.ChartGroups[0].HiLoData.FillFalling = false;
 		this.priceSeries.X.CopyDataIn(this.timeValues.ToArray(typeof(DateTime)));
 		this.priceSeries.Y.CopyDataIn(this.highValues.ToArray(typeof(double)));
 		this.priceSeries.Y1.CopyDataIn(this.lowValues.ToArray(typeof(double)));
@@ -288,73 +288,73 @@ public sealed class QuoteChartForm : BaseForm
 		{
 			if (this.CódigoAção.Text == columns[1])
 			{
-				this.lblAssetClassCode.Text = columns[3];
+				this.txPrice.Text = columns[3];
 			}
 		}
 	}
 
-	public void ApplyQuote(QuoteData info)
+	public void ApplyQuote(QuoteData quote)
 	{
 		try
 		{
 			lock (this.syncLock)
 			{
-				if (this.CódigoAção.Text == info.Symbol && this.cbMercadoComboBox.Text == info.Name)
+				if (this.CódigoAção.Text == quote.Symbol && this.cbMercadoComboBox.Text == quote.Market)
 				{
-					this.txHoje.Text = info.Open.ToString("#,##0.00");
-					this.txMin.Text = info.High.ToString("#,##0.00");
-					this.txAuctionMin.Text = info.Low.ToString("#,##0.00");
-					this.txMin1.Text = info.Close.ToString("#,##0.00");
-					if (info.IsEnabled)
+					this.txOpen.Text = quote.Open.ToString("#,##0.00");
+					this.txHigh.Text = quote.High.ToString("#,##0.00");
+					this.txLow.Text = quote.Low.ToString("#,##0.00");
+					this.txClose.Text = quote.Close.ToString("#,##0.00");
+					if (quote.IsEnabled)
 					{
-						this.txAuctionMax.Text = info.Status;
-						this.lblAssetClassCode.Text = info.Bid.ToString("#,##0.00");
-						this.txMax.Text = info.ProfitLoss.ToString("#,##0.00");
-						this.txAssetCategory.Text = info.Currency;
-						this.lbTypeOfInstrument.Text = info.Ask.ToString("#,##0.00");
-						this.txDia.Text = info.SplitRatio.ToString("#,##0.00");
-						this.txtAcaoAsCategory.Text = info.Quantity.ToString("#,##0.00");
-						this.txtForce.Text = info.PreviousClose.ToString("#,##0.00");
-						this.txtMargin.Text = info.Margin.ToString("#,##0.00");
-						this.txtPressao.Text = info.Volume.ToString("#,##0.00");
-						this.lbHojeMin1.Text = info.Bid.ToString("#,##0.00");
-						double num = info.SplitRatio * info.Volume;
-						this.txMonetario.Text = num.ToString("#,##0.00");
-						if (info.ProfitLoss < 0.0)
+						this.txStatus.Text = quote.Status;
+						this.txPrice.Text = quote.Price.ToString("#,##0.00");
+						this.txChange.Text = quote.Change.ToString("#,##0.00");
+						this.txCurrency.Text = quote.Currency;
+						this.txAsk.Text = quote.Ask.ToString("#,##0.00");
+						this.txLotSize.Text = quote.LotSize.ToString("#,##0.00");
+						this.txLastQuantity.Text = quote.LastQuantity.ToString("#,##0.00");
+						this.txPreviousClose.Text = quote.PreviousClose.ToString("#,##0.00");
+						this.txtMargin.Text = quote.Margin.ToString("#,##0.00");
+						this.txVolume.Text = quote.Volume.ToString("#,##0.00");
+						this.txLastPrice.Text = quote.Price.ToString("#,##0.00");
+						double tradedValue = quote.LotSize * quote.Volume;
+						this.txMonetario.Text = tradedValue.ToString("#,##0.00");
+						if (quote.Change < 0.0)
 						{
-							this.txMax.BackColor = this.txMax.BackColor;
-							this.txMax.ForeColor = Color.Red;
+							this.txChange.BackColor = this.txChange.BackColor;
+							this.txChange.ForeColor = Color.Red;
 							this.changeLabel.ForeColor = Color.Red;
 						}
 						else
 						{
-							this.txMax.BackColor = this.txMax.BackColor;
-							this.txMax.ForeColor = Color.Green;
+							this.txChange.BackColor = this.txChange.BackColor;
+							this.txChange.ForeColor = Color.Green;
 							this.changeLabel.ForeColor = Color.Green;
 						}
-						if (info.ProfitLoss == 0.0)
+						if (quote.Change == 0.0)
 						{
-							this.txMax.BackColor = this.txMax.BackColor;
-							this.txMax.ForeColor = Color.Blue;
+							this.txChange.BackColor = this.txChange.BackColor;
+							this.txChange.ForeColor = Color.Blue;
 							this.changeLabel.ForeColor = Color.Blue;
 						}
-						string num2;
-						string num3;
-						PriceCalculator.CalculateRoundedPrices(info.Symbol, info.Name, info.PreviousClose, out num2, out num3);
-						this.txMax1.Text = num3;
-						this.txHojeMin.Text = num2;
-						this.lbHojeMin.Text = info.AverageVolume.ToString("#,##0.00");
-						this.lbHojeMax.Text = info.Dividend.ToString("#,##0.00");
-						this.storeStateValues(info.Bid, num2, num3);
+						string upperLimit;
+						string lowerLimit;
+						PriceCalculator.CalculateRoundedPrices(quote.Symbol, quote.Market, quote.PreviousClose, out upperLimit, out lowerLimit);
+						this.txLowerLimit.Text = lowerLimit;
+						this.txUpperLimit.Text = upperLimit;
+						this.lbHojeMin.Text = quote.DayHigh.ToString("#,##0.00");
+						this.lbHojeMax.Text = quote.DayLow.ToString("#,##0.00");
+						this.showPriceOnScale(quote.Price, upperLimit, lowerLimit);
 						if (MainForm.TotalLotSize > 0.0 && this.cbMercadoComboBox.Text == "À VISTA")
 						{
-							this.label48.Text = string.Format("[Lote padrão] B3·{0:0.####}% ", info.SplitRatio / MainForm.TotalLotSize * 100.0);
+							this.lotShareLabel.Text = string.Format("[Lote padrão] B3·{0:0.####}% ", quote.LotSize / MainForm.TotalLotSize * 100.0);
 						}
 						else
 						{
-							this.label48.Text = string.Empty;
+							this.lotShareLabel.Text = string.Empty;
 						}
-						this.calculatePivot(info.AverageVolume, info.Dividend, info.Bid);
+						this.calculatePivot(quote.DayHigh, quote.DayLow, quote.Price);
 					}
 				}
 			}
@@ -366,97 +366,97 @@ public sealed class QuoteChartForm : BaseForm
 	}
 
 	// A code chosen in another screen: the code box takes it, as if typed.
-	public void aei(string code, int view)
+	public void LoadSymbol(string code, int view)
 	{
 		this.CódigoAção.Text = code;
 	}
 
-	public void FillGrid(string strCat)
+	public void FillGrid(string data)
 	{
-		this.c1FlexGrid1.Rows.Count = 1;
-		this.c1FlexGrid1.Rows.Count = 4;
-		string[] array = strCat.Split(new char[]
+		this.grid.Rows.Count = 1;
+		this.grid.Rows.Count = 4;
+		string[] rows = data.Split(new char[]
 		{
 			'*'
 		}, StringSplitOptions.RemoveEmptyEntries);
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < rows.Length; i++)
 		{
-			string[] array2 = array[i].Split(new char[]
+			string[] fields = rows[i].Split(new char[]
 			{
 				'|'
 			});
-			this.c1FlexGrid1[i + 1, "Valor"] = Convert.ToDouble(array2[0]);
-			this.c1FlexGrid1[i + 1, "CódNomeAção"] = string.Format("{0} ({1})", array2[1], array2[2]);
-			this.c1FlexGrid1[i + 1, "PL"] = array2[3];
-			this.c1FlexGrid1[i + 1, "Validade"] = array2[4];
+			this.grid[i + 1, "Valor"] = Convert.ToDouble(fields[0]);
+			this.grid[i + 1, "CódNomeAção"] = string.Format("{0} ({1})", fields[1], fields[2]);
+			this.grid[i + 1, "PL"] = fields[3];
+			this.grid[i + 1, "Validade"] = fields[4];
 		}
 	}
 
-	private void calculatePivot(double txtLast, double delta, double txtMedio)
+	private void calculatePivot(double high, double low, double close)
 	{
-		double num = Math.Round((txtLast + txtMedio + delta) / 3.0, 4);
-		double num2 = 2.0 * num - delta;
-		double num3 = 2.0 * num - txtLast;
-		double num4 = num + (num2 - num3);
-		double num5 = num - (num2 - num3);
-		double num6 = txtLast + 2.0 * (num - delta);
-		double num7 = delta - 2.0 * (txtLast - num);
-		this.label37.Text = string.Format("{0:0.00}", num);
-		this.label45.Text = string.Format("{0:0.00}", num2);
-		this.label46.Text = string.Format("{0:0.00}", num4);
-		this.lblPivotMin.Text = string.Format("{0:0.00}", num6);
-		this.lblPivotR1.Text = string.Format("{0:0.00}", num3);
-		this.lblPivotR2.Text = string.Format("{0:0.00}", num5);
-		this.lblPivotS1.Text = string.Format("{0:0.00}", num7);
+		double pivot = Math.Round((high + close + low) / 3.0, 4);
+		double resistance1 = 2.0 * pivot - low;
+		double support1 = 2.0 * pivot - high;
+		double resistance2 = pivot + (resistance1 - support1);
+		double support2 = pivot - (resistance1 - support1);
+		double resistance3 = high + 2.0 * (pivot - low);
+		double support3 = low - 2.0 * (high - pivot);
+		this.pivotLabel.Text = string.Format("{0:0.00}", pivot);
+		this.resistance1Label.Text = string.Format("{0:0.00}", resistance1);
+		this.resistance2Label.Text = string.Format("{0:0.00}", resistance2);
+		this.resistance3Label.Text = string.Format("{0:0.00}", resistance3);
+		this.support1Label.Text = string.Format("{0:0.00}", support1);
+		this.support2Label.Text = string.Format("{0:0.00}", support2);
+		this.support3Label.Text = string.Format("{0:0.00}", support3);
 	}
 
 	private void txtAcao_TextChanged(object sender, EventArgs e)
 	{
-		string cU = this.CódigoAção.Text;
-		string text = string.Empty;
-		if (SharedState.ChartCatalog.ContainsKey(cU))
+		string code = this.CódigoAção.Text;
+		string market = string.Empty;
+		if (SharedState.ChartCatalog.ContainsKey(code))
 		{
-			CatalogEntry catalogEntry = SharedState.ChartCatalog[cU];
-			this.label36.Text = catalogEntry.Code;
-			this.txVolume.Text = catalogEntry.CategoryKey;
+			CatalogEntry catalogEntry = SharedState.ChartCatalog[code];
+			this.instrumentNameLabel.Text = catalogEntry.Code;
+			this.txMarketKey.Text = catalogEntry.CategoryKey;
 			RecordFields recordFields = SharedState.ChartMarkets[catalogEntry.CategoryKey];
-			this.label16.Text = recordFields.Description;
-			if ((!(this.cbMercadoComboBox.Text == "CONSÓRCIO") || !(text == "À VISTA")))
+			this.marketDescriptionLabel.Text = recordFields.Description;
+			if ((!(this.cbMercadoComboBox.Text == "CONSÓRCIO") || !(market == "À VISTA")))
 			{
 				this.cbMercadoComboBox.Text = recordFields.ListedName;
 			}
 			lock (this.syncLock)
 			{
 				MainForm.ChartSymbol = this.CódigoAção.Text;
-				this.owner.IntradayFeed.hideCodeActionGrid(this.CódigoAção.Text, recordFields.ListedName);
+				this.owner.IntradayFeed.requestCode(this.CódigoAção.Text, recordFields.ListedName);
 				this.owner.IntradayFeed.updateChart();
-				int num = 0;
+				int level = 0;
 				if (MainForm.IntradayLogs.ContainsKey(MainForm.ChartSymbol))
 				{
-					num = MainForm.IntradayLogs[MainForm.ChartSymbol].GetLevel();
+					level = MainForm.IntradayLogs[MainForm.ChartSymbol].GetLevel();
 				}
-				this.owner.updateLoadingStatus(string.Format("Carregando ({0})... {1}", MainForm.ChartSymbol, num));
+				this.owner.updateLoadingStatus(string.Format("Carregando ({0})... {1}", MainForm.ChartSymbol, level));
 				this.owner.updateLoadingStatus(string.Format("Atualizando o gráfico de {0}", MainForm.ChartSymbol));
 			}
 		}
 	}
 
-	private void storeStateValues(double value, string maxText, string minText)
+	private void showPriceOnScale(double value, string maxText, string minText)
 	{
-		double num = 0.0;
-		double num2 = 0.0;
-		num = this.label62.Location.X;
-		num2 = this.label53.Location.X + this.label53.Width;
-		int num3 = (int)((value - Convert.ToDouble(minText)) / (Convert.ToDouble(maxText) - Convert.ToDouble(minText)) * (num2 - num) - this.lblMaxQtd.Width / 2 + num);
-		this.lblMaxQtd.Text = value.ToString();
-		this.label51.Text = maxText;
-		this.label52.Text = minText;
-		this.lblMaxQtd.Location = new Point(num3, this.lblMaxQtd.Location.Y);
+		double left = 0.0;
+		double right = 0.0;
+		left = this.scaleStartLabel.Location.X;
+		right = this.scaleEndLabel.Location.X + this.scaleEndLabel.Width;
+		int markerX = (int)((value - Convert.ToDouble(minText)) / (Convert.ToDouble(maxText) - Convert.ToDouble(minText)) * (right - left) - this.scalePriceLabel.Width / 2 + left);
+		this.scalePriceLabel.Text = value.ToString();
+		this.scaleMaxLabel.Text = maxText;
+		this.scaleMinLabel.Text = minText;
+		this.scalePriceLabel.Location = new Point(markerX, this.scalePriceLabel.Location.Y);
 	}
 
-	private void SuspendLayoutAffected(object sender, EventArgs e)
+	private void QuoteChartForm_Load(object sender, EventArgs e)
 	{
-		this.chart1.ChartGroups[0].ChartType = Chart2DTypeEnum.XYPlot;
+		this.chart.ChartGroups[0].ChartType = Chart2DTypeEnum.XYPlot;
 	}
 
 	protected override void Dispose(bool disposing)
@@ -473,74 +473,74 @@ public sealed class QuoteChartForm : BaseForm
 		ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(QuoteChartForm));
 		this.CódigoAção = new TextBox();
 		this.label35 = new Label();
-		this.label36 = new Label();
+		this.instrumentNameLabel = new Label();
 		this.legendNeutralLabel = new Label();
 		this.legendUpLabel = new Label();
 		this.legendDownLabel = new Label();
-		this.txMax1 = new TextBox();
-		this.txHojeMin = new TextBox();
-		this.txAuctionMax = new TextBox();
-		this.txMax = new TextBox();
-		this.txAuctionMin = new TextBox();
-		this.txMin = new TextBox();
-		this.txMin1 = new TextBox();
+		this.txLowerLimit = new TextBox();
+		this.txUpperLimit = new TextBox();
+		this.txStatus = new TextBox();
+		this.txChange = new TextBox();
+		this.txLow = new TextBox();
+		this.txHigh = new TextBox();
+		this.txClose = new TextBox();
 		this.changeLabel = new Label();
 		this.firstLevelCaption = new Label();
 		this.secondLevelCaption = new Label();
-		this.txHoje = new TextBox();
+		this.txOpen = new TextBox();
 		this.secondCaption = new Label();
 		this.firstCaption = new Label();
 		this.cbMercadoComboBox = new ComboBox();
 		this.label19 = new Label();
-		this.txDia = new TextBox();
+		this.txLotSize = new TextBox();
 		this.pivotPriceLabel = new Label();
-		this.txVolume = new TextBox();
+		this.txMarketKey = new TextBox();
 		this.descriptionLabel = new Label();
-		this.label16 = new Label();
+		this.marketDescriptionLabel = new Label();
 		this.bidCaption = new Label();
-		this.txAssetCategory = new TextBox();
+		this.txCurrency = new TextBox();
 		this.bidColumnCaption = new Label();
 		this.askColumnCaption = new Label();
-		this.lblAssetClassCode = new TextBox();
+		this.txPrice = new TextBox();
 		this.changeColumnCaption = new Label();
-		this.lbTypeOfInstrument = new TextBox();
-		this.txtAcaoAsCategory = new TextBox();
+		this.txAsk = new TextBox();
+		this.txLastQuantity = new TextBox();
 		this.highCaption = new Label();
 		this.txMonetario = new TextBox();
 		this.spreadCaption = new Label();
 		this.openHeaderCaption = new Label();
 		this.priceHeaderCaption = new Label();
-		this.txtForce = new TextBox();
+		this.txPreviousClose = new TextBox();
 		this.txtMargin = new TextBox();
 		this.upHeaderLabel = new Label();
 		this.downHeaderLabel = new Label();
 		this.lbHojeMax = new TextBox();
 		this.lbHojeMin = new TextBox();
 		this.volumeHeaderLabel = new Label();
-		this.txtPressao = new TextBox();
+		this.txVolume = new TextBox();
 		this.amountHeaderLabel = new Label();
-		this.lbHojeMin1 = new TextBox();
+		this.txLastPrice = new TextBox();
 		this.panLBDirLeft = new Panel();
-		this.label37 = new Label();
-		this.lblPivotMin = new Label();
+		this.pivotLabel = new Label();
+		this.resistance3Label = new Label();
 		this.lblPivotSegment2 = new Label();
 		this.lblPivotR3 = new Label();
-		this.label46 = new Label();
-		this.label45 = new Label();
-		this.lblPivotR2 = new Label();
-		this.lblPivotR1 = new Label();
-		this.lblPivotS1 = new Label();
+		this.resistance2Label = new Label();
+		this.resistance1Label = new Label();
+		this.support2Label = new Label();
+		this.support1Label = new Label();
+		this.support3Label = new Label();
 		this.lbPivotS1 = new Label();
 		this.lblPivotS2 = new Label();
 		this.lblPivotS3 = new Label();
 		this.lblPivotCenter = new Label();
 		this.lbPivotS3 = new Label();
-		this.label48 = new Label();
-		this.lblMaxQtd = new Label();
+		this.lotShareLabel = new Label();
+		this.scalePriceLabel = new Label();
 		this.label49 = new Label();
-		this.label51 = new Label();
-		this.label52 = new Label();
-		this.label53 = new Label();
+		this.scaleMaxLabel = new Label();
+		this.scaleMinLabel = new Label();
+		this.scaleEndLabel = new Label();
 		this.label54 = new Label();
 		this.label55 = new Label();
 		this.lbPivotMin = new Label();
@@ -548,16 +548,16 @@ public sealed class QuoteChartForm : BaseForm
 		this.label59 = new Label();
 		this.label60 = new Label();
 		this.label61 = new Label();
-		this.label62 = new Label();
-		this.chart1 = new C1Chart();
+		this.scaleStartLabel = new Label();
+		this.chart = new C1Chart();
 		this.panLBDirBottom = new Panel();
 		this.panLeft = new Panel();
-		this.c1FlexGrid1 = new C1FlexGrid();
+		this.grid = new C1FlexGrid();
 		this.panLBDirLeft.SuspendLayout();
-		((ISupportInitialize)this.chart1).BeginInit();
+		((ISupportInitialize)this.chart).BeginInit();
 		this.panLBDirBottom.SuspendLayout();
 		this.panLeft.SuspendLayout();
-		((ISupportInitialize)this.c1FlexGrid1).BeginInit();
+		((ISupportInitialize)this.grid).BeginInit();
 		base.SuspendLayout();
 		this.CódigoAção.CharacterCasing = CharacterCasing.Upper;
 		this.CódigoAção.Font = new Font("Segoe UI", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -574,14 +574,14 @@ public sealed class QuoteChartForm : BaseForm
 		this.label35.Size = new Size(47, 13);
 		this.label35.TabIndex = 20;
 		this.label35.Text = "CodeISIN";
-		this.label36.AutoSize = true;
-		this.label36.BackColor = Color.Transparent;
-		this.label36.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.label36.Location = new Point(233, 15);
-		this.label36.Name = "label36";
-		this.label36.Size = new Size(19, 13);
-		this.label36.TabIndex = 21;
-		this.label36.Text = "(?)";
+		this.instrumentNameLabel.AutoSize = true;
+		this.instrumentNameLabel.BackColor = Color.Transparent;
+		this.instrumentNameLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.instrumentNameLabel.Location = new Point(233, 15);
+		this.instrumentNameLabel.Name = "label36";
+		this.instrumentNameLabel.Size = new Size(19, 13);
+		this.instrumentNameLabel.TabIndex = 21;
+		this.instrumentNameLabel.Text = "(?)";
 		this.legendNeutralLabel.AutoSize = true;
 		this.legendNeutralLabel.BackColor = Color.Transparent;
 		this.legendNeutralLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
@@ -611,64 +611,64 @@ public sealed class QuoteChartForm : BaseForm
 		this.legendDownLabel.Size = new Size(20, 14);
 		this.legendDownLabel.TabIndex = 116;
 		this.legendDownLabel.Text = "Min";
-		this.txMax1.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txMax1.Location = new Point(46, 117);
-		this.txMax1.Name = "txHojeMin";
-		this.txMax1.ReadOnly = true;
-		this.txMax1.Size = new Size(65, 21);
-		this.txMax1.TabIndex = 115;
-		this.txMax1.TabStop = false;
-		this.txMax1.TextAlign = HorizontalAlignment.Right;
-		this.txHojeMin.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txHojeMin.Location = new Point(193, 117);
-		this.txHojeMin.Name = "txHojeMax";
-		this.txHojeMin.ReadOnly = true;
-		this.txHojeMin.Size = new Size(65, 21);
-		this.txHojeMin.TabIndex = 114;
-		this.txHojeMin.TabStop = false;
-		this.txHojeMin.TextAlign = HorizontalAlignment.Right;
-		this.txAuctionMax.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txAuctionMax.ForeColor = Color.Blue;
-		this.txAuctionMax.Location = new Point(355, 117);
-		this.txAuctionMax.Name = "txtForca1";
-		this.txAuctionMax.ReadOnly = true;
-		this.txAuctionMax.Size = new Size(65, 21);
-		this.txAuctionMax.TabIndex = 113;
-		this.txAuctionMax.TabStop = false;
-		this.txAuctionMax.TextAlign = HorizontalAlignment.Center;
-		this.txMax.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txMax.ForeColor = Color.Green;
-		this.txMax.Location = new Point(313, 200);
-		this.txMax.Name = "txMonetario";
-		this.txMax.ReadOnly = true;
-		this.txMax.Size = new Size(76, 21);
-		this.txMax.TabIndex = 111;
-		this.txMax.TabStop = false;
-		this.txMax.TextAlign = HorizontalAlignment.Right;
-		this.txAuctionMin.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txAuctionMin.Location = new Point(234, 244);
-		this.txAuctionMin.Name = "txTaxaMercado1";
-		this.txAuctionMin.ReadOnly = true;
-		this.txAuctionMin.Size = new Size(76, 21);
-		this.txAuctionMin.TabIndex = 110;
-		this.txAuctionMin.TabStop = false;
-		this.txAuctionMin.TextAlign = HorizontalAlignment.Right;
-		this.txMin.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txMin.Location = new Point(155, 244);
-		this.txMin.Name = "txMedio";
-		this.txMin.ReadOnly = true;
-		this.txMin.Size = new Size(76, 21);
-		this.txMin.TabIndex = 109;
-		this.txMin.TabStop = false;
-		this.txMin.TextAlign = HorizontalAlignment.Right;
-		this.txMin1.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txMin1.Location = new Point(313, 244);
-		this.txMin1.Name = "txVolume";
-		this.txMin1.ReadOnly = true;
-		this.txMin1.Size = new Size(76, 21);
-		this.txMin1.TabIndex = 108;
-		this.txMin1.TabStop = false;
-		this.txMin1.TextAlign = HorizontalAlignment.Right;
+		this.txLowerLimit.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txLowerLimit.Location = new Point(46, 117);
+		this.txLowerLimit.Name = "txHojeMin";
+		this.txLowerLimit.ReadOnly = true;
+		this.txLowerLimit.Size = new Size(65, 21);
+		this.txLowerLimit.TabIndex = 115;
+		this.txLowerLimit.TabStop = false;
+		this.txLowerLimit.TextAlign = HorizontalAlignment.Right;
+		this.txUpperLimit.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txUpperLimit.Location = new Point(193, 117);
+		this.txUpperLimit.Name = "txHojeMax";
+		this.txUpperLimit.ReadOnly = true;
+		this.txUpperLimit.Size = new Size(65, 21);
+		this.txUpperLimit.TabIndex = 114;
+		this.txUpperLimit.TabStop = false;
+		this.txUpperLimit.TextAlign = HorizontalAlignment.Right;
+		this.txStatus.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txStatus.ForeColor = Color.Blue;
+		this.txStatus.Location = new Point(355, 117);
+		this.txStatus.Name = "txtForca1";
+		this.txStatus.ReadOnly = true;
+		this.txStatus.Size = new Size(65, 21);
+		this.txStatus.TabIndex = 113;
+		this.txStatus.TabStop = false;
+		this.txStatus.TextAlign = HorizontalAlignment.Center;
+		this.txChange.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txChange.ForeColor = Color.Green;
+		this.txChange.Location = new Point(313, 200);
+		this.txChange.Name = "txMonetario";
+		this.txChange.ReadOnly = true;
+		this.txChange.Size = new Size(76, 21);
+		this.txChange.TabIndex = 111;
+		this.txChange.TabStop = false;
+		this.txChange.TextAlign = HorizontalAlignment.Right;
+		this.txLow.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txLow.Location = new Point(234, 244);
+		this.txLow.Name = "txTaxaMercado1";
+		this.txLow.ReadOnly = true;
+		this.txLow.Size = new Size(76, 21);
+		this.txLow.TabIndex = 110;
+		this.txLow.TabStop = false;
+		this.txLow.TextAlign = HorizontalAlignment.Right;
+		this.txHigh.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txHigh.Location = new Point(155, 244);
+		this.txHigh.Name = "txMedio";
+		this.txHigh.ReadOnly = true;
+		this.txHigh.Size = new Size(76, 21);
+		this.txHigh.TabIndex = 109;
+		this.txHigh.TabStop = false;
+		this.txHigh.TextAlign = HorizontalAlignment.Right;
+		this.txClose.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txClose.Location = new Point(313, 244);
+		this.txClose.Name = "txVolume";
+		this.txClose.ReadOnly = true;
+		this.txClose.Size = new Size(76, 21);
+		this.txClose.TabIndex = 108;
+		this.txClose.TabStop = false;
+		this.txClose.TextAlign = HorizontalAlignment.Right;
 		this.changeLabel.AutoSize = true;
 		this.changeLabel.BackColor = Color.Transparent;
 		this.changeLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
@@ -696,15 +696,15 @@ public sealed class QuoteChartForm : BaseForm
 		this.secondLevelCaption.Size = new Size(27, 14);
 		this.secondLevelCaption.TabIndex = 104;
 		this.secondLevelCaption.Text = "Min";
-		this.txHoje.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txHoje.ForeColor = SystemColors.WindowFrame;
-		this.txHoje.Location = new Point(76, 244);
-		this.txHoje.Name = "txDia";
-		this.txHoje.ReadOnly = true;
-		this.txHoje.Size = new Size(76, 21);
-		this.txHoje.TabIndex = 103;
-		this.txHoje.TabStop = false;
-		this.txHoje.TextAlign = HorizontalAlignment.Right;
+		this.txOpen.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txOpen.ForeColor = SystemColors.WindowFrame;
+		this.txOpen.Location = new Point(76, 244);
+		this.txOpen.Name = "txDia";
+		this.txOpen.ReadOnly = true;
+		this.txOpen.Size = new Size(76, 21);
+		this.txOpen.TabIndex = 103;
+		this.txOpen.TabStop = false;
+		this.txOpen.TextAlign = HorizontalAlignment.Right;
 		this.secondCaption.AutoSize = true;
 		this.secondCaption.BackColor = Color.Transparent;
 		this.secondCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
@@ -745,15 +745,15 @@ public sealed class QuoteChartForm : BaseForm
 		this.label19.Size = new Size(46, 13);
 		this.label19.TabIndex = 124;
 		this.label19.Text = "Market";
-		this.txDia.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txDia.ForeColor = Color.Blue;
-		this.txDia.Location = new Point(236, 149);
-		this.txDia.Name = "txDia";
-		this.txDia.ReadOnly = true;
-		this.txDia.Size = new Size(65, 21);
-		this.txDia.TabIndex = 126;
-		this.txDia.TabStop = false;
-		this.txDia.TextAlign = HorizontalAlignment.Right;
+		this.txLotSize.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txLotSize.ForeColor = Color.Blue;
+		this.txLotSize.Location = new Point(236, 149);
+		this.txLotSize.Name = "txDia";
+		this.txLotSize.ReadOnly = true;
+		this.txLotSize.Size = new Size(65, 21);
+		this.txLotSize.TabIndex = 126;
+		this.txLotSize.TabStop = false;
+		this.txLotSize.TextAlign = HorizontalAlignment.Right;
 		this.pivotPriceLabel.AutoSize = true;
 		this.pivotPriceLabel.BackColor = Color.Transparent;
 		this.pivotPriceLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
@@ -763,15 +763,15 @@ public sealed class QuoteChartForm : BaseForm
 		this.pivotPriceLabel.Size = new Size(72, 14);
 		this.pivotPriceLabel.TabIndex = 125;
 		this.pivotPriceLabel.Text = "Day's volume";
-		this.txVolume.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txVolume.ForeColor = SystemColors.WindowFrame;
-		this.txVolume.Location = new Point(53, 37);
-		this.txVolume.Name = "txVolume";
-		this.txVolume.ReadOnly = true;
-		this.txVolume.Size = new Size(88, 21);
-		this.txVolume.TabIndex = 128;
-		this.txVolume.TabStop = false;
-		this.txVolume.TextAlign = HorizontalAlignment.Right;
+		this.txMarketKey.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txMarketKey.ForeColor = SystemColors.WindowFrame;
+		this.txMarketKey.Location = new Point(53, 37);
+		this.txMarketKey.Name = "txVolume";
+		this.txMarketKey.ReadOnly = true;
+		this.txMarketKey.Size = new Size(88, 21);
+		this.txMarketKey.TabIndex = 128;
+		this.txMarketKey.TabStop = false;
+		this.txMarketKey.TextAlign = HorizontalAlignment.Right;
 		this.descriptionLabel.AutoSize = true;
 		this.descriptionLabel.BackColor = Color.Transparent;
 		this.descriptionLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
@@ -781,14 +781,14 @@ public sealed class QuoteChartForm : BaseForm
 		this.descriptionLabel.Size = new Size(43, 14);
 		this.descriptionLabel.TabIndex = 127;
 		this.descriptionLabel.Text = "Volume";
-		this.label16.AutoSize = true;
-		this.label16.BackColor = Color.Transparent;
-		this.label16.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.label16.Location = new Point(146, 41);
-		this.label16.Name = "label16";
-		this.label16.Size = new Size(19, 13);
-		this.label16.TabIndex = 129;
-		this.label16.Text = "(?)";
+		this.marketDescriptionLabel.AutoSize = true;
+		this.marketDescriptionLabel.BackColor = Color.Transparent;
+		this.marketDescriptionLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.marketDescriptionLabel.Location = new Point(146, 41);
+		this.marketDescriptionLabel.Name = "label16";
+		this.marketDescriptionLabel.Size = new Size(19, 13);
+		this.marketDescriptionLabel.TabIndex = 129;
+		this.marketDescriptionLabel.Text = "(?)";
 		this.bidCaption.AutoSize = true;
 		this.bidCaption.BackColor = Color.Transparent;
 		this.bidCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
@@ -798,15 +798,15 @@ public sealed class QuoteChartForm : BaseForm
 		this.bidCaption.Size = new Size(65, 14);
 		this.bidCaption.TabIndex = 130;
 		this.bidCaption.Text = "Avg.Pr(Day)";
-		this.txAssetCategory.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txAssetCategory.ForeColor = Color.Blue;
-		this.txAssetCategory.Location = new Point(76, 200);
-		this.txAssetCategory.Name = "txAssetCategory";
-		this.txAssetCategory.ReadOnly = true;
-		this.txAssetCategory.Size = new Size(76, 21);
-		this.txAssetCategory.TabIndex = 131;
-		this.txAssetCategory.TabStop = false;
-		this.txAssetCategory.TextAlign = HorizontalAlignment.Right;
+		this.txCurrency.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txCurrency.ForeColor = Color.Blue;
+		this.txCurrency.Location = new Point(76, 200);
+		this.txCurrency.Name = "txAssetCategory";
+		this.txCurrency.ReadOnly = true;
+		this.txCurrency.Size = new Size(76, 21);
+		this.txCurrency.TabIndex = 131;
+		this.txCurrency.TabStop = false;
+		this.txCurrency.TextAlign = HorizontalAlignment.Right;
 		this.bidColumnCaption.AutoSize = true;
 		this.bidColumnCaption.BackColor = Color.Transparent;
 		this.bidColumnCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
@@ -825,15 +825,15 @@ public sealed class QuoteChartForm : BaseForm
 		this.askColumnCaption.Size = new Size(35, 14);
 		this.askColumnCaption.TabIndex = 134;
 		this.askColumnCaption.Text = "Order";
-		this.lblAssetClassCode.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.lblAssetClassCode.ForeColor = Color.Blue;
-		this.lblAssetClassCode.Location = new Point(155, 200);
-		this.lblAssetClassCode.Name = "lblAssetClassCode";
-		this.lblAssetClassCode.ReadOnly = true;
-		this.lblAssetClassCode.Size = new Size(76, 21);
-		this.lblAssetClassCode.TabIndex = 133;
-		this.lblAssetClassCode.TabStop = false;
-		this.lblAssetClassCode.TextAlign = HorizontalAlignment.Right;
+		this.txPrice.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txPrice.ForeColor = Color.Blue;
+		this.txPrice.Location = new Point(155, 200);
+		this.txPrice.Name = "lblAssetClassCode";
+		this.txPrice.ReadOnly = true;
+		this.txPrice.Size = new Size(76, 21);
+		this.txPrice.TabIndex = 133;
+		this.txPrice.TabStop = false;
+		this.txPrice.TextAlign = HorizontalAlignment.Right;
 		this.changeColumnCaption.AutoSize = true;
 		this.changeColumnCaption.BackColor = Color.Transparent;
 		this.changeColumnCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
@@ -843,24 +843,24 @@ public sealed class QuoteChartForm : BaseForm
 		this.changeColumnCaption.Size = new Size(49, 14);
 		this.changeColumnCaption.TabIndex = 136;
 		this.changeColumnCaption.Text = "Shares";
-		this.lbTypeOfInstrument.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.lbTypeOfInstrument.ForeColor = Color.Blue;
-		this.lbTypeOfInstrument.Location = new Point(234, 200);
-		this.lbTypeOfInstrument.Name = "lbTypeOfInstrument";
-		this.lbTypeOfInstrument.ReadOnly = true;
-		this.lbTypeOfInstrument.Size = new Size(76, 21);
-		this.lbTypeOfInstrument.TabIndex = 135;
-		this.lbTypeOfInstrument.TabStop = false;
-		this.lbTypeOfInstrument.TextAlign = HorizontalAlignment.Right;
-		this.txtAcaoAsCategory.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txtAcaoAsCategory.ForeColor = Color.Blue;
-		this.txtAcaoAsCategory.Location = new Point(355, 149);
-		this.txtAcaoAsCategory.Name = "txtAcaoAsCategory";
-		this.txtAcaoAsCategory.ReadOnly = true;
-		this.txtAcaoAsCategory.Size = new Size(65, 21);
-		this.txtAcaoAsCategory.TabIndex = 138;
-		this.txtAcaoAsCategory.TabStop = false;
-		this.txtAcaoAsCategory.TextAlign = HorizontalAlignment.Right;
+		this.txAsk.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txAsk.ForeColor = Color.Blue;
+		this.txAsk.Location = new Point(234, 200);
+		this.txAsk.Name = "lbTypeOfInstrument";
+		this.txAsk.ReadOnly = true;
+		this.txAsk.Size = new Size(76, 21);
+		this.txAsk.TabIndex = 135;
+		this.txAsk.TabStop = false;
+		this.txAsk.TextAlign = HorizontalAlignment.Right;
+		this.txLastQuantity.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txLastQuantity.ForeColor = Color.Blue;
+		this.txLastQuantity.Location = new Point(355, 149);
+		this.txLastQuantity.Name = "txtAcaoAsCategory";
+		this.txLastQuantity.ReadOnly = true;
+		this.txLastQuantity.Size = new Size(65, 21);
+		this.txLastQuantity.TabIndex = 138;
+		this.txLastQuantity.TabStop = false;
+		this.txLastQuantity.TextAlign = HorizontalAlignment.Right;
 		this.highCaption.AutoSize = true;
 		this.highCaption.BackColor = Color.Transparent;
 		this.highCaption.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
@@ -908,14 +908,14 @@ public sealed class QuoteChartForm : BaseForm
 		this.priceHeaderCaption.Size = new Size(66, 14);
 		this.priceHeaderCaption.TabIndex = 149;
 		this.priceHeaderCaption.Text = "Min.Limit Out";
-		this.txtForce.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txtForce.Location = new Point(15, 81);
-		this.txtForce.Name = "txtForca";
-		this.txtForce.ReadOnly = true;
-		this.txtForce.Size = new Size(65, 21);
-		this.txtForce.TabIndex = 148;
-		this.txtForce.TabStop = false;
-		this.txtForce.TextAlign = HorizontalAlignment.Right;
+		this.txPreviousClose.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txPreviousClose.Location = new Point(15, 81);
+		this.txPreviousClose.Name = "txtForca";
+		this.txPreviousClose.ReadOnly = true;
+		this.txPreviousClose.Size = new Size(65, 21);
+		this.txPreviousClose.TabIndex = 148;
+		this.txPreviousClose.TabStop = false;
+		this.txPreviousClose.TextAlign = HorizontalAlignment.Right;
 		this.txtMargin.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
 		this.txtMargin.Location = new Point(83, 81);
 		this.txtMargin.Name = "label4";
@@ -970,15 +970,15 @@ public sealed class QuoteChartForm : BaseForm
 		this.volumeHeaderLabel.Size = new Size(53, 14);
 		this.volumeHeaderLabel.TabIndex = 156;
 		this.volumeHeaderLabel.Text = "Pressure";
-		this.txtPressao.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.txtPressao.ForeColor = Color.Blue;
-		this.txtPressao.Location = new Point(287, 81);
-		this.txtPressao.Name = "label11";
-		this.txtPressao.ReadOnly = true;
-		this.txtPressao.Size = new Size(65, 21);
-		this.txtPressao.TabIndex = 155;
-		this.txtPressao.TabStop = false;
-		this.txtPressao.TextAlign = HorizontalAlignment.Center;
+		this.txVolume.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txVolume.ForeColor = Color.Blue;
+		this.txVolume.Location = new Point(287, 81);
+		this.txVolume.Name = "label11";
+		this.txVolume.ReadOnly = true;
+		this.txVolume.Size = new Size(65, 21);
+		this.txVolume.TabIndex = 155;
+		this.txVolume.TabStop = false;
+		this.txVolume.TextAlign = HorizontalAlignment.Center;
 		this.amountHeaderLabel.AutoSize = true;
 		this.amountHeaderLabel.BackColor = Color.Transparent;
 		this.amountHeaderLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold);
@@ -989,36 +989,36 @@ public sealed class QuoteChartForm : BaseForm
 		this.amountHeaderLabel.Size = new Size(50, 14);
 		this.amountHeaderLabel.TabIndex = 158;
 		this.amountHeaderLabel.Text = "Speed.Tx";
-		this.lbHojeMin1.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
-		this.lbHojeMin1.ForeColor = Color.Blue;
-		this.lbHojeMin1.Location = new Point(355, 81);
-		this.lbHojeMin1.Name = "lbHojeMin1";
-		this.lbHojeMin1.ReadOnly = true;
-		this.lbHojeMin1.Size = new Size(65, 21);
-		this.lbHojeMin1.TabIndex = 157;
-		this.lbHojeMin1.TabStop = false;
-		this.lbHojeMin1.TextAlign = HorizontalAlignment.Center;
+		this.txLastPrice.Font = new Font("Segoe UI", 9f, FontStyle.Bold);
+		this.txLastPrice.ForeColor = Color.Blue;
+		this.txLastPrice.Location = new Point(355, 81);
+		this.txLastPrice.Name = "lbHojeMin1";
+		this.txLastPrice.ReadOnly = true;
+		this.txLastPrice.Size = new Size(65, 21);
+		this.txLastPrice.TabIndex = 157;
+		this.txLastPrice.TabStop = false;
+		this.txLastPrice.TextAlign = HorizontalAlignment.Center;
 		this.panLBDirLeft.BackColor = Color.White;
-		this.panLBDirLeft.Controls.Add(this.label37);
-		this.panLBDirLeft.Controls.Add(this.lblPivotMin);
+		this.panLBDirLeft.Controls.Add(this.pivotLabel);
+		this.panLBDirLeft.Controls.Add(this.resistance3Label);
 		this.panLBDirLeft.Controls.Add(this.lblPivotSegment2);
 		this.panLBDirLeft.Controls.Add(this.lblPivotR3);
-		this.panLBDirLeft.Controls.Add(this.label46);
-		this.panLBDirLeft.Controls.Add(this.label45);
-		this.panLBDirLeft.Controls.Add(this.lblPivotR2);
-		this.panLBDirLeft.Controls.Add(this.lblPivotR1);
-		this.panLBDirLeft.Controls.Add(this.lblPivotS1);
+		this.panLBDirLeft.Controls.Add(this.resistance2Label);
+		this.panLBDirLeft.Controls.Add(this.resistance1Label);
+		this.panLBDirLeft.Controls.Add(this.support2Label);
+		this.panLBDirLeft.Controls.Add(this.support1Label);
+		this.panLBDirLeft.Controls.Add(this.support3Label);
 		this.panLBDirLeft.Controls.Add(this.lbPivotS1);
 		this.panLBDirLeft.Controls.Add(this.lblPivotS2);
 		this.panLBDirLeft.Controls.Add(this.lblPivotS3);
 		this.panLBDirLeft.Controls.Add(this.lblPivotCenter);
 		this.panLBDirLeft.Controls.Add(this.lbPivotS3);
-		this.panLBDirLeft.Controls.Add(this.label48);
-		this.panLBDirLeft.Controls.Add(this.lblMaxQtd);
+		this.panLBDirLeft.Controls.Add(this.lotShareLabel);
+		this.panLBDirLeft.Controls.Add(this.scalePriceLabel);
 		this.panLBDirLeft.Controls.Add(this.label49);
-		this.panLBDirLeft.Controls.Add(this.label51);
-		this.panLBDirLeft.Controls.Add(this.label52);
-		this.panLBDirLeft.Controls.Add(this.label53);
+		this.panLBDirLeft.Controls.Add(this.scaleMaxLabel);
+		this.panLBDirLeft.Controls.Add(this.scaleMinLabel);
+		this.panLBDirLeft.Controls.Add(this.scaleEndLabel);
 		this.panLBDirLeft.Controls.Add(this.label54);
 		this.panLBDirLeft.Controls.Add(this.label55);
 		this.panLBDirLeft.Controls.Add(this.lbPivotMin);
@@ -1026,28 +1026,28 @@ public sealed class QuoteChartForm : BaseForm
 		this.panLBDirLeft.Controls.Add(this.label59);
 		this.panLBDirLeft.Controls.Add(this.label60);
 		this.panLBDirLeft.Controls.Add(this.label61);
-		this.panLBDirLeft.Controls.Add(this.label62);
+		this.panLBDirLeft.Controls.Add(this.scaleStartLabel);
 		this.panLBDirLeft.Dock = DockStyle.Right;
 		this.panLBDirLeft.Location = new Point(440, 0);
 		this.panLBDirLeft.Name = "panLBDirLeft";
 		this.panLBDirLeft.Size = new Size(225, 362);
 		this.panLBDirLeft.TabIndex = 159;
-		this.label37.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.label37.ForeColor = Color.Blue;
-		this.label37.Location = new Point(8, 233);
-		this.label37.Name = "label37";
-		this.label37.Size = new Size(45, 13);
-		this.label37.TabIndex = 34;
-		this.label37.Text = "0";
-		this.label37.TextAlign = ContentAlignment.MiddleRight;
-		this.lblPivotMin.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.lblPivotMin.ForeColor = Color.FromArgb(0, 192, 0);
-		this.lblPivotMin.Location = new Point(27, 137);
-		this.lblPivotMin.Name = "lblPivotMin";
-		this.lblPivotMin.Size = new Size(42, 13);
-		this.lblPivotMin.TabIndex = 33;
-		this.lblPivotMin.Text = "0";
-		this.lblPivotMin.TextAlign = ContentAlignment.MiddleRight;
+		this.pivotLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.pivotLabel.ForeColor = Color.Blue;
+		this.pivotLabel.Location = new Point(8, 233);
+		this.pivotLabel.Name = "label37";
+		this.pivotLabel.Size = new Size(45, 13);
+		this.pivotLabel.TabIndex = 34;
+		this.pivotLabel.Text = "0";
+		this.pivotLabel.TextAlign = ContentAlignment.MiddleRight;
+		this.resistance3Label.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.resistance3Label.ForeColor = Color.FromArgb(0, 192, 0);
+		this.resistance3Label.Location = new Point(27, 137);
+		this.resistance3Label.Name = "lblPivotMin";
+		this.resistance3Label.Size = new Size(42, 13);
+		this.resistance3Label.TabIndex = 33;
+		this.resistance3Label.Text = "0";
+		this.resistance3Label.TextAlign = ContentAlignment.MiddleRight;
 		this.lblPivotSegment2.BackColor = Color.FromArgb(255, 192, 192);
 		this.lblPivotSegment2.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
 		this.lblPivotSegment2.ForeColor = SystemColors.ActiveCaptionText;
@@ -1066,46 +1066,46 @@ public sealed class QuoteChartForm : BaseForm
 		this.lblPivotR3.TabIndex = 31;
 		this.lblPivotR3.Text = "R3";
 		this.lblPivotR3.TextAlign = ContentAlignment.MiddleCenter;
-		this.label46.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.label46.ForeColor = Color.Lime;
-		this.label46.Location = new Point(27, 169);
-		this.label46.Name = "label46";
-		this.label46.Size = new Size(42, 13);
-		this.label46.TabIndex = 30;
-		this.label46.Text = "0";
-		this.label46.TextAlign = ContentAlignment.MiddleRight;
-		this.label45.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.label45.ForeColor = Color.FromArgb(192, 255, 192);
-		this.label45.Location = new Point(27, 201);
-		this.label45.Name = "label45";
-		this.label45.Size = new Size(42, 13);
-		this.label45.TabIndex = 29;
-		this.label45.Text = "0";
-		this.label45.TextAlign = ContentAlignment.MiddleRight;
-		this.lblPivotR2.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.lblPivotR2.ForeColor = Color.FromArgb(255, 128, 128);
-		this.lblPivotR2.Location = new Point(69, 297);
-		this.lblPivotR2.Name = "lblPivotR2";
-		this.lblPivotR2.Size = new Size(42, 13);
-		this.lblPivotR2.TabIndex = 28;
-		this.lblPivotR2.Text = "0";
-		this.lblPivotR2.TextAlign = ContentAlignment.MiddleLeft;
-		this.lblPivotR1.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.lblPivotR1.ForeColor = Color.FromArgb(255, 192, 192);
-		this.lblPivotR1.Location = new Point(69, 265);
-		this.lblPivotR1.Name = "lblPivotR1";
-		this.lblPivotR1.Size = new Size(42, 13);
-		this.lblPivotR1.TabIndex = 27;
-		this.lblPivotR1.Text = "0";
-		this.lblPivotR1.TextAlign = ContentAlignment.MiddleLeft;
-		this.lblPivotS1.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.lblPivotS1.ForeColor = Color.Red;
-		this.lblPivotS1.Location = new Point(69, 329);
-		this.lblPivotS1.Name = "lblPivotS1";
-		this.lblPivotS1.Size = new Size(42, 13);
-		this.lblPivotS1.TabIndex = 26;
-		this.lblPivotS1.Text = "0";
-		this.lblPivotS1.TextAlign = ContentAlignment.MiddleLeft;
+		this.resistance2Label.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.resistance2Label.ForeColor = Color.Lime;
+		this.resistance2Label.Location = new Point(27, 169);
+		this.resistance2Label.Name = "label46";
+		this.resistance2Label.Size = new Size(42, 13);
+		this.resistance2Label.TabIndex = 30;
+		this.resistance2Label.Text = "0";
+		this.resistance2Label.TextAlign = ContentAlignment.MiddleRight;
+		this.resistance1Label.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.resistance1Label.ForeColor = Color.FromArgb(192, 255, 192);
+		this.resistance1Label.Location = new Point(27, 201);
+		this.resistance1Label.Name = "label45";
+		this.resistance1Label.Size = new Size(42, 13);
+		this.resistance1Label.TabIndex = 29;
+		this.resistance1Label.Text = "0";
+		this.resistance1Label.TextAlign = ContentAlignment.MiddleRight;
+		this.support2Label.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.support2Label.ForeColor = Color.FromArgb(255, 128, 128);
+		this.support2Label.Location = new Point(69, 297);
+		this.support2Label.Name = "lblPivotR2";
+		this.support2Label.Size = new Size(42, 13);
+		this.support2Label.TabIndex = 28;
+		this.support2Label.Text = "0";
+		this.support2Label.TextAlign = ContentAlignment.MiddleLeft;
+		this.support1Label.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.support1Label.ForeColor = Color.FromArgb(255, 192, 192);
+		this.support1Label.Location = new Point(69, 265);
+		this.support1Label.Name = "lblPivotR1";
+		this.support1Label.Size = new Size(42, 13);
+		this.support1Label.TabIndex = 27;
+		this.support1Label.Text = "0";
+		this.support1Label.TextAlign = ContentAlignment.MiddleLeft;
+		this.support3Label.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.support3Label.ForeColor = Color.Red;
+		this.support3Label.Location = new Point(69, 329);
+		this.support3Label.Name = "lblPivotS1";
+		this.support3Label.Size = new Size(42, 13);
+		this.support3Label.TabIndex = 26;
+		this.support3Label.Text = "0";
+		this.support3Label.TextAlign = ContentAlignment.MiddleLeft;
 		this.lbPivotS1.BackColor = Color.FromArgb(0, 192, 50);
 		this.lbPivotS1.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
 		this.lbPivotS1.ForeColor = SystemColors.ActiveCaptionText;
@@ -1151,22 +1151,22 @@ public sealed class QuoteChartForm : BaseForm
 		this.lbPivotS3.TabIndex = 17;
 		this.lbPivotS3.Text = "S3";
 		this.lbPivotS3.TextAlign = ContentAlignment.MiddleCenter;
-		this.label48.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.label48.Location = new Point(105, 101);
-		this.label48.Name = "label48";
-		this.label48.Size = new Size(100, 13);
-		this.label48.TabIndex = 16;
-		this.label48.Text = "0";
-		this.label48.TextAlign = ContentAlignment.MiddleRight;
-		this.lblMaxQtd.BackColor = Color.Transparent;
-		this.lblMaxQtd.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.lblMaxQtd.ImageAlign = ContentAlignment.TopCenter;
-		this.lblMaxQtd.Location = new Point(89, 71);
-		this.lblMaxQtd.Name = "lblMaxQtd";
-		this.lblMaxQtd.Size = new Size(61, 22);
-		this.lblMaxQtd.TabIndex = 15;
-		this.lblMaxQtd.Text = "0";
-		this.lblMaxQtd.TextAlign = ContentAlignment.BottomCenter;
+		this.lotShareLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.lotShareLabel.Location = new Point(105, 101);
+		this.lotShareLabel.Name = "label48";
+		this.lotShareLabel.Size = new Size(100, 13);
+		this.lotShareLabel.TabIndex = 16;
+		this.lotShareLabel.Text = "0";
+		this.lotShareLabel.TextAlign = ContentAlignment.MiddleRight;
+		this.scalePriceLabel.BackColor = Color.Transparent;
+		this.scalePriceLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.scalePriceLabel.ImageAlign = ContentAlignment.TopCenter;
+		this.scalePriceLabel.Location = new Point(89, 71);
+		this.scalePriceLabel.Name = "lblMaxQtd";
+		this.scalePriceLabel.Size = new Size(61, 22);
+		this.scalePriceLabel.TabIndex = 15;
+		this.scalePriceLabel.Text = "0";
+		this.scalePriceLabel.TextAlign = ContentAlignment.BottomCenter;
 		this.label49.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 		this.label49.Location = new Point(26, 5);
 		this.label49.Name = "label49";
@@ -1174,28 +1174,28 @@ public sealed class QuoteChartForm : BaseForm
 		this.label49.TabIndex = 14;
 		this.label49.Text = "Search Volume";
 		this.label49.TextAlign = ContentAlignment.MiddleCenter;
-		this.label51.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.label51.ForeColor = Color.Green;
-		this.label51.Location = new Point(125, 34);
-		this.label51.Name = "label51";
-		this.label51.Size = new Size(84, 13);
-		this.label51.TabIndex = 13;
-		this.label51.Text = "0";
-		this.label51.TextAlign = ContentAlignment.TopRight;
-		this.label52.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		this.label52.ForeColor = Color.Red;
-		this.label52.Location = new Point(20, 34);
-		this.label52.Name = "label52";
-		this.label52.Size = new Size(84, 13);
-		this.label52.TabIndex = 12;
-		this.label52.Text = "0";
-		this.label53.AutoSize = true;
-		this.label53.BackColor = Color.FromArgb(0, 192, 0);
-		this.label53.Location = new Point(192, 56);
-		this.label53.Name = "label53";
-		this.label53.Size = new Size(13, 13);
-		this.label53.TabIndex = 11;
-		this.label53.Text = "  ";
+		this.scaleMaxLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.scaleMaxLabel.ForeColor = Color.Green;
+		this.scaleMaxLabel.Location = new Point(125, 34);
+		this.scaleMaxLabel.Name = "label51";
+		this.scaleMaxLabel.Size = new Size(84, 13);
+		this.scaleMaxLabel.TabIndex = 13;
+		this.scaleMaxLabel.Text = "0";
+		this.scaleMaxLabel.TextAlign = ContentAlignment.TopRight;
+		this.scaleMinLabel.Font = new Font("Segoe UI", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.scaleMinLabel.ForeColor = Color.Red;
+		this.scaleMinLabel.Location = new Point(20, 34);
+		this.scaleMinLabel.Name = "label52";
+		this.scaleMinLabel.Size = new Size(84, 13);
+		this.scaleMinLabel.TabIndex = 12;
+		this.scaleMinLabel.Text = "0";
+		this.scaleEndLabel.AutoSize = true;
+		this.scaleEndLabel.BackColor = Color.FromArgb(0, 192, 0);
+		this.scaleEndLabel.Location = new Point(192, 56);
+		this.scaleEndLabel.Name = "label53";
+		this.scaleEndLabel.Size = new Size(13, 13);
+		this.scaleEndLabel.TabIndex = 11;
+		this.scaleEndLabel.Text = "  ";
 		this.label54.AutoSize = true;
 		this.label54.BackColor = Color.Lime;
 		this.label54.Location = new Point(171, 56);
@@ -1245,39 +1245,39 @@ public sealed class QuoteChartForm : BaseForm
 		this.label61.Size = new Size(13, 13);
 		this.label61.TabIndex = 1;
 		this.label61.Text = "  ";
-		this.label62.AutoSize = true;
-		this.label62.BackColor = Color.Red;
-		this.label62.Location = new Point(24, 56);
-		this.label62.Name = "label62";
-		this.label62.Size = new Size(13, 13);
-		this.label62.TabIndex = 0;
-		this.label62.Text = "  ";
-		this.chart1.BackColor = Color.White;
-		this.chart1.DataSource = null;
-		this.chart1.Dock = DockStyle.Fill;
-		this.chart1.Location = new Point(0, 0);
-		this.chart1.Name = "chart1";
-		this.chart1.PropBag = componentResourceManager.GetString("chart1.PropBag");
-		this.chart1.Size = new Size(665, 221);
-		this.chart1.TabIndex = 161;
-		this.panLBDirBottom.Controls.Add(this.chart1);
+		this.scaleStartLabel.AutoSize = true;
+		this.scaleStartLabel.BackColor = Color.Red;
+		this.scaleStartLabel.Location = new Point(24, 56);
+		this.scaleStartLabel.Name = "label62";
+		this.scaleStartLabel.Size = new Size(13, 13);
+		this.scaleStartLabel.TabIndex = 0;
+		this.scaleStartLabel.Text = "  ";
+		this.chart.BackColor = Color.White;
+		this.chart.DataSource = null;
+		this.chart.Dock = DockStyle.Fill;
+		this.chart.Location = new Point(0, 0);
+		this.chart.Name = "chart1";
+		this.chart.PropBag = componentResourceManager.GetString("chart1.PropBag");
+		this.chart.Size = new Size(665, 221);
+		this.chart.TabIndex = 161;
+		this.panLBDirBottom.Controls.Add(this.chart);
 		this.panLBDirBottom.Dock = DockStyle.Bottom;
 		this.panLBDirBottom.Location = new Point(0, 362);
 		this.panLBDirBottom.Name = "panLBDirBottom";
 		this.panLBDirBottom.Size = new Size(665, 221);
 		this.panLBDirBottom.TabIndex = 162;
-		this.panLeft.Controls.Add(this.c1FlexGrid1);
+		this.panLeft.Controls.Add(this.grid);
 		this.panLeft.Controls.Add(this.label19);
 		this.panLeft.Controls.Add(this.CódigoAção);
 		this.panLeft.Controls.Add(this.label35);
 		this.panLeft.Controls.Add(this.amountHeaderLabel);
-		this.panLeft.Controls.Add(this.label36);
-		this.panLeft.Controls.Add(this.lbHojeMin1);
+		this.panLeft.Controls.Add(this.instrumentNameLabel);
+		this.panLeft.Controls.Add(this.txLastPrice);
 		this.panLeft.Controls.Add(this.firstCaption);
 		this.panLeft.Controls.Add(this.volumeHeaderLabel);
 		this.panLeft.Controls.Add(this.secondCaption);
-		this.panLeft.Controls.Add(this.txtPressao);
-		this.panLeft.Controls.Add(this.txHoje);
+		this.panLeft.Controls.Add(this.txVolume);
+		this.panLeft.Controls.Add(this.txOpen);
 		this.panLeft.Controls.Add(this.upHeaderLabel);
 		this.panLeft.Controls.Add(this.secondLevelCaption);
 		this.panLeft.Controls.Add(this.downHeaderLabel);
@@ -1285,55 +1285,55 @@ public sealed class QuoteChartForm : BaseForm
 		this.panLeft.Controls.Add(this.lbHojeMax);
 		this.panLeft.Controls.Add(this.changeLabel);
 		this.panLeft.Controls.Add(this.lbHojeMin);
-		this.panLeft.Controls.Add(this.txMin1);
+		this.panLeft.Controls.Add(this.txClose);
 		this.panLeft.Controls.Add(this.openHeaderCaption);
-		this.panLeft.Controls.Add(this.txMin);
+		this.panLeft.Controls.Add(this.txHigh);
 		this.panLeft.Controls.Add(this.priceHeaderCaption);
-		this.panLeft.Controls.Add(this.txAuctionMin);
-		this.panLeft.Controls.Add(this.txtForce);
-		this.panLeft.Controls.Add(this.txMax);
+		this.panLeft.Controls.Add(this.txLow);
+		this.panLeft.Controls.Add(this.txPreviousClose);
+		this.panLeft.Controls.Add(this.txChange);
 		this.panLeft.Controls.Add(this.txtMargin);
-		this.panLeft.Controls.Add(this.txAuctionMax);
+		this.panLeft.Controls.Add(this.txStatus);
 		this.panLeft.Controls.Add(this.txMonetario);
-		this.panLeft.Controls.Add(this.txHojeMin);
+		this.panLeft.Controls.Add(this.txUpperLimit);
 		this.panLeft.Controls.Add(this.spreadCaption);
-		this.panLeft.Controls.Add(this.txMax1);
-		this.panLeft.Controls.Add(this.txtAcaoAsCategory);
+		this.panLeft.Controls.Add(this.txLowerLimit);
+		this.panLeft.Controls.Add(this.txLastQuantity);
 		this.panLeft.Controls.Add(this.legendDownLabel);
 		this.panLeft.Controls.Add(this.highCaption);
 		this.panLeft.Controls.Add(this.legendUpLabel);
 		this.panLeft.Controls.Add(this.changeColumnCaption);
 		this.panLeft.Controls.Add(this.legendNeutralLabel);
-		this.panLeft.Controls.Add(this.lbTypeOfInstrument);
+		this.panLeft.Controls.Add(this.txAsk);
 		this.panLeft.Controls.Add(this.cbMercadoComboBox);
 		this.panLeft.Controls.Add(this.askColumnCaption);
 		this.panLeft.Controls.Add(this.pivotPriceLabel);
-		this.panLeft.Controls.Add(this.lblAssetClassCode);
-		this.panLeft.Controls.Add(this.txDia);
+		this.panLeft.Controls.Add(this.txPrice);
+		this.panLeft.Controls.Add(this.txLotSize);
 		this.panLeft.Controls.Add(this.bidColumnCaption);
 		this.panLeft.Controls.Add(this.descriptionLabel);
-		this.panLeft.Controls.Add(this.txAssetCategory);
-		this.panLeft.Controls.Add(this.txVolume);
+		this.panLeft.Controls.Add(this.txCurrency);
+		this.panLeft.Controls.Add(this.txMarketKey);
 		this.panLeft.Controls.Add(this.bidCaption);
-		this.panLeft.Controls.Add(this.label16);
+		this.panLeft.Controls.Add(this.marketDescriptionLabel);
 		this.panLeft.Dock = DockStyle.Fill;
 		this.panLeft.Location = new Point(0, 0);
 		this.panLeft.Name = "panLeft";
 		this.panLeft.Size = new Size(440, 362);
 		this.panLeft.TabIndex = 162;
-		this.c1FlexGrid1.BackColor = SystemColors.Window;
-		this.c1FlexGrid1.ColumnInfo = componentResourceManager.GetString("c1FlexGrid1.ColumnInfo");
-		this.c1FlexGrid1.Dock = DockStyle.Bottom;
-		this.c1FlexGrid1.ForeColor = SystemColors.WindowText;
-		this.c1FlexGrid1.Location = new Point(0, 276);
-		this.c1FlexGrid1.Name = "c1FlexGrid1";
-		this.c1FlexGrid1.Rows.Count = 4;
-		this.c1FlexGrid1.Rows.MaxSize = 20;
-		this.c1FlexGrid1.Rows.MinSize = 20;
-		this.c1FlexGrid1.SelectionMode = SelectionModeEnum.Row;
-		this.c1FlexGrid1.Size = new Size(440, 86);
-		this.c1FlexGrid1.Styles = new CellStyleCollection(componentResourceManager.GetString("c1FlexGrid1.Styles"));
-		this.c1FlexGrid1.TabIndex = 161;
+		this.grid.BackColor = SystemColors.Window;
+		this.grid.ColumnInfo = componentResourceManager.GetString("c1FlexGrid1.ColumnInfo");
+		this.grid.Dock = DockStyle.Bottom;
+		this.grid.ForeColor = SystemColors.WindowText;
+		this.grid.Location = new Point(0, 276);
+		this.grid.Name = "c1FlexGrid1";
+		this.grid.Rows.Count = 4;
+		this.grid.Rows.MaxSize = 20;
+		this.grid.Rows.MinSize = 20;
+		this.grid.SelectionMode = SelectionModeEnum.Row;
+		this.grid.Size = new Size(440, 86);
+		this.grid.Styles = new CellStyleCollection(componentResourceManager.GetString("c1FlexGrid1.Styles"));
+		this.grid.TabIndex = 161;
 		base.AutoScaleDimensions = new SizeF(6f, 13f);
 		base.AutoScaleMode = AutoScaleMode.Font;
 		this.BackColor = Color.White;
@@ -1343,14 +1343,14 @@ public sealed class QuoteChartForm : BaseForm
 		base.Controls.Add(this.panLBDirBottom);
 		base.Name = "Chart";
 		this.Text = "Charts";
-		base.Load += this.SuspendLayoutAffected;
+		base.Load += this.QuoteChartForm_Load;
 		this.panLBDirLeft.ResumeLayout(false);
 		this.panLBDirLeft.PerformLayout();
-		((ISupportInitialize)this.chart1).EndInit();
+		((ISupportInitialize)this.chart).EndInit();
 		this.panLBDirBottom.ResumeLayout(false);
 		this.panLeft.ResumeLayout(false);
 		this.panLeft.PerformLayout();
-		((ISupportInitialize)this.c1FlexGrid1).EndInit();
+		((ISupportInitialize)this.grid).EndInit();
 		base.ResumeLayout(false);
 	}
 }

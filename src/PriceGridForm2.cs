@@ -7,14 +7,14 @@ using Selvaria.Properties;
 
 public sealed class PriceGridForm2 : BaseForm
 {
-    private static CellStyle s_MBOHeaderBackground;
+    private static CellStyle s_MBOCellStyle;
     private static CellRange s_MBOCellRange;
 
     private bool forceRefresh;
 
-    private System.ComponentModel.IContainer components;
-    private C1.Win.C1FlexGrid.C1FlexGrid priceGrid;
-    private TextBox sideTextBox;
+    private IContainer components;
+    private C1FlexGrid priceGrid;
+    private TextBox marketTextBox;
     private TextBox codeTextBox;
     private Panel headerPanel;
     private Label lowCaptionLabel;
@@ -27,13 +27,13 @@ public sealed class PriceGridForm2 : BaseForm
     private Label diffCaptionLabel;
     private Label lowLimitLabel;
     private Label highLimitLabel;
-    private ContextMenuStrip sideMenu;
-    private ToolStripMenuItem sideMenuItem1;
-    private ToolStripMenuItem sideMenuItem2;
-    private ToolStripMenuItem sideMenuItem3;
-    private ToolStripMenuItem sideMenuItem4;
-    private ToolStripMenuItem sideMenuItem5;
-    private ToolStripMenuItem sideMenuItem6;
+    private ContextMenuStrip marketMenu;
+    private ToolStripMenuItem dibgirelmMenuItem;
+    private ToolStripMenuItem akdenizdibMenuItem;
+    private ToolStripMenuItem isytrmmMenuItem;
+    private ToolStripMenuItem bidMmMenuItem;
+    private ToolStripMenuItem askMmMenuItem;
+    private ToolStripMenuItem dorraviaRedMenuItem;
     public PriceGridForm2(MainForm mainForm)
     {
         owner = mainForm;
@@ -41,29 +41,29 @@ public sealed class PriceGridForm2 : BaseForm
         InitializeComponent();
         ApplyGridStyles();
     }
-    private void OnCodeOrSideChanged(object sender, System.EventArgs e)
+    private void OnCodeOrMarketChanged(object sender, EventArgs e)
     {
         lock (syncLock)
         {
-            string text = sideTextBox.Text;
-            string empty = string.Empty;
-            string text2 = codeTextBox.Text.Trim();
+            string market = marketTextBox.Text;
+            string tickSize = string.Empty;
+            string code = codeTextBox.Text.Trim();
             ClearGrid();
-            if (owner.TryGetInstrumentInfo(text2, out text, out empty) || this.forceRefresh)
+            if (owner.TryGetInstrumentInfo(code, out market, out tickSize) || this.forceRefresh)
             {
-                this.Text = string.Format("Order Book (Tick Size: {0})", empty);
-                if (!(sideTextBox.Text == "AKDENIZDIB" && text == "DIBGIRELM"))
+                this.Text = string.Format("Order Book (Tick Size: {0})", tickSize);
+                if (!(marketTextBox.Text == "AKDENIZDIB" && market == "DIBGIRELM"))
                 {
-                    if (!(sideTextBox.Text == "DORRAVIA red" && text == "DIBGIRELM"))
+                    if (!(marketTextBox.Text == "DORRAVIA red" && market == "DIBGIRELM"))
                     {
-                        if (sideTextBox.Text != text)
+                        if (marketTextBox.Text != market)
                         {
-                            sideTextBox.Text = text;
+                            marketTextBox.Text = market;
                         }
                     }
                 }
                 ApplyGridStyles();
-                owner.SelectionTracker.Update(codeTextBox.Text, sideTextBox.Text, "OrderBookForm_MBO");
+                owner.SelectionTracker.Update(codeTextBox.Text, marketTextBox.Text, "OrderBookForm_MBO");
             }
         }
         this.forceRefresh = false;
@@ -72,11 +72,11 @@ public sealed class PriceGridForm2 : BaseForm
     {
         lock (syncLock)
         {
-            if (codeTextBox.Text == quote.Symbol && sideTextBox.Text == quote.Name)
+            if (codeTextBox.Text == quote.Symbol && marketTextBox.Text == quote.Market)
             {
-                lowLabel.Text = quote.Bid.ToString("#,###,###,###,##0.00");
-                diffLabel.Text = quote.ProfitLoss.ToString("#,###,###,###,##0.00");
-                if (quote.ProfitLoss < 0)
+                lowLabel.Text = quote.Price.ToString("#,###,###,###,##0.00");
+                diffLabel.Text = quote.Change.ToString("#,###,###,###,##0.00");
+                if (quote.Change < 0)
                 {
                     diffLabel.ForeColor = Color.FromArgb(133, 38, 44);
                     diffCaptionLabel.ForeColor = Color.FromArgb(133, 38, 44);
@@ -86,14 +86,14 @@ public sealed class PriceGridForm2 : BaseForm
                     diffLabel.ForeColor = Color.Green;
                     diffCaptionLabel.ForeColor = Color.Green;
                 }
-                if (quote.ProfitLoss == 0)
+                if (quote.Change == 0)
                 {
                     diffLabel.ForeColor = Color.Blue;
                     diffCaptionLabel.ForeColor = Color.Blue;
                 }
                 string buyPrice, sellPrice;
-                string text = sideTextBox.Text;
-                PriceCalculator.CalculateRoundedPrices(codeTextBox.Text, text, quote.PreviousClose, out buyPrice, out sellPrice);
+                string market = marketTextBox.Text;
+                PriceCalculator.CalculateRoundedPrices(codeTextBox.Text, market, quote.PreviousClose, out buyPrice, out sellPrice);
                 sellLabel.Text = sellPrice;
                 buyLabel.Text = buyPrice;
 
@@ -114,71 +114,71 @@ public sealed class PriceGridForm2 : BaseForm
         priceGrid.Rows.MinSize = Convert.ToInt16(owner.Theme.GridFont.Size) + 10;
         for (int i = 1; i < priceGrid.Rows.Count - 1; i++)
         {
-            s_MBOHeaderBackground = priceGrid.Styles.Add("MBOTableStyle" + i);
+            s_MBOCellStyle = priceGrid.Styles.Add("MBOTableStyle" + i);
 
             if (Settings.Default.MBOBackGround)
             {
-                s_MBOHeaderBackground.BackColor = Color.FromArgb(168, 219, 246);
-                s_MBOHeaderBackground.Font = owner.Theme.GridFont;
-                s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
-                s_MBOHeaderBackground.ForeColor = Color.FromArgb(27, 83, 116);
+                s_MBOCellStyle.BackColor = Color.FromArgb(168, 219, 246);
+                s_MBOCellStyle.Font = owner.Theme.GridFont;
+                s_MBOCellStyle.Border.Color = owner.Theme.GridLine.Foreground;
+                s_MBOCellStyle.ForeColor = Color.FromArgb(27, 83, 116);
             }
             else
             {
-                s_MBOHeaderBackground.BackColor = Color.FromArgb(50 + i * 5 - 5, 120 + i * 12 - 12, 255);
-                s_MBOHeaderBackground.Font = owner.Theme.GridFont;
-                s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
-                s_MBOHeaderBackground.ForeColor = Color.Black;
+                s_MBOCellStyle.BackColor = Color.FromArgb(50 + i * 5 - 5, 120 + i * 12 - 12, 255);
+                s_MBOCellStyle.Font = owner.Theme.GridFont;
+                s_MBOCellStyle.Border.Color = owner.Theme.GridLine.Foreground;
+                s_MBOCellStyle.ForeColor = Color.Black;
             }
             s_MBOCellRange = priceGrid.GetCellRange(i, 0, i, 2);
             s_MBOCellRange.Style = priceGrid.Styles["MBOTableStyle" + i];
 
-            s_MBOHeaderBackground = priceGrid.Styles.Add("MBOTableStyle2" + i);
+            s_MBOCellStyle = priceGrid.Styles.Add("MBOTableStyle2" + i);
 
             if (Settings.Default.MBOBackGround)
             {
-                s_MBOHeaderBackground.BackColor = Color.FromArgb(225, 212, 159);
-                s_MBOHeaderBackground.Font = owner.Theme.GridFont;
-                s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
-                s_MBOHeaderBackground.ForeColor = Color.FromArgb(106, 85, 38);
+                s_MBOCellStyle.BackColor = Color.FromArgb(225, 212, 159);
+                s_MBOCellStyle.Font = owner.Theme.GridFont;
+                s_MBOCellStyle.Border.Color = owner.Theme.GridLine.Foreground;
+                s_MBOCellStyle.ForeColor = Color.FromArgb(106, 85, 38);
             }
             else
             {
-                s_MBOHeaderBackground.ForeColor = Color.Black;
-                s_MBOHeaderBackground.BackColor = Color.FromArgb(210 - i * 6 + 6, 190 - i * 10 + 10, 205 - i * 15 + 15);
-                s_MBOHeaderBackground.Font = owner.Theme.GridFont;
-                s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
+                s_MBOCellStyle.ForeColor = Color.Black;
+                s_MBOCellStyle.BackColor = Color.FromArgb(210 - i * 6 + 6, 190 - i * 10 + 10, 205 - i * 15 + 15);
+                s_MBOCellStyle.Font = owner.Theme.GridFont;
+                s_MBOCellStyle.Border.Color = owner.Theme.GridLine.Foreground;
             }
             s_MBOCellRange = priceGrid.GetCellRange(i, 4, i, 6);
             s_MBOCellRange.Style = priceGrid.Styles["MBOTableStyle2" + i];
         }
-        s_MBOHeaderBackground = priceGrid.Styles.Add("MBOTableStyleTotal");
-        s_MBOHeaderBackground.ForeColor = Color.White;
-        s_MBOHeaderBackground.BackColor = Color.Gray;
-        s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
-        s_MBOHeaderBackground.Font = owner.Theme.GridFont;
-        s_MBOHeaderBackground.Border.Color = owner.Theme.GridLine.Foreground;
+        s_MBOCellStyle = priceGrid.Styles.Add("MBOTableStyleTotal");
+        s_MBOCellStyle.ForeColor = Color.White;
+        s_MBOCellStyle.BackColor = Color.Gray;
+        s_MBOCellStyle.Border.Color = owner.Theme.GridLine.Foreground;
+        s_MBOCellStyle.Font = owner.Theme.GridFont;
+        s_MBOCellStyle.Border.Color = owner.Theme.GridLine.Foreground;
         s_MBOCellRange = priceGrid.GetCellRange(11, 0, 11, 2);
         s_MBOCellRange.Style = priceGrid.Styles["MBOTableStyleTotal"];
-        s_MBOHeaderBackground = priceGrid.Styles.Add("MBOTableStyleTotal2");
-        s_MBOHeaderBackground.ForeColor = Color.White;
-        s_MBOHeaderBackground.BackColor = Color.Gray;
-        s_MBOHeaderBackground.Font = this.owner.Theme.GridFont;
-        s_MBOHeaderBackground.Border.Color = this.owner.Theme.GridLine.Foreground;
-        s_MBOHeaderBackground = this.priceGrid.Styles.Add("MBOTableStyleTotalMatched");
-        s_MBOHeaderBackground.ForeColor = Color.Black;
-        s_MBOHeaderBackground.BackColor = Color.FromArgb(225, 225, 128);
-        s_MBOHeaderBackground.Font = this.owner.Theme.GridFont;
-        s_MBOHeaderBackground.Border.Color = this.owner.Theme.GridLine.Foreground;
+        s_MBOCellStyle = priceGrid.Styles.Add("MBOTableStyleTotal2");
+        s_MBOCellStyle.ForeColor = Color.White;
+        s_MBOCellStyle.BackColor = Color.Gray;
+        s_MBOCellStyle.Font = this.owner.Theme.GridFont;
+        s_MBOCellStyle.Border.Color = this.owner.Theme.GridLine.Foreground;
+        s_MBOCellStyle = this.priceGrid.Styles.Add("MBOTableStyleTotalMatched");
+        s_MBOCellStyle.ForeColor = Color.Black;
+        s_MBOCellStyle.BackColor = Color.FromArgb(225, 225, 128);
+        s_MBOCellStyle.Font = this.owner.Theme.GridFont;
+        s_MBOCellStyle.Border.Color = this.owner.Theme.GridLine.Foreground;
         s_MBOCellRange = this.priceGrid.GetCellRange(11, 0, 11, 6);
         s_MBOCellRange.Style = this.priceGrid.Styles["MBOTableStyleTotal2"];
         priceGrid.Styles.Fixed.Border.Color = owner.Theme.GridLine.Foreground;
     }
-    public void SetCodeAndSide(string code, string side)
+    public void SetCodeAndMarket(string code, string market)
     {
         lock (syncLock)
         {
-            this.sideTextBox.Text = side;
+            this.marketTextBox.Text = market;
             this.codeTextBox.Text = code;
         }
     }
@@ -191,12 +191,12 @@ public sealed class PriceGridForm2 : BaseForm
         }
         return result;
     }
-    public string GetSide()
+    public string GetMarket()
     {
         string result;
         lock (syncLock)
         {
-            result = this.sideTextBox.Text;
+            result = this.marketTextBox.Text;
         }
         return result;
     }
@@ -216,84 +216,84 @@ public sealed class PriceGridForm2 : BaseForm
         lock (syncLock)
         {
             data = data.Replace("MBOREFRESH------------------------------------", string.Empty);
-            string[] array = data.Split(new char[]
+            string[] fields = data.Split(new char[]
             {
                 ';'
             });
-            if (this.codeTextBox.Text == array[0] && this.sideTextBox.Text == array[1])
+            if (this.codeTextBox.Text == fields[0] && this.marketTextBox.Text == fields[1])
             {
                 this.ApplyGridStyles();
                 this.ClearGrid();
-                string text = array[3];
-                string text2 = array[5];
-                string[] array2 = text.Split(new char[]
+                string bids = fields[3];
+                string asks = fields[5];
+                string[] bidOrders = bids.Split(new char[]
                 {
                     '|'
                 });
-                double num = 0.0;
-                double num2 = 0.0;
-                double num3 = 0.0;
-                for (int i = 0; i < array2.Length - 1; i++)
+                double totalSize = 0.0;
+                double totalValue = 0.0;
+                double averagePrice = 0.0;
+                for (int i = 0; i < bidOrders.Length - 1; i++)
                 {
-                    double num4 = 0.0;
-                    double num5 = 0.0;
-                    string[] array3 = array2[i].Split(new char[]
+                    double size = 0.0;
+                    double price = 0.0;
+                    string[] order = bidOrders[i].Split(new char[]
                     {
                         ','
                     });
-                    double.TryParse(array3[0], out num5);
-                    double.TryParse(array3[1], out num4);
-                    if (MainForm.OwnOrders.ContainsKey(array3[3]))
+                    double.TryParse(order[0], out price);
+                    double.TryParse(order[1], out size);
+                    if (MainForm.OwnOrders.ContainsKey(order[3]))
                     {
                         s_MBOCellRange = this.priceGrid.GetCellRange(i + 1, 0, i + 1, 2);
                         s_MBOCellRange.Style = this.priceGrid.Styles["MBOTableStyleTotalMatched"];
                     }
-                    this.priceGrid[i + 1, 0] = array3[2];
-                    this.priceGrid[i + 1, 1] = num4.ToString("#,###,###");
-                    this.priceGrid[i + 1, 2] = num5.ToString("#,###,###,###,##0.00");
-                    this.priceGrid[i + 1, 3] = array3[3];
-                    num += num4;
-                    num2 += num5 * num4;
+                    this.priceGrid[i + 1, 0] = order[2];
+                    this.priceGrid[i + 1, 1] = size.ToString("#,###,###");
+                    this.priceGrid[i + 1, 2] = price.ToString("#,###,###,###,##0.00");
+                    this.priceGrid[i + 1, 3] = order[3];
+                    totalSize += size;
+                    totalValue += price * size;
                 }
-                num3 =num2 == 0.0
+                averagePrice =totalValue == 0.0
                 ? 0.0
-                :num2 / num;
-                this.priceGrid[11, 1] = num.ToString("#,###,###");
-                this.priceGrid[11, 2] = num3.ToString("#,###,###,###,##0.00");
-                num = 0.0;
-                num2 = 0.0;
-                num3 = 0.0;
-                string[] array4 = text2.Split(new char[]
+                :totalValue / totalSize;
+                this.priceGrid[11, 1] = totalSize.ToString("#,###,###");
+                this.priceGrid[11, 2] = averagePrice.ToString("#,###,###,###,##0.00");
+                totalSize = 0.0;
+                totalValue = 0.0;
+                averagePrice = 0.0;
+                string[] askOrders = asks.Split(new char[]
                 {
                     '|'
                 });
-                for (int j = 0; j < array4.Length - 1; j++)
+                for (int j = 0; j < askOrders.Length - 1; j++)
                 {
-                    double num6 = 0.0;
-                    double num7 = 0.0;
-                    string[] array5 = array4[j].Split(new char[]
+                    double size = 0.0;
+                    double price = 0.0;
+                    string[] order = askOrders[j].Split(new char[]
                     {
                         ','
                     });
-                    double.TryParse(array5[0], out num7);
-                    double.TryParse(array5[1], out num6);
-                    if (MainForm.OwnOrders.ContainsKey(array5[3]))
+                    double.TryParse(order[0], out price);
+                    double.TryParse(order[1], out size);
+                    if (MainForm.OwnOrders.ContainsKey(order[3]))
                     {
                         s_MBOCellRange = this.priceGrid.GetCellRange(j + 1, 4, j + 1, 7);
                         s_MBOCellRange.Style = this.priceGrid.Styles["MBOTableStyleTotalMatched"];
                     }
-                    this.priceGrid[j + 1, 4] = num7.ToString("#,###,###,###,##0.00");
-                    this.priceGrid[j + 1, 5] = num6.ToString("#,###,###");
-                    this.priceGrid[j + 1, 6] = array5[2];
-                    this.priceGrid[j + 1, 7] = array5[3];
-                    num += num6;
-                    num2 += num6 * num7;
+                    this.priceGrid[j + 1, 4] = price.ToString("#,###,###,###,##0.00");
+                    this.priceGrid[j + 1, 5] = size.ToString("#,###,###");
+                    this.priceGrid[j + 1, 6] = order[2];
+                    this.priceGrid[j + 1, 7] = order[3];
+                    totalSize += size;
+                    totalValue += size * price;
                 }
-                num3 = num2 == 0.0
+                averagePrice = totalValue == 0.0
                 ? 0.0
-                :num2 / num;
-                this.priceGrid[11, 4] = num3.ToString("#,###,###,###,###.00");
-                this.priceGrid[11, 5] = num.ToString("#,##0");
+                :totalValue / totalSize;
+                this.priceGrid[11, 4] = averagePrice.ToString("#,###,###,###,###.00");
+                this.priceGrid[11, 5] = totalSize.ToString("#,##0");
             }
         }
     }
@@ -313,7 +313,7 @@ public sealed class PriceGridForm2 : BaseForm
             priceGrid[i, 7] = string.Empty;
         }
     }
-    private void OnGridResize(object sender, System.EventArgs e)
+    private void OnGridResize(object sender, EventArgs e)
     {
         lock (syncLock)
         {
@@ -325,118 +325,116 @@ public sealed class PriceGridForm2 : BaseForm
             priceGrid.Cols[6].Width = (int)(priceGrid.Width *0.12);
         }
     }
-    private void OnGridMouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void OnGridMouseClick(object sender, MouseEventArgs e)
     {
         HitTestInfo hitTestInfo = this.priceGrid.HitTest(e.X, e.Y);
         if (e.Button == MouseButtons.Left && hitTestInfo.Row != 0)
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
+            double size = 0.0;
+            double price = 0.0;
+            double totalSize = 0.0;
+            double totalValue = 0.0;
             if (hitTestInfo.Column < 3)
             {
                 for (int i = 1; i <= hitTestInfo.Row && i < priceGrid.Rows.Count - 1; i++)
                 {
-                    double.TryParse(priceGrid[i, 1].ToString(), out num);
-                    double.TryParse(priceGrid[i, 2].ToString(), out num2);
-                    num3 += num;
-                    num4 += num * num2;
+                    double.TryParse(priceGrid[i, 1].ToString(), out size);
+                    double.TryParse(priceGrid[i, 2].ToString(), out price);
+                    totalSize += size;
+                    totalValue += size * price;
                 }
             }
             else
             {
                 for (int j = 1; j <= hitTestInfo.Row && j < priceGrid.Rows.Count - 1; j++)
                 {
-                    double.TryParse(priceGrid[j, 5].ToString(), out num);
-                    double.TryParse(priceGrid[j, 4].ToString(), out num2);
-                    num3 += num;
-                    num4 += num * num2;
+                    double.TryParse(priceGrid[j, 5].ToString(), out size);
+                    double.TryParse(priceGrid[j, 4].ToString(), out price);
+                    totalSize += size;
+                    totalValue += size * price;
                 }
             }
             new ToolTip
             {
-                ToolTipTitle = string.Format("TOTAL: {0}\nAvg: {1:#,###,###,###.00}", num3, num4 / num3)
-            }.Show(string.Format("TOTAL: {0}\nAvg: {1:#,###,###,###.00}", num3, num4 / num3), this.priceGrid);
+                ToolTipTitle = string.Format("TOTAL: {0}\nAvg: {1:#,###,###,###.00}", totalSize, totalValue / totalSize)
+            }.Show(string.Format("TOTAL: {0}\nAvg: {1:#,###,###,###.00}", totalSize, totalValue / totalSize), this.priceGrid);
         }
         if (e.Button == MouseButtons.Right && hitTestInfo.Row != 0)
         {
-            string text = string.Empty;
-            string text2;
-            string text3;
+            string orderId = string.Empty;
+            string quantityText;
+            string price;
             lock (syncLock)
             {
                 if (hitTestInfo.Column < 3)
                 {
-                    text2 = priceGrid[hitTestInfo.Row, 1].ToString();
-                    text3 = priceGrid[hitTestInfo.Row, 2].ToString();
-                    text = priceGrid[hitTestInfo.Row, 3].ToString();
+                    quantityText = priceGrid[hitTestInfo.Row, 1].ToString();
+                    price = priceGrid[hitTestInfo.Row, 2].ToString();
+                    orderId = priceGrid[hitTestInfo.Row, 3].ToString();
                 }
                 else
                 {
-                    text3 = priceGrid[hitTestInfo.Row, 4].ToString();
-                    text2 = priceGrid[hitTestInfo.Row, 5].ToString();
-                    text = priceGrid[hitTestInfo.Row, 7].ToString();
+                    price = priceGrid[hitTestInfo.Row, 4].ToString();
+                    quantityText = priceGrid[hitTestInfo.Row, 5].ToString();
+                    orderId = priceGrid[hitTestInfo.Row, 7].ToString();
                 }
             }
-            if (MainForm.OwnOrders.ContainsKey(text))
+            if (MainForm.OwnOrders.ContainsKey(orderId))
             {
-                string[] array = MainForm.OwnOrders[text];
-                string text4 = array[0];
-                string senderCompID = array[1];
-                string text5 = array[2];
-                string targetCompID = array[3];
-                string account = array[4];
-                string id = array[5];
-                double num5;
-                double.TryParse(text2, out num5);
-                string side = array[7];
-                string text6 = text3;
-                MainForm.SessionLog.WriteFormatted(text5, new object[0]);
-                this.owner.OrderTicket.SendOrderMessage("Module", senderCompID, text5, "Pending", "Unknown", targetCompID, account, id, text6, num5.ToString("#,###,###"), text4, side);
+                string[] order = MainForm.OwnOrders[orderId];
+                string exchangeId = order[0];
+                string user = order[1];
+                string symbol = order[2];
+                string board = order[3];
+                string client = order[4];
+                string orderNo = order[5];
+                double quantity;
+                double.TryParse(quantityText, out quantity);
+                string side = order[7];
+                MainForm.SessionLog.WriteFormatted(symbol, new object[0]);
+                this.owner.OrderTicket.SendOrderMessage("Module", user, symbol, "Pending", "Unknown", board, client, orderNo, price, quantity.ToString("#,###,###"), exchangeId, side);
                 this.owner.ShowOrderTicket();
             }
         }
     }
-    private void OnGridMouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void OnGridMouseDoubleClick(object sender, MouseEventArgs e)
     {
         try
         {
             HitTestInfo hitTestInfo = this.priceGrid.HitTest(e.X, e.Y);
             if (hitTestInfo.Row != 0 && SharedState.IsOnline && e.Button == MouseButtons.Left)
             {
-                string empty = string.Empty;
-                string text;
-                string text2;
+                string orderId = string.Empty;
+                string quantityText;
+                string price;
                 lock (this.syncLock)
                 {
                     if (hitTestInfo.Column < 3)
                     {
-                        text = this.priceGrid[hitTestInfo.Row, 1].ToString();
-                        text2 = this.priceGrid[hitTestInfo.Row, 2].ToString();
-                        empty = this.priceGrid[hitTestInfo.Row, 3].ToString();
+                        quantityText = this.priceGrid[hitTestInfo.Row, 1].ToString();
+                        price = this.priceGrid[hitTestInfo.Row, 2].ToString();
+                        orderId = this.priceGrid[hitTestInfo.Row, 3].ToString();
                     }
                     else
                     {
-                        text2 = this.priceGrid[hitTestInfo.Row, 4].ToString();
-                        text = this.priceGrid[hitTestInfo.Row, 5].ToString();
-                        empty = this.priceGrid[hitTestInfo.Row, 7].ToString();
+                        price = this.priceGrid[hitTestInfo.Row, 4].ToString();
+                        quantityText = this.priceGrid[hitTestInfo.Row, 5].ToString();
+                        orderId = this.priceGrid[hitTestInfo.Row, 7].ToString();
                     }
                 }
-                if (MainForm.OwnOrders.ContainsKey(empty))
+                if (MainForm.OwnOrders.ContainsKey(orderId))
                 {
-                    string[] array = MainForm.OwnOrders[empty];
-                    string text3 = array[0];
-                    string text4 = array[1];
-                    string text5 = array[2];
-                    string text6 = array[3];
-                    string text7 = array[4];
-                    string text8 = array[5];
-                    double num;
-                    double.TryParse(text, out num);
-                    string text9 = array[7];
-                    string text10 = text2;
-                    this.owner.OrderTicket.SendOrderMessage("Cancel", text4, text5, "Cancelled", "Unknown", text6, text7, text8, text10, text, text3, text9);
+                    string[] order = MainForm.OwnOrders[orderId];
+                    string exchangeId = order[0];
+                    string user = order[1];
+                    string symbol = order[2];
+                    string board = order[3];
+                    string client = order[4];
+                    string orderNo = order[5];
+                    double quantity;
+                    double.TryParse(quantityText, out quantity);
+                    string side = order[7];
+                    this.owner.OrderTicket.SendOrderMessage("Cancel", user, symbol, "Cancelled", "Unknown", board, client, orderNo, price, quantityText, exchangeId, side);
                     this.owner.ShowOrderTicket();
                 }
             }
@@ -445,7 +443,7 @@ public sealed class PriceGridForm2 : BaseForm
         {
         }
     }
-    private void OnFormLoad(object sender, System.EventArgs e)
+    private void OnFormLoad(object sender, EventArgs e)
     {
         this.codeTextBox.Multiline = false;
         lock (this.syncLock)
@@ -454,16 +452,16 @@ public sealed class PriceGridForm2 : BaseForm
             this.priceGrid.Cols[7].Visible = false;
         }
     }
-    private void OnCodeEnter(object sender, System.EventArgs e)
+    private void OnCodeEnter(object sender, EventArgs e)
     {
         ((TextBox)sender).SelectAll();
     }
-    private void OnCodeLeave(object sender, System.EventArgs e)
+    private void OnCodeLeave(object sender, EventArgs e)
     {
         this.ApplyGridStyles();
-        this.owner.SelectionTracker.Update(this.codeTextBox.Text, this.sideTextBox.Text, "OrderBookForm_MBO");
+        this.owner.SelectionTracker.Update(this.codeTextBox.Text, this.marketTextBox.Text, "OrderBookForm_MBO");
     }
-    private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+    private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
         e.Cancel = false;
     }
@@ -476,20 +474,20 @@ public sealed class PriceGridForm2 : BaseForm
         }
         return base.ProcessCmdKey(ref msg, keyData);
     }
-    private void OnPanelPaint(object sender, System.Windows.Forms.PaintEventArgs e)
+    private void OnPanelPaint(object sender, PaintEventArgs e)
     {
         GradientPainter.PaintGradient(sender, e);
     }
-    private void OnSideMenuItemClick(object sender, System.EventArgs e)
+    private void OnMarketMenuItemClick(object sender, EventArgs e)
     {
         ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)sender;
-        this.sideTextBox.Text = toolStripMenuItem.Text;
+        this.marketTextBox.Text = toolStripMenuItem.Text;
     }
-    private void OnSideMouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void OnMarketMouseClick(object sender, MouseEventArgs e)
     {
-        Point location = this.sideTextBox.Location;
-        location.Y += this.sideTextBox.Height;
-        this.sideMenu.Show(this, location);
+        Point location = this.marketTextBox.Location;
+        location.Y += this.marketTextBox.Height;
+        this.marketMenu.Show(this, location);
     }
     protected override void Dispose(bool disposing)
     {
@@ -505,7 +503,7 @@ public sealed class PriceGridForm2 : BaseForm
         System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(PriceGridForm2));
         this.priceGrid = new C1.Win.C1FlexGrid.C1FlexGrid();
         this.codeTextBox = new System.Windows.Forms.TextBox();
-        this.sideTextBox = new System.Windows.Forms.TextBox();
+        this.marketTextBox = new System.Windows.Forms.TextBox();
         this.headerPanel = new System.Windows.Forms.Panel();
         this.lowLimitLabel = new System.Windows.Forms.Label();
         this.highLimitLabel = new System.Windows.Forms.Label();
@@ -517,16 +515,16 @@ public sealed class PriceGridForm2 : BaseForm
         this.buyLabel = new System.Windows.Forms.Label();
         this.lowLabel = new System.Windows.Forms.Label();
         this.lowCaptionLabel = new System.Windows.Forms.Label();
-        this.sideMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.sideMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sideMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sideMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sideMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sideMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-        this.sideMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+        this.marketMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+        this.dibgirelmMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.akdenizdibMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.isytrmmMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.bidMmMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.askMmMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.dorraviaRedMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         ((System.ComponentModel.ISupportInitialize)(this.priceGrid)).BeginInit();
         this.headerPanel.SuspendLayout();
-        this.sideMenu.SuspendLayout();
+        this.marketMenu.SuspendLayout();
         base.SuspendLayout();
 
         this.priceGrid.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.None;
@@ -574,19 +572,19 @@ public sealed class PriceGridForm2 : BaseForm
         this.codeTextBox.Name = "status2";
         this.codeTextBox.Size = new System.Drawing.Size(85, 21);
         this.codeTextBox.TabIndex = 22;
-        this.codeTextBox.TextChanged += new System.EventHandler(this.OnCodeOrSideChanged);
+        this.codeTextBox.TextChanged += new System.EventHandler(this.OnCodeOrMarketChanged);
         this.codeTextBox.Enter += new System.EventHandler(this.OnCodeEnter);
         this.codeTextBox.Leave += new System.EventHandler(this.OnCodeLeave);
 
-        this.sideTextBox.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.sideTextBox.Font = new System.Drawing.Font("Consolas", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-        this.sideTextBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-        this.sideTextBox.Location = new System.Drawing.Point(3, 5);
-        this.sideTextBox.Name = "status1";
-        this.sideTextBox.Size = new System.Drawing.Size(30, 21);
-        this.sideTextBox.TabIndex = 19;
-        this.sideTextBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnSideMouseClick);
-        this.sideTextBox.TextChanged += new System.EventHandler(this.OnCodeOrSideChanged);
+        this.marketTextBox.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.marketTextBox.Font = new System.Drawing.Font("Consolas", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+        this.marketTextBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+        this.marketTextBox.Location = new System.Drawing.Point(3, 5);
+        this.marketTextBox.Name = "status1";
+        this.marketTextBox.Size = new System.Drawing.Size(30, 21);
+        this.marketTextBox.TabIndex = 19;
+        this.marketTextBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnMarketMouseClick);
+        this.marketTextBox.TextChanged += new System.EventHandler(this.OnCodeOrMarketChanged);
 
         this.headerPanel.Controls.Add(this.lowLimitLabel);
         this.headerPanel.Controls.Add(this.highLimitLabel);
@@ -598,7 +596,7 @@ public sealed class PriceGridForm2 : BaseForm
         this.headerPanel.Controls.Add(this.buyLabel);
         this.headerPanel.Controls.Add(this.lowLabel);
         this.headerPanel.Controls.Add(this.lowCaptionLabel);
-        this.headerPanel.Controls.Add(this.sideTextBox);
+        this.headerPanel.Controls.Add(this.marketTextBox);
         this.headerPanel.Controls.Add(this.codeTextBox);
         this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
         this.headerPanel.Location = new System.Drawing.Point(0, 0);
@@ -711,41 +709,41 @@ public sealed class PriceGridForm2 : BaseForm
         this.lowCaptionLabel.Text = "Low↓";
         this.lowCaptionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
-        this.sideMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
+        this.marketMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
         {
-            this.sideMenuItem1,
-            this.sideMenuItem2,
-            this.sideMenuItem3,
-            this.sideMenuItem4,
-            this.sideMenuItem5,
-            this.sideMenuItem6
+            this.dibgirelmMenuItem,
+            this.akdenizdibMenuItem,
+            this.isytrmmMenuItem,
+            this.bidMmMenuItem,
+            this.askMmMenuItem,
+            this.dorraviaRedMenuItem
         });
-        this.sideMenu.Name = "ReferenceList";
-        this.sideMenu.Size = new System.Drawing.Size(98, 136);
-        this.sideMenuItem1.Name = "status0";
-        this.sideMenuItem1.Size = new System.Drawing.Size(97, 22);
-        this.sideMenuItem1.Text = "DIBGIRELM";
-        this.sideMenuItem1.Click += new System.EventHandler(this.OnSideMenuItemClick);
-        this.sideMenuItem2.Name = "AKDENIZDIB";
-        this.sideMenuItem2.Size = new System.Drawing.Size(97, 22);
-        this.sideMenuItem2.Text = "AKDENIZDIB";
-        this.sideMenuItem2.Click += new System.EventHandler(this.OnSideMenuItemClick);
-        this.sideMenuItem3.Name = "status5";
-        this.sideMenuItem3.Size = new System.Drawing.Size(97, 22);
-        this.sideMenuItem3.Text = "ISYTRMM";
-        this.sideMenuItem3.Click += new System.EventHandler(this.OnSideMenuItemClick);
-        this.sideMenuItem4.Name = "status3";
-        this.sideMenuItem4.Size = new System.Drawing.Size(97, 22);
-        this.sideMenuItem4.Text = "BID MM";
-        this.sideMenuItem4.Click += new System.EventHandler(this.OnSideMenuItemClick);
-        this.sideMenuItem5.Name = "status4";
-        this.sideMenuItem5.Size = new System.Drawing.Size(97, 22);
-        this.sideMenuItem5.Text = "ASK MM";
-        this.sideMenuItem5.Click += new System.EventHandler(this.OnSideMenuItemClick);
-        this.sideMenuItem6.Name = "DORRAVIA red";
-        this.sideMenuItem6.Size = new System.Drawing.Size(97, 22);
-        this.sideMenuItem6.Text = "DORRAVIA red";
-        this.sideMenuItem6.Click += new System.EventHandler(this.OnSideMenuItemClick);
+        this.marketMenu.Name = "ReferenceList";
+        this.marketMenu.Size = new System.Drawing.Size(98, 136);
+        this.dibgirelmMenuItem.Name = "status0";
+        this.dibgirelmMenuItem.Size = new System.Drawing.Size(97, 22);
+        this.dibgirelmMenuItem.Text = "DIBGIRELM";
+        this.dibgirelmMenuItem.Click += new System.EventHandler(this.OnMarketMenuItemClick);
+        this.akdenizdibMenuItem.Name = "AKDENIZDIB";
+        this.akdenizdibMenuItem.Size = new System.Drawing.Size(97, 22);
+        this.akdenizdibMenuItem.Text = "AKDENIZDIB";
+        this.akdenizdibMenuItem.Click += new System.EventHandler(this.OnMarketMenuItemClick);
+        this.isytrmmMenuItem.Name = "status5";
+        this.isytrmmMenuItem.Size = new System.Drawing.Size(97, 22);
+        this.isytrmmMenuItem.Text = "ISYTRMM";
+        this.isytrmmMenuItem.Click += new System.EventHandler(this.OnMarketMenuItemClick);
+        this.bidMmMenuItem.Name = "status3";
+        this.bidMmMenuItem.Size = new System.Drawing.Size(97, 22);
+        this.bidMmMenuItem.Text = "BID MM";
+        this.bidMmMenuItem.Click += new System.EventHandler(this.OnMarketMenuItemClick);
+        this.askMmMenuItem.Name = "status4";
+        this.askMmMenuItem.Size = new System.Drawing.Size(97, 22);
+        this.askMmMenuItem.Text = "ASK MM";
+        this.askMmMenuItem.Click += new System.EventHandler(this.OnMarketMenuItemClick);
+        this.dorraviaRedMenuItem.Name = "DORRAVIA red";
+        this.dorraviaRedMenuItem.Size = new System.Drawing.Size(97, 22);
+        this.dorraviaRedMenuItem.Text = "DORRAVIA red";
+        this.dorraviaRedMenuItem.Click += new System.EventHandler(this.OnMarketMenuItemClick);
 
         base.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -759,7 +757,7 @@ public sealed class PriceGridForm2 : BaseForm
         ((System.ComponentModel.ISupportInitialize)(this.priceGrid)).EndInit();
         this.headerPanel.ResumeLayout(false);
         this.headerPanel.PerformLayout();
-        this.sideMenu.ResumeLayout(false);
+        this.marketMenu.ResumeLayout(false);
         base.ResumeLayout(false);
     }
 }

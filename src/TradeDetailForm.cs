@@ -43,12 +43,12 @@ public sealed class TradeDetailForm : BaseForm
 	{
 		lock (syncLock)
 		{
-			if (codeTextBox.Text == quote.Symbol && marketTextBox.Text == quote.Name)
+			if (codeTextBox.Text == quote.Symbol && marketTextBox.Text == quote.Market)
 			{
-				priceLabel.Text = quote.Bid.ToString("#,##0.00");
-				changeLabel.Text = quote.ProfitLoss.ToString("#,##0.00");
+				priceLabel.Text = quote.Price.ToString("#,##0.00");
+				changeLabel.Text = quote.Change.ToString("#,##0.00");
 				
-				if (quote.ProfitLoss < 0)
+				if (quote.Change < 0)
 				{
 					changeLabel.ForeColor = Color.FromArgb(133, 38, 44);
 					rateCaptionLabel.ForeColor = Color.FromArgb(133, 38, 44);
@@ -59,26 +59,26 @@ public sealed class TradeDetailForm : BaseForm
 					rateCaptionLabel.ForeColor = Color.Green;
 				}
 				
-				if (quote.ProfitLoss == 0)
+				if (quote.Change == 0)
 				{
 					changeLabel.ForeColor = Color.Blue;
 					rateCaptionLabel.ForeColor = Color.Blue;
 				}
 				
-				string s, t;
-				string ministry = this.marketTextBox.Text;
+				string upperLimit, lowerLimit;
+				string market = this.marketTextBox.Text;
 				
-				PriceCalculator.CalculateRoundedPrices(codeTextBox.Text, ministry, quote.PreviousClose, out s, out t);
+				PriceCalculator.CalculateRoundedPrices(codeTextBox.Text, market, quote.PreviousClose, out upperLimit, out lowerLimit);
 				
-				lowerLimitLabel.Text = t;
-				upperLimitLabel.Text = s;
+				lowerLimitLabel.Text = lowerLimit;
+				upperLimitLabel.Text = upperLimit;
 				
 				if (MainForm.PageRecords.ContainsKey(codeTextBox.Text))
 				{
-					PageRecord order = MainForm.PageRecords[codeTextBox.Text];
+					PageRecord record = MainForm.PageRecords[codeTextBox.Text];
 					
-					weightLabel.Text = string.Format("{0:#,##0.00}", order.Weight);
-					codeLabel.Text = string.Format("{0:##,##0.00}", order.Code);
+					weightLabel.Text = string.Format("{0:#,##0.00}", record.Weight);
+					codeLabel.Text = string.Format("{0:##,##0.00}", record.Code);
 				}
 				else
 				{
@@ -174,8 +174,6 @@ public sealed class TradeDetailForm : BaseForm
 			codeTextBox.Text = code;
 		}
 	}
-
-	public void bip(string code, string market) => SetCodes(code, market);
 	
 	public void LoadGridData(string data)
 	{
@@ -263,23 +261,23 @@ public sealed class TradeDetailForm : BaseForm
 	{
 		lock (syncLock)
 		{
-			string s = "";
-			string t = "";
-			string stock = codeTextBox.Text.Trim();
+			string market = "";
+			string name = "";
+			string code = codeTextBox.Text.Trim();
 
-			if (owner.TryGetInstrumentName(stock, out s, out t) == true)
+			if (owner.TryGetInstrumentName(code, out market, out name))
 			{
-				Text = t + " Orderbook";
+				Text = name + " Orderbook";
 			
-				if (marketTextBox.Text == "Main Board" && s == "KOSPI")
+				if (marketTextBox.Text == "Main Board" && market == "KOSPI")
 				{
 				}
-				else if (marketTextBox.Text == "KOSPI200" && s == "KOSPI")
+				else if (marketTextBox.Text == "KOSPI200" && market == "KOSPI")
 				{
 				}
 				else
 				{
-					marketTextBox.Text = s;
+					marketTextBox.Text = market;
 				}
 
 				ClearGrid();

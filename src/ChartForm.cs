@@ -15,26 +15,26 @@ public sealed class ChartForm : BaseForm
     private double maxPrice = 0;
     private long maxVolume = 0;
 
-    private System.Collections.ArrayList times = new ArrayList();
-    private System.Collections.ArrayList highs = new ArrayList();
-    private System.Collections.ArrayList lows = new ArrayList();
-    private System.Collections.ArrayList opens = new ArrayList();
-    private System.Collections.ArrayList closes = new ArrayList();
-    private System.Collections.ArrayList volumes = new ArrayList();
+    private ArrayList times = new ArrayList();
+    private ArrayList highs = new ArrayList();
+    private ArrayList lows = new ArrayList();
+    private ArrayList opens = new ArrayList();
+    private ArrayList closes = new ArrayList();
+    private ArrayList volumes = new ArrayList();
     private Point dragStart;
     private Point dragEnd;
     private List<Point> lineStarts = new List<Point>();
     private List<Point> lineEnds = new List<Point>();
-    private C1.Win.C1Chart.ChartDataSeries priceSeries;
-    private C1.Win.C1Chart.ChartDataSeries volumeSeries;
+    private ChartDataSeries priceSeries;
+    private ChartDataSeries volumeSeries;
     private Hashtable intervalNames = new Hashtable();
     private string firstTime = StringTable.Get(587942045);
     private string lastTime = StringTable.Get(587942028);
-    public ChartForm(MainForm e)
+    public ChartForm(MainForm mainForm)
     {
         lock (this.syncLock)
         {
-            this.owner = e;
+            this.owner = mainForm;
             InitializeComponent();
             this.intervalNames.Add(0, StringTable.Get(587954968));
             this.intervalNames.Add(1, StringTable.Get(587942612));
@@ -45,13 +45,13 @@ public sealed class ChartForm : BaseForm
 
     private void UpdateAxes()
     {
-        string e = this.symbolBox.Text.ToUpper();
-        string x = string.Empty;
-        string y = this.symbolBox.Text.ToUpper();
-        if (this.owner.TryGetInstrumentName(y, out x, out e) == true)
+        string name = this.symbolBox.Text.ToUpper();
+        string market = string.Empty;
+        string title = this.symbolBox.Text.ToUpper();
+        if (this.owner.TryGetInstrumentName(title, out market, out name))
         {
             chart.Header.Text = this.symbolBox.Text.ToUpper();
-            y = string.Format(StringTable.Get(587954233), this.symbolBox.Text, e);
+            title = string.Format(StringTable.Get(587954233), this.symbolBox.Text, name);
         }
 
         if (this.minPrice == this.maxPrice)
@@ -60,7 +60,7 @@ public sealed class ChartForm : BaseForm
             this.maxPrice++;
         }
 
-        chart.Header.Text = y;
+        chart.Header.Text = title;
         chart.ChartArea.AxisY.Min = this.minPrice;
         chart.ChartArea.AxisY.Max = this.maxPrice;
         chart.ChartArea.AxisY2.Max = this.maxVolume;
@@ -69,11 +69,11 @@ public sealed class ChartForm : BaseForm
 
         double minx;
         double maxx;
-        DateTime x1 = DateTime.Parse(this.firstTime);
-        minx = x1.ToOADate();
-        x1 = DateTime.Parse(this.lastTime);
-        x1 = x1.AddMinutes(5);
-        maxx = x1.ToOADate();
+        DateTime time = DateTime.Parse(this.firstTime);
+        minx = time.ToOADate();
+        time = DateTime.Parse(this.lastTime);
+        time = time.AddMinutes(5);
+        maxx = time.ToOADate();
         chart.ChartArea.AxisX.Min = minx;
         chart.ChartArea.AxisX.Max = maxx;
         chart.ChartArea.AxisY.UnitMajor = ((this.maxPrice - this.minPrice) / 5);
@@ -83,17 +83,17 @@ public sealed class ChartForm : BaseForm
     {
 
         chart.ChartArea.AxisX.Thickness = 1;
-        chart.ChartArea.AxisX.AnnoFormat = C1.Win.C1Chart.FormatEnum.DateManual;
+        chart.ChartArea.AxisX.AnnoFormat = FormatEnum.DateManual;
         chart.ChartArea.AxisX.AnnoFormatString = StringTable.Get(587942143);
-        ((C1.Win.C1Chart.ChartLineStyle)chart.ChartArea.AxisX.GridMajor).Color = Color.DarkGray;
-        ((C1.Win.C1Chart.ChartLineStyle)chart.ChartArea.AxisX.GridMajor).Pattern = C1.Win.C1Chart.LinePatternEnum.Dash;
+        chart.ChartArea.AxisX.GridMajor.Color = Color.DarkGray;
+        chart.ChartArea.AxisX.GridMajor.Pattern = LinePatternEnum.Dash;
         chart.ChartArea.AxisX.GridMajor.Visible = true;
-        chart.ChartArea.AxisX.Compass = C1.Win.C1Chart.CompassEnum.South;
+        chart.ChartArea.AxisX.Compass = CompassEnum.South;
 
         chart.ChartArea.AxisY.Thickness = 1;
-        chart.ChartArea.AxisY.AnnoFormat = C1.Win.C1Chart.FormatEnum.NumericGeneral;
-        ((C1.Win.C1Chart.ChartLineStyle)chart.ChartArea.AxisY.GridMajor).Color = Color.DarkGray;
-        ((C1.Win.C1Chart.ChartLineStyle)chart.ChartArea.AxisY.GridMajor).Pattern = C1.Win.C1Chart.LinePatternEnum.Solid;
+        chart.ChartArea.AxisY.AnnoFormat = FormatEnum.NumericGeneral;
+        chart.ChartArea.AxisY.GridMajor.Color = Color.DarkGray;
+        chart.ChartArea.AxisY.GridMajor.Pattern = LinePatternEnum.Solid;
         chart.ChartArea.AxisY.GridMajor.Visible = true;
         chart.ChartArea.AxisY.Text = StringTable.Get(587942115);
 
@@ -112,58 +112,56 @@ public sealed class ChartForm : BaseForm
         chart.ChartGroups[0].HiLoData.ShowClose = true;
 
         this.priceSeries = chart.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
-        this.priceSeries.LineStyle.Color = System.Drawing.Color.Green;
-        this.priceSeries.SymbolStyle.Color = System.Drawing.Color.Green;
+        this.priceSeries.LineStyle.Color = Color.Green;
+        this.priceSeries.SymbolStyle.Color = Color.Green;
 
         chart.ChartGroups[1].ChartType = Chart2DTypeEnum.Bar;
         chart.ChartGroups[1].ChartData.SeriesList.RemoveAll();
         this.volumeSeries = chart.ChartGroups[1].ChartData.SeriesList.AddNewSeries();
-        this.volumeSeries.LineStyle.Color = System.Drawing.Color.FromArgb(40, Color.Blue);
+        this.volumeSeries.LineStyle.Color = Color.FromArgb(40, Color.Blue);
 
 
         chart.ChartGroups[0].ChartData.SeriesList.Remove(this.priceSeries);
         this.priceSeries = chart.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
     }
 
-    private void LoadVolumes(DataRow[] e)
+    private void LoadVolumes(DataRow[] rows)
     {
         if (this.priceSeries == null)
         {
             return;
         }
-        int x = 0;
-        for (int y = 0; y < e.Length; y++)
+        int lastTotal = 0;
+        for (int i = 0; i < rows.Length; i++)
         {
-            int z = 0;
-            int v = System.Convert.ToInt32(e[y][StringTable.Get(587949929)]);
-            z = v - x;
+            int step = 0;
+            int total = Convert.ToInt32(rows[i][StringTable.Get(587949929)]);
+            step = total - lastTotal;
 
-            if (z > 0)
+            if (step > 0)
             {
-                this.opens.Add(double.Parse(e[y][StringTable.Get(587946207)].ToString()));
-                this.highs.Add(double.Parse(e[y][StringTable.Get(587946207)].ToString()));
-                this.lows.Add(double.Parse(e[y][StringTable.Get(587946207)].ToString()));
-                this.closes.Add(double.Parse(e[y][StringTable.Get(587946207)].ToString()));
-                this.times.Add(DateTime.Parse(e[y][StringTable.Get(587946239)].ToString()));
-                this.volumes.Add(double.Parse(z.ToString()));
+                this.opens.Add(double.Parse(rows[i][StringTable.Get(587946207)].ToString()));
+                this.highs.Add(double.Parse(rows[i][StringTable.Get(587946207)].ToString()));
+                this.lows.Add(double.Parse(rows[i][StringTable.Get(587946207)].ToString()));
+                this.closes.Add(double.Parse(rows[i][StringTable.Get(587946207)].ToString()));
+                this.times.Add(DateTime.Parse(rows[i][StringTable.Get(587946239)].ToString()));
+                this.volumes.Add(double.Parse(step.ToString()));
             }
-            x = v;
+            lastTotal = total;
         }
-        this.volumeSeries.X.CopyDataIn((DateTime[])times.ToArray(typeof(DateTime)));
-        this.volumeSeries.Y.CopyDataIn((double[])volumes.ToArray(typeof(double)));
+        this.volumeSeries.X.CopyDataIn(times.ToArray(typeof(DateTime)));
+        this.volumeSeries.Y.CopyDataIn(volumes.ToArray(typeof(double)));
 
     }
 
-    public void LoadSymbol(string e, int x)
+    public void LoadSymbol(string symbol, int view)
     {
-        symbolBox.Text = e;
-        periodCombo.SelectedIndex = x;
+        symbolBox.Text = symbol;
+        viewCombo.SelectedIndex = view;
         GoButton_Click(null, null);
     }
 
-    public void cga(string e, int x) => LoadSymbol(e, x);
-
-    public void LoadQuotes(SampleLog e)
+    public void LoadQuotes(SampleLog log)
     {
         try
         {
@@ -179,11 +177,11 @@ public sealed class ChartForm : BaseForm
                 int maxStep = 0;
                 int minStep = 100000;
 
-                this.minPrice = e.MinValue;
-                this.maxPrice = e.MaxValue;
+                this.minPrice = log.MinValue;
+                this.maxPrice = log.MaxValue;
                 this.maxVolume = 0;
 
-                DataRow[] rows = e.GetRows();
+                DataRow[] rows = log.GetRows();
                 try
                 {
                     int lastTotal = 0;
@@ -192,7 +190,7 @@ public sealed class ChartForm : BaseForm
                     grid.Rows.Count = rows.Length + 1;
                     for (int i = 0; i < rows.Length; i++)
                     {
-                        int total = System.Convert.ToInt32(rows[i][StringTable.Get(587949929)]);
+                        int total = Convert.ToInt32(rows[i][StringTable.Get(587949929)]);
                         int step = total - lastTotal;
 
                         if (step > 0)
@@ -232,7 +230,7 @@ public sealed class ChartForm : BaseForm
                 UpdateAxes();
                 LoadVolumes(rows);
                 LoadPrices();
-                PeriodCombo_SelectedIndexChanged(null, null);
+                ViewCombo_SelectedIndexChanged(null, null);
             }
         }
         catch
@@ -247,21 +245,21 @@ public sealed class ChartForm : BaseForm
         return symbolBox.Text;
     }
 
-    private void GoButton_Click(object e, EventArgs x)
+    private void GoButton_Click(object sender, EventArgs e)
     {
 
         this.goButton.Enabled = false;
         symbolBox.Text = symbolBox.Text.Trim();
-        string y = this.symbolBox.Text;
-        Text = StringTable.Get(587942067) + y;
+        string symbol = this.symbolBox.Text;
+        Text = StringTable.Get(587942067) + symbol;
         if (this.symbolBox.Text != string.Empty)
         {
-            int z = 0;
-            if (MainForm.IntradayLogs.ContainsKey(y))
+            int level = 0;
+            if (MainForm.IntradayLogs.ContainsKey(symbol))
             {
-                z = MainForm.IntradayLogs[y].GetLevel();
+                level = MainForm.IntradayLogs[symbol].GetLevel();
             }
-            this.owner.SendRequest(string.Format(StringTable.Get(587942059), y, z));
+            this.owner.SendRequest(string.Format(StringTable.Get(587942059), symbol, level));
         }
 
         this.goButton.Enabled = true;
@@ -275,31 +273,31 @@ public sealed class ChartForm : BaseForm
         chart.ChartGroups[0].HiLoData.FillTransparent = true;
         chart.ChartGroups[0].HiLoData.FillFalling = false;
 
-        this.priceSeries.X.CopyDataIn((DateTime[])times.ToArray(typeof(DateTime)));
-        this.priceSeries.Y.CopyDataIn((double[])highs.ToArray(typeof(double)));
-        this.priceSeries.Y1.CopyDataIn((double[])lows.ToArray(typeof(double)));
-        this.priceSeries.Y2.CopyDataIn((double[])opens.ToArray(typeof(double)));
-        this.priceSeries.Y3.CopyDataIn((double[])closes.ToArray(typeof(double)));
-        this.priceSeries.LineStyle.Color = System.Drawing.Color.Blue;
+        this.priceSeries.X.CopyDataIn(times.ToArray(typeof(DateTime)));
+        this.priceSeries.Y.CopyDataIn(highs.ToArray(typeof(double)));
+        this.priceSeries.Y1.CopyDataIn(lows.ToArray(typeof(double)));
+        this.priceSeries.Y2.CopyDataIn(opens.ToArray(typeof(double)));
+        this.priceSeries.Y3.CopyDataIn(closes.ToArray(typeof(double)));
+        this.priceSeries.LineStyle.Color = Color.Blue;
         this.priceSeries.LineStyle.Thickness = 1;
 
-        this.priceSeries.SymbolStyle.Color = System.Drawing.Color.Chocolate;
+        this.priceSeries.SymbolStyle.Color = Color.Chocolate;
         this.priceSeries.SymbolStyle.Size = 3;
-        if (this.symbolsCheck.Checked == true)
+        if (this.symbolsCheck.Checked)
         {
-            this.priceSeries.SymbolStyle.Shape = C1.Win.C1Chart.SymbolShapeEnum.Box;
+            this.priceSeries.SymbolStyle.Shape = SymbolShapeEnum.Box;
         }
         else
         {
-            this.priceSeries.SymbolStyle.Shape = C1.Win.C1Chart.SymbolShapeEnum.None;
+            this.priceSeries.SymbolStyle.Shape = SymbolShapeEnum.None;
         }
 
 
     }
 
-    private void PeriodCombo_SelectedIndexChanged(object e, EventArgs x)
+    private void ViewCombo_SelectedIndexChanged(object sender, EventArgs e)
     {
-        if (periodCombo.Text == StringTable.Get(587942554))
+        if (viewCombo.Text == StringTable.Get(587942554))
         {
             chart.Visible = true;
             chart.Dock = DockStyle.Fill;
@@ -313,24 +311,24 @@ public sealed class ChartForm : BaseForm
         }
     }
 
-    private void SymbolBox_KeyPress(object e, KeyPressEventArgs x)
+    private void SymbolBox_KeyPress(object sender, KeyPressEventArgs e)
     {
-        if (x.KeyChar == 13)
+        if (e.KeyChar == 13)
         {
             GoButton_Click(null, null);
         }
-        if ((x.KeyChar >= 'A' && x.KeyChar <= 'Z') || (x.KeyChar >= 'a' && x.KeyChar <= 'z') || (x.KeyChar >= '0' && x.KeyChar <= '9') || (x.KeyChar == 8) || (x.KeyChar == '-') || (x.KeyChar == 92) || (x.KeyChar == '/'))
+        if ((e.KeyChar >= 'A' && e.KeyChar <= 'Z') || (e.KeyChar >= 'a' && e.KeyChar <= 'z') || (e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar == 8) || (e.KeyChar == '-') || (e.KeyChar == 92) || (e.KeyChar == '/'))
         {
-            x.Handled = false;
+            e.Handled = false;
         }
         else
         {
-            x.Handled = true;
+            e.Handled = true;
         }
 
     }
 
-    private void ClearButton_Click(object e, EventArgs x)
+    private void ClearButton_Click(object sender, EventArgs e)
     {
         lineStarts.Clear();
         lineEnds.Clear();
@@ -341,34 +339,34 @@ public sealed class ChartForm : BaseForm
         chart.Invalidate();
     }
 
-    private void Chart_MouseDown(object e, MouseEventArgs x)
+    private void Chart_MouseDown(object sender, MouseEventArgs e)
     {
-        if (x.Button == MouseButtons.Left)
+        if (e.Button == MouseButtons.Left)
         {
 
-            dragStart = x.Location;
+            dragStart = e.Location;
         }
     }
 
-    private void Chart_MouseMove(object e, MouseEventArgs x)
+    private void Chart_MouseMove(object sender, MouseEventArgs e)
     {
-        if (x.Button == MouseButtons.Left)
+        if (e.Button == MouseButtons.Left)
         {
 
             Graphics g = chart.CreateGraphics();
             Pen p = new Pen(Color.Blue, (float)0.5);
-            g.DrawLine(p, dragStart.X, dragStart.Y, x.X, x.Y);
+            g.DrawLine(p, dragStart.X, dragStart.Y, e.X, e.Y);
             p.Dispose();
             g.Dispose();
-            dragEnd.X = x.X;
-            dragEnd.Y = x.Y;
+            dragEnd.X = e.X;
+            dragEnd.Y = e.Y;
             chart.Invalidate();
         }
     }
 
-    private void Chart_MouseUp(object e, MouseEventArgs x)
+    private void Chart_MouseUp(object sender, MouseEventArgs e)
     {
-        if (x.Button == MouseButtons.Left)
+        if (e.Button == MouseButtons.Left)
         {
             lineStarts.Add(dragStart);
             lineEnds.Add(dragEnd);
@@ -376,10 +374,10 @@ public sealed class ChartForm : BaseForm
         }
     }
 
-    private void Chart_Paint(object e, PaintEventArgs x)
+    private void Chart_Paint(object sender, PaintEventArgs e)
     {
 
-        Graphics g = x.Graphics;
+        Graphics g = e.Graphics;
         Pen p = new Pen(Color.Blue, (float)0.5);
         g.DrawLine(p, dragStart.X, dragStart.Y, dragEnd.X, dragEnd.Y);
         p.Dispose();
@@ -387,7 +385,7 @@ public sealed class ChartForm : BaseForm
         for (int i = 0; i < lineStarts.Count; i++)
         {
 
-            Graphics gp = x.Graphics;
+            Graphics gp = e.Graphics;
             p = new Pen(Color.Blue, (float)0.5);
             gp.DrawLine(p, lineStarts[i].X, lineStarts[i].Y, lineEnds[i].X, lineEnds[i].Y);
             p.Dispose();
@@ -396,41 +394,41 @@ public sealed class ChartForm : BaseForm
 
     }
 
-    private void RefreshTimer_Tick(object e, EventArgs x)
+    private void RefreshTimer_Tick(object sender, EventArgs e)
     {
         GoButton_Click(null, null);
     }
 
-    private void SymbolsCheck_CheckedChanged(object e, EventArgs x)
+    private void SymbolsCheck_CheckedChanged(object sender, EventArgs e)
     {
 
-        if (symbolsCheck.Checked == true)
+        if (symbolsCheck.Checked)
         {
-            this.priceSeries.SymbolStyle.Shape = C1.Win.C1Chart.SymbolShapeEnum.Box;
+            this.priceSeries.SymbolStyle.Shape = SymbolShapeEnum.Box;
         }
         else
         {
-            this.priceSeries.SymbolStyle.Shape = C1.Win.C1Chart.SymbolShapeEnum.None;
+            this.priceSeries.SymbolStyle.Shape = SymbolShapeEnum.None;
         }
     }
 
-    private void ExportButton_Click(object e, EventArgs x)
+    private void ExportButton_Click(object sender, EventArgs e)
     {
-        SaveFileDialog s = new SaveFileDialog();
-        s.FileName = symbolBox.Text + StringTable.Get(587942575);
-        s.Filter = StringTable.Get(587942226);
-        if (s.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        SaveFileDialog dialog = new SaveFileDialog();
+        dialog.FileName = symbolBox.Text + StringTable.Get(587942575);
+        dialog.Filter = StringTable.Get(587942226);
+        if (dialog.ShowDialog() == DialogResult.OK)
         {
-            grid.SaveGrid(s.FileName, FileFormatEnum.TextComma, true);
+            grid.SaveGrid(dialog.FileName, FileFormatEnum.TextComma, true);
         }
     }
 
-    private void TopPanel_Paint(object e, PaintEventArgs x)
+    private void TopPanel_Paint(object sender, PaintEventArgs e)
     {
-        MainForm.PaintHeader(e, x);
+        MainForm.PaintHeader(sender, e);
     }
 
-    private void ClearLinesItem_Click(object e, EventArgs x)
+    private void ClearLinesItem_Click(object sender, EventArgs e)
     {
         lineStarts.Clear();
         lineEnds.Clear();
@@ -441,7 +439,7 @@ public sealed class ChartForm : BaseForm
         chart.Invalidate();
     }
 
-    private void ChartForm_Load(object e, EventArgs x)
+    private void ChartForm_Load(object sender, EventArgs e)
     {
         SetDefaultControls(null, this.goButton);
         this.clearButton.BackColor = this.goButton.BackColor;
@@ -478,8 +476,8 @@ public sealed class ChartForm : BaseForm
         this.exportButton = new System.Windows.Forms.Button();
         this.symbolsCheck = new System.Windows.Forms.CheckBox();
         this.clearButton = new System.Windows.Forms.Button();
-        this.periodLabel = new System.Windows.Forms.Label();
-        this.periodCombo = new System.Windows.Forms.ComboBox();
+        this.viewLabel = new System.Windows.Forms.Label();
+        this.viewCombo = new System.Windows.Forms.ComboBox();
         this.symbolLabel = new System.Windows.Forms.Label();
         this.symbolBox = new System.Windows.Forms.TextBox();
         this.goButton = new System.Windows.Forms.Button();
@@ -514,8 +512,8 @@ public sealed class ChartForm : BaseForm
         this.topPanel.Controls.Add(this.exportButton);
         this.topPanel.Controls.Add(this.symbolsCheck);
         this.topPanel.Controls.Add(this.clearButton);
-        this.topPanel.Controls.Add(this.periodLabel);
-        this.topPanel.Controls.Add(this.periodCombo);
+        this.topPanel.Controls.Add(this.viewLabel);
+        this.topPanel.Controls.Add(this.viewCombo);
         this.topPanel.Controls.Add(this.symbolLabel);
         this.topPanel.Controls.Add(this.symbolBox);
         this.topPanel.Controls.Add(this.goButton);
@@ -566,29 +564,29 @@ public sealed class ChartForm : BaseForm
         this.clearButton.UseVisualStyleBackColor = false;
         this.clearButton.Click += new System.EventHandler(this.ClearButton_Click);
         // 
-        // periodLabel
+        // viewLabel
         // 
-        this.periodLabel.AutoSize = true;
-        this.periodLabel.BackColor = System.Drawing.Color.Transparent;
-        this.periodLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.periodLabel.Location = new System.Drawing.Point(207, 9);
-        this.periodLabel.Name = StringTable.Get(587953855);
-        this.periodLabel.Size = new System.Drawing.Size(78, 13);
-        this.periodLabel.TabIndex = 25;
-        this.periodLabel.Text = StringTable.Get(587942308);
+        this.viewLabel.AutoSize = true;
+        this.viewLabel.BackColor = System.Drawing.Color.Transparent;
+        this.viewLabel.Font = new System.Drawing.Font(StringTable.Get(587955765), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.viewLabel.Location = new System.Drawing.Point(207, 9);
+        this.viewLabel.Name = StringTable.Get(587953855);
+        this.viewLabel.Size = new System.Drawing.Size(78, 13);
+        this.viewLabel.TabIndex = 25;
+        this.viewLabel.Text = StringTable.Get(587942308);
         // 
-        // periodCombo
+        // viewCombo
         // 
-        this.periodCombo.FormattingEnabled = true;
-        this.periodCombo.Items.AddRange(new object[] {
+        this.viewCombo.FormattingEnabled = true;
+        this.viewCombo.Items.AddRange(new object[] {
             StringTable.Get(587942554),
             StringTable.Get(587946207)});
-        this.periodCombo.Location = new System.Drawing.Point(295, 5);
-        this.periodCombo.Name = StringTable.Get(587941975);
-        this.periodCombo.Size = new System.Drawing.Size(70, 21);
-        this.periodCombo.TabIndex = 22;
-        this.periodCombo.Text = StringTable.Get(587942554);
-        this.periodCombo.SelectedIndexChanged += new System.EventHandler(this.PeriodCombo_SelectedIndexChanged);
+        this.viewCombo.Location = new System.Drawing.Point(295, 5);
+        this.viewCombo.Name = StringTable.Get(587941975);
+        this.viewCombo.Size = new System.Drawing.Size(70, 21);
+        this.viewCombo.TabIndex = 22;
+        this.viewCombo.Text = StringTable.Get(587942554);
+        this.viewCombo.SelectedIndexChanged += new System.EventHandler(this.ViewCombo_SelectedIndexChanged);
         // 
         // symbolLabel
         // 
@@ -688,8 +686,8 @@ public sealed class ChartForm : BaseForm
     private System.ComponentModel.IContainer components;
     private C1.Win.C1Chart.C1Chart chart;
     private System.Windows.Forms.Panel topPanel;
-    private System.Windows.Forms.Label periodLabel;
-    private System.Windows.Forms.ComboBox periodCombo;
+    private System.Windows.Forms.Label viewLabel;
+    private System.Windows.Forms.ComboBox viewCombo;
     private System.Windows.Forms.Label symbolLabel;
     private System.Windows.Forms.TextBox symbolBox;
     private System.Windows.Forms.Button goButton;
