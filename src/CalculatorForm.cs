@@ -38,60 +38,60 @@ public sealed class CalculatorForm : BaseForm
 	{
 		this.InitializeComponent();
 	}
-	private void CalculateButton_Click(object e, System.EventArgs x)
+	private void CalculateButton_Click(object sender, System.EventArgs e)
 	{
 		this.commissionResultLabel.Text = string.Empty;
 		this.taxResultLabel.Text = string.Empty;
 		this.marginResultLabel.Text = string.Empty;
-		double num = 0.0;
-		double num2 = 0.0;
-		double num3 = 0.0;
-		double num4 = 0.0;
-		double num5 = 0.0;
-		double num6 = 0.0;
-		double num7 = 0.0;
-		double num8 = 0.0;
-		double num9 = 0.0;
-		double.TryParse(this.priceTextBox.Text, out num);
-		double.TryParse(this.costTextBox.Text, out num2);
-		double.TryParse(this.commissionRateTextBox.Text, out num3);
-		double.TryParse(this.taxRateTextBox.Text, out num4);
-		double.TryParse(this.addedCostTextBox.Text, out num5);
-		double.TryParse(this.deductedCostTextBox.Text, out num6);
-		double.TryParse(this.marginRateTextBox.Text, out num7);
+		double salePrice = 0.0;
+		double costPrice = 0.0;
+		double commission = 0.0;
+		double taxRate = 0.0;
+		double addedCost = 0.0;
+		double deductedCost = 0.0;
+		double marginRate = 0.0;
+		double tax = 0.0;
+		double margin = 0.0;
+		double.TryParse(this.priceTextBox.Text, out salePrice);
+		double.TryParse(this.costTextBox.Text, out costPrice);
+		double.TryParse(this.commissionRateTextBox.Text, out commission);
+		double.TryParse(this.taxRateTextBox.Text, out taxRate);
+		double.TryParse(this.addedCostTextBox.Text, out addedCost);
+		double.TryParse(this.deductedCostTextBox.Text, out deductedCost);
+		double.TryParse(this.marginRateTextBox.Text, out marginRate);
 		if (this.commissionCheckBox.Checked)
 		{
-			num3 = num2 * num3 / 100.0;
-			this.commissionResultLabel.Text = string.Concat(num3);
+			commission = costPrice * commission / 100.0;
+			this.commissionResultLabel.Text = string.Concat(commission);
 		}
 		if (this.taxCheckBox.Checked)
 		{
-			num8 = num - num / (1.0 + num4 / 100.0);
-			this.taxResultLabel.Text = string.Concat(System.Math.Round(num8, 2));
+			tax = salePrice - salePrice / (1.0 + taxRate / 100.0);
+			this.taxResultLabel.Text = string.Concat(System.Math.Round(tax, 2));
 		}
 		if (this.marginCheckBox.Checked)
 		{
-			num9 = num - (num + num7 / 100.0 * (num2 + num5 - num6)) / (1.0 + num7 / 100.0);
-			this.marginResultLabel.Text = string.Concat(System.Math.Round(num9, 2));
+			margin = salePrice - (salePrice + marginRate / 100.0 * (costPrice + addedCost - deductedCost)) / (1.0 + marginRate / 100.0);
+			this.marginResultLabel.Text = string.Concat(System.Math.Round(margin, 2));
 		}
-		double num10 = num5 - num6;
-		double value = (num - num3) * 100.0;
-		double value2 = num7 * (num2 + num10);
-		double value3 = num7 + num4 + 100.0;
-		double num11 = (value + value2) / value3;
-		this.resultTextBox.Text = num11.ToString(StringTable.Get(587953399));
+		double netAddedCost = addedCost - deductedCost;
+		double netSale = (salePrice - commission) * 100.0;
+		double marginOnCost = marginRate * (costPrice + netAddedCost);
+		double divisor = marginRate + taxRate + 100.0;
+		double result = (netSale + marginOnCost) / divisor;
+		this.resultTextBox.Text = result.ToString(StringTable.Get(587953399));
 	}
-	private void CommissionCheckBox_CheckedChanged(object e, System.EventArgs x)
+	private void CommissionCheckBox_CheckedChanged(object sender, System.EventArgs e)
 	{
 		this.commissionRateTextBox.Enabled = this.commissionCheckBox.Checked;
 		this.commissionRateTextBox.Text = this.commissionCheckBox.Checked ? this.commissionRateTextBox.Text : StringTable.Get(587954968);
 	}
-	private void TaxCheckBox_CheckedChanged(object e, System.EventArgs x)
+	private void TaxCheckBox_CheckedChanged(object sender, System.EventArgs e)
 	{
 		this.taxRateTextBox.Enabled = this.taxCheckBox.Checked;
 		this.taxRateTextBox.Text = this.taxCheckBox.Checked ? this.taxRateTextBox.Text : StringTable.Get(587954968);
 	}
-	private void MarginCheckBox_CheckedChanged(object e, System.EventArgs x)
+	private void MarginCheckBox_CheckedChanged(object sender, System.EventArgs e)
 	{
 		this.marginRateTextBox.Enabled = this.marginCheckBox.Checked;
 		this.marginRateTextBox.Text = this.marginCheckBox.Checked ? this.marginRateTextBox.Text : StringTable.Get(587954968);
@@ -100,21 +100,21 @@ public sealed class CalculatorForm : BaseForm
 		this.deductedCostTextBox.Enabled = this.marginCheckBox.Checked;
 		this.deductedCostTextBox.Text = this.marginCheckBox.Checked ? this.deductedCostTextBox.Text : StringTable.Get(587954968);
 	}
-	private void CalculatorForm_Paint(object e, System.Windows.Forms.PaintEventArgs x)
+	private void CalculatorForm_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 	{
-		MainForm.PaintBackground(e, x);
+		MainForm.PaintBackground(sender, e);
 	}
-	private void CalculatorForm_Load(object e, System.EventArgs x)
+	private void CalculatorForm_Load(object sender, System.EventArgs e)
 	{
 		base.SetDefaultControls(null, this.calculateButton);
 	}
-	protected override void Dispose(bool e)
+	protected override void Dispose(bool disposing)
 	{
-		if (e && this.components != null)
+		if (disposing && this.components != null)
 		{
 			this.components.Dispose();
 		}
-		base.Dispose(e);
+		base.Dispose(disposing);
 	}
 	private void InitializeComponent()
 	{

@@ -9,12 +9,12 @@ public sealed class GridForm : BaseForm
 {
 	private IContainer components;
 	private C1FlexGrid grid;
-	public GridForm(MainForm e)
+	public GridForm(MainForm mainForm)
 	{
-		base.owner = e;
+		base.owner = mainForm;
 		this.InitializeComponent();
 	}
-	private void GridForm_Load(object e, EventArgs x)
+	private void GridForm_Load(object sender, EventArgs e)
 	{
 		this.grid[1, 0] = StringTable.Get(587940614);
 		this.grid[1, 1] = StringTable.Get(587940623);
@@ -45,13 +45,13 @@ public sealed class GridForm : BaseForm
 		this.grid[14, 0] = StringTable.Get(587939876);
 		this.grid[14, 1] = StringTable.Get(587939886);
 	}
-	protected override void Dispose(bool e)
+	protected override void Dispose(bool disposing)
 	{
-		if (e && this.components != null)
+		if (disposing && this.components != null)
 		{
 			this.components.Dispose();
 		}
-		base.Dispose(e);
+		base.Dispose(disposing);
 	}
 	private void InitializeComponent()
 	{
