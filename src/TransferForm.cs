@@ -24,12 +24,12 @@ public sealed class TransferForm : Form
 
     #region Variables Declarations...
     private string m_ServerName;
-    private Socket m_TcpClient;
+    private Socket m_Socket;
     private int m_Port = 5000;
     string[] strArr;
-    string m_requestSt;
+    string m_serverFileName;
     string m_filename;
-    string m_strCachedData;
+    string m_strFileSize;
     /// <summary>
     /// Specify where you want to save your received files
     /// </summary>
@@ -37,14 +37,14 @@ public sealed class TransferForm : Form
     #endregion
 
 
-    public void SendRequest(string fle_param)
+    public void SendRequest(string fileName)
     {
-        m_filename = fle_param;
-        RequestData();
+        m_filename = fileName;
+        ConnectToServer();
         //We are sleeping so as to allow the server to respond
         Thread.Sleep(500);
-        Socket s = m_TcpClient;
-        string strRequest = StringTable.Get(587944108) + fle_param;
+        Socket s = m_Socket;
+        string strRequest = StringTable.Get(587944108) + fileName;
         byte[] bytesSent = new byte[1024];
         bytesSent = Encoding.ASCII.GetBytes(strRequest);
         s.Send(bytesSent, bytesSent.Length, 0);
@@ -52,21 +52,21 @@ public sealed class TransferForm : Form
 
     
 
-    private void RequestData()
+    private void ConnectToServer()
     {
         try
         {
             //Create an instance of Socket class
-            m_TcpClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            m_TcpClient.Blocking = true;
+            m_Socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            m_Socket.Blocking = true;
             Thread.Sleep(1000);
             //Connect to the server in blocking mode
-            m_TcpClient.Connect(m_ServerName, m_Port);
+            m_Socket.Connect(m_ServerName, m_Port);
 
 
             //Start listening to the data asynchronously
-            Thread thrd2 = new System.Threading.Thread(new ThreadStart(mth_WaitForData));
-            thrd2.Start();
+            Thread thrdWait = new System.Threading.Thread(new ThreadStart(mth_WaitForData));
+            thrdWait.Start();
         }
         catch (SocketException ex)
         {
@@ -87,10 +87,10 @@ public sealed class TransferForm : Form
 
         try
         {
-            Socket s = m_TcpClient;
-            string strUsername = string.Empty;
+            Socket s = m_Socket;
+            string strMessage = string.Empty;
 
-            Byte[] bytesSent = Encoding.ASCII.GetBytes(StringTable.Get(587943682) + strUsername);
+            Byte[] bytesSent = Encoding.ASCII.GetBytes(StringTable.Get(587943682) + strMessage);
             s.Send(bytesSent, bytesSent.Length, 0);
 
             while (s != null)
@@ -98,7 +98,7 @@ public sealed class TransferForm : Form
 
                 //Receive the response from the server
                 s.ReceiveBufferSize = 10240;
-                strUsername = String.Empty;
+                strMessage = String.Empty;
                 Byte[] RecvBytes = new Byte[s.ReceiveBufferSize];
                 Int32 bytes = s.Receive(RecvBytes, s.ReceiveBufferSize, 0);
                 //The server has closed the connection
@@ -106,10 +106,10 @@ public sealed class TransferForm : Form
                 {
                     break;
                 }
-                String strRetPoint = Encoding.ASCII.GetString(RecvBytes);
-                strRetPoint = strRetPoint.Substring(0, bytes);
+                String strReceived = Encoding.ASCII.GetString(RecvBytes);
+                strReceived = strReceived.Substring(0, bytes);
                 strArr = null;
-                strArr = strRetPoint.Split(' ');
+                strArr = strReceived.Split(' ');
 
                 //First item in the array is the action
                 string strAction = strArr[0];
@@ -139,14 +139,14 @@ public sealed class TransferForm : Form
                     FileInfo objFile = new FileInfo(strFileName);
                     if (objFile.Exists == true)
                     {
-                        strUsername = StringTable.Get(587943879);
+                        strMessage = StringTable.Get(587943879);
                     }
                     else
                     {
-                        strUsername = StringTable.Get(587943924);
+                        strMessage = StringTable.Get(587943924);
                     }
 
-                    bytesSent = Encoding.ASCII.GetBytes(strUsername);
+                    bytesSent = Encoding.ASCII.GetBytes(strMessage);
                     s.Send(bytesSent, bytesSent.Length, 0);
                 }
                 else if (strAction == StringTable.Get(587943904))
@@ -156,9 +156,9 @@ public sealed class TransferForm : Form
                 else if (strAction == StringTable.Get(587943830) || strAction == StringTable.Get(587943811))
                 {
                     bytesSent = new Byte[32767];
-                    strUsername = StringTable.Get(587943864);
+                    strMessage = StringTable.Get(587943864);
                     strFileName = strArr[1];
-                    bytesSent = Encoding.ASCII.GetBytes(strUsername);
+                    bytesSent = Encoding.ASCII.GetBytes(strMessage);
                     s.Send(bytesSent, bytesSent.Length, 0);
                 }
                 else if (strAction == StringTable.Get(587943849) || strAction == StringTable.Get(587943516))
@@ -166,18 +166,18 @@ public sealed class TransferForm : Form
                 }
                 else if (strAction == StringTable.Get(587943501))
                 {
-                    strUsername = StringTable.Get(587943538);
-                    bytesSent = Encoding.ASCII.GetBytes(strUsername);
+                    strMessage = StringTable.Get(587943538);
+                    bytesSent = Encoding.ASCII.GetBytes(strMessage);
                     s.Send(bytesSent, bytesSent.Length, 0);
                 }
                     //Second item in the array is the filename, third is its size
                 else if (strAction == StringTable.Get(587943526))
                 {
-                    strUsername = StringTable.Get(587943530) + m_filename + StringTable.Get(587943451);
-                    m_requestSt = strArr[1];
-                    m_strCachedData = strArr[2];
+                    strMessage = StringTable.Get(587943530) + m_filename + StringTable.Get(587943451);
+                    m_serverFileName = strArr[1];
+                    m_strFileSize = strArr[2];
                     bytesSent = new Byte[1024];
-                    bytesSent = Encoding.ASCII.GetBytes(strUsername);
+                    bytesSent = Encoding.ASCII.GetBytes(strMessage);
                     s.Send(bytesSent, bytesSent.Length, 0);
                     mth_ReceiveFile(s);
                     Thread.Sleep(200);
@@ -215,9 +215,9 @@ public sealed class TransferForm : Form
         try
         {
             Socket clientSock = s;
-            fileStrWriter = new FileStream(destinationFolder + StringTable.Get(587943465) + m_requestSt, FileMode.Create, FileAccess.Write);
+            fileStrWriter = new FileStream(destinationFolder + StringTable.Get(587943465) + m_serverFileName, FileMode.Create, FileAccess.Write);
             NetworkStream sockNetStr = new NetworkStream(clientSock);
-            long iTotalBytesReceived = int.Parse(m_strCachedData);
+            long iTotalBytesReceived = int.Parse(m_strFileSize);
 
             long iBytesReceived = 0;
 
@@ -239,20 +239,20 @@ public sealed class TransferForm : Form
 
                 string strPercent = iPercent.ToString() + "%";
 
-                OnDialogThread(() => label1.Text = m_filename + " " + strPercent);
+                OnDialogThread(() => progressLabel.Text = m_filename + " " + strPercent);
                 //Progess bar
                 if (iPercent <= 100)
                 {
-                    OnDialogThread(() => progressBar1.Value = iPercent);
+                    OnDialogThread(() => progressBar.Value = iPercent);
                 }
             }
 
             fileStrWriter.Close();
 
             //Tell the server that the receiving has been completed
-            string strUsername = StringTable.Get(587943501);
+            string strMessage = StringTable.Get(587943501);
             Thread.Sleep(200);
-            byte[] bytesSent = Encoding.ASCII.GetBytes(strUsername);
+            byte[] bytesSent = Encoding.ASCII.GetBytes(strMessage);
             clientSock.Send(bytesSent, bytesSent.Length, 0);
         }
         catch (Exception ex)
@@ -288,40 +288,40 @@ public sealed class TransferForm : Form
 
     private void InitializeComponent()
     {
-        this.progressBar1 = new System.Windows.Forms.ProgressBar();
-        this.label1 = new System.Windows.Forms.Label();
+        this.progressBar = new System.Windows.Forms.ProgressBar();
+        this.progressLabel = new System.Windows.Forms.Label();
         this.SuspendLayout();
         // 
-        // progressBar1
+        // progressBar
         // 
-        this.progressBar1.Location = new System.Drawing.Point(11, 31);
-        this.progressBar1.Name = "progressBar1";
-        this.progressBar1.Size = new System.Drawing.Size(393, 23);
-        this.progressBar1.TabIndex = 0;
+        this.progressBar.Location = new System.Drawing.Point(11, 31);
+        this.progressBar.Name = "progressBar";
+        this.progressBar.Size = new System.Drawing.Size(393, 23);
+        this.progressBar.TabIndex = 0;
         // 
-        // label1
+        // progressLabel
         // 
-        this.label1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.label1.Location = new System.Drawing.Point(11, 8);
-        this.label1.Name = "label1";
-        this.label1.Size = new System.Drawing.Size(393, 17);
-        this.label1.TabIndex = 1;
-        this.label1.Text = ".";
-        this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+        this.progressLabel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.progressLabel.Location = new System.Drawing.Point(11, 8);
+        this.progressLabel.Name = "progressLabel";
+        this.progressLabel.Size = new System.Drawing.Size(393, 17);
+        this.progressLabel.TabIndex = 1;
+        this.progressLabel.Text = ".";
+        this.progressLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
         // 
         // TransferForm
         // 
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(415, 63);
-        this.Controls.Add(this.label1);
-        this.Controls.Add(this.progressBar1);
+        this.Controls.Add(this.progressLabel);
+        this.Controls.Add(this.progressBar);
         this.Name = "Download";
         this.Text = "UPDATE";
         this.ResumeLayout(false);
 
     }
 
-    private System.Windows.Forms.ProgressBar progressBar1;
-    private System.Windows.Forms.Label label1;
+    private System.Windows.Forms.ProgressBar progressBar;
+    private System.Windows.Forms.Label progressLabel;
 }

@@ -76,7 +76,7 @@ public class UpdateTests
 				session.MenuItem("operationsMenuItem20").PerformClick();
 				List<Thread> dialogThreads = new List<Thread>();
 				TransferForm dialog = Application.OpenForms.OfType<TransferForm>().Single();
-				dialog.Controls["label1"].TextChanged += (sender, e) => dialogThreads.Add(Thread.CurrentThread);
+				dialog.Controls["progressLabel"].TextChanged += (sender, e) => dialogThreads.Add(Thread.CurrentThread);
 				dialog.FormClosed += (sender, e) => dialogThreads.Add(Thread.CurrentThread);
 				Assert.True(TestSession.Pump(() => !Application.OpenForms.OfType<TransferForm>().Any()), "the download dialog closes when the file is in");
 				Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "files", "Vtrade-1.0.2.zip")), File.ReadAllBytes(target));
