@@ -12,8 +12,8 @@ public sealed class PriceGridForm : BaseForm
     private static CellStyle _cellStyle;
     private IContainer components;
     private C1FlexGrid _grid;
-    private Panel panel1;
-    private Button Button0;
+    private Panel headerPanel;
+    private Button checkUpdateButton;
     private ContextMenuStrip contextMenuStrip1;
     private ToolStripMenuItem toolStripMenuItem1;
     private ToolStripMenuItem toolStripMenuItem2;
@@ -33,67 +33,67 @@ public sealed class PriceGridForm : BaseForm
         InitializeComponent();
     }
 
-    private void OnLoadEvent(object sender, EventArgs e)
+    private void OnCheckUpdateButtonClick(object sender, EventArgs e)
     {
         try
         {
             _grid.Rows.Count = 1;
-            OnSetStyles();
-            Button0.Enabled = false;
-            string Result = string.Empty;
-            string sRes1Res = string.Empty;
+            SetStyles();
+            checkUpdateButton.Enabled = false;
+            string firstBlock = string.Empty;
+            string secondBlock = string.Empty;
 
             using (WebClient wc = new WebClient())
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                 ServicePointManager.DefaultConnectionLimit = 9999;
-                sRes1Res = Result = wc.DownloadString(Vtrade.Properties.Settings.Default.UpdatesUrl);
+                secondBlock = firstBlock = wc.DownloadString(Vtrade.Properties.Settings.Default.UpdatesUrl);
             }
-            Result = Result.Substring(Result.IndexOf(@"<!--TCL1 -->"), Result.IndexOf(@"<!--TCL2 -->") -
-                                                                      Result.IndexOf(@"<!--TCL1 -->"));
+            firstBlock = firstBlock.Substring(firstBlock.IndexOf(@"<!--TCL1 -->"), firstBlock.IndexOf(@"<!--TCL2 -->") -
+                                                                      firstBlock.IndexOf(@"<!--TCL1 -->"));
 
-            Result = Result.Replace(@"<!--TCL1 -->", string.Empty).Replace(@"<!--TCL2 -->", string.Empty).
+            firstBlock = firstBlock.Replace(@"<!--TCL1 -->", string.Empty).Replace(@"<!--TCL2 -->", string.Empty).
                 Replace(@"<U>", string.Empty).Replace(@"<p>", string.Empty).Replace(@"</U>", @"</NR><NR>").
                 Replace(@"</U>", @"</NR>");
 
-            sRes1Res = sRes1Res.Substring(sRes1Res.IndexOf(@"class=""myhdr1"">"), sRes1Res.Length - sRes1Res.IndexOf(@"class=""myhdr1"">"));
-            sRes1Res = sRes1Res.Substring(sRes1Res.IndexOf(@"<!--TCL1 -->"), sRes1Res.IndexOf(@"<!--TCL2 -->") -
-                                                                      sRes1Res.IndexOf(@"<!--TCL1 -->"));
+            secondBlock = secondBlock.Substring(secondBlock.IndexOf(@"class=""myhdr1"">"), secondBlock.Length - secondBlock.IndexOf(@"class=""myhdr1"">"));
+            secondBlock = secondBlock.Substring(secondBlock.IndexOf(@"<!--TCL1 -->"), secondBlock.IndexOf(@"<!--TCL2 -->") -
+                                                                      secondBlock.IndexOf(@"<!--TCL1 -->"));
 
-            sRes1Res = sRes1Res.Replace(@"<!--TCL1 -->", string.Empty).Replace(@"<!--TCL2 -->", string.Empty).
+            secondBlock = secondBlock.Replace(@"<!--TCL1 -->", string.Empty).Replace(@"<!--TCL2 -->", string.Empty).
                 Replace(@"<U>", string.Empty).Replace(@"<p>", string.Empty).Replace(@"</U>", @"</NR><NR>").
                 Replace(@"</U>", @"</NR>");
 
 
-            string[] R1 = (Result + sRes1Res).Split('*');
+            string[] records = (firstBlock + secondBlock).Split('*');
 
-            _grid.Rows.Count = R1.Length;
-            for (int j = 0; j < R1.Length - 1; j++)
+            _grid.Rows.Count = records.Length;
+            for (int j = 0; j < records.Length - 1; j++)
             {
-                string[] R2 = R1[j].Split('|');
-                R2[1] = R2[1].Replace(@"<U>NR||</NR>", string.Empty);
-                R2[1] = R2[1].Replace(@"</U>", "</NR>");
-                string[] na = R2[1].Split(new[] {@"</NR><NR>"}, StringSplitOptions.None);
+                string[] fields = records[j].Split('|');
+                fields[1] = fields[1].Replace(@"<U>NR||</NR>", string.Empty);
+                fields[1] = fields[1].Replace(@"</U>", "</NR>");
+                string[] symbolAndSource = fields[1].Split(new[] {@"</NR><NR>"}, StringSplitOptions.None);
 
-                _grid[j + 1, "ARTICLE"] = R2[5];
-                _grid[j + 1, "WHEN"] = R2[2];
-                _grid[j + 1, "LINK"] = R2[7];
-                _grid[j + 1, "DES"] = R2[8];
-                _grid[j + 1, "SYM"] = na[0];
-                _grid[j + 1, "RECD"] = na.Length > 1 ? na[1] : string.Empty;
-                _grid[j + 1, "TIME"] = R2[3];
-                _grid[j + 1, "HEADLINE"] = R2[6];
-                _grid[j + 1, "TYPE"] = R2[4];
-                _grid.Rows[j + 1].Style = _grid.Styles[R2[4]];
+                _grid[j + 1, "ARTICLE"] = fields[5];
+                _grid[j + 1, "WHEN"] = fields[2];
+                _grid[j + 1, "LINK"] = fields[7];
+                _grid[j + 1, "DES"] = fields[8];
+                _grid[j + 1, "SYM"] = symbolAndSource[0];
+                _grid[j + 1, "RECD"] = symbolAndSource.Length > 1 ? symbolAndSource[1] : string.Empty;
+                _grid[j + 1, "TIME"] = fields[3];
+                _grid[j + 1, "HEADLINE"] = fields[6];
+                _grid[j + 1, "TYPE"] = fields[4];
+                _grid.Rows[j + 1].Style = _grid.Styles[fields[4]];
             }
         }
         catch
         {
         }
-        Button0.Enabled = true;
+        checkUpdateButton.Enabled = true;
     }
 
-    private void OnSetStyles()
+    private void SetStyles()
     {
         _grid.Rows.MinSize = Convert.ToInt16(owner.Theme.GridFont.Size) + 10;
 
@@ -141,14 +141,14 @@ public sealed class PriceGridForm : BaseForm
         }
     }
 
-    private void Form1_StyleChangedEvent(object sender, PaintEventArgs e)
+    private void OnHeaderPanelPaint(object sender, PaintEventArgs e)
     {
         MainForm.PaintHeader(sender, e);
     }
 
     private void OnFormLoad(object sender, EventArgs e)
     {
-        SetDefaultControls((TextBox)null, Button0);
+        SetDefaultControls((TextBox)null, checkUpdateButton);
     }
 
     // Clean up any resources being used.
@@ -185,11 +185,11 @@ public sealed class PriceGridForm : BaseForm
         this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
         this.setActiveItemVisible = new System.Windows.Forms.ToolStripMenuItem();
-        this.panel1 = new System.Windows.Forms.Panel();
-        this.Button0 = new System.Windows.Forms.Button();
+        this.headerPanel = new System.Windows.Forms.Panel();
+        this.checkUpdateButton = new System.Windows.Forms.Button();
         ((System.ComponentModel.ISupportInitialize)(this._grid)).BeginInit();
         this.contextMenuStrip1.SuspendLayout();
-        this.panel1.SuspendLayout();
+        this.headerPanel.SuspendLayout();
         this.SuspendLayout();
         // 
         // c1FlexGrid1
@@ -308,27 +308,27 @@ public sealed class PriceGridForm : BaseForm
         this.setActiveItemVisible.Size = new System.Drawing.Size(198, 22);
         this.setActiveItemVisible.Text = "Set Active Item Always Visible";
         // 
-        // panel1
+        // headerPanel
         // 
-        this.panel1.Controls.Add(this.Button0);
-        this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
-        this.panel1.Location = new System.Drawing.Point(0, 0);
-        this.panel1.Name = "panel1";
-        this.panel1.Size = new System.Drawing.Size(1064, 31);
-        this.panel1.TabIndex = 16;
-        this.panel1.Paint += new System.Windows.Forms.PaintEventHandler(this.Form1_StyleChangedEvent);
+        this.headerPanel.Controls.Add(this.checkUpdateButton);
+        this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
+        this.headerPanel.Location = new System.Drawing.Point(0, 0);
+        this.headerPanel.Name = "headerPanel";
+        this.headerPanel.Size = new System.Drawing.Size(1064, 31);
+        this.headerPanel.TabIndex = 16;
+        this.headerPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnHeaderPanelPaint);
         // 
-        // Button0
+        // checkUpdateButton
         // 
-        this.Button0.BackColor = System.Drawing.Color.Transparent;
-        this.Button0.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
-        this.Button0.Location = new System.Drawing.Point(4, 4);
-        this.Button0.Name = "Button0";
-        this.Button0.Size = new System.Drawing.Size(85, 23);
-        this.Button0.TabIndex = 17;
-        this.Button0.Text = "Check Update";
-        this.Button0.UseVisualStyleBackColor = false;
-        this.Button0.Click += new System.EventHandler(this.OnLoadEvent);
+        this.checkUpdateButton.BackColor = System.Drawing.Color.Transparent;
+        this.checkUpdateButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+        this.checkUpdateButton.Location = new System.Drawing.Point(4, 4);
+        this.checkUpdateButton.Name = "checkUpdateButton";
+        this.checkUpdateButton.Size = new System.Drawing.Size(85, 23);
+        this.checkUpdateButton.TabIndex = 17;
+        this.checkUpdateButton.Text = "Check Update";
+        this.checkUpdateButton.UseVisualStyleBackColor = false;
+        this.checkUpdateButton.Click += new System.EventHandler(this.OnCheckUpdateButtonClick);
         // 
         // AddToWatch
         // 
@@ -336,13 +336,13 @@ public sealed class PriceGridForm : BaseForm
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(1064, 447);
         this.Controls.Add(this._grid);
-        this.Controls.Add(this.panel1);
+        this.Controls.Add(this.headerPanel);
         this.Name = "AddToWatch";
         this.Text = "Updates";
         this.Load += new System.EventHandler(this.OnFormLoad);
         ((System.ComponentModel.ISupportInitialize)(this._grid)).EndInit();
         this.contextMenuStrip1.ResumeLayout(false);
-        this.panel1.ResumeLayout(false);
+        this.headerPanel.ResumeLayout(false);
         this.ResumeLayout(false);
 
     }

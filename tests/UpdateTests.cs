@@ -18,7 +18,7 @@ public class UpdateTests
 	{
 		session.MenuItem("operationsMenuItem3").PerformClick();
 		PriceGridForm news = session.Child<PriceGridForm>();
-		((Button)news.Controls.Find("Button0", true).Single()).PerformClick();
+		((Button)news.Controls.Find("checkUpdateButton", true).Single()).PerformClick();
 		return (C1FlexGrid)news.Controls.Find("c1FlexGrid1", true).Single();
 	}
 
@@ -58,7 +58,7 @@ public class UpdateTests
 		{
 			C1FlexGrid grid = CheckUpdate(session);
 			Assert.Equal(1, grid.Rows.Count);
-			Assert.True(session.Child<PriceGridForm>().Controls.Find("Button0", true).Single().Enabled);
+			Assert.True(session.Child<PriceGridForm>().Controls.Find("checkUpdateButton", true).Single().Enabled);
 		}
 	}
 
