@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 public sealed class PasswordChangeForm : Form{
 private MainForm mainForm;
-private System.ComponentModel.IContainer components;private Button btnChange;private TextBox txtNewPassword;private TextBox txtReEnterNewPassword;private Label lblCrntPsw;private Label lblvldNewPsw;private Label label1;private Label label2;private Label lblConfirmVld;private Label label3;private Label label4;private Label label5;private bool cancelClose=true;
+private System.ComponentModel.IContainer components;private Button btnChange;private TextBox txtNewPassword;private TextBox txtReEnterNewPassword;private Label lblNewPassword;private Label lblConfirmPassword;private Label label1;private Label label2;private Label lblConfirmVld;private Label label3;private Label label4;private Label label5;private bool cancelClose=true;
  public PasswordChangeForm(MainForm owner)
  {
 mainForm=owner;
@@ -160,8 +160,8 @@ btnChange=new Button();
 
 txtNewPassword=new TextBox();
 txtReEnterNewPassword=new TextBox();
-lblCrntPsw=new Label();
-lblvldNewPsw=new Label();
+lblNewPassword=new Label();
+lblConfirmPassword=new Label();
 label1=new Label();
 label2=new Label();
 lblConfirmVld=new Label();
@@ -200,27 +200,27 @@ txtReEnterNewPassword.PasswordChar='*';
 txtReEnterNewPassword.Size=new System.Drawing.Size(150,20);
 txtReEnterNewPassword.TabIndex=3;
 // 
-// lblCrntPsw
+// lblNewPassword
 // 
-lblCrntPsw.AutoSize=true;
-lblCrntPsw.BackColor=System.Drawing.Color.Transparent;
-lblCrntPsw.Font=new System.Drawing.Font(StringTable.Get(587955523),8.25F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
-lblCrntPsw.Location=new System.Drawing.Point(74,93);
-lblCrntPsw.Name=StringTable.Get(587953855);
-lblCrntPsw.Size=new System.Drawing.Size(90,14);
-lblCrntPsw.TabIndex=9;
-lblCrntPsw.Text=StringTable.Get(587947241);
+lblNewPassword.AutoSize=true;
+lblNewPassword.BackColor=System.Drawing.Color.Transparent;
+lblNewPassword.Font=new System.Drawing.Font(StringTable.Get(587955523),8.25F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
+lblNewPassword.Location=new System.Drawing.Point(74,93);
+lblNewPassword.Name=StringTable.Get(587953855);
+lblNewPassword.Size=new System.Drawing.Size(90,14);
+lblNewPassword.TabIndex=9;
+lblNewPassword.Text=StringTable.Get(587947241);
 // 
-// lblvldNewPsw
+// lblConfirmPassword
 // 
-lblvldNewPsw.AutoSize=true;
-lblvldNewPsw.BackColor=System.Drawing.Color.Transparent;
-lblvldNewPsw.Font=new System.Drawing.Font(StringTable.Get(587955523),8.25F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
-lblvldNewPsw.Location=new System.Drawing.Point(74,114);
-lblvldNewPsw.Name=StringTable.Get(587953797);
-lblvldNewPsw.Size=new System.Drawing.Size(111,14);
-lblvldNewPsw.TabIndex=9;
-lblvldNewPsw.Text=StringTable.Get(587947147);
+lblConfirmPassword.AutoSize=true;
+lblConfirmPassword.BackColor=System.Drawing.Color.Transparent;
+lblConfirmPassword.Font=new System.Drawing.Font(StringTable.Get(587955523),8.25F,System.Drawing.FontStyle.Bold,System.Drawing.GraphicsUnit.Point,((byte)(0)));
+lblConfirmPassword.Location=new System.Drawing.Point(74,114);
+lblConfirmPassword.Name=StringTable.Get(587953797);
+lblConfirmPassword.Size=new System.Drawing.Size(111,14);
+lblConfirmPassword.TabIndex=9;
+lblConfirmPassword.Text=StringTable.Get(587947147);
 
 // 
 // label1
@@ -307,8 +307,8 @@ label5.Text=StringTable.Get(587943118);
  Controls.Add(lblConfirmVld);
  Controls.Add(label1);
  Controls.Add(label2);
- Controls.Add(lblvldNewPsw);
- Controls.Add(lblCrntPsw);
+ Controls.Add(lblConfirmPassword);
+ Controls.Add(lblNewPassword);
  Controls.Add(txtReEnterNewPassword);
  Controls.Add(txtNewPassword);
  Controls.Add(btnChange);
