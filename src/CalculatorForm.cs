@@ -38,7 +38,7 @@ public sealed class CalculatorForm : BaseForm
 	{
 		this.InitializeComponent();
 	}
-	private void CalculateButton_Click(object sender, System.EventArgs e)
+	private void CalculateButton_Click(object sender, EventArgs e)
 	{
 		this.commissionResultLabel.Text = string.Empty;
 		this.taxResultLabel.Text = string.Empty;
@@ -67,12 +67,12 @@ public sealed class CalculatorForm : BaseForm
 		if (this.taxCheckBox.Checked)
 		{
 			tax = salePrice - salePrice / (1.0 + taxRate / 100.0);
-			this.taxResultLabel.Text = string.Concat(System.Math.Round(tax, 2));
+			this.taxResultLabel.Text = string.Concat(Math.Round(tax, 2));
 		}
 		if (this.marginCheckBox.Checked)
 		{
 			margin = salePrice - (salePrice + marginRate / 100.0 * (costPrice + addedCost - deductedCost)) / (1.0 + marginRate / 100.0);
-			this.marginResultLabel.Text = string.Concat(System.Math.Round(margin, 2));
+			this.marginResultLabel.Text = string.Concat(Math.Round(margin, 2));
 		}
 		double netAddedCost = addedCost - deductedCost;
 		double netSale = (salePrice - commission) * 100.0;
@@ -81,17 +81,17 @@ public sealed class CalculatorForm : BaseForm
 		double result = (netSale + marginOnCost) / divisor;
 		this.resultTextBox.Text = result.ToString(StringTable.Get(587953399));
 	}
-	private void CommissionCheckBox_CheckedChanged(object sender, System.EventArgs e)
+	private void CommissionCheckBox_CheckedChanged(object sender, EventArgs e)
 	{
 		this.commissionRateTextBox.Enabled = this.commissionCheckBox.Checked;
 		this.commissionRateTextBox.Text = this.commissionCheckBox.Checked ? this.commissionRateTextBox.Text : StringTable.Get(587954968);
 	}
-	private void TaxCheckBox_CheckedChanged(object sender, System.EventArgs e)
+	private void TaxCheckBox_CheckedChanged(object sender, EventArgs e)
 	{
 		this.taxRateTextBox.Enabled = this.taxCheckBox.Checked;
 		this.taxRateTextBox.Text = this.taxCheckBox.Checked ? this.taxRateTextBox.Text : StringTable.Get(587954968);
 	}
-	private void MarginCheckBox_CheckedChanged(object sender, System.EventArgs e)
+	private void MarginCheckBox_CheckedChanged(object sender, EventArgs e)
 	{
 		this.marginRateTextBox.Enabled = this.marginCheckBox.Checked;
 		this.marginRateTextBox.Text = this.marginCheckBox.Checked ? this.marginRateTextBox.Text : StringTable.Get(587954968);
@@ -100,11 +100,11 @@ public sealed class CalculatorForm : BaseForm
 		this.deductedCostTextBox.Enabled = this.marginCheckBox.Checked;
 		this.deductedCostTextBox.Text = this.marginCheckBox.Checked ? this.deductedCostTextBox.Text : StringTable.Get(587954968);
 	}
-	private void CalculatorForm_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+	private void CalculatorForm_Paint(object sender, PaintEventArgs e)
 	{
 		MainForm.PaintBackground(sender, e);
 	}
-	private void CalculatorForm_Load(object sender, System.EventArgs e)
+	private void CalculatorForm_Load(object sender, EventArgs e)
 	{
 		base.SetDefaultControls(null, this.calculateButton);
 	}

@@ -10,7 +10,7 @@ public sealed partial class MarginCalculatorForm : BaseForm {
 		owner = mainForm;
 	}
 
-	private void SearchButton_Click(object sender, System.EventArgs e) {
+	private void SearchButton_Click(object sender, EventArgs e) {
 		codeTextBox.Text = codeTextBox.Text.Trim();
 
 		if (codeTextBox.Text == string.Empty) {
@@ -182,7 +182,7 @@ public sealed partial class MarginCalculatorForm : BaseForm {
 		return rating;
 	}
 
-	private void MarginCalculatorForm_Load(object sender, System.EventArgs e) {
+	private void MarginCalculatorForm_Load(object sender, EventArgs e) {
 		SetDefaultControls(codeTextBox, searchButton);
 
 		tradingGrid.Rows[0].AllowMerging = true;
@@ -277,16 +277,16 @@ public sealed partial class MarginCalculatorForm : BaseForm {
 		}
 	}
 
-	private void MarginCalculatorForm_Activated(object sender, System.EventArgs e) {
+	private void MarginCalculatorForm_Activated(object sender, EventArgs e) {
 		codeTextBox.SelectAll();
 		codeTextBox.Focus();
 	}
 
-	private void CodeTextBox_Enter(object sender, System.EventArgs e) {
+	private void CodeTextBox_Enter(object sender, EventArgs e) {
 		((TextBox)sender).SelectAll();
 	}
 
-	private void HeaderPanel_Paint(object sender, System.Windows.Forms.PaintEventArgs e) {
+	private void HeaderPanel_Paint(object sender, PaintEventArgs e) {
 		GradientPainter.PaintGradient(sender, e);
 	}
 }

@@ -137,7 +137,7 @@ return false;
 e.Cancel=cancelClose;
 
  }
- private void PasswordChangeForm_Paint(object sender,System.Windows.Forms.PaintEventArgs e)
+ private void PasswordChangeForm_Paint(object sender,PaintEventArgs e)
  {
 MainForm.PaintBackground(sender,e);
 

@@ -148,7 +148,7 @@ public sealed class PriceGridForm : BaseForm
 
     private void OnFormLoad(object sender, EventArgs e)
     {
-        SetDefaultControls((TextBox)null, checkUpdateButton);
+        SetDefaultControls(null, checkUpdateButton);
     }
 
     // Clean up any resources being used.

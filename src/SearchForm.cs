@@ -10,9 +10,9 @@ private System.ComponentModel.IContainer components;private C1FlexGrid grid;priv
 owner=mainForm;
 InitializeComponent();
  }
- private void SearchForm_Load(object sender,System.EventArgs e)
+ private void SearchForm_Load(object sender,EventArgs e)
  {
-SetDefaultControls((TextBox)null,btnPost);
+SetDefaultControls(null,btnPost);
 btnSelect.BackColor=btnPost.BackColor;
 btnSelect.ForeColor=btnPost.ForeColor;
 int row=2;
@@ -31,7 +31,7 @@ row++;}
 }
 owner.ApplyGridTheme(grid);
  }
- private void txtSearch_TextChanged(object sender,System.EventArgs e)
+ private void txtSearch_TextChanged(object sender,EventArgs e)
  {
 timer.Stop();
 timer.Start();
@@ -51,17 +51,17 @@ break;
 }}
 }
 }}
- private void btnSelect_Click(object sender,System.EventArgs e)
+ private void btnSelect_Click(object sender,EventArgs e)
  {
 owner.SendRequest(StringTable.Get(587942769));
  }
- private void btnPost_Click(object sender,System.EventArgs e)
+ private void btnPost_Click(object sender,EventArgs e)
  {
 owner.SendRequest(StringTable.Get(587942764));
  }
 
- private void grid_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e) { try { HitTestInfo hitTest = grid.HitTest(e.X, e.Y); if (hitTest.Row != 0) { int row = hitTest.Row; string value = grid[row, StringTable.Get(587955344)].ToString(); owner.ChooseSymbol(value); } } catch { } }
- private void timer_Tick(object sender,System.EventArgs e)
+ private void grid_MouseDoubleClick(object sender, MouseEventArgs e) { try { HitTestInfo hitTest = grid.HitTest(e.X, e.Y); if (hitTest.Row != 0) { owner.ChooseSymbol(grid[hitTest.Row, StringTable.Get(587955344)].ToString()); } } catch { } }
+ private void timer_Tick(object sender,EventArgs e)
  {
 timer.Stop();
 lock(timer)

@@ -65,18 +65,18 @@ public sealed class TransferForm : Form
 
 
             //Start listening to the data asynchronously
-            Thread thrdWait = new System.Threading.Thread(new ThreadStart(mth_WaitForData));
+            Thread thrdWait = new Thread(new ThreadStart(mth_WaitForData));
             thrdWait.Start();
         }
         catch (SocketException ex)
         {
-            System.Windows.Forms.MessageBox.Show("Please, Check Your Connection.", "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("Please, Check Your Connection.", "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             Application.Exit();
             Environment.Exit(0);
         }
         catch (Exception ex)
         {
-            System.Windows.Forms.MessageBox.Show("Download Error, Please Contact Us.", "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("Download Error, Please Contact Us.", "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             Application.Exit();
             Environment.Exit(0);
         }
@@ -137,7 +137,7 @@ public sealed class TransferForm : Form
 
                     //Check whether the file exists
                     FileInfo objFile = new FileInfo(strFileName);
-                    if (objFile.Exists == true)
+                    if (objFile.Exists)
                     {
                         strMessage = StringTable.Get(587943879);
                     }
