@@ -18,7 +18,7 @@ public class UpdateTests
 	{
 		session.MenuItem("newsMenuItem").PerformClick();
 		PriceGridForm news = session.Child<PriceGridForm>();
-		((Button)news.Controls.Find("Button0", true).Single()).PerformClick();
+		((Button)news.Controls.Find("checkUpdateButton", true).Single()).PerformClick();
 		return (C1FlexGrid)news.Controls.Find("c1FlexGrid1", true).Single();
 	}
 
@@ -58,7 +58,7 @@ public class UpdateTests
 		{
 			C1FlexGrid grid = CheckUpdate(session);
 			Assert.Equal(1, grid.Rows.Count);
-			Assert.True(session.Child<PriceGridForm>().Controls.Find("Button0", true).Single().Enabled);
+			Assert.True(session.Child<PriceGridForm>().Controls.Find("checkUpdateButton", true).Single().Enabled);
 		}
 	}
 
@@ -76,7 +76,7 @@ public class UpdateTests
 				session.MenuItem("downloadUpdatesMenuItem").PerformClick();
 				List<Thread> dialogThreads = new List<Thread>();
 				TransferForm dialog = Application.OpenForms.OfType<TransferForm>().Single();
-				dialog.Controls["label1"].TextChanged += (sender, e) => dialogThreads.Add(Thread.CurrentThread);
+				dialog.Controls["progressLabel"].TextChanged += (sender, e) => dialogThreads.Add(Thread.CurrentThread);
 				dialog.FormClosed += (sender, e) => dialogThreads.Add(Thread.CurrentThread);
 				Assert.True(TestSession.Pump(() => !Application.OpenForms.OfType<TransferForm>().Any()), "the download dialog closes when the file is in");
 				Assert.Equal(File.ReadAllBytes(Path.Combine(Data, "files", "Vtrade-1.0.2.zip")), File.ReadAllBytes(target));
