@@ -12,7 +12,7 @@ public sealed partial class MainForm
 	// The login whose own orders were asked for.
 	private string ownOrdersLogin;
 
-	// OutstandingOrdersForm2, whose filter (tt) the trade log sets.
+	// OutstandingOrdersForm2, whose filter (SetFilter) the trade log sets.
 	public OutstandingOrdersForm2 OrderList => Screen<OutstandingOrdersForm2>();
 
 	public static bool Buys(string side) => side != "SELL" && side != "SHORT";
@@ -56,7 +56,7 @@ public sealed partial class MainForm
 			}
 			return;
 		}
-		OrderTicket.SendOrderMessage(cancel ? "Cancel" : "Module", order[1], order[2], order[11], order[6], order[3], order[4], order[5], order[8], order[9], order[0], order[7]);
+		OrderTicket.ShowOwnOrder(cancel ? "Cancel" : "Module", order[1], order[2], order[11], order[6], order[3], order[4], order[5], order[8], order[9], order[0], order[7]);
 		ShowOrderTicket();
 	}
 

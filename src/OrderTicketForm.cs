@@ -5,8 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 
 // The order-entry window: a new order, or the modification or cancellation of one of the user's orders. The screens
-// fill it under several names (bms, oi, logon, SendOrderMessage), each with its own order of arguments, and then
-// show it (MainForm.ShowOrderTicket); Send sends the order to the server
+// fill it under several names (ShowClientOrder, ShowOutstandingOrder, ShowOrderToChange, ShowOwnOrder), each with its
+// own order of arguments, and then show it (MainForm.ShowOrderTicket); Send sends the order to the server
 // (ORDNEW|ORDMOD|ORDCXL|product|side|board|qty|symbol|price|client|type|validity|user|clOrdId|exchId), whose
 // answer (ORDREPLY: OK|text or ERR|text) shows in the status line.
 public sealed class OrderTicketForm : BaseForm
@@ -84,18 +84,18 @@ public sealed class OrderTicketForm : BaseForm
 
 	// CostEstimateForm (mode N, symbol, side, caption, READY, ..., quantity, client code) and MessageLogForm
 	// (B modify / BD cancel, contract, side, caption, state, kind, client, order number, price, quantity, message id, session).
-	public void bms(string mode, string symbol, string side, string caption, string state, string kind, string client, string orderNo, string price, string quantity, string reference, string session) => ShowOrder(mode, caption, side, symbol, null, client, quantity, price, null, null, orderNo, null, null, state);
+	public void ShowClientOrder(string mode, string symbol, string side, string caption, string state, string kind, string client, string orderNo, string price, string quantity, string reference, string session) => ShowOrder(mode, caption, side, symbol, null, client, quantity, price, null, null, orderNo, null, null, state);
 
 	// The outstanding-order screens' double-click: mode, symbol, side, price type, state, firm, exchange id, order number, price, quantity, client, broker, flag.
-	public void oi(string mode, string symbol, string side, string priceType, string state, string firm, string exchangeId, string orderNo, string price, string quantity, string client, string broker, string flag) => ShowOrder(mode, null, side, symbol, null, client, quantity, price, priceType, null, orderNo, exchangeId, firm, state);
+	public void ShowOutstandingOrder(string mode, string symbol, string side, string priceType, string state, string firm, string exchangeId, string orderNo, string price, string quantity, string client, string broker, string flag) => ShowOrder(mode, null, side, symbol, null, client, quantity, price, priceType, null, orderNo, exchangeId, firm, state);
 
 	// OutstandingTradesForm: mode (C cancel, M modify), symbol, side, caption, state, firm, exchange id, order number, price, quantity, client, broker (and its short flag).
-	public void logon(string mode, string symbol, string side, string caption, string state, string firm, string exchangeId, string orderNo, string price, string quantity, string client, string broker) => ShowOrder(mode, caption, side, symbol, null, client, quantity, price, null, null, orderNo, exchangeId, firm, state);
+	public void ShowOrderToChange(string mode, string symbol, string side, string caption, string state, string firm, string exchangeId, string orderNo, string price, string quantity, string client, string broker) => ShowOrder(mode, caption, side, symbol, null, client, quantity, price, null, null, orderNo, exchangeId, firm, state);
 
-	public void logon(string mode, string symbol, string side, string caption, string state, string firm, string exchangeId, string orderNo, string price, string quantity, string client, string broker, string flag) => logon(mode, symbol, side, caption, state, firm, exchangeId, orderNo, price, quantity, client, broker);
+	public void ShowOrderToChange(string mode, string symbol, string side, string caption, string state, string firm, string exchangeId, string orderNo, string price, string quantity, string client, string broker, string flag) => ShowOrderToChange(mode, symbol, side, caption, state, firm, exchangeId, orderNo, price, quantity, client, broker);
 
 	// PriceGridForm2 and the Order menu's Modify/Cancel, from MainForm.OwnOrders: action (Module modify, Cancel), user, symbol, status, price type, board, client, order number, price, quantity, exchange id, side.
-	public void SendOrderMessage(string action, string user, string symbol, string status, string priceType, string board, string client, string orderNo, string price, string quantity, string exchangeId, string side) => ShowOrder(action, null, side, symbol, board, client, quantity, price, priceType, null, orderNo, exchangeId, null, status);
+	public void ShowOwnOrder(string action, string user, string symbol, string status, string priceType, string board, string client, string orderNo, string price, string quantity, string exchangeId, string side) => ShowOrder(action, null, side, symbol, board, client, quantity, price, priceType, null, orderNo, exchangeId, null, status);
 
 	// A symbol chosen in another screen (MainForm.ChooseSymbol) while a new order is open.
 	public void SetSymbol(string code)

@@ -1089,7 +1089,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                         {
                             ask = ((G[ii, "AskQty"])).ToString();
                         }
-                        owner.OrderTicket.oi("BUY", ADAkodu, durum, "LIMIT", "TOP", Adet, owerBID, emirNo, fiyat, ask, string.Empty, string.Empty, cross);
+                        owner.OrderTicket.ShowOutstandingOrder("BUY", ADAkodu, durum, "LIMIT", "TOP", Adet, owerBID, emirNo, fiyat, ask, string.Empty, string.Empty, cross);
                         owner.ShowChild(owner.OrderTicket);
                     }
                 }

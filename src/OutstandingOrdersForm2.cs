@@ -45,9 +45,9 @@ public sealed class OutstandingOrdersForm2 : BaseForm
 
     #region "Constructor"
 
-    public OutstandingOrdersForm2(MainForm e)
+    public OutstandingOrdersForm2(MainForm mainForm)
     {
-        owner = e; InitializeComponent();
+        owner = mainForm; InitializeComponent();
     }
     #endregion "Constructor"
 
@@ -63,7 +63,7 @@ public sealed class OutstandingOrdersForm2 : BaseForm
         lock (syncLock)
         {
             grid.Rows.MinSize = 25; selectAllCheckBox.Checked = false; searchButton.Enabled = false; grid.Rows.Count = 1;
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            StringBuilder sb = new StringBuilder();
             string type = GetSelectedType();
             if (searchMode)
             {
@@ -79,12 +79,11 @@ public sealed class OutstandingOrdersForm2 : BaseForm
     }
     public string GetSelectedType()
     {
-        string sb = StringTable.Get(587950210);
-        if (typeComboBox.Text == StringTable.Get(587950256)) { sb = StringTable.Get(587950210); }
-        if (typeComboBox.Text == StringTable.Get(587950243)) { sb = StringTable.Get(587949919); }
-        return sb;
+        string type = StringTable.Get(587950210);
+        if (typeComboBox.Text == StringTable.Get(587950256)) { type = StringTable.Get(587950210); }
+        if (typeComboBox.Text == StringTable.Get(587950243)) { type = StringTable.Get(587949919); }
+        return type;
     }
-    public void tt(string type, string text) => SetFilter(type, text);
     public void SetFilter(string type, string text)
     {
         lock (syncLock)
@@ -126,22 +125,22 @@ public sealed class OutstandingOrdersForm2 : BaseForm
                         {
                             try
                             {
-                                int ind = i + 1; string[] parts = rows[i].Split(new char[] { '|' }); string orderId = parts[0].ToString(); string symbol = parts[1].ToString();
-                                int quantity = Convert.ToInt32(parts[2]); double rate = Convert.ToDouble(parts[3]); string side = parts[4].ToString(); string status = parts[5].ToString();
-                                string time = parts[6].ToString(); string token = parts[7].ToString(); string orderType = parts[8].ToString();
+                                int ind = i + 1; string[] parts = rows[i].Split(new char[] { '|' }); string status = parts[0]; string symbol = parts[1];
+                                int quantity = Convert.ToInt32(parts[2]); double rate = Convert.ToDouble(parts[3]); string side = parts[4]; string time = parts[5];
+                                string client = parts[6]; string orderId = parts[7]; string exchangeId = parts[8];
                                 grid[ind, StringTable.Get(587952303)] = symbol;
-                                grid[ind, StringTable.Get(587951964)] = time; grid[ind, StringTable.Get(587953802)] = quantity; grid[ind, StringTable.Get(587949937)] = rate; cellRange = grid.GetCellRange(ind, 0, ind, grid.Cols.Count - 1);
+                                grid[ind, StringTable.Get(587951964)] = client; grid[ind, StringTable.Get(587953802)] = quantity; grid[ind, StringTable.Get(587949937)] = rate; cellRange = grid.GetCellRange(ind, 0, ind, grid.Cols.Count - 1);
                                 if (side == StringTable.Get(587954944) || side == StringTable.Get(587955005) || side == StringTable.Get(587955145))
                                 { cellRange.Style = grid.Styles[StringTable.Get(587954944)]; }
                                 else { cellRange.Style = grid.Styles[StringTable.Get(587954954)]; }
                                 grid[ind, 0] = false;
-                                grid[ind, StringTable.Get(587949924)] = orderId;
+                                grid[ind, StringTable.Get(587949924)] = status;
                                 grid[ind, StringTable.Get(587951887)] = side;
-                                grid[ind, StringTable.Get(587952267)] = token;
-                                grid[ind, StringTable.Get(587952086)] = status;
-                                grid[ind, StringTable.Get(587949919)] = orderType;
+                                grid[ind, StringTable.Get(587952267)] = orderId;
+                                grid[ind, StringTable.Get(587952086)] = time;
+                                grid[ind, StringTable.Get(587949919)] = exchangeId;
                                 bool sells = side == StringTable.Get(587954954) || side == StringTable.Get(587955141); grid[ind, StringTable.Get(587951974)] = sells ? 0 : quantity; grid[ind, StringTable.Get(587951937)] = sells ? quantity : 0;
-                                grid[ind, StringTable.Get(587950438)] = time; grid[ind, StringTable.Get(587954788)] = owner.GetClientFirm(time); grid[ind, StringTable.Get(587952100)] = side == StringTable.Get(587955141) ? "S" : string.Empty;
+                                grid[ind, StringTable.Get(587950438)] = client; grid[ind, StringTable.Get(587954788)] = owner.GetClientFirm(client); grid[ind, StringTable.Get(587952100)] = side == StringTable.Get(587955141) ? "S" : string.Empty;
                             }
                             catch { }
                         }
@@ -165,23 +164,23 @@ public sealed class OutstandingOrdersForm2 : BaseForm
         {
             SetDefaultControls(symbolTextBox, searchButton); cancelButton.BackColor = searchButton.BackColor; cancelButton.ForeColor = searchButton.ForeColor;
             submitButton.BackColor = searchButton.BackColor; submitButton.ForeColor = searchButton.ForeColor; countLabel.Text = StringTable.Get(587951684);
-            typeComboBox.SelectedIndex = 0; grid.Cols[0].Style.Display = DisplayEnum.Stack; CreateStyles(Vtrade.Properties.Settings.Default.OutstandingFontSize); grid.Cols[0].AllowEditing = true;
+            typeComboBox.SelectedIndex = 0; grid.Cols[0].Style.Display = DisplayEnum.Stack; CreateStyles(Settings.Default.OutstandingFontSize); grid.Cols[0].AllowEditing = true;
             isLoaded = true;
         }
         RunSearch(null, null); symbolTextBox.Focus();
     }
-    public void CreateStyles(float a)
+    public void CreateStyles(float fontSize)
     {
-        cellStyle = grid.Styles.Add(StringTable.Get(587954954)); string b = cellStyle.Font.FontFamily.Name; cellStyle.BackColor = Color.FromArgb(227, 211, 162);
-        cellStyle.ForeColor = Color.FromArgb(126, 95, 1); cellStyle.Font = new Font(b, a, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.Get(587952053)); cellStyle.BackColor = Color.FromArgb(240, 230, 200);
-        cellStyle.ForeColor = Color.Black; cellStyle.Font = new Font(b, a, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.Get(587955141));
-        cellStyle.BackColor = Color.FromArgb(227, 211, 162); cellStyle.ForeColor = Color.FromArgb(126, 95, 1); cellStyle.Font = new Font(b, a, FontStyle.Bold);
+        cellStyle = grid.Styles.Add(StringTable.Get(587954954)); string fontName = cellStyle.Font.FontFamily.Name; cellStyle.BackColor = Color.FromArgb(227, 211, 162);
+        cellStyle.ForeColor = Color.FromArgb(126, 95, 1); cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.Get(587952053)); cellStyle.BackColor = Color.FromArgb(240, 230, 200);
+        cellStyle.ForeColor = Color.Black; cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.Get(587955141));
+        cellStyle.BackColor = Color.FromArgb(227, 211, 162); cellStyle.ForeColor = Color.FromArgb(126, 95, 1); cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
         cellStyle = grid.Styles.Add(StringTable.Get(587954944)); cellStyle.BackColor = Color.FromArgb(167, 220, 246); cellStyle.ForeColor = Color.FromArgb(9, 116, 168);
-        cellStyle.Font = new Font(b, a, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.Get(587952002)); cellStyle.BackColor = Color.FromArgb(190, 230, 250);
-        cellStyle.ForeColor = Color.Black; cellStyle.Font = new Font(b, a, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.Get(587955005));
-        cellStyle.BackColor = Color.FromArgb(167, 220, 246); cellStyle.ForeColor = Color.FromArgb(9, 116, 168); cellStyle.Font = new Font(b, a, FontStyle.Bold);
-        cellStyle = grid.Styles.Add(StringTable.Get(587951694)); cellStyle.ForeColor = Color.Black; cellStyle.BackColor = Color.LightGray; cellStyle.Font = new Font(b, a, FontStyle.Bold);
-        cellStyle = grid.Styles.Add(StringTable.Get(587951737)); cellStyle.ForeColor = Color.Black; cellStyle.BackColor = Color.LightGray; b = cellStyle.Font.FontFamily.Name; cellStyle.Font = new Font(b, a, FontStyle.Bold);
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.Get(587952002)); cellStyle.BackColor = Color.FromArgb(190, 230, 250);
+        cellStyle.ForeColor = Color.Black; cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold); cellStyle = grid.Styles.Add(StringTable.Get(587955005));
+        cellStyle.BackColor = Color.FromArgb(167, 220, 246); cellStyle.ForeColor = Color.FromArgb(9, 116, 168); cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = grid.Styles.Add(StringTable.Get(587951694)); cellStyle.ForeColor = Color.Black; cellStyle.BackColor = Color.LightGray; cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = grid.Styles.Add(StringTable.Get(587951737)); cellStyle.ForeColor = Color.Black; cellStyle.BackColor = Color.LightGray; fontName = cellStyle.Font.FontFamily.Name; cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
     }
     /// <summary>
     /// Order Modification
@@ -201,17 +200,17 @@ public sealed class OutstandingOrdersForm2 : BaseForm
                     if (ind > 0)
                     {
                         if (grid[ind, StringTable.Get(587953808)] == null || grid[ind, StringTable.Get(587953808)].ToString().Contains(StringTable.Get(587952263))) { return; }
-                        string rid = grid[ind, StringTable.Get(587953808)].ToString(); string sym = grid[ind, StringTable.Get(587951887)].ToString(); try { if ((grid[ind, StringTable.Get(587950345)].ToString() ?? string.Empty) != StringTable.Get(587953526)) { return; } }
+                        string symbol = grid[ind, StringTable.Get(587953808)].ToString(); string side = grid[ind, StringTable.Get(587951887)].ToString(); try { if ((grid[ind, StringTable.Get(587950345)].ToString() ?? string.Empty) != StringTable.Get(587953526)) { return; } }
                         catch { }
-                        string qty = grid[ind, StringTable.Get(587954788)].ToString(); grid[ind, StringTable.Get(587950438)].ToString(); string rate = grid[ind, StringTable.Get(587951897)].ToString();
-                        string si = grid[ind, StringTable.Get(587952312)].ToString(); if (si == StringTable.Get(587954968)) { return; } string tok = grid[ind, StringTable.Get(587952267)].ToString();
-                        grid[ind, StringTable.Get(587952100)].ToString(); string ex = StringTable.Get(587954968); grid[ind, StringTable.Get(587950438)].ToString();
-                        grid[ind, StringTable.Get(587951974)].ToString(); string ind1 = grid[ind, StringTable.Get(587953886)].ToString();
+                        string firm = grid[ind, StringTable.Get(587954788)].ToString(); grid[ind, StringTable.Get(587950438)].ToString(); string rate = grid[ind, StringTable.Get(587951897)].ToString();
+                        string exchangeId = grid[ind, StringTable.Get(587952312)].ToString(); if (exchangeId == StringTable.Get(587954968)) { return; } string orderId = grid[ind, StringTable.Get(587952267)].ToString();
+                        grid[ind, StringTable.Get(587952100)].ToString(); string quantity = StringTable.Get(587954968); grid[ind, StringTable.Get(587950438)].ToString();
+                        grid[ind, StringTable.Get(587951974)].ToString(); string price = grid[ind, StringTable.Get(587953886)].ToString();
                         if (grid[ind, StringTable.Get(587951887)].ToString() == StringTable.Get(587955141) || grid[ind, StringTable.Get(587951887)].ToString() == StringTable.Get(587954954))
-                        { grid[ind, StringTable.Get(587951937)].ToString(); ex = grid[ind, StringTable.Get(587951937)].ToString(); }
+                        { grid[ind, StringTable.Get(587951937)].ToString(); quantity = grid[ind, StringTable.Get(587951937)].ToString(); }
                         else if (grid[ind, StringTable.Get(587951887)].ToString() == StringTable.Get(587954944) || grid[ind, StringTable.Get(587951887)].ToString() == StringTable.Get(587955005))
-                        { grid[ind, StringTable.Get(587951974)].ToString(); ex = grid[ind, StringTable.Get(587951974)].ToString(); }
-                        owner.OrderTicket.oi(StringTable.Get(587950397), rid, sym, StringTable.Get(587950375), StringTable.Get(587953526), qty, si, tok, ind1, ex,
+                        { grid[ind, StringTable.Get(587951974)].ToString(); quantity = grid[ind, StringTable.Get(587951974)].ToString(); }
+                        owner.OrderTicket.ShowOutstandingOrder(StringTable.Get(587950397), symbol, side, StringTable.Get(587950375), StringTable.Get(587953526), firm, exchangeId, orderId, price, quantity,
                                      string.Empty, string.Empty, rate);
                         owner.ShowChild(owner.OrderTicket);
                     }
@@ -353,20 +352,20 @@ public sealed class OutstandingOrdersForm2 : BaseForm
                     {
                         if ((bool)grid[i, StringTable.Get(587951757)])
                         {
-                            string rid = grid[i, StringTable.Get(587953808)].ToString(); string sym = grid[i, StringTable.Get(587951887)].ToString(); string symbol = symbolTextBox.Text;
+                            string rowSymbol = grid[i, StringTable.Get(587953808)].ToString(); string side = grid[i, StringTable.Get(587951887)].ToString(); string symbol = symbolTextBox.Text;
                             double rate; double.TryParse(grid[i, StringTable.Get(587949929)].ToString(), out rate);
-                            double trval; double.TryParse(grid[i, StringTable.Get(587949854)].ToString(), out trval);
-                            string token = grid[i, StringTable.Get(587952267)].ToString(); string exch = grid[i, StringTable.Get(587949825)].ToString(); string users = grid[i, StringTable.Get(587953489)].ToString();
-                            string reqto = StringTable.Get(587951804); if (sym == StringTable.Get(587954944)) { reqto = StringTable.Get(587955187); }
-                            else if (sym == StringTable.Get(587954954)) { reqto = StringTable.Get(587955172); }
-                            else if (sym == StringTable.Get(587954976)) { reqto = StringTable.Get(587955181); }
-                            else if (sym == StringTable.Get(587955005)) { reqto = StringTable.Get(587955181); }
-                            else if (sym == StringTable.Get(587955159)) { reqto = StringTable.Get(587955187); }
-                            else if (sym == StringTable.Get(587955141)) { reqto = StringTable.Get(587955081); }
-                            else if (sym == StringTable.Get(587955145)) { reqto = StringTable.Get(587955122); }
-                            else { reqto = StringTable.Get(587955131); }
+                            double volume; double.TryParse(grid[i, StringTable.Get(587949854)].ToString(), out volume);
+                            string orderId = grid[i, StringTable.Get(587952267)].ToString(); string exchangeId = grid[i, StringTable.Get(587949825)].ToString(); string client = grid[i, StringTable.Get(587953489)].ToString();
+                            string sideCode = StringTable.Get(587951804); if (side == StringTable.Get(587954944)) { sideCode = StringTable.Get(587955187); }
+                            else if (side == StringTable.Get(587954954)) { sideCode = StringTable.Get(587955172); }
+                            else if (side == StringTable.Get(587954976)) { sideCode = StringTable.Get(587955181); }
+                            else if (side == StringTable.Get(587955005)) { sideCode = StringTable.Get(587955181); }
+                            else if (side == StringTable.Get(587955159)) { sideCode = StringTable.Get(587955187); }
+                            else if (side == StringTable.Get(587955141)) { sideCode = StringTable.Get(587955081); }
+                            else if (side == StringTable.Get(587955145)) { sideCode = StringTable.Get(587955122); }
+                            else { sideCode = StringTable.Get(587955131); }
                             owner.SendRequest(string.Format(StringTable.Get(587949878),
-                                SharedState.ProductName, reqto, users, rate, rid, trval, symbol, SharedState.UserName, token, exch)); System.Threading.Thread.Sleep(10);
+                                SharedState.ProductName, sideCode, client, rate, rowSymbol, volume, symbol, SharedState.UserName, orderId, exchangeId)); System.Threading.Thread.Sleep(10);
                         }
                     }
                     catch { }
@@ -382,7 +381,7 @@ public sealed class OutstandingOrdersForm2 : BaseForm
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void OnBeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
+    private void OnBeginPrint(object sender, PrintEventArgs e)
     {
         if (!grid.PrintParameters.PrintDocument.PrintController.IsPreview)
         {
@@ -422,7 +421,7 @@ public sealed class OutstandingOrdersForm2 : BaseForm
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void OnSymbolValidating(object sender, System.ComponentModel.CancelEventArgs e)
+    private void OnSymbolValidating(object sender, CancelEventArgs e)
     {
         string val;
         if (SharedState.TryParseCode(symbolTextBox.Text, out val))
@@ -455,13 +454,13 @@ public sealed class OutstandingOrdersForm2 : BaseForm
                     {
                         if ((bool)grid[i, StringTable.Get(587951757)])
                         {
-                            string rid = grid[i, StringTable.Get(587953808)].ToString(); grid[i, StringTable.Get(587951887)].ToString(); string qty = grid[i, StringTable.Get(587950055)].ToString();
+                            string symbol = grid[i, StringTable.Get(587953808)].ToString(); grid[i, StringTable.Get(587951887)].ToString(); string qty = grid[i, StringTable.Get(587950055)].ToString();
                             double rate; double.TryParse(grid[i, StringTable.Get(587949929)].ToString(), out rate);
-                            double trval; double.TryParse(grid[i, StringTable.Get(587949854)].ToString(), out trval);
-                            string token = grid[i, StringTable.Get(587952267)].ToString(); string exch = grid[i, StringTable.Get(587949825)].ToString(); string users = grid[i, StringTable.Get(587953489)].ToString();
-                            string reason = StringTable.Get(587955081);
+                            double volume; double.TryParse(grid[i, StringTable.Get(587949854)].ToString(), out volume);
+                            string orderId = grid[i, StringTable.Get(587952267)].ToString(); string exchangeId = grid[i, StringTable.Get(587949825)].ToString(); string client = grid[i, StringTable.Get(587953489)].ToString();
+                            string sideCode = StringTable.Get(587955081);
                             owner.SendRequest(string.Format(StringTable.Get(587949972),
-                                SharedState.ProductName, reason, users, rate, rid, trval, qty, SharedState.UserName, token, exch)); System.Threading.Thread.Sleep(10);
+                                SharedState.ProductName, sideCode, client, rate, symbol, volume, qty, SharedState.UserName, orderId, exchangeId)); System.Threading.Thread.Sleep(10);
                         }
                     }
                     catch { }
@@ -522,7 +521,7 @@ public sealed class OutstandingOrdersForm2 : BaseForm
         symbolLabel.Size = new Size(68, 13); symbolLabel.TabIndex = 8; symbolLabel.Text = StringTable.Get(587949594); symbolTextBox.CharacterCasing = CharacterCasing.Upper;
         symbolTextBox.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0))); symbolTextBox.Location = new Point(77, 19); symbolTextBox.Name = StringTable.Get(587950847);
         symbolTextBox.Size = new Size(60, 20); symbolTextBox.TabIndex = 2; symbolTextBox.Enter += new EventHandler(OnTextEnter); symbolTextBox.KeyPress += new KeyPressEventHandler(OnKeyPress);
-        symbolTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnSymbolValidating); cancelButton.BackColor = Color.Transparent; cancelButton.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
+        symbolTextBox.Validating += new CancelEventHandler(OnSymbolValidating); cancelButton.BackColor = Color.Transparent; cancelButton.Font = new Font(StringTable.Get(587955765), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
         cancelButton.Location = new Point(143, 17); cancelButton.Name = StringTable.Get(587950712); cancelButton.Size = new Size(61, 23); cancelButton.TabIndex = 12; cancelButton.Text = StringTable.Get(587954096);
         cancelButton.UseVisualStyleBackColor = false; cancelButton.Click += new EventHandler(CancelSelectedOrders); submitPanel.BackColor = SystemColors.Control; submitPanel.Controls.Add(this.submitLabel);
         submitPanel.Controls.Add(this.submitButton); submitPanel.Dock = DockStyle.Right; submitPanel.Location = new Point(341, 0); submitPanel.Name = StringTable.Get(587949579); submitPanel.Size = new Size(342, 50);

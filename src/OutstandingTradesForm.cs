@@ -501,7 +501,7 @@ public sealed partial class OutstandingTradesForm : BaseForm
                     pk = flexGrid1[r, "TradeQty"].ToString();
                 }
 
-                owner.OrderTicket.logon(StringTable.Get(587954295), symname, orderType, StringTable.Get(587935455), StringTable.Get(587953526), Firm, exchResponse, exorderid, price, pk, exch, broker);
+                owner.OrderTicket.ShowOrderToChange(StringTable.Get(587954295), symname, orderType, StringTable.Get(587935455), StringTable.Get(587953526), Firm, exchResponse, exorderid, price, pk, exch, broker);
                 owner.ShowOrderTicket();
             }
         }
@@ -556,9 +556,9 @@ public sealed partial class OutstandingTradesForm : BaseForm
                     }
 
                     if (flag == StringTable.Get(587952026))
-                        owner.OrderTicket.logon(StringTable.Get(587954303), symname, orderType, StringTable.Get(587982037), StringTable.Get(587953526), Firm, exchResponse, exorderid, price, qty, exch, broker, flag);
+                        owner.OrderTicket.ShowOrderToChange(StringTable.Get(587954303), symname, orderType, StringTable.Get(587982037), StringTable.Get(587953526), Firm, exchResponse, exorderid, price, qty, exch, broker, flag);
                     else
-                        owner.OrderTicket.logon(StringTable.Get(587954303), symname, orderType, StringTable.Get(587935276), StringTable.Get(587953526), Firm, exchResponse, exorderid, price, qty, exch, broker, flag);
+                        owner.OrderTicket.ShowOrderToChange(StringTable.Get(587954303), symname, orderType, StringTable.Get(587935276), StringTable.Get(587953526), Firm, exchResponse, exorderid, price, qty, exch, broker, flag);
 
                     owner.ShowOrderTicket();
                     return;

@@ -675,7 +675,7 @@ public sealed class MessageLogForm : BaseForm
                     return;
                 }
 
-                owner.OrderTicket.bms("B", vade, ayarla, StringTable.Get(587935276), ips, tip, client, dur, pricest, prce.ToString("f4"), msgiid, islem);
+                owner.OrderTicket.ShowClientOrder("B", vade, ayarla, StringTable.Get(587935276), ips, tip, client, dur, pricest, prce.ToString("f4"), msgiid, islem);
 
                 owner.ShowOrderTicket();
             }
@@ -736,7 +736,7 @@ public sealed class MessageLogForm : BaseForm
                 else if (data[16] == StringTable.Get(587935268))
                     ips = "C";
 
-                owner.OrderTicket.bms("BD", vade, ayarla, StringTable.Get(587935455), ips, tip, client, dur, pricest, prce.ToString("f4"), msgiid, islem);
+                owner.OrderTicket.ShowClientOrder("BD", vade, ayarla, StringTable.Get(587935455), ips, tip, client, dur, pricest, prce.ToString("f4"), msgiid, islem);
 
                 owner.ShowOrderTicket();
             }

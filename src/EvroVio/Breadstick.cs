@@ -1324,7 +1324,7 @@ public sealed class TradelogForm : BaseForm
 				{
 					string stockNo = grid[row, name].ToString();
 					owner.ShowOrderList(true);
-					owner.OrderList.tt(name, stockNo);
+					owner.OrderList.SetFilter(name, stockNo);
 				}
 			}
 			catch
@@ -1353,7 +1353,7 @@ public sealed class TradelogForm : BaseForm
 				{
 					string stockNo = grid[row, name].ToString();
 					owner.ShowOrderList(false);
-					owner.OrderList.tt(name, stockNo);
+					owner.OrderList.SetFilter(name, stockNo);
 				}
 			}
 		}

@@ -393,7 +393,7 @@ public sealed class PriceGridForm2 : BaseForm
                 string side = array[7];
                 string text6 = text3;
                 MainForm.SessionLog.WriteFormatted(text5, new object[0]);
-                this.owner.OrderTicket.SendOrderMessage("Module", senderCompID, text5, "Pending", "Unknown", targetCompID, account, id, text6, num5.ToString("#,###,###"), text4, side);
+                this.owner.OrderTicket.ShowOwnOrder("Module", senderCompID, text5, "Pending", "Unknown", targetCompID, account, id, text6, num5.ToString("#,###,###"), text4, side);
                 this.owner.ShowOrderTicket();
             }
         }
@@ -436,7 +436,7 @@ public sealed class PriceGridForm2 : BaseForm
                     double.TryParse(text, out num);
                     string text9 = array[7];
                     string text10 = text2;
-                    this.owner.OrderTicket.SendOrderMessage("Cancel", text4, text5, "Cancelled", "Unknown", text6, text7, text8, text10, text, text3, text9);
+                    this.owner.OrderTicket.ShowOwnOrder("Cancel", text4, text5, "Cancelled", "Unknown", text6, text7, text8, text10, text, text3, text9);
                     this.owner.ShowOrderTicket();
                 }
             }

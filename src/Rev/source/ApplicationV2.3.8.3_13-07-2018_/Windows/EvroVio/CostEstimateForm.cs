@@ -359,7 +359,7 @@ public sealed class CostEstimateForm : BaseForm
 				string symbol = summaryGrid[summaryGrid.Row, 0].ToString();
 				string script = scriptTextBox.Text;
 				string quantity = (Convert.ToInt32(summaryGrid[summaryGrid.Row, StringTable.Get(587938654)]) - Convert.ToInt32(summaryGrid[summaryGrid.Row, StringTable.Get(587939576)]) - Convert.ToInt32(summaryGrid[summaryGrid.Row, StringTable.Get(587948359)])).ToString();
-				owner.OrderTicket.bms(StringTable.Get(587954960), symbol, StringTable.Get(587954954), StringTable.Get(587938636), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, quantity, script, string.Empty);
+				owner.OrderTicket.ShowClientOrder(StringTable.Get(587954960), symbol, StringTable.Get(587954954), StringTable.Get(587938636), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, quantity, script, string.Empty);
 				owner.ShowOrderTicket();
 			}
 		}
@@ -569,11 +569,11 @@ public sealed class CostEstimateForm : BaseForm
 			if (value.StartsWith(StringTable.Get(587955988)))
 			{
 				value = value.Replace(StringTable.Get(587955988), string.Empty);
-				owner.OrderTicket.bms(StringTable.Get(587954960), symbol, StringTable.Get(587954944), StringTable.Get(587938701), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, value, script, string.Empty);
+				owner.OrderTicket.ShowClientOrder(StringTable.Get(587954960), symbol, StringTable.Get(587954944), StringTable.Get(587938701), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, value, script, string.Empty);
 			}
 			else
 			{
-				owner.OrderTicket.bms(StringTable.Get(587954960), symbol, StringTable.Get(587954954), StringTable.Get(587938636), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, value, script, string.Empty);
+				owner.OrderTicket.ShowClientOrder(StringTable.Get(587954960), symbol, StringTable.Get(587954954), StringTable.Get(587938636), StringTable.Get(587953526), string.Empty, string.Empty, string.Empty, string.Empty, value, script, string.Empty);
 			}
 			owner.ShowOrderTicket();
 		}
