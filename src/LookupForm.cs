@@ -48,22 +48,22 @@ public sealed class LookupForm : BaseForm
 
     private Label lblStatus;
 
-    public LookupForm(MainForm fv)
+    public LookupForm(MainForm mainForm)
     {
-        this.owner = fv;
+        this.owner = mainForm;
         this.InitializeComponent();
     }
 
-    public void ApplyQuote(string tex)
+    public void ShowPositionValue(string reply)
     {
-        string[] strArrays = tex.Split(new char[] { '\u007C' });
+        string[] fields = reply.Split(new char[] { '\u007C' });
         object obj = this.syncLock;
         Monitor.Enter(obj);
         try
         {
             this.cmbTerminal.Items.Clear();
             this.cmbTerminal.Text = string.Empty;
-            double.TryParse(strArrays[0], out this.positionValue);
+            double.TryParse(fields[0], out this.positionValue);
             this.txtPositionValue.Text = this.positionValue.ToString("N8");
             if (this.positionValue > 999.99)
             {
@@ -73,17 +73,17 @@ public sealed class LookupForm : BaseForm
             {
                 this.txtAvgPrice.Text = "-";
             }
-            if (strArrays[1] == "Y")
+            if (fields[1] == "Y")
             {
                 this.cmbTerminal.Items.Add("Add To Account");
             }
-            if (strArrays[2] == "Y")
+            if (fields[2] == "Y")
             {
                 this.cmbTerminal.Items.Add("Place Order");
             }
-            for (int i = 3; i < (int)strArrays.Length; i++)
+            for (int i = 3; i < fields.Length; i++)
             {
-                this.cmbTerminal.Items.Add("Select Market " + strArrays[i]);
+                this.cmbTerminal.Items.Add("Select Market " + fields[i]);
             }
         }
         finally
@@ -92,28 +92,28 @@ public sealed class LookupForm : BaseForm
         }
     }
 
-    public void FillGrid(string tex)
+    public void FillGrid(string reply)
     {
-        string[] strArrays = tex.Split(new char[] { '*' });
+        string[] records = reply.Split(new char[] { '*' });
         object obj = this.syncLock;
         Monitor.Enter(obj);
         try
         {
-            this.grdPositions.Rows.Count = (int)strArrays.Length;
-            for (int i = 0; i < (int)strArrays.Length - 1; i++)
+            this.grdPositions.Rows.Count = records.Length;
+            for (int i = 0; i < records.Length - 1; i++)
             {
-                int num = i + 1;
+                int row = i + 1;
                 try
                 {
-                    string[] strArrays1 = strArrays[i].Split(new char[] { '\u007C' });
-                    this.grdPositions[num, "TICKER"] = strArrays1[0];
-                    string str = "";
-                    string empty = "";
-                    SharedState.TryParseSymbol(strArrays1[0], out str, out empty);
-                    this.grdPositions[num, "Currency"] = empty;
-                    this.grdPositions[num, "QTY"] = strArrays1[1];
-                    this.grdPositions[num, "Value"] = strArrays1[2];
-                    this.grdPositions[num, "NPL"] = strArrays1[3];
+                    string[] fields = records[i].Split(new char[] { '\u007C' });
+                    this.grdPositions[row, "TICKER"] = fields[0];
+                    string symbol = "";
+                    string name = "";
+                    SharedState.TryParseSymbol(fields[0], out symbol, out name);
+                    this.grdPositions[row, "Currency"] = name;
+                    this.grdPositions[row, "QTY"] = fields[1];
+                    this.grdPositions[row, "Value"] = fields[2];
+                    this.grdPositions[row, "NPL"] = fields[3];
                 }
                 catch (Exception)
                 {
@@ -126,19 +126,18 @@ public sealed class LookupForm : BaseForm
         }
     }
 
-    private void btnGetPositionValue_Click(object w, EventArgs v)
+    private void btnGetPositionValue_Click(object sender, EventArgs e)
     {
         this.txtTicker.Text = this.txtTicker.Text.Trim();
         this.lblStatus.Text = string.Empty;
         this.lblTickerName.Text = string.Empty;
-        string str = "";
-        string str1 = "";
-        if (SharedState.TryParseSymbol(this.txtTicker.Text, out str1, out str))
+        string name = "";
+        string symbol = "";
+        if (SharedState.TryParseSymbol(this.txtTicker.Text, out symbol, out name))
         {
-            this.txtTicker.Text = str1;
-            this.lblTickerName.Text = str;
-            object text = this.txtTicker.Text;
-            this.owner.SendRequest(string.Format("21*{0}", text));
+            this.txtTicker.Text = symbol;
+            this.lblTickerName.Text = name;
+            this.owner.SendRequest(string.Format("21*{0}", this.txtTicker.Text));
         }
         else
         {
@@ -147,26 +146,23 @@ public sealed class LookupForm : BaseForm
         }
     }
 
-    private void btnPlaceOrder_Click(object u, EventArgs t)
+    private void btnPlaceOrder_Click(object sender, EventArgs e)
     {
         if (this.cmbTerminal.SelectedIndex >= 0)
         {
             this.txtTicker.Text = this.txtTicker.Text.Trim();
             this.lblTickerName.Text = string.Empty;
-            double num = 0;
-            double.TryParse(this.txtQuantity.Text, out num);
-            if (this.positionValue >= num && num >= 1000)
+            double quantity = 0;
+            double.TryParse(this.txtQuantity.Text, out quantity);
+            if (this.positionValue >= quantity && quantity >= 1000)
             {
-                string str = "";
-                string str1 = "";
-                if (SharedState.TryParseSymbol(this.txtTicker.Text, out str1, out str))
+                string name = "";
+                string symbol = "";
+                if (SharedState.TryParseSymbol(this.txtTicker.Text, out symbol, out name))
                 {
-                    this.txtTicker.Text = str1;
-                    this.lblTickerName.Text = str;
-                    object text = this.txtTicker.Text;
-                    string str2 = this.txtQuantity.Text;
-                    object text1 = this.cmbTerminal.Text;
-                    this.owner.SendRequest(string.Format("17*{0}*{1}*{2}", new object[] { text, str2, text1 }));
+                    this.txtTicker.Text = symbol;
+                    this.lblTickerName.Text = name;
+                    this.owner.SendRequest(string.Format("17*{0}*{1}*{2}", new object[] { this.txtTicker.Text, this.txtQuantity.Text, this.cmbTerminal.Text }));
                     this.owner.SendRequest("01*");
                     this.lblStatus.Text = "WAITING";
                 }
@@ -187,18 +183,17 @@ public sealed class LookupForm : BaseForm
         }
     }
 
-    private void btnRefresh_Click(object ta, EventArgs sze)
+    private void btnRefresh_Click(object sender, EventArgs e)
     {
         this.txtTicker.Text = this.txtTicker.Text.Trim();
         this.lblTickerName.Text = string.Empty;
-        string str = "";
-        string str1 = "";
-        if (SharedState.TryParseSymbol(this.txtTicker.Text, out str1, out str))
+        string name = "";
+        string symbol = "";
+        if (SharedState.TryParseSymbol(this.txtTicker.Text, out symbol, out name))
         {
-            this.txtTicker.Text = str1;
-            this.lblTickerName.Text = str;
-            object text = this.txtTicker.Text;
-            this.owner.SendRequest(string.Format("19*{0}", text));
+            this.txtTicker.Text = symbol;
+            this.lblTickerName.Text = name;
+            this.owner.SendRequest(string.Format("19*{0}", this.txtTicker.Text));
             this.owner.SendRequest("01*");
         }
         else
@@ -208,7 +203,7 @@ public sealed class LookupForm : BaseForm
         }
     }
 
-    private void LookupForm_Load(object rz, EventArgs qz)
+    private void LookupForm_Load(object sender, EventArgs e)
     {
         this.SetDefaultControls(this.txtTicker, this.btnGetPositionValue);
         this.btnPlaceOrder.BackColor = this.btnGetPositionValue.BackColor;
@@ -218,54 +213,54 @@ public sealed class LookupForm : BaseForm
         this.owner.SendRequest("01*");
     }
 
-    private void LookupForm_Paint(object px, PaintEventArgs ox)
+    private void LookupForm_Paint(object sender, PaintEventArgs e)
     {
-        MainForm.PaintBackground(px, ox);
+        MainForm.PaintBackground(sender, e);
     }
 
-    private void txtTicker_KeyPress(object wx, KeyPressEventArgs vx)
+    private void txtTicker_KeyPress(object sender, KeyPressEventArgs e)
     {
         this.cmbTerminal.Items.Clear();
         this.cmbTerminal.Text = string.Empty;
-        if (vx.KeyChar == '\r' && this.btnGetPositionValue.Enabled)
+        if (e.KeyChar == '\r' && this.btnGetPositionValue.Enabled)
         {
             this.btnGetPositionValue_Click(null, null);
         }
-        if (vx.KeyChar >= 'A' && vx.KeyChar <= 'Z' || vx.KeyChar >= 'a' && vx.KeyChar <= 'z' || vx.KeyChar >= '0' && vx.KeyChar <= '9' || vx.KeyChar == '\b' || vx.KeyChar == '-' || vx.KeyChar == '\\' || vx.KeyChar == '/')
+        if (e.KeyChar >= 'A' && e.KeyChar <= 'Z' || e.KeyChar >= 'a' && e.KeyChar <= 'z' || e.KeyChar >= '0' && e.KeyChar <= '9' || e.KeyChar == '\b' || e.KeyChar == '-' || e.KeyChar == '\\' || e.KeyChar == '/')
         {
-            vx.Handled = false;
+            e.Handled = false;
             this.lblTickerName.Text = string.Empty;
             return;
         }
-        vx.Handled = true;
+        e.Handled = true;
     }
 
-    private void txtQuantity_KeyPress(object uz, KeyPressEventArgs tz)
+    private void txtQuantity_KeyPress(object sender, KeyPressEventArgs e)
     {
-        if (tz.KeyChar == '\r')
+        if (e.KeyChar == '\r')
         {
             this.btnPlaceOrder.Focus();
         }
-        if (tz.KeyChar >= '0' && tz.KeyChar <= '9' || tz.KeyChar == '\b')
+        if (e.KeyChar >= '0' && e.KeyChar <= '9' || e.KeyChar == '\b')
         {
-            tz.Handled = false;
+            e.Handled = false;
             this.lblTickerName.Text = string.Empty;
             return;
         }
-        tz.Handled = true;
+        e.Handled = true;
     }
 
-    private void pnlCenter_Paint(object tz, PaintEventArgs sz)
+    private void pnlCenter_Paint(object sender, PaintEventArgs e)
     {
     }
 
-    protected override void Dispose(bool sz)
+    protected override void Dispose(bool disposing)
     {
-        if (sz && this.components != null)
+        if (disposing && this.components != null)
         {
             this.components.Dispose();
         }
-        base.Dispose(sz);
+        base.Dispose(disposing);
     }
 
     private void InitializeComponent()

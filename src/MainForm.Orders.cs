@@ -194,7 +194,7 @@ public sealed partial class MainForm
 				OpenScreen<OrderTicketForm>()?.ShowReply(payload);
 				break;
 			case "POSVALUE":
-				OpenScreen<LookupForm>()?.ApplyQuote(payload);
+				OpenScreen<LookupForm>()?.ShowPositionValue(payload);
 				break;
 			case "POSITIONS":
 				OpenScreen<LookupForm>()?.FillGrid(payload);
