@@ -5,34 +5,34 @@ using C1.Win.C1FlexGrid;
 public sealed partial class OutstandingTradesForm : BaseForm
 {
     private IContainer components;
-    private C1FlexGrid flexGrid1;
+    private C1FlexGrid ordersGrid;
     private System.Windows.Forms.Panel panelHome6;
+    private System.Windows.Forms.TextBox txtClOrdId;
     private System.Windows.Forms.TextBox txtFirm;
-    private System.Windows.Forms.TextBox txtClordId;
-    private System.Windows.Forms.TextBox txtSide;
+    private System.Windows.Forms.TextBox txtAccount;
     private System.Windows.Forms.TextBox txtSymbol;
     private System.Windows.Forms.Button btnSearch;
     private System.Windows.Forms.Label label6;
-    private System.Windows.Forms.ComboBox cmbStatus;
+    private System.Windows.Forms.ComboBox cmbBoard;
     private System.Windows.Forms.Label label3;
     private System.Windows.Forms.Label label2;
     private System.Windows.Forms.Label label1;
     private System.Windows.Forms.Label label4;
     private System.Windows.Forms.Label lblTotal;
-    private System.Windows.Forms.CheckBox ckhFind;
+    private System.Windows.Forms.CheckBox chkSelectAll;
     private System.Windows.Forms.Label label13;
     private System.Windows.Forms.TextBox txtTrdMachID;
     private System.Windows.Forms.PrintPreviewDialog printPreviewDialog1;
     private System.Drawing.Printing.PrintDocument pdToPrint;
-    private System.Windows.Forms.Button btnsaveformat;
-    private System.Windows.Forms.Button btnClear;
+    private System.Windows.Forms.Button btnCancel;
+    private System.Windows.Forms.Button btnExport;
     private System.Windows.Forms.Button btnprint;
     private System.Windows.Forms.CheckBox chkActive;
-    private System.Windows.Forms.CheckBox chkTradePage;
-    private System.Windows.Forms.CheckBox chksell;
-    private System.Windows.Forms.CheckBox chkbuy;
+    private System.Windows.Forms.CheckBox chkBuy;
+    private System.Windows.Forms.CheckBox chkShort;
+    private System.Windows.Forms.CheckBox chkSell;
     private System.Windows.Forms.Button btnpocheck;
-    private System.Windows.Forms.CheckBox chkTrdaeSD;
+    private System.Windows.Forms.CheckBox chkMts;
 
     protected override void Dispose(bool disposing)
     {
@@ -46,17 +46,17 @@ public sealed partial class OutstandingTradesForm : BaseForm
     private void InitializeComponent()
     {
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OutstandingTradesForm));
-        this.flexGrid1 = new C1.Win.C1FlexGrid.C1FlexGrid();
+        this.ordersGrid = new C1.Win.C1FlexGrid.C1FlexGrid();
         this.panelHome6 = new System.Windows.Forms.Panel();
-        this.chkTrdaeSD = new System.Windows.Forms.CheckBox();
+        this.chkMts = new System.Windows.Forms.CheckBox();
         this.btnpocheck = new System.Windows.Forms.Button();
-        this.chksell = new System.Windows.Forms.CheckBox();
-        this.chkbuy = new System.Windows.Forms.CheckBox();
+        this.chkShort = new System.Windows.Forms.CheckBox();
+        this.chkSell = new System.Windows.Forms.CheckBox();
         this.chkActive = new System.Windows.Forms.CheckBox();
-        this.chkTradePage = new System.Windows.Forms.CheckBox();
+        this.chkBuy = new System.Windows.Forms.CheckBox();
         this.btnprint = new System.Windows.Forms.Button();
-        this.btnClear = new System.Windows.Forms.Button();
-        this.btnsaveformat = new System.Windows.Forms.Button();
+        this.btnExport = new System.Windows.Forms.Button();
+        this.btnCancel = new System.Windows.Forms.Button();
         this.label13 = new System.Windows.Forms.Label();
         this.txtTrdMachID = new System.Windows.Forms.TextBox();
         this.lblTotal = new System.Windows.Forms.Label();
@@ -65,54 +65,54 @@ public sealed partial class OutstandingTradesForm : BaseForm
         this.label1 = new System.Windows.Forms.Label();
         this.label4 = new System.Windows.Forms.Label();
         this.label6 = new System.Windows.Forms.Label();
-        this.cmbStatus = new System.Windows.Forms.ComboBox();
+        this.cmbBoard = new System.Windows.Forms.ComboBox();
+        this.txtClOrdId = new System.Windows.Forms.TextBox();
         this.txtFirm = new System.Windows.Forms.TextBox();
-        this.txtClordId = new System.Windows.Forms.TextBox();
-        this.txtSide = new System.Windows.Forms.TextBox();
+        this.txtAccount = new System.Windows.Forms.TextBox();
         this.txtSymbol = new System.Windows.Forms.TextBox();
         this.btnSearch = new System.Windows.Forms.Button();
-        this.ckhFind = new System.Windows.Forms.CheckBox();
+        this.chkSelectAll = new System.Windows.Forms.CheckBox();
         this.printPreviewDialog1 = new System.Windows.Forms.PrintPreviewDialog();
         this.pdToPrint = new System.Drawing.Printing.PrintDocument();
-        ((System.ComponentModel.ISupportInitialize)(this.flexGrid1)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.ordersGrid)).BeginInit();
         this.panelHome6.SuspendLayout();
         this.SuspendLayout();
         // 
-        // flexGrid1
+        // ordersGrid
         // 
-        this.flexGrid1.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.None;
-        this.flexGrid1.BackColor = System.Drawing.SystemColors.HighlightText;
-        this.flexGrid1.ColumnInfo = resources.GetString("flexGrid1.ColumnInfo");
-        this.flexGrid1.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.flexGrid1.ExtendLastCol = true;
-        this.flexGrid1.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.Heavy;
-        this.flexGrid1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.flexGrid1.ForeColor = System.Drawing.SystemColors.WindowText;
-        this.flexGrid1.HighLight = C1.Win.C1FlexGrid.HighLightEnum.Always;
-        this.flexGrid1.Location = new System.Drawing.Point(0, 41);
-        this.flexGrid1.Name = "flexGrid1";
-        this.flexGrid1.Rows.Count = 1;
-        this.flexGrid1.ScrollTips = true;
-        this.flexGrid1.ShowCursor = true;
-        this.flexGrid1.Size = new System.Drawing.Size(911, 459);
-        this.flexGrid1.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString("flexGrid1.Styles"));
-        this.flexGrid1.TabIndex = 15;
-        this.flexGrid1.AfterSort += new C1.Win.C1FlexGrid.SortColEventHandler(this.OnAfterSort);
-        this.flexGrid1.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.flexGrid1_BeginPrint);
-        this.flexGrid1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.flexGrid1_MouseClick);
-        this.flexGrid1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.flexGrid1_MouseDoubleClick);
+        this.ordersGrid.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.None;
+        this.ordersGrid.BackColor = System.Drawing.SystemColors.HighlightText;
+        this.ordersGrid.ColumnInfo = resources.GetString("ordersGrid.ColumnInfo");
+        this.ordersGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.ordersGrid.ExtendLastCol = true;
+        this.ordersGrid.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.Heavy;
+        this.ordersGrid.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.ordersGrid.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.ordersGrid.HighLight = C1.Win.C1FlexGrid.HighLightEnum.Always;
+        this.ordersGrid.Location = new System.Drawing.Point(0, 41);
+        this.ordersGrid.Name = "ordersGrid";
+        this.ordersGrid.Rows.Count = 1;
+        this.ordersGrid.ScrollTips = true;
+        this.ordersGrid.ShowCursor = true;
+        this.ordersGrid.Size = new System.Drawing.Size(911, 459);
+        this.ordersGrid.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString("ordersGrid.Styles"));
+        this.ordersGrid.TabIndex = 15;
+        this.ordersGrid.AfterSort += new C1.Win.C1FlexGrid.SortColEventHandler(this.OnAfterSort);
+        this.ordersGrid.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.ordersGrid_BeginPrint);
+        this.ordersGrid.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ordersGrid_MouseClick);
+        this.ordersGrid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.ordersGrid_MouseDoubleClick);
         // 
         // panelHome6
         // 
-        this.panelHome6.Controls.Add(this.chkTrdaeSD);
+        this.panelHome6.Controls.Add(this.chkMts);
         this.panelHome6.Controls.Add(this.btnpocheck);
-        this.panelHome6.Controls.Add(this.chksell);
-        this.panelHome6.Controls.Add(this.chkbuy);
+        this.panelHome6.Controls.Add(this.chkShort);
+        this.panelHome6.Controls.Add(this.chkSell);
         this.panelHome6.Controls.Add(this.chkActive);
-        this.panelHome6.Controls.Add(this.chkTradePage);
+        this.panelHome6.Controls.Add(this.chkBuy);
         this.panelHome6.Controls.Add(this.btnprint);
-        this.panelHome6.Controls.Add(this.btnClear);
-        this.panelHome6.Controls.Add(this.btnsaveformat);
+        this.panelHome6.Controls.Add(this.btnExport);
+        this.panelHome6.Controls.Add(this.btnCancel);
         this.panelHome6.Controls.Add(this.label13);
         this.panelHome6.Controls.Add(this.txtTrdMachID);
         this.panelHome6.Controls.Add(this.lblTotal);
@@ -121,10 +121,10 @@ public sealed partial class OutstandingTradesForm : BaseForm
         this.panelHome6.Controls.Add(this.label1);
         this.panelHome6.Controls.Add(this.label4);
         this.panelHome6.Controls.Add(this.label6);
-        this.panelHome6.Controls.Add(this.cmbStatus);
+        this.panelHome6.Controls.Add(this.cmbBoard);
+        this.panelHome6.Controls.Add(this.txtClOrdId);
         this.panelHome6.Controls.Add(this.txtFirm);
-        this.panelHome6.Controls.Add(this.txtClordId);
-        this.panelHome6.Controls.Add(this.txtSide);
+        this.panelHome6.Controls.Add(this.txtAccount);
         this.panelHome6.Controls.Add(this.txtSymbol);
         this.panelHome6.Controls.Add(this.btnSearch);
         this.panelHome6.Dock = System.Windows.Forms.DockStyle.Top;
@@ -134,20 +134,20 @@ public sealed partial class OutstandingTradesForm : BaseForm
         this.panelHome6.TabIndex = 17;
         this.panelHome6.Paint += new System.Windows.Forms.PaintEventHandler(this.panelHome6_Paint);
         // 
-        // chkTrdaeSD
+        // chkMts
         // 
-        this.chkTrdaeSD.AutoSize = true;
-        this.chkTrdaeSD.BackColor = System.Drawing.Color.Transparent;
-        this.chkTrdaeSD.Checked = true;
-        this.chkTrdaeSD.CheckState = System.Windows.Forms.CheckState.Checked;
-        this.chkTrdaeSD.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.chkTrdaeSD.ForeColor = System.Drawing.Color.Blue;
-        this.chkTrdaeSD.Location = new System.Drawing.Point(398, 22);
-        this.chkTrdaeSD.Name = "chkTrdaeSD";
-        this.chkTrdaeSD.Size = new System.Drawing.Size(51, 17);
-        this.chkTrdaeSD.TabIndex = 18;
-        this.chkTrdaeSD.Text = StringTable.Get(587955145);
-        this.chkTrdaeSD.UseVisualStyleBackColor = false;
+        this.chkMts.AutoSize = true;
+        this.chkMts.BackColor = System.Drawing.Color.Transparent;
+        this.chkMts.Checked = true;
+        this.chkMts.CheckState = System.Windows.Forms.CheckState.Checked;
+        this.chkMts.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.chkMts.ForeColor = System.Drawing.Color.Blue;
+        this.chkMts.Location = new System.Drawing.Point(398, 22);
+        this.chkMts.Name = "chkMts";
+        this.chkMts.Size = new System.Drawing.Size(51, 17);
+        this.chkMts.TabIndex = 18;
+        this.chkMts.Text = StringTable.Get(587955145);
+        this.chkMts.UseVisualStyleBackColor = false;
         // 
         // btnpocheck
         // 
@@ -162,35 +162,35 @@ public sealed partial class OutstandingTradesForm : BaseForm
         this.btnpocheck.Visible = false;
         this.btnpocheck.Click += new System.EventHandler(this.btnpocheck_Click);
         // 
-        // chksell
+        // chkShort
         // 
-        this.chksell.AutoSize = true;
-        this.chksell.BackColor = System.Drawing.Color.Transparent;
-        this.chksell.Checked = true;
-        this.chksell.CheckState = System.Windows.Forms.CheckState.Checked;
-        this.chksell.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.chksell.ForeColor = System.Drawing.Color.OrangeRed;
-        this.chksell.Location = new System.Drawing.Point(450, 21);
-        this.chksell.Name = "chksell";
-        this.chksell.Size = new System.Drawing.Size(56, 17);
-        this.chksell.TabIndex = 10;
-        this.chksell.Text = StringTable.Get(587950517);
-        this.chksell.UseVisualStyleBackColor = false;
+        this.chkShort.AutoSize = true;
+        this.chkShort.BackColor = System.Drawing.Color.Transparent;
+        this.chkShort.Checked = true;
+        this.chkShort.CheckState = System.Windows.Forms.CheckState.Checked;
+        this.chkShort.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.chkShort.ForeColor = System.Drawing.Color.OrangeRed;
+        this.chkShort.Location = new System.Drawing.Point(450, 21);
+        this.chkShort.Name = "chkShort";
+        this.chkShort.Size = new System.Drawing.Size(56, 17);
+        this.chkShort.TabIndex = 10;
+        this.chkShort.Text = StringTable.Get(587950517);
+        this.chkShort.UseVisualStyleBackColor = false;
         // 
-        // chkbuy
+        // chkSell
         // 
-        this.chkbuy.AutoSize = true;
-        this.chkbuy.BackColor = System.Drawing.Color.Transparent;
-        this.chkbuy.Checked = true;
-        this.chkbuy.CheckState = System.Windows.Forms.CheckState.Checked;
-        this.chkbuy.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.chkbuy.ForeColor = System.Drawing.Color.OrangeRed;
-        this.chkbuy.Location = new System.Drawing.Point(450, 3);
-        this.chkbuy.Name = "chkbuy";
-        this.chkbuy.Size = new System.Drawing.Size(47, 17);
-        this.chkbuy.TabIndex = 9;
-        this.chkbuy.Text = StringTable.Get(587950976);
-        this.chkbuy.UseVisualStyleBackColor = false;
+        this.chkSell.AutoSize = true;
+        this.chkSell.BackColor = System.Drawing.Color.Transparent;
+        this.chkSell.Checked = true;
+        this.chkSell.CheckState = System.Windows.Forms.CheckState.Checked;
+        this.chkSell.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.chkSell.ForeColor = System.Drawing.Color.OrangeRed;
+        this.chkSell.Location = new System.Drawing.Point(450, 3);
+        this.chkSell.Name = "chkSell";
+        this.chkSell.Size = new System.Drawing.Size(47, 17);
+        this.chkSell.TabIndex = 9;
+        this.chkSell.Text = StringTable.Get(587950976);
+        this.chkSell.UseVisualStyleBackColor = false;
         // 
         // chkActive
         // 
@@ -207,20 +207,20 @@ public sealed partial class OutstandingTradesForm : BaseForm
         this.chkActive.Text = "ACTIVE";
         this.chkActive.UseVisualStyleBackColor = false;
         // 
-        // chkTradePage
+        // chkBuy
         // 
-        this.chkTradePage.AutoSize = true;
-        this.chkTradePage.BackColor = System.Drawing.Color.Transparent;
-        this.chkTradePage.Checked = true;
-        this.chkTradePage.CheckState = System.Windows.Forms.CheckState.Checked;
-        this.chkTradePage.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.chkTradePage.ForeColor = System.Drawing.Color.Blue;
-        this.chkTradePage.Location = new System.Drawing.Point(346, 4);
-        this.chkTradePage.Name = "chkTradePage";
-        this.chkTradePage.Size = new System.Drawing.Size(47, 17);
-        this.chkTradePage.TabIndex = 7;
-        this.chkTradePage.Text = "OPEN";
-        this.chkTradePage.UseVisualStyleBackColor = false;
+        this.chkBuy.AutoSize = true;
+        this.chkBuy.BackColor = System.Drawing.Color.Transparent;
+        this.chkBuy.Checked = true;
+        this.chkBuy.CheckState = System.Windows.Forms.CheckState.Checked;
+        this.chkBuy.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.chkBuy.ForeColor = System.Drawing.Color.Blue;
+        this.chkBuy.Location = new System.Drawing.Point(346, 4);
+        this.chkBuy.Name = "chkBuy";
+        this.chkBuy.Size = new System.Drawing.Size(47, 17);
+        this.chkBuy.TabIndex = 7;
+        this.chkBuy.Text = "OPEN";
+        this.chkBuy.UseVisualStyleBackColor = false;
         // 
         // btnprint
         // 
@@ -234,29 +234,29 @@ public sealed partial class OutstandingTradesForm : BaseForm
         this.btnprint.UseVisualStyleBackColor = false;
         this.btnprint.Click += new System.EventHandler(this.btnprint_Click);
         // 
-        // btnClear
+        // btnExport
         // 
-        this.btnClear.BackColor = System.Drawing.Color.Transparent;
-        this.btnClear.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.btnClear.Location = new System.Drawing.Point(704, 9);
-        this.btnClear.Name = "btnClear";
-        this.btnClear.Size = new System.Drawing.Size(61, 23);
-        this.btnClear.TabIndex = 13;
-        this.btnClear.Text = StringTable.Get(587950708);
-        this.btnClear.UseVisualStyleBackColor = false;
-        this.btnClear.Click += new System.EventHandler(this.btnprintpreview_Click);
+        this.btnExport.BackColor = System.Drawing.Color.Transparent;
+        this.btnExport.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.btnExport.Location = new System.Drawing.Point(704, 9);
+        this.btnExport.Name = "btnExport";
+        this.btnExport.Size = new System.Drawing.Size(61, 23);
+        this.btnExport.TabIndex = 13;
+        this.btnExport.Text = StringTable.Get(587950708);
+        this.btnExport.UseVisualStyleBackColor = false;
+        this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
         // 
-        // btnsaveformat
+        // btnCancel
         // 
-        this.btnsaveformat.BackColor = System.Drawing.Color.Transparent;
-        this.btnsaveformat.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.btnsaveformat.Location = new System.Drawing.Point(571, 9);
-        this.btnsaveformat.Name = "btnsaveformat";
-        this.btnsaveformat.Size = new System.Drawing.Size(61, 23);
-        this.btnsaveformat.TabIndex = 12;
-        this.btnsaveformat.Text = StringTable.Get(587950608);
-        this.btnsaveformat.UseVisualStyleBackColor = false;
-        this.btnsaveformat.Click += new System.EventHandler(this.SendSelectedRows_Click);
+        this.btnCancel.BackColor = System.Drawing.Color.Transparent;
+        this.btnCancel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.btnCancel.Location = new System.Drawing.Point(571, 9);
+        this.btnCancel.Name = "btnCancel";
+        this.btnCancel.Size = new System.Drawing.Size(61, 23);
+        this.btnCancel.TabIndex = 12;
+        this.btnCancel.Text = StringTable.Get(587950608);
+        this.btnCancel.UseVisualStyleBackColor = false;
+        this.btnCancel.Click += new System.EventHandler(this.SendSelectedRows_Click);
         // 
         // label13
         // 
@@ -345,12 +345,12 @@ public sealed partial class OutstandingTradesForm : BaseForm
         this.label6.TabIndex = 14;
         this.label6.Text = StringTable.Get(587953489);
         // 
-        // cmbStatus
+        // cmbBoard
         // 
-        this.cmbStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-        this.cmbStatus.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.cmbStatus.FormattingEnabled = true;
-        this.cmbStatus.Items.AddRange(new object[] {
+        this.cmbBoard.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        this.cmbBoard.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.cmbBoard.FormattingEnabled = true;
+        this.cmbBoard.Items.AddRange(new object[] {
         "ALL",
         StringTable.Get(587954373),
         StringTable.Get(587954217),
@@ -359,44 +359,44 @@ public sealed partial class OutstandingTradesForm : BaseForm
         StringTable.Get(587950800),
         StringTable.Get(587954387),
         StringTable.Get(587985465)});
-        this.cmbStatus.Location = new System.Drawing.Point(5, 17);
-        this.cmbStatus.Name = "cmbStatus";
-        this.cmbStatus.Size = new System.Drawing.Size(47, 21);
-        this.cmbStatus.TabIndex = 1;
+        this.cmbBoard.Location = new System.Drawing.Point(5, 17);
+        this.cmbBoard.Name = "cmbBoard";
+        this.cmbBoard.Size = new System.Drawing.Size(47, 21);
+        this.cmbBoard.TabIndex = 1;
+        // 
+        // txtClOrdId
+        // 
+        this.txtClOrdId.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.txtClOrdId.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.txtClOrdId.Location = new System.Drawing.Point(244, 17);
+        this.txtClOrdId.Name = "txtClOrdId";
+        this.txtClOrdId.Size = new System.Drawing.Size(43, 20);
+        this.txtClOrdId.TabIndex = 5;
+        this.txtClOrdId.Enter += new System.EventHandler(this.TextBox_Enter);
+        this.txtClOrdId.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
         // 
         // txtFirm
         // 
         this.txtFirm.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtFirm.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.txtFirm.Location = new System.Drawing.Point(244, 17);
+        this.txtFirm.Location = new System.Drawing.Point(202, 17);
         this.txtFirm.Name = "txtFirm";
-        this.txtFirm.Size = new System.Drawing.Size(43, 20);
-        this.txtFirm.TabIndex = 5;
+        this.txtFirm.Size = new System.Drawing.Size(41, 20);
+        this.txtFirm.TabIndex = 4;
         this.txtFirm.Enter += new System.EventHandler(this.TextBox_Enter);
-        this.txtFirm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFirm_KeyPress);
+        this.txtFirm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
         // 
-        // txtClordId
+        // txtAccount
         // 
-        this.txtClordId.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtClordId.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.txtClordId.Location = new System.Drawing.Point(202, 17);
-        this.txtClordId.Name = "txtClordId";
-        this.txtClordId.Size = new System.Drawing.Size(41, 20);
-        this.txtClordId.TabIndex = 4;
-        this.txtClordId.Enter += new System.EventHandler(this.TextBox_Enter);
-        this.txtClordId.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFirm_KeyPress);
-        // 
-        // txtSide
-        // 
-        this.txtSide.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtSide.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.txtSide.Location = new System.Drawing.Point(52, 17);
-        this.txtSide.Name = "txtSide";
-        this.txtSide.Size = new System.Drawing.Size(60, 20);
-        this.txtSide.TabIndex = 2;
-        this.txtSide.Enter += new System.EventHandler(this.TextBox_Enter);
-        this.txtSide.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFirm_KeyPress);
-        this.txtSide.Validating += new System.ComponentModel.CancelEventHandler(this.txtSide_Validating);
+        this.txtAccount.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.txtAccount.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.txtAccount.Location = new System.Drawing.Point(52, 17);
+        this.txtAccount.Name = "txtAccount";
+        this.txtAccount.Size = new System.Drawing.Size(60, 20);
+        this.txtAccount.TabIndex = 2;
+        this.txtAccount.Enter += new System.EventHandler(this.TextBox_Enter);
+        this.txtAccount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
+        this.txtAccount.Validating += new System.ComponentModel.CancelEventHandler(this.txtAccount_Validating);
         // 
         // txtSymbol
         // 
@@ -407,7 +407,7 @@ public sealed partial class OutstandingTradesForm : BaseForm
         this.txtSymbol.Size = new System.Drawing.Size(87, 20);
         this.txtSymbol.TabIndex = 3;
         this.txtSymbol.Enter += new System.EventHandler(this.TextBox_Enter);
-        this.txtSymbol.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFirm_KeyPress);
+        this.txtSymbol.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
         // 
         // btnSearch
         // 
@@ -419,17 +419,17 @@ public sealed partial class OutstandingTradesForm : BaseForm
         this.btnSearch.TabIndex = 11;
         this.btnSearch.Text = "Search";
         this.btnSearch.UseVisualStyleBackColor = false;
-        this.btnSearch.Click += new System.EventHandler(this.Button1_Click);
+        this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
         // 
-        // ckhFind
+        // chkSelectAll
         // 
-        this.ckhFind.AutoSize = true;
-        this.ckhFind.Location = new System.Drawing.Point(10, 46);
-        this.ckhFind.Name = "ckhFind";
-        this.ckhFind.Size = new System.Drawing.Size(15, 14);
-        this.ckhFind.TabIndex = 16;
-        this.ckhFind.UseVisualStyleBackColor = true;
-        this.ckhFind.CheckedChanged += new System.EventHandler(this.ckcAll_CheckedChanged);
+        this.chkSelectAll.AutoSize = true;
+        this.chkSelectAll.Location = new System.Drawing.Point(10, 46);
+        this.chkSelectAll.Name = "chkSelectAll";
+        this.chkSelectAll.Size = new System.Drawing.Size(15, 14);
+        this.chkSelectAll.TabIndex = 16;
+        this.chkSelectAll.UseVisualStyleBackColor = true;
+        this.chkSelectAll.CheckedChanged += new System.EventHandler(this.chkSelectAll_CheckedChanged);
         // 
         // printPreviewDialog1
         // 
@@ -448,15 +448,15 @@ public sealed partial class OutstandingTradesForm : BaseForm
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(911, 500);
-        this.Controls.Add(this.ckhFind);
-        this.Controls.Add(this.flexGrid1);
+        this.Controls.Add(this.chkSelectAll);
+        this.Controls.Add(this.ordersGrid);
         this.Controls.Add(this.panelHome6);
         this.Name = StringTable.Get(587953279);
         this.Text = "Outstanding Orders";
-        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CashPosition_FormClosing);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Outstanding_FormClosing);
         this.Load += new System.EventHandler(this.Outstanding_Grids_Load);
         this.VisibleChanged += new System.EventHandler(this.Outstanding_VisibleChanged);
-        ((System.ComponentModel.ISupportInitialize)(this.flexGrid1)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.ordersGrid)).EndInit();
         this.panelHome6.ResumeLayout(false);
         this.panelHome6.PerformLayout();
         this.ResumeLayout(false);

@@ -11,7 +11,7 @@ public class OrderTests
 	private static OrderTicketForm SendOrder(TestSession session, string menuItem, string quantity, string price)
 	{
 		session.MenuItem("operationsMenuItem9").PerformClick();
-		C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
+		C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "ordersGrid");
 		Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "PPL") > 0), "the outstanding orders are listed");
 		grid.Row = TestSession.Row(grid, "Symbol", "PPL");
 		session.MenuItem(menuItem).PerformClick();
@@ -45,7 +45,7 @@ public class OrderTests
 			session.Form.ShowOrderList(true);
 			C1FlexGrid list = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm2>(), "grid");
 			SendOrder(session, "orderMenuItem1", "700", "90.10");
-			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "ordersGrid");
 			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 700) != null));
 			string clOrdId = session.Server.ClOrdId(OrderOf(session, "PPL", 700));
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "OrderId", clOrdId) > 0 && TestSession.Row(acik, "Emir_No", clOrdId) > 0 && TestSession.Row(list, "OrderId", clOrdId) > 0));
@@ -79,7 +79,7 @@ public class OrderTests
 		using (TestSession session = new TestSession())
 		{
 			SendOrder(session, "orderMenuItem1", "600", "90.20").Close();
-			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "ordersGrid");
 			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 600) != null && TestSession.Row(grid, "OrderId", session.Server.ClOrdId(OrderOf(session, "PPL", 600))) > 0));
 			Order order = OrderOf(session, "PPL", 600);
 			string before = session.Server.ClOrdId(order);
@@ -103,7 +103,7 @@ public class OrderTests
 		using (TestSession session = new TestSession())
 		{
 			SendOrder(session, "orderMenuItem3", "500", "80.00").Close();
-			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "ordersGrid");
 			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 500) != null && TestSession.Row(grid, "OrderId", session.Server.ClOrdId(OrderOf(session, "PPL", 500))) > 0));
 			int row = TestSession.Row(grid, "OrderId", session.Server.ClOrdId(OrderOf(session, "PPL", 500)));
 			Assert.Equal("CBUY", grid[row, "OrderType"]);
@@ -142,7 +142,7 @@ public class OrderTests
 		using (TestSession session = new TestSession())
 		{
 			session.MenuItem("operationsMenuItem9").PerformClick();
-			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "ordersGrid");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "MCB") > 0 && MainForm.OwnOrders.Count > 0 && session.Form.ActiveMdiChild is OutstandingTradesForm));
 			Order order = session.Server.Market.Orders.First(o => o.Symbol == "MCB");
 			grid.Row = TestSession.Row(grid, "Symbol", "MCB");
@@ -162,10 +162,10 @@ public class OrderTests
 		{
 			session.MenuItem("operationsMenuItem9").PerformClick();
 			OutstandingTradesForm form = session.Child<OutstandingTradesForm>();
-			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(form, "flexGrid1");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(form, "ordersGrid");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "KEL") > 0));
 			grid[TestSession.Row(grid, "Symbol", "KEL"), "Select"] = true;
-			TestSession.Find<Button>(form, "btnsaveformat").PerformClick();
+			TestSession.Find<Button>(form, "btnCancel").PerformClick();
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "Symbol", "KEL") == 0));
 			Assert.Equal("CANCELLED", session.Server.Market.Orders.First(o => o.Symbol == "KEL").Status);
 			Assert.True(TestSession.Row(grid, "Symbol", "PPL") > 0);
@@ -205,7 +205,7 @@ public class OrderTests
 			Trade trade = session.Server.Market.Trades.Single(t => t.OrderId == order.Id);
 			Assert.Equal(500, trade.Quantity);
 			Assert.Equal(500, session.Server.Market.Positions.Single(p => p.User == "TRADER1" && p.Symbol == "PPL").Quantity);
-			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "flexGrid1");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingTradesForm>(), "ordersGrid");
 			Assert.Equal(0, TestSession.Row(grid, "OrderId", session.Server.ClOrdId(order)));
 		}
 	}
