@@ -14,13 +14,13 @@ public sealed class OutstandingOrdersForm : BaseForm
     static CellStyle CS;
     bool Visiblity;
     IContainer components;
-    C1FlexGrid G;
+    C1FlexGrid grid;
     Panel panel1;
-    TextBox tbMarka;
-    TextBox tbKonum;
-    TextBox tbPlaka;
-    TextBox tbOpsAdi;
-    Button button3;
+    TextBox tbSymbol;
+    TextBox tbClient;
+    TextBox tbFirm;
+    TextBox tbExchangeId;
+    Button btnFill;
     Label label12;
     ComboBox cbTip;
     Label label7;
@@ -33,34 +33,34 @@ public sealed class OutstandingOrdersForm : BaseForm
     TextBox textBox1;
     PrintPreviewDialog printPreviewDialog1;
     PrintDocument printDocument1;
-    Button button2;
-    Button button1;
-    Button button4;
+    Button btnExport;
+    Button btnClear;
+    Button btnPrint;
     CheckBox sendFortis;
     CheckBox sendAnadolu;
     CheckBox sendDeniz;
     CheckBox sendAbh;
     CheckBox sendIsBank;
-    public OutstandingOrdersForm(MainForm Bg)
+    public OutstandingOrdersForm(MainForm mainForm)
     {
-        owner = Bg;
+        owner = mainForm;
         Initialize_Component();
     }
-    public void SubmitOrders(object sender, EventArgs e)
+    public void RequestOrderList(object sender, EventArgs e)
     {
         lock (syncLock)
         {
-            G.Rows.MinSize = 25;
+            grid.Rows.MinSize = 25;
             Catcher.Checked = false;
-            button3.Enabled = false;
-            G.Rows.Count = 1;
+            btnFill.Enabled = false;
+            grid.Rows.Count = 1;
             StringBuilder strprocedure = new StringBuilder();
             strprocedure.AppendFormat("exec rpt_OutstandingOrderList_COKLU @Type='{0}' ,@Symbol='{1}', @AccOwnerID='{2}',@AccountID='{3}',@RefID='{4}',@SendList='{5}'",
-                cbTip.Text, EscapeSql(tbMarka.Text), EscapeSql(tbKonum.Text), EscapeSql(tbPlaka.Text), EscapeSql(tbOpsAdi.Text), OzelListGonder());
+                cbTip.Text, EscapeSql(tbSymbol.Text), EscapeSql(tbClient.Text), EscapeSql(tbFirm.Text), EscapeSql(tbExchangeId.Text), OzelListGonder());
             strprocedure.Replace("exec rpt_OutstandingOrderList_COKLU @Type='' ,@Symbol='', @AccOwnerID='',@AccountID='',@RefID=''"
    , "exec rpt_OutstandingOrderList_COKLU");
             owner.SendRequest(strprocedure.ToString());
-            button3.Enabled = true;
+            btnFill.Enabled = true;
         }
     }
     private static string EscapeSql(string value)
@@ -92,7 +92,7 @@ public sealed class OutstandingOrdersForm : BaseForm
         }
         return strList.Append(" <-").ToString();
     }
-    public void RemoveRowsMatching(string Ara)
+    public void RemoveRowsMatching(string emirNo)
     {
         if (Visiblity)
         {
@@ -100,17 +100,17 @@ public sealed class OutstandingOrdersForm : BaseForm
             {
                 try
                 {
-                    for (int i = 1; i < G.Rows.Count; i++)
+                    for (int i = 1; i < grid.Rows.Count; i++)
                     {
-                        if (!((G[i, "SEMBOL"]).ToString().Contains("<")))
+                        if (!((grid[i, "SEMBOL"]).ToString().Contains("<")))
                         {
-                            if (((G[i, "Emir_No"])).ToString() == Ara)
+                            if (((grid[i, "Emir_No"])).ToString() == emirNo)
                             {
-                                G.Rows.Remove(i);
+                                grid.Rows.Remove(i);
                             }
                         }
                     }
-                    lblExecCount.Text = (G.Rows.Count - 1) + "";
+                    lblExecCount.Text = (grid.Rows.Count - 1) + "";
                 }
                 catch
                 {
@@ -118,7 +118,7 @@ public sealed class OutstandingOrdersForm : BaseForm
             }
         }
     }
-    public void AddOrderRow(string parCrossData)
+    public void AddOrderRow(string rowData)
     {
         try
         {
@@ -126,29 +126,29 @@ public sealed class OutstandingOrdersForm : BaseForm
             {
                 lock (syncLock)
                 {
-                    string[] Dizi = parCrossData.Split('|');
+                    string[] Dizi = rowData.Split('|');
                     #region Filtre
-                    if (tbKonum.Text.Trim() != string.Empty && tbKonum.Text.Trim() != Dizi[1]) return;
-                    if (tbMarka.Text.Trim() != string.Empty && tbMarka.Text.Trim() != Dizi[12]) return;
-                    string strSecurityMenKod = owner.GetClientFirm(Dizi[1]);
-                    if (tbPlaka.Text.Trim() != string.Empty && tbPlaka.Text.Trim() != strSecurityMenKod) return;
+                    if (tbClient.Text.Trim() != string.Empty && tbClient.Text.Trim() != Dizi[1]) return;
+                    if (tbSymbol.Text.Trim() != string.Empty && tbSymbol.Text.Trim() != Dizi[12]) return;
+                    string strFirm = owner.GetClientFirm(Dizi[1]);
+                    if (tbFirm.Text.Trim() != string.Empty && tbFirm.Text.Trim() != strFirm) return;
                     string Emir_no = Dizi[11];
                     #endregion
 
                     #region Varsa Eski Tr Sil
-                    for (int i = 1; i < G.Rows.Count; i++)
+                    for (int i = 1; i < grid.Rows.Count; i++)
                     {
-                        if (!((G[i, "SEMBOL"]).ToString().Contains("<")))
+                        if (!((grid[i, "SEMBOL"]).ToString().Contains("<")))
                         {
-                            string GridEmirNo = (G[i, "Emir_No"]).ToString();
-                            string strAracMarka = (G[i, "Konum"]).ToString();
+                            string GridEmirNo = (grid[i, "Emir_No"]).ToString();
+                            string GridBorsaNo = (grid[i, "Konum"]).ToString();
                             if (GridEmirNo == Emir_no)
                             {
                                 return;
                             }
-                            if (strAracMarka == Dizi[10])
+                            if (GridBorsaNo == Dizi[10])
                             {
-                                G.Rows.Remove(i);
+                                grid.Rows.Remove(i);
                                 i--;
                             }
                         }
@@ -156,14 +156,14 @@ public sealed class OutstandingOrdersForm : BaseForm
                     #endregion
 
                     #region Griddoldur
-                    Row R = G.Rows.Add();
+                    Row R = grid.Rows.Add();
                     string strDurum = Dizi[15];
                     R["SEMBOL"] = Dizi[12];
                     R["Kullaniciİsim"] = Dizi[17];
                     R["Symbol"] = Dizi[6];
                     if (strDurum == "NEW" || strDurum == "PART")
                     {
-                        R.Style = G.Styles["NEW"];
+                        R.Style = grid.Styles["NEW"];
                         R["BidQty"] = 0;
                         R["BidP"] = 0d;
                         R["AskQty"] = Dizi[5];
@@ -171,7 +171,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                     }
                     else
                     {
-                        R.Style = G.Styles["XAL"];
+                        R.Style = grid.Styles["XAL"];
                         R["BidQty"] = Dizi[5];
                         R["BidP"] = Convert.ToDouble(Dizi[6]);
                         R["AskQty"] = 0;
@@ -212,7 +212,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                     DateTime timeStamp = DateTime.ParseExact(Dizi[20], "yyyyMMddHHmmssfffffff", null);
                     R["TimeStamp"] = timeStamp.ToString("HH:mm:ss.ffffff").ToUpper();
                     #endregion
-                    lblExecCount.Text = (G.Rows.Count - 1) + "";
+                    lblExecCount.Text = (grid.Rows.Count - 1) + "";
                 }
             }
         }
@@ -220,99 +220,99 @@ public sealed class OutstandingOrdersForm : BaseForm
         {
         }
     }
-    public void LoadRows(string ADA)
+    public void LoadRows(string reply)
     {
         try
         {
             if (Visiblity)
             {
-                string[] Haber = ADA.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
-                G.Rows.Count = 1;
+                string[] Satirlar = reply.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                grid.Rows.Count = 1;
                 lock (syncLock)
                 {
                     Thread.Sleep(10);
-                    G.Rows.Count = Haber.Length;
+                    grid.Rows.Count = Satirlar.Length;
                     try
                     {
-                        for (int Satir = 0; Satir < Haber.Length - 1; Satir++)
+                        for (int Satir = 0; Satir < Satirlar.Length - 1; Satir++)
                         {
                             try
                             {
                                 int j = Satir + 1;
-                                string[] Dizi = Haber[Satir].Split(new string[] { "','" }, StringSplitOptions.None);
-                                string Bos1 = Dizi[0];
-                                string Bos2 = Dizi[1];
+                                string[] Dizi = Satirlar[Satir].Split(new string[] { "','" }, StringSplitOptions.None);
+                                string Sembol = Dizi[0];
+                                string Kullanici = Dizi[1];
                                 double Fiyat = Convert.ToDouble(Dizi[2]);
                                 int Adet = Convert.ToInt32(Dizi[3]);
-                                string Symbol = Dizi[4];
+                                string Client = Dizi[4];
                                 string EmirNo = Dizi[5];
                                 string Durum = Dizi[6];
-                                string TimeStamp = Dizi[7];
-                                string Eski_Durum = Dizi[9];
-                                string strAuthorised = Dizi[8];
+                                string Saat = Dizi[7];
+                                string KatilimciKodu = Dizi[9];
+                                string BorsaNo = Dizi[8];
                                 string Cross = Dizi[9];
-                                string s = "TOP";
-                                string strOwnerBID = Dizi[10];
-                                string strBorsa = Dizi[11];
+                                string Seans = "TOP";
+                                string Group = Dizi[10];
+                                string TimeStamp = Dizi[11];
                                 if (EmirNo.Length == 10)
                                 {
-                                    Eski_Durum = EmirNo.Substring(1, 3);
-                                    if (Eski_Durum == "100")
+                                    KatilimciKodu = EmirNo.Substring(1, 3);
+                                    if (KatilimciKodu == "100")
                                     {
-                                        Eski_Durum = Dizi[1];
+                                        KatilimciKodu = Dizi[1];
                                     }
                                 }
 
-                                G[j, "SEMBOL"] = Bos1;
-                                G[j, "Kullaniciİsim"] = Bos2;
-                                G[j, "Symbol"] = Fiyat;
+                                grid[j, "SEMBOL"] = Sembol;
+                                grid[j, "Kullaniciİsim"] = Kullanici;
+                                grid[j, "Symbol"] = Fiyat;
                                 if (Durum == "NEW" || Durum == "PART" || Durum == "DESK")
                                 {
-                                    if (strOwnerBID == "DESK")
+                                    if (Group == "DESK")
                                     {
-                                        CR = G.GetCellRange(j, 0, j, G.Cols.Count - 1);
-                                        CR.Style = G.Styles["AlisDESK"];
+                                        CR = grid.GetCellRange(j, 0, j, grid.Cols.Count - 1);
+                                        CR.Style = grid.Styles["AlisDESK"];
                                     }
                                     else
                                     {
-                                        CR = G.GetCellRange(j, 0, j, G.Cols.Count - 1);
-                                        CR.Style = G.Styles["NEW"];
+                                        CR = grid.GetCellRange(j, 0, j, grid.Cols.Count - 1);
+                                        CR.Style = grid.Styles["NEW"];
 
                                     }
-                                    G[j, "BidQty"] = 0;
-                                    G[j, "BidP"] = 0d;
-                                    G[j, "AskQty"] = Adet;
-                                    G[j, "AskP"] = Fiyat;
+                                    grid[j, "BidQty"] = 0;
+                                    grid[j, "BidP"] = 0d;
+                                    grid[j, "AskQty"] = Adet;
+                                    grid[j, "AskP"] = Fiyat;
                                 }
                                 else
                                 {
-                                    if (strOwnerBID == "DESK")
+                                    if (Group == "DESK")
                                     {
-                                        CR = G.GetCellRange(j, 0, j, G.Cols.Count - 1);
-                                        CR.Style = G.Styles["ALIS2DESK"];
+                                        CR = grid.GetCellRange(j, 0, j, grid.Cols.Count - 1);
+                                        CR.Style = grid.Styles["ALIS2DESK"];
                                     }
                                     else
                                     {
-                                        CR = G.GetCellRange(j, 0, j, G.Cols.Count - 1);
-                                        CR.Style = G.Styles["XAL"];
+                                        CR = grid.GetCellRange(j, 0, j, grid.Cols.Count - 1);
+                                        CR.Style = grid.Styles["XAL"];
 
                                     }
-                                    G[j, "BidQty"] = Adet;
-                                    G[j, "BidP"] = Fiyat;
-                                    G[j, "AskQty"] = 0;
-                                    G[j, "AskP"] = 0d;
+                                    grid[j, "BidQty"] = Adet;
+                                    grid[j, "BidP"] = Fiyat;
+                                    grid[j, "AskQty"] = 0;
+                                    grid[j, "AskP"] = 0d;
                                 }
-                                G[j, 0] = false;
-                                G[j, "SecurityMenKod"] = Symbol;
-                                G[j, "Type"] = Durum;
-                                G[j, "Seans"] = s;
-                                G[j, "Emir_No"] = EmirNo;
-                                G[j, "Saat"] = TimeStamp;
-                                G[j, "KatilimciKodu"] = Eski_Durum;
-                                G[j, "Konum"] = strAuthorised;
-                                G[j, "Cross"] = Cross;
-                                G[j, "Group"] = strOwnerBID;
-                                G[j, "TimeStamp"] = strBorsa;
+                                grid[j, 0] = false;
+                                grid[j, "SecurityMenKod"] = Client;
+                                grid[j, "Type"] = Durum;
+                                grid[j, "Seans"] = Seans;
+                                grid[j, "Emir_No"] = EmirNo;
+                                grid[j, "Saat"] = Saat;
+                                grid[j, "KatilimciKodu"] = KatilimciKodu;
+                                grid[j, "Konum"] = BorsaNo;
+                                grid[j, "Cross"] = Cross;
+                                grid[j, "Group"] = Group;
+                                grid[j, "TimeStamp"] = TimeStamp;
                             }
                             catch (Exception)
                             {
@@ -324,9 +324,9 @@ public sealed class OutstandingOrdersForm : BaseForm
                     {
 
                     }
-                    button3.Enabled = true;
-                    lblExecCount.Text = string.Format("{0} Sonuç", G.Rows.Count - 1);
-                    G.Refresh();
+                    btnFill.Enabled = true;
+                    lblExecCount.Text = string.Format("{0} Sonuç", grid.Rows.Count - 1);
+                    grid.Refresh();
                 }
             }
         }
@@ -337,37 +337,37 @@ public sealed class OutstandingOrdersForm : BaseForm
     }
     private void Katilimci_SirayaSok()
     {
-        int KodYeri = G.Cols["SEMBOL"].DataIndex;
-        int Durum = G.Cols["SecurityMenKod"].DataIndex;
-        G.Sort(SortFlags.Ascending, Durum);
-        G.Sort(SortFlags.Ascending, KodYeri);
-        G.Rows.Add();
-        G[G.Rows.Count - 1, KodYeri] = "XXX";
-        G[G.Rows.Count - 1, Durum] = "XXX";
+        int KodYeri = grid.Cols["SEMBOL"].DataIndex;
+        int HesapYeri = grid.Cols["SecurityMenKod"].DataIndex;
+        grid.Sort(SortFlags.Ascending, HesapYeri);
+        grid.Sort(SortFlags.Ascending, KodYeri);
+        grid.Rows.Add();
+        grid[grid.Rows.Count - 1, KodYeri] = "XXX";
+        grid[grid.Rows.Count - 1, HesapYeri] = "XXX";
 
-        G[G.Rows.Count - 1, "AskQty"] = 0;
-        G[G.Rows.Count - 1, "BidQty"] = 0;
-        G[G.Rows.Count - 1, "AskP"] = 0;
-        G[G.Rows.Count - 1, "BidP"] = 0;
+        grid[grid.Rows.Count - 1, "AskQty"] = 0;
+        grid[grid.Rows.Count - 1, "BidQty"] = 0;
+        grid[grid.Rows.Count - 1, "AskP"] = 0;
+        grid[grid.Rows.Count - 1, "BidP"] = 0;
 
-        string Guncel = (G[1, "SEMBOL"]).ToString();
+        string Guncel = (grid[1, "SEMBOL"]).ToString();
         int ASK1 = 0;
         int BID1 = 0;
         double ASK1prc = 0;
         double BID1prc = 0;
 
-        for (int j = 1; j < G.Rows.Count; j++)
+        for (int j = 1; j < grid.Rows.Count; j++)
         {
-            if (Guncel != (G[j, "SEMBOL"]).ToString())
+            if (Guncel != (grid[j, "SEMBOL"]).ToString())
             {
                 string eskiKod = Guncel;
-                Guncel = (G[j, "SEMBOL"]).ToString();
-                G.Rows.Insert(j);
-                G[j, "SEMBOL"] = "-> " + eskiKod + " <-";
-                G[j, "AskQty"] = ASK1;
-                G[j, "BidQty"] = BID1;
-                G[j, "AskP"] = System.Math.Round((ASK1prc == 0 ? 0.0 : ASK1prc / ASK1), 2);
-                G[j, "BidP"] = System.Math.Round((BID1prc == 0 ? 0.0 : BID1prc / BID1), 2);
+                Guncel = (grid[j, "SEMBOL"]).ToString();
+                grid.Rows.Insert(j);
+                grid[j, "SEMBOL"] = "-> " + eskiKod + " <-";
+                grid[j, "AskQty"] = ASK1;
+                grid[j, "BidQty"] = BID1;
+                grid[j, "AskP"] = Math.Round((ASK1prc == 0 ? 0.0 : ASK1prc / ASK1), 2);
+                grid[j, "BidP"] = Math.Round((BID1prc == 0 ? 0.0 : BID1prc / BID1), 2);
                 ASK1 = 0;
                 BID1 = 0;
                 ASK1prc = 0;
@@ -379,13 +379,13 @@ public sealed class OutstandingOrdersForm : BaseForm
                 int bid1 = 0;
                 try
                 {
-                    if ((G[j, "Type"]).ToString() == "KIL" || (G[j, "Type"]).ToString() == "XAL")
+                    if ((grid[j, "Type"]).ToString() == "KIL" || (grid[j, "Type"]).ToString() == "XAL")
                     {
-                        int.TryParse((G[j, "BidQty"]).ToString(), out bid1);
+                        int.TryParse((grid[j, "BidQty"]).ToString(), out bid1);
                     }
                     else
                     {
-                        int.TryParse((G[j, "AskQty"]).ToString(), out ask1);
+                        int.TryParse((grid[j, "AskQty"]).ToString(), out ask1);
                     }
                 }
                 catch (Exception rr)
@@ -398,13 +398,13 @@ public sealed class OutstandingOrdersForm : BaseForm
                 double bid1prc = 0;
                 try
                 {
-                    if ((G[j, "Type"]).ToString() == "KIL" || (G[j, "Type"]).ToString() == "XAL")
+                    if ((grid[j, "Type"]).ToString() == "KIL" || (grid[j, "Type"]).ToString() == "XAL")
                     {
-                        double.TryParse((G[j, "BidP"]).ToString(), out bid1prc);
+                        double.TryParse((grid[j, "BidP"]).ToString(), out bid1prc);
                     }
                     else
                     {
-                        double.TryParse((G[j, "AskP"]).ToString(), out ask1prc);
+                        double.TryParse((grid[j, "AskP"]).ToString(), out ask1prc);
                     }
                 }
                 catch (Exception rr)
@@ -415,53 +415,53 @@ public sealed class OutstandingOrdersForm : BaseForm
                 BID1prc += bid1prc * bid1;
             }
         }
-        G.Rows.Remove(G.Rows.Count - 1);
+        grid.Rows.Remove(grid.Rows.Count - 1);
     }
     private void Katilimci_ADASIRASINA_GOREHIZALA()
     {
-        int KodYeri = G.Cols["SEMBOL"].DataIndex;
-        int Durum = G.Cols["SecurityMenKod"].DataIndex;
-        G.Sort(SortFlags.Ascending, KodYeri);
-        G.Sort(SortFlags.Ascending, Durum);
-        G.Rows.Add();
-        G[G.Rows.Count - 1, KodYeri] = "XXUTOP";
-        G[G.Rows.Count - 1, Durum] = "XXX";
-        G[G.Rows.Count - 1, "AskQty"] = 0;
-        G[G.Rows.Count - 1, "BidQty"] = 0;
-        G[G.Rows.Count - 1, "AskP"] = 0;
-        G[G.Rows.Count - 1, "BidP"] = 0;
+        int KodYeri = grid.Cols["SEMBOL"].DataIndex;
+        int HesapYeri = grid.Cols["SecurityMenKod"].DataIndex;
+        grid.Sort(SortFlags.Ascending, KodYeri);
+        grid.Sort(SortFlags.Ascending, HesapYeri);
+        grid.Rows.Add();
+        grid[grid.Rows.Count - 1, KodYeri] = "XXUTOP";
+        grid[grid.Rows.Count - 1, HesapYeri] = "XXX";
+        grid[grid.Rows.Count - 1, "AskQty"] = 0;
+        grid[grid.Rows.Count - 1, "BidQty"] = 0;
+        grid[grid.Rows.Count - 1, "AskP"] = 0;
+        grid[grid.Rows.Count - 1, "BidP"] = 0;
 
-        string GuncelKatilimci = (G[1, "SEMBOL"]).ToString();
-        string GuncelOwnerID = (G[1, "SecurityMenKod"]).ToString();
+        string GuncelKatilimci = (grid[1, "SEMBOL"]).ToString();
+        string GuncelOwnerID = (grid[1, "SecurityMenKod"]).ToString();
         int ASK1 = 0;
         int BID1 = 0;
         double ASK1prc = 0;
         double BID1prc = 0;
         int BaslikSatiri;
 
-        for (int j = 1; j < G.Rows.Count; j++)
+        for (int j = 1; j < grid.Rows.Count; j++)
         {
-            if (GuncelKatilimci != (G[j, "SEMBOL"]).ToString() || GuncelOwnerID != (G[j, "SecurityMenKod"]).ToString())
+            if (GuncelKatilimci != (grid[j, "SEMBOL"]).ToString() || GuncelOwnerID != (grid[j, "SecurityMenKod"]).ToString())
             {
                 string eskiAd = GuncelKatilimci;
-                GuncelKatilimci = (G[j, "SEMBOL"]).ToString();
-                G.Rows.Insert(j);
-                CR = G.GetCellRange(j, 0, j, G.Cols.Count - 1);
-                CR.Style = G.Styles["SatisBOLD"];
-                G[j, "SEMBOL"] = (string.Format("->{0}<-", eskiAd));
-                G[j, "AskQty"] = ASK1;
-                G[j, "BidQty"] = BID1;
-                G[j, "AskP"] = System.Math.Round((ASK1prc == 0 ? 0.0 : ASK1prc / ASK1), 2);
-                G[j, "BidP"] = System.Math.Round((BID1prc == 0 ? 0.0 : BID1prc / BID1), 2);
-                G[j, "SecurityMenKod"] = GuncelOwnerID;
+                GuncelKatilimci = (grid[j, "SEMBOL"]).ToString();
+                grid.Rows.Insert(j);
+                CR = grid.GetCellRange(j, 0, j, grid.Cols.Count - 1);
+                CR.Style = grid.Styles["SatisBOLD"];
+                grid[j, "SEMBOL"] = (string.Format("->{0}<-", eskiAd));
+                grid[j, "AskQty"] = ASK1;
+                grid[j, "BidQty"] = BID1;
+                grid[j, "AskP"] = Math.Round((ASK1prc == 0 ? 0.0 : ASK1prc / ASK1), 2);
+                grid[j, "BidP"] = Math.Round((BID1prc == 0 ? 0.0 : BID1prc / BID1), 2);
+                grid[j, "SecurityMenKod"] = GuncelOwnerID;
                 j++;
-                GuncelOwnerID = (G[j, "SecurityMenKod"]).ToString();
+                GuncelOwnerID = (grid[j, "SecurityMenKod"]).ToString();
                 int ask1 = 0;
                 int bid1 = 0;
                 try
                 {
-                    int.TryParse((G[j, "AskQty"]).ToString(), out ask1);
-                    int.TryParse((G[j, "BidQty"]).ToString(), out bid1);
+                    int.TryParse((grid[j, "AskQty"]).ToString(), out ask1);
+                    int.TryParse((grid[j, "BidQty"]).ToString(), out bid1);
                 }
                 catch (Exception rr)
                 {
@@ -473,8 +473,8 @@ public sealed class OutstandingOrdersForm : BaseForm
                 double bid1prc = 0;
                 try
                 {
-                    double.TryParse((G[j, "AskP"]).ToString(), out ask1prc);
-                    double.TryParse((G[j, "BidP"]).ToString(), out bid1prc);
+                    double.TryParse((grid[j, "AskP"]).ToString(), out ask1prc);
+                    double.TryParse((grid[j, "BidP"]).ToString(), out bid1prc);
                 }
                 catch (Exception rr)
                 {
@@ -489,8 +489,8 @@ public sealed class OutstandingOrdersForm : BaseForm
                 int bid1 = 0;
                 try
                 {
-                    int.TryParse((G[j, "AskQty"]).ToString(), out ask1);
-                    int.TryParse((G[j, "BidQty"]).ToString(), out bid1);
+                    int.TryParse((grid[j, "AskQty"]).ToString(), out ask1);
+                    int.TryParse((grid[j, "BidQty"]).ToString(), out bid1);
                 }
                 catch (Exception rr)
                 {
@@ -502,8 +502,8 @@ public sealed class OutstandingOrdersForm : BaseForm
                 double bid1prc = 0;
                 try
                 {
-                    double.TryParse((G[j, "AskP"]).ToString(), out ask1prc);
-                    double.TryParse((G[j, "BidP"]).ToString(), out bid1prc);
+                    double.TryParse((grid[j, "AskP"]).ToString(), out ask1prc);
+                    double.TryParse((grid[j, "BidP"]).ToString(), out bid1prc);
                 }
                 catch (Exception rr)
                 {
@@ -514,30 +514,30 @@ public sealed class OutstandingOrdersForm : BaseForm
             }
         }
         BaslikSatiri = 0;
-        for (int j = 1; j < G.Rows.Count; j++)
+        for (int j = 1; j < grid.Rows.Count; j++)
         {
-            if ((G[j, "SEMBOL"]).ToString().Contains("XXUTOP"))
+            if ((grid[j, "SEMBOL"]).ToString().Contains("XXUTOP"))
             {
-                GuncelOwnerID = (G[j, "SecurityMenKod"]).ToString();
+                GuncelOwnerID = (grid[j, "SecurityMenKod"]).ToString();
                 BaslikSatiri = j;
                 break;
             }
         }
-        for (int j = 1; j < G.Rows.Count; j++)
+        for (int j = 1; j < grid.Rows.Count; j++)
         {
-            if ((G[j, "SEMBOL"]).ToString().Contains("HEADER"))
+            if ((grid[j, "SEMBOL"]).ToString().Contains("HEADER"))
             {
-                if (GuncelOwnerID != (G[j, "SecurityMenKod"]).ToString())
+                if (GuncelOwnerID != (grid[j, "SecurityMenKod"]).ToString())
                 {
                     string eskiKod = GuncelOwnerID;
-                    G.Rows.Insert(BaslikSatiri + 1);
-                    CR = G.GetCellRange(BaslikSatiri + 1, 0, BaslikSatiri + 1, G.Cols.Count - 1);
-                    CR.Style = G.Styles["SatisR"];
-                    G[BaslikSatiri + 1, "SEMBOL"] = string.Format("=> {0} <=", eskiKod);
-                    G[BaslikSatiri + 1, "AskQty"] = ASK1;
-                    G[BaslikSatiri + 1, "BidQty"] = BID1;
-                    G[BaslikSatiri + 1, "AskP"] = System.Math.Round(ASK1prc, 2);
-                    G[BaslikSatiri + 1, "BidP"] = System.Math.Round(BID1prc, 2);
+                    grid.Rows.Insert(BaslikSatiri + 1);
+                    CR = grid.GetCellRange(BaslikSatiri + 1, 0, BaslikSatiri + 1, grid.Cols.Count - 1);
+                    CR.Style = grid.Styles["SatisR"];
+                    grid[BaslikSatiri + 1, "SEMBOL"] = string.Format("=> {0} <=", eskiKod);
+                    grid[BaslikSatiri + 1, "AskQty"] = ASK1;
+                    grid[BaslikSatiri + 1, "BidQty"] = BID1;
+                    grid[BaslikSatiri + 1, "AskP"] = Math.Round(ASK1prc, 2);
+                    grid[BaslikSatiri + 1, "BidP"] = Math.Round(BID1prc, 2);
                     ASK1 = 0;
                     BID1 = 0;
                     ASK1prc = 0;
@@ -547,8 +547,8 @@ public sealed class OutstandingOrdersForm : BaseForm
                     int bid1 = 0;
                     try
                     {
-                        int.TryParse((G[j, "AskQty"]).ToString(), out ask1);
-                        int.TryParse((G[j, "BidQty"]).ToString(), out bid1);
+                        int.TryParse((grid[j, "AskQty"]).ToString(), out ask1);
+                        int.TryParse((grid[j, "BidQty"]).ToString(), out bid1);
                     }
                     catch (Exception rr)
                     {
@@ -560,8 +560,8 @@ public sealed class OutstandingOrdersForm : BaseForm
                     double bid1prc = 0;
                     try
                     {
-                        double.TryParse((G[j, "AskP"]).ToString(), out ask1prc);
-                        double.TryParse((G[j, "BidP"]).ToString(), out bid1prc);
+                        double.TryParse((grid[j, "AskP"]).ToString(), out ask1prc);
+                        double.TryParse((grid[j, "BidP"]).ToString(), out bid1prc);
                     }
                     catch (Exception rr)
                     {
@@ -569,7 +569,7 @@ public sealed class OutstandingOrdersForm : BaseForm
                     }
                     ASK1prc = ask1prc * ask1;
                     BID1prc = bid1prc * bid1;
-                    GuncelOwnerID = (G[j, "SecurityMenKod"]).ToString();
+                    GuncelOwnerID = (grid[j, "SecurityMenKod"]).ToString();
                     BaslikSatiri = j;
                 }
                 else
@@ -579,8 +579,8 @@ public sealed class OutstandingOrdersForm : BaseForm
                     int bid1 = 0;
                     try
                     {
-                        int.TryParse((G[j, "AskQty"]).ToString(), out ask1);
-                        int.TryParse((G[j, "BidQty"]).ToString(), out bid1);
+                        int.TryParse((grid[j, "AskQty"]).ToString(), out ask1);
+                        int.TryParse((grid[j, "BidQty"]).ToString(), out bid1);
                     }
                     catch (Exception rr)
                     {
@@ -592,8 +592,8 @@ public sealed class OutstandingOrdersForm : BaseForm
                     double bid1prc = 0;
                     try
                     {
-                        double.TryParse((G[j, "AskP"]).ToString(), out ask1prc);
-                        double.TryParse((G[j, "BidP"]).ToString(), out bid1prc);
+                        double.TryParse((grid[j, "AskP"]).ToString(), out ask1prc);
+                        double.TryParse((grid[j, "BidP"]).ToString(), out bid1prc);
                     }
                     catch (Exception rr)
                     {
@@ -604,16 +604,16 @@ public sealed class OutstandingOrdersForm : BaseForm
                 }
             }
         }
-        G.Rows.Remove(G.Rows.Count - 1);
+        grid.Rows.Remove(grid.Rows.Count - 1);
     }
     private void Initialize_Component()
     {
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OutstandingOrdersForm));
-        G = new C1FlexGrid();
+        grid = new C1FlexGrid();
         this.panel1 = new System.Windows.Forms.Panel();
-        this.button4 = new System.Windows.Forms.Button();
-        this.button2 = new System.Windows.Forms.Button();
-        this.button1 = new System.Windows.Forms.Button();
+        this.btnPrint = new System.Windows.Forms.Button();
+        this.btnExport = new System.Windows.Forms.Button();
+        this.btnClear = new System.Windows.Forms.Button();
         this.label2 = new System.Windows.Forms.Label();
         this.textBox1 = new System.Windows.Forms.TextBox();
         this.lblExecCount = new System.Windows.Forms.Label();
@@ -623,11 +623,11 @@ public sealed class OutstandingOrdersForm : BaseForm
         this.label6 = new System.Windows.Forms.Label();
         this.label5 = new System.Windows.Forms.Label();
         this.cbTip = new System.Windows.Forms.ComboBox();
-        this.tbOpsAdi = new System.Windows.Forms.TextBox();
-        this.tbPlaka = new System.Windows.Forms.TextBox();
-        this.tbKonum = new System.Windows.Forms.TextBox();
-        this.tbMarka = new System.Windows.Forms.TextBox();
-        this.button3 = new System.Windows.Forms.Button();
+        this.tbExchangeId = new System.Windows.Forms.TextBox();
+        this.tbFirm = new System.Windows.Forms.TextBox();
+        this.tbClient = new System.Windows.Forms.TextBox();
+        this.tbSymbol = new System.Windows.Forms.TextBox();
+        this.btnFill = new System.Windows.Forms.Button();
         this.Catcher = new System.Windows.Forms.CheckBox();
         this.printPreviewDialog1 = new System.Windows.Forms.PrintPreviewDialog();
         this.printDocument1 = new System.Drawing.Printing.PrintDocument();
@@ -636,32 +636,32 @@ public sealed class OutstandingOrdersForm : BaseForm
         this.sendAbh = new System.Windows.Forms.CheckBox();
         this.sendAnadolu = new System.Windows.Forms.CheckBox();
         this.sendFortis = new System.Windows.Forms.CheckBox();
-        ((System.ComponentModel.ISupportInitialize)(this.G)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
         this.panel1.SuspendLayout();
         this.SuspendLayout();
         // 
-        // G
+        // grid
         // 
-        this.G.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.None;
-        this.G.BackColor = System.Drawing.SystemColors.HighlightText;
-        this.G.ColumnInfo = resources.GetString("G.ColumnInfo");
-        this.G.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.G.ExtendLastCol = true;
-        this.G.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.Heavy;
-        this.G.Font = new System.Drawing.Font("Consolas", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.G.ForeColor = System.Drawing.SystemColors.WindowText;
-        this.G.HighLight = C1.Win.C1FlexGrid.HighLightEnum.WithFocus;
-        this.G.Location = new System.Drawing.Point(0, 41);
-        this.G.Name = "G";
-        this.G.Rows.Count = 1;
-        this.G.ScrollTips = true;
-        this.G.ShowCursor = true;
-        this.G.Size = new System.Drawing.Size(1077, 490);
-        this.G.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString("GridPaint"));
-        this.G.TabIndex = 15;
-        this.G.AfterSort += new C1.Win.C1FlexGrid.SortColEventHandler(this.G_AfterSort);
-        this.G.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.G_BeginPrint);
-        this.G.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.G_MouseDoubleClick);
+        this.grid.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.None;
+        this.grid.BackColor = System.Drawing.SystemColors.HighlightText;
+        this.grid.ColumnInfo = resources.GetString("grid.ColumnInfo");
+        this.grid.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.grid.ExtendLastCol = true;
+        this.grid.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.Heavy;
+        this.grid.Font = new System.Drawing.Font("Consolas", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.grid.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.grid.HighLight = C1.Win.C1FlexGrid.HighLightEnum.WithFocus;
+        this.grid.Location = new System.Drawing.Point(0, 41);
+        this.grid.Name = "grid";
+        this.grid.Rows.Count = 1;
+        this.grid.ScrollTips = true;
+        this.grid.ShowCursor = true;
+        this.grid.Size = new System.Drawing.Size(1077, 490);
+        this.grid.Styles = new C1.Win.C1FlexGrid.CellStyleCollection(resources.GetString("GridPaint"));
+        this.grid.TabIndex = 15;
+        this.grid.AfterSort += new C1.Win.C1FlexGrid.SortColEventHandler(this.grid_AfterSort);
+        this.grid.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.grid_BeginPrint);
+        this.grid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.grid_MouseDoubleClick);
         // 
         // panel1
         // 
@@ -670,9 +670,9 @@ public sealed class OutstandingOrdersForm : BaseForm
         this.panel1.Controls.Add(this.sendAbh);
         this.panel1.Controls.Add(this.sendAnadolu);
         this.panel1.Controls.Add(this.sendFortis);
-        this.panel1.Controls.Add(this.button4);
-        this.panel1.Controls.Add(this.button2);
-        this.panel1.Controls.Add(this.button1);
+        this.panel1.Controls.Add(this.btnPrint);
+        this.panel1.Controls.Add(this.btnExport);
+        this.panel1.Controls.Add(this.btnClear);
         this.panel1.Controls.Add(this.label2);
         this.panel1.Controls.Add(this.textBox1);
         this.panel1.Controls.Add(this.lblExecCount);
@@ -682,11 +682,11 @@ public sealed class OutstandingOrdersForm : BaseForm
         this.panel1.Controls.Add(this.label6);
         this.panel1.Controls.Add(this.label5);
         this.panel1.Controls.Add(this.cbTip);
-        this.panel1.Controls.Add(this.tbOpsAdi);
-        this.panel1.Controls.Add(this.tbPlaka);
-        this.panel1.Controls.Add(this.tbKonum);
-        this.panel1.Controls.Add(this.tbMarka);
-        this.panel1.Controls.Add(this.button3);
+        this.panel1.Controls.Add(this.tbExchangeId);
+        this.panel1.Controls.Add(this.tbFirm);
+        this.panel1.Controls.Add(this.tbClient);
+        this.panel1.Controls.Add(this.tbSymbol);
+        this.panel1.Controls.Add(this.btnFill);
         this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
         this.panel1.Location = new System.Drawing.Point(0, 0);
         this.panel1.Name = "panel1";
@@ -694,41 +694,41 @@ public sealed class OutstandingOrdersForm : BaseForm
         this.panel1.TabIndex = 17;
         this.panel1.Paint += new System.Windows.Forms.PaintEventHandler(this.Panel1_Paint);
         // 
-        // button4
+        // btnPrint
         // 
-        this.button4.BackColor = System.Drawing.Color.Transparent;
-        this.button4.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.button4.Location = new System.Drawing.Point(768, 9);
-        this.button4.Name = "button4";
-        this.button4.Size = new System.Drawing.Size(61, 23);
-        this.button4.TabIndex = 14;
-        this.button4.Text = "YAZDIR";
-        this.button4.UseVisualStyleBackColor = false;
-        this.button4.Click += new System.EventHandler(this.button4_Click);
+        this.btnPrint.BackColor = System.Drawing.Color.Transparent;
+        this.btnPrint.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.btnPrint.Location = new System.Drawing.Point(768, 9);
+        this.btnPrint.Name = "btnPrint";
+        this.btnPrint.Size = new System.Drawing.Size(61, 23);
+        this.btnPrint.TabIndex = 14;
+        this.btnPrint.Text = "YAZDIR";
+        this.btnPrint.UseVisualStyleBackColor = false;
+        this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
         // 
-        // button2
+        // btnExport
         // 
-        this.button2.BackColor = System.Drawing.Color.Transparent;
-        this.button2.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.button2.Location = new System.Drawing.Point(704, 9);
-        this.button2.Name = "button2";
-        this.button2.Size = new System.Drawing.Size(61, 23);
-        this.button2.TabIndex = 13;
-        this.button2.Text = "DAĞIT";
-        this.button2.UseVisualStyleBackColor = false;
-        this.button2.Click += new System.EventHandler(this.button2_Click);
+        this.btnExport.BackColor = System.Drawing.Color.Transparent;
+        this.btnExport.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.btnExport.Location = new System.Drawing.Point(704, 9);
+        this.btnExport.Name = "btnExport";
+        this.btnExport.Size = new System.Drawing.Size(61, 23);
+        this.btnExport.TabIndex = 13;
+        this.btnExport.Text = "DAĞIT";
+        this.btnExport.UseVisualStyleBackColor = false;
+        this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
         // 
-        // button1
+        // btnClear
         // 
-        this.button1.BackColor = System.Drawing.Color.Transparent;
-        this.button1.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.button1.Location = new System.Drawing.Point(571, 9);
-        this.button1.Name = "button1";
-        this.button1.Size = new System.Drawing.Size(61, 23);
-        this.button1.TabIndex = 12;
-        this.button1.Text = "TEMİZLE";
-        this.button1.UseVisualStyleBackColor = false;
-        this.button1.Click += new System.EventHandler(this.button1_Click);
+        this.btnClear.BackColor = System.Drawing.Color.Transparent;
+        this.btnClear.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.btnClear.Location = new System.Drawing.Point(571, 9);
+        this.btnClear.Name = "btnClear";
+        this.btnClear.Size = new System.Drawing.Size(61, 23);
+        this.btnClear.TabIndex = 12;
+        this.btnClear.Text = "TEMİZLE";
+        this.btnClear.UseVisualStyleBackColor = false;
+        this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
         // 
         // label2
         // 
@@ -834,62 +834,62 @@ public sealed class OutstandingOrdersForm : BaseForm
         this.cbTip.Size = new System.Drawing.Size(47, 21);
         this.cbTip.TabIndex = 1;
         // 
-        // tbOpsAdi
+        // tbExchangeId
         // 
-        this.tbOpsAdi.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.tbOpsAdi.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.tbOpsAdi.Location = new System.Drawing.Point(244, 17);
-        this.tbOpsAdi.Name = "tbOpsAdi";
-        this.tbOpsAdi.Size = new System.Drawing.Size(43, 20);
-        this.tbOpsAdi.TabIndex = 5;
-        this.tbOpsAdi.Enter += new System.EventHandler(this.tb_enter);
-        this.tbOpsAdi.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormKeyPress);
+        this.tbExchangeId.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.tbExchangeId.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.tbExchangeId.Location = new System.Drawing.Point(244, 17);
+        this.tbExchangeId.Name = "tbExchangeId";
+        this.tbExchangeId.Size = new System.Drawing.Size(43, 20);
+        this.tbExchangeId.TabIndex = 5;
+        this.tbExchangeId.Enter += new System.EventHandler(this.tb_enter);
+        this.tbExchangeId.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormKeyPress);
         // 
-        // tbPlaka
+        // tbFirm
         // 
-        this.tbPlaka.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.tbPlaka.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.tbPlaka.Location = new System.Drawing.Point(202, 17);
-        this.tbPlaka.Name = "tbPlaka";
-        this.tbPlaka.Size = new System.Drawing.Size(41, 20);
-        this.tbPlaka.TabIndex = 4;
-        this.tbPlaka.Enter += new System.EventHandler(this.tb_enter);
-        this.tbPlaka.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormKeyPress);
+        this.tbFirm.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.tbFirm.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.tbFirm.Location = new System.Drawing.Point(202, 17);
+        this.tbFirm.Name = "tbFirm";
+        this.tbFirm.Size = new System.Drawing.Size(41, 20);
+        this.tbFirm.TabIndex = 4;
+        this.tbFirm.Enter += new System.EventHandler(this.tb_enter);
+        this.tbFirm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormKeyPress);
         // 
-        // tbKonum
+        // tbClient
         // 
-        this.tbKonum.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.tbKonum.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.tbKonum.Location = new System.Drawing.Point(52, 17);
-        this.tbKonum.Name = "tbKonum";
-        this.tbKonum.Size = new System.Drawing.Size(60, 20);
-        this.tbKonum.TabIndex = 2;
-        this.tbKonum.Enter += new System.EventHandler(this.tb_enter);
-        this.tbKonum.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormKeyPress);
-        this.tbKonum.Validating += new System.ComponentModel.CancelEventHandler(this.tbAdet_Validating);
+        this.tbClient.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.tbClient.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.tbClient.Location = new System.Drawing.Point(52, 17);
+        this.tbClient.Name = "tbClient";
+        this.tbClient.Size = new System.Drawing.Size(60, 20);
+        this.tbClient.TabIndex = 2;
+        this.tbClient.Enter += new System.EventHandler(this.tb_enter);
+        this.tbClient.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormKeyPress);
+        this.tbClient.Validating += new System.ComponentModel.CancelEventHandler(this.tbClient_Validating);
         // 
-        // tbMarka
+        // tbSymbol
         // 
-        this.tbMarka.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.tbMarka.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.tbMarka.Location = new System.Drawing.Point(114, 17);
-        this.tbMarka.Name = "tbMarka";
-        this.tbMarka.Size = new System.Drawing.Size(87, 20);
-        this.tbMarka.TabIndex = 3;
-        this.tbMarka.Enter += new System.EventHandler(this.tb_enter);
-        this.tbMarka.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormKeyPress);
+        this.tbSymbol.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.tbSymbol.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.tbSymbol.Location = new System.Drawing.Point(114, 17);
+        this.tbSymbol.Name = "tbSymbol";
+        this.tbSymbol.Size = new System.Drawing.Size(87, 20);
+        this.tbSymbol.TabIndex = 3;
+        this.tbSymbol.Enter += new System.EventHandler(this.tb_enter);
+        this.tbSymbol.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormKeyPress);
         // 
-        // button3
+        // btnFill
         // 
-        this.button3.BackColor = System.Drawing.Color.Transparent;
-        this.button3.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.button3.Location = new System.Drawing.Point(507, 9);
-        this.button3.Name = "button3";
-        this.button3.Size = new System.Drawing.Size(61, 23);
-        this.button3.TabIndex = 11;
-        this.button3.Text = "DOLDUR";
-        this.button3.UseVisualStyleBackColor = false;
-        this.button3.Click += new System.EventHandler(this.SubmitOrders);
+        this.btnFill.BackColor = System.Drawing.Color.Transparent;
+        this.btnFill.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.btnFill.Location = new System.Drawing.Point(507, 9);
+        this.btnFill.Name = "btnFill";
+        this.btnFill.Size = new System.Drawing.Size(61, 23);
+        this.btnFill.TabIndex = 11;
+        this.btnFill.Text = "DOLDUR";
+        this.btnFill.UseVisualStyleBackColor = false;
+        this.btnFill.Click += new System.EventHandler(this.RequestOrderList);
         // 
         // Catcher
         // 
@@ -989,19 +989,19 @@ public sealed class OutstandingOrdersForm : BaseForm
         // 
         // Acik
         // 
-        this.AcceptButton = this.button3;
+        this.AcceptButton = this.btnFill;
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(1077, 531);
         this.Controls.Add(this.Catcher);
-        this.Controls.Add(this.G);
+        this.Controls.Add(this.grid);
         this.Controls.Add(this.panel1);
         this.Name = "Acik";
         this.Text = "AÇIK POZİSYON";
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Acik_FormClosing);
         this.Load += new System.EventHandler(this.Acik_Load);
         this.VisibleChanged += new System.EventHandler(this.Acik_VisibleChanged);
-        ((System.ComponentModel.ISupportInitialize)(this.G)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.grid)).EndInit();
         this.panel1.ResumeLayout(false);
         this.panel1.PerformLayout();
         this.ResumeLayout(false);
@@ -1010,53 +1010,53 @@ public sealed class OutstandingOrdersForm : BaseForm
     }
     public void CreateStyles(float size)
     {
-        CS = G.Styles.Add("XAL");
+        CS = grid.Styles.Add("XAL");
         var fName = CS.Font.FontFamily.Name;
-        CS.BackColor = System.Drawing.Color.FromArgb(227, 211, 162);
-        CS.ForeColor = System.Drawing.Color.FromArgb(126, 95, 1);
-        CS.Font = new System.Drawing.Font(fName, size, System.Drawing.FontStyle.Bold);
+        CS.BackColor = Color.FromArgb(227, 211, 162);
+        CS.ForeColor = Color.FromArgb(126, 95, 1);
+        CS.Font = new Font(fName, size, FontStyle.Bold);
 
-        CS = G.Styles.Add("ALIS2DESK");
-        CS.BackColor = System.Drawing.Color.FromArgb(240, 230, 200);
-        CS.ForeColor = System.Drawing.Color.Black;
-        CS.Font = new System.Drawing.Font(fName, size, System.Drawing.FontStyle.Bold);
+        CS = grid.Styles.Add("ALIS2DESK");
+        CS.BackColor = Color.FromArgb(240, 230, 200);
+        CS.ForeColor = Color.Black;
+        CS.Font = new Font(fName, size, FontStyle.Bold);
 
-        CS = G.Styles.Add("KIL");
-        CS.BackColor = System.Drawing.Color.FromArgb(227, 211, 162);
-        CS.ForeColor = System.Drawing.Color.FromArgb(126, 95, 1);
-        CS.Font = new System.Drawing.Font(fName, size, System.Drawing.FontStyle.Bold);
+        CS = grid.Styles.Add("KIL");
+        CS.BackColor = Color.FromArgb(227, 211, 162);
+        CS.ForeColor = Color.FromArgb(126, 95, 1);
+        CS.Font = new Font(fName, size, FontStyle.Bold);
 
-        CS = G.Styles.Add("NEW");
-        CS.BackColor = System.Drawing.Color.FromArgb(167, 220, 246);
-        CS.ForeColor = System.Drawing.Color.FromArgb(9, 116, 168);
-        CS.Font = new System.Drawing.Font(fName, size, System.Drawing.FontStyle.Bold);
+        CS = grid.Styles.Add("NEW");
+        CS.BackColor = Color.FromArgb(167, 220, 246);
+        CS.ForeColor = Color.FromArgb(9, 116, 168);
+        CS.Font = new Font(fName, size, FontStyle.Bold);
 
-        CS = G.Styles.Add("AlisDESK");
-        CS.BackColor = System.Drawing.Color.FromArgb(190, 230, 250);
-        CS.ForeColor = System.Drawing.Color.Black;
-        CS.Font = new System.Drawing.Font(fName, size, System.Drawing.FontStyle.Bold);
+        CS = grid.Styles.Add("AlisDESK");
+        CS.BackColor = Color.FromArgb(190, 230, 250);
+        CS.ForeColor = Color.Black;
+        CS.Font = new Font(fName, size, FontStyle.Bold);
 
-        CS = G.Styles.Add("PART");
-        CS.BackColor = System.Drawing.Color.FromArgb(167, 220, 246);
-        CS.ForeColor = System.Drawing.Color.FromArgb(9, 116, 168);
-        CS.Font = new System.Drawing.Font(fName, size, System.Drawing.FontStyle.Bold);
+        CS = grid.Styles.Add("PART");
+        CS.BackColor = Color.FromArgb(167, 220, 246);
+        CS.ForeColor = Color.FromArgb(9, 116, 168);
+        CS.Font = new Font(fName, size, FontStyle.Bold);
 
-        CS = G.Styles.Add("SatisR");
-        CS.ForeColor = System.Drawing.Color.Black;
-        CS.BackColor = System.Drawing.Color.LightGray;
-        CS.Font = new System.Drawing.Font(fName, size, System.Drawing.FontStyle.Bold);
+        CS = grid.Styles.Add("SatisR");
+        CS.ForeColor = Color.Black;
+        CS.BackColor = Color.LightGray;
+        CS.Font = new Font(fName, size, FontStyle.Bold);
 
-        CS = G.Styles.Add("SatisBOLD");
-        CS.ForeColor = System.Drawing.Color.Black;
-        CS.BackColor = System.Drawing.Color.LightGray;
+        CS = grid.Styles.Add("SatisBOLD");
+        CS.ForeColor = Color.Black;
+        CS.BackColor = Color.LightGray;
         fName = CS.Font.FontFamily.Name;
-        CS.Font = new System.Drawing.Font(fName, size, System.Drawing.FontStyle.Bold);
+        CS.Font = new Font(fName, size, FontStyle.Bold);
     }
-    private void G_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void grid_MouseDoubleClick(object sender, MouseEventArgs e)
     {
         lock (syncLock)
         {
-            HitTestInfo Konum = G.HitTest(e.X, e.Y);
+            HitTestInfo Konum = grid.HitTest(e.X, e.Y);
             if (Konum.Row != 0)
             {
                 if (e.Button == MouseButtons.Left)
@@ -1064,32 +1064,32 @@ public sealed class OutstandingOrdersForm : BaseForm
                     int ii = Konum.Row;
                     if (ii > 0)
                     {
-                        if (((G[ii, "SEMBOL"])).ToString().Contains("<")) return;
-                        string ADAkodu = ((G[ii, "SEMBOL"])).ToString();
-                        string durum = ((G[ii, "Type"])).ToString();
+                        if (((grid[ii, "SEMBOL"])).ToString().Contains("<")) return;
+                        string ADAkodu = ((grid[ii, "SEMBOL"])).ToString();
+                        string durum = ((grid[ii, "Type"])).ToString();
                         try
                         {
-                            if (((G[ii, "Seans"])).ToString() != "TOP") return;
+                            if (((grid[ii, "Seans"])).ToString() != "TOP") return;
                         }
                         catch
                         {
                         }
-                        string Adet = ((G[ii, "KatilimciKodu"])).ToString();
-                        string cross = ((G[ii, "Cross"])).ToString();
-                        string owerBID = ((G[ii, "Konum"])).ToString();
-                        if (owerBID == "100") return;
-                        string emirNo = ((G[ii, "Emir_No"])).ToString();
-                        string ask = "100";
-                        string fiyat = ((G[ii, "Symbol"])).ToString();
-                        if (((G[ii, "Type"])).ToString() == "KIL" || ((G[ii, "Type"])).ToString() == "XAL")
+                        string KatilimciKodu = ((grid[ii, "KatilimciKodu"])).ToString();
+                        string cross = ((grid[ii, "Cross"])).ToString();
+                        string borsaNo = ((grid[ii, "Konum"])).ToString();
+                        if (borsaNo == "100") return;
+                        string emirNo = ((grid[ii, "Emir_No"])).ToString();
+                        string adet = "100";
+                        string fiyat = ((grid[ii, "Symbol"])).ToString();
+                        if (((grid[ii, "Type"])).ToString() == "KIL" || ((grid[ii, "Type"])).ToString() == "XAL")
                         {
-                            ask = ((G[ii, "BidQty"])).ToString();
+                            adet = ((grid[ii, "BidQty"])).ToString();
                         }
-                        else if (((G[ii, "Type"])).ToString() == "NEW" || ((G[ii, "Type"])).ToString() == "PART")
+                        else if (((grid[ii, "Type"])).ToString() == "NEW" || ((grid[ii, "Type"])).ToString() == "PART")
                         {
-                            ask = ((G[ii, "AskQty"])).ToString();
+                            adet = ((grid[ii, "AskQty"])).ToString();
                         }
-                        owner.OrderTicket.ShowOutstandingOrder("BUY", ADAkodu, durum, "LIMIT", "TOP", Adet, owerBID, emirNo, fiyat, ask, string.Empty, string.Empty, cross);
+                        owner.OrderTicket.ShowOutstandingOrder("BUY", ADAkodu, durum, "LIMIT", "TOP", KatilimciKodu, borsaNo, emirNo, fiyat, adet, string.Empty, string.Empty, cross);
                         owner.ShowChild(owner.OrderTicket);
                     }
                 }
@@ -1100,71 +1100,71 @@ public sealed class OutstandingOrdersForm : BaseForm
     {
         lock (syncLock)
         {
-            SetDefaultControls(tbKonum, button3);
-            button1.BackColor = button3.BackColor;
-            button1.ForeColor = button3.ForeColor;
-            button2.BackColor = button3.BackColor;
-            button2.ForeColor = button3.ForeColor;
-            button4.BackColor = button3.BackColor;
-            button4.ForeColor = button3.ForeColor;
+            SetDefaultControls(tbClient, btnFill);
+            btnClear.BackColor = btnFill.BackColor;
+            btnClear.ForeColor = btnFill.ForeColor;
+            btnExport.BackColor = btnFill.BackColor;
+            btnExport.ForeColor = btnFill.ForeColor;
+            btnPrint.BackColor = btnFill.BackColor;
+            btnPrint.ForeColor = btnFill.ForeColor;
             lblExecCount.Text = "0 Sonuç";
             cbTip.SelectedIndex = 0;
-            G.Cols[0].Style.Display = DisplayEnum.TextOnly;
+            grid.Cols[0].Style.Display = DisplayEnum.TextOnly;
             CreateStyles(Selvaria.Properties.Settings.Default.OutstandingFontSize);
-            G.Cols["Symbol"].Width = 0;
-            G.Cols[0].AllowEditing = true;
+            grid.Cols["Symbol"].Width = 0;
+            grid.Cols[0].AllowEditing = true;
             Visiblity = true;
         }
-        SubmitOrders(null, null);
-        tbKonum.Focus();
+        RequestOrderList(null, null);
+        tbClient.Focus();
     }
     private void Acik_VisibleChanged(object sender, EventArgs e)
     {
         if (Visible)
         {
-            tbMarka.Text = "";
-            tbOpsAdi.Text = "";
-            tbPlaka.Text = "";
-            if (!(this.tbKonum.ReadOnly))
+            tbSymbol.Text = "";
+            tbExchangeId.Text = "";
+            tbFirm.Text = "";
+            if (!(this.tbClient.ReadOnly))
             {
-                tbKonum.Text = "";
-                tbKonum.Focus();
+                tbClient.Text = "";
+                tbClient.Focus();
             }
             else
             {
-                tbMarka.Focus();
+                tbSymbol.Focus();
             }
         }
     }
-    private void button1_Click(object sender, EventArgs e)
+    private void btnClear_Click(object sender, EventArgs e)
     {
         lock (syncLock)
         {
             try
             {
-                for (int j = 1; j < G.Rows.Count; j++)
+                for (int j = 1; j < grid.Rows.Count; j++)
                 {
-                    string Button = ((G[j, "SEMBOL"])).ToString();
+                    string Sembol = ((grid[j, "SEMBOL"])).ToString();
                     try
                     {
-                        bool secilmedi = !(bool)G[j, "Catcher"];
-                        if (Button.Contains("<") | secilmedi) continue;
+                        bool secilmedi = !(bool)grid[j, "Catcher"];
+                        if (Sembol.Contains("<") | secilmedi) continue;
                     }
                     catch
                     {
                         continue;
                     }
-                    string Eski_Durum = ((G[j, "Type"])).ToString();
-                    string symbol = ((G[j, "SecurityMenKod"])).ToString();
+                    string Eski_Durum = ((grid[j, "Type"])).ToString();
+                    string Client = ((grid[j, "SecurityMenKod"])).ToString();
                     double Adet;
                     double Fiyat;
-                    double.TryParse((G[j, "AskQty"]).ToString(), out Adet);
-                    double.TryParse((G[j, "Symbol"]).ToString(), out Fiyat);
-                    string EmirNo = ((G[j, "Emir_No"])).ToString();
-                    string OwnerOrg = ((G[j, "Konum"])).ToString();
-                    string Cross = ((G[j, "Cross"])).ToString();
-                    string Emirsiz = Convert.ToString(G[j, "Emirsiz"]);
-                    DateTime emirsaati = DateTime.ParseExact(((G[j, "TimeStamp"])).ToString(),
+                    double.TryParse((grid[j, "AskQty"]).ToString(), out Adet);
+                    double.TryParse((grid[j, "Symbol"]).ToString(), out Fiyat);
+                    string EmirNo = ((grid[j, "Emir_No"])).ToString();
+                    string BorsaNo = ((grid[j, "Konum"])).ToString();
+                    string Cross = ((grid[j, "Cross"])).ToString();
+                    string Emirsiz = Convert.ToString(grid[j, "Emirsiz"]);
+                    DateTime emirsaati = DateTime.ParseExact(((grid[j, "TimeStamp"])).ToString(),
                         "HH:mm:ss.ffffff", System.Globalization.CultureInfo.InvariantCulture);
                     string ParentOzelAliskod = "";
                     switch (Eski_Durum)
@@ -1194,19 +1194,19 @@ public sealed class OutstandingOrdersForm : BaseForm
                     }
                     if (Eski_Durum == "KIL" || Eski_Durum == "XAL")
                     {
-                        double.TryParse((G[j, "BidQty"]).ToString(), out Adet);
+                        double.TryParse((grid[j, "BidQty"]).ToString(), out Adet);
                     }
                     if (Eski_Durum == "NEW" || Eski_Durum == "PART" || Eski_Durum == "DESK")
                     {
-                        double.TryParse((G[j, "AskQty"]).ToString(), out Adet);
+                        double.TryParse((grid[j, "AskQty"]).ToString(), out Adet);
                     }
-                    if (OwnerOrg != "100")
+                    if (BorsaNo != "100")
                     {
-                        owner.SendRequest("exec sp_OutstandingOrderSend '" + EscapeSql(SharedState.ProductName) + "','" + ParentOzelAliskod + "','" + EscapeSql(Emirsiz) + "','" + Adet.ToString("0") + "','" + EscapeSql(Button) + "','" + Fiyat.ToString("0.00") + "','" + EscapeSql(symbol) + "','" + EscapeSql(Cross) + "','" + emirsaati.ToString("yyyyMMddHHmmssfffffff") + "','" + EscapeSql(SharedState.UserName) + "','" + EscapeSql(EmirNo) + "','" + EscapeSql(OwnerOrg) + "'");
+                        owner.SendRequest("exec sp_OutstandingOrderSend '" + EscapeSql(SharedState.ProductName) + "','" + ParentOzelAliskod + "','" + EscapeSql(Emirsiz) + "','" + Adet.ToString("0") + "','" + EscapeSql(Sembol) + "','" + Fiyat.ToString("0.00") + "','" + EscapeSql(Client) + "','" + EscapeSql(Cross) + "','" + emirsaati.ToString("yyyyMMddHHmmssfffffff") + "','" + EscapeSql(SharedState.UserName) + "','" + EscapeSql(EmirNo) + "','" + EscapeSql(BorsaNo) + "'");
                     }
-                    System.Threading.Thread.Sleep(30);
+                    Thread.Sleep(30);
                 }
-                System.Threading.Thread.Sleep(30);
+                Thread.Sleep(30);
             }
             catch (Exception)
             {
@@ -1215,94 +1215,94 @@ public sealed class OutstandingOrdersForm : BaseForm
             Catcher.Checked = false;
         }
     }
-    private void button2_Click(object sender, EventArgs e)
+    private void btnExport_Click(object sender, EventArgs e)
     {
-        G.Refresh();
-        string baslik = "<BR>TERMINAL v2<BR>DATE:" + System.DateTime.Now.ToString("dd.MM.yyyy") + " " +
-            "<BR>DATE:" + System.DateTime.Now.ToString("dd.MM.yyyy") +
-            "<BR>TIME: " + System.DateTime.Now.ToString("HH:mm:ss") + "000";
-        System.Windows.Forms.SaveFileDialog ff = new SaveFileDialog();
-        ff.Filter = "TXT Files (.txt)|*.txt";
-        ff.RestoreDirectory = true;
-        ff.DefaultExt = "txt";
+        grid.Refresh();
+        string baslik = "<BR>TERMINAL v2<BR>DATE:" + DateTime.Now.ToString("dd.MM.yyyy") + " " +
+            "<BR>DATE:" + DateTime.Now.ToString("dd.MM.yyyy") +
+            "<BR>TIME: " + DateTime.Now.ToString("HH:mm:ss") + "000";
+        SaveFileDialog saveDialog = new SaveFileDialog();
+        saveDialog.Filter = "TXT Files (.txt)|*.txt";
+        saveDialog.RestoreDirectory = true;
+        saveDialog.DefaultExt = "txt";
 
-        ff.FileName = "AcikEmirler " + DateTime.Now.ToString("yyyyMMddHHmmssfffffff") + ".txt";
-        if (DialogResult.OK == ff.ShowDialog())
+        saveDialog.FileName = "AcikEmirler " + DateTime.Now.ToString("yyyyMMddHHmmssfffffff") + ".txt";
+        if (DialogResult.OK == saveDialog.ShowDialog())
         {
-            var hucre = System.IO.File.CreateText(ff.FileName);
-            hucre.WriteLine(baslik);
-            for (int ii = 0; ii < G.Rows.Count - 1; ii++)
+            var writer = System.IO.File.CreateText(saveDialog.FileName);
+            writer.WriteLine(baslik);
+            for (int ii = 0; ii < grid.Rows.Count - 1; ii++)
             {
-                string Button = ((G[ii + 1, "SEMBOL"])).ToString();
-                if (!Button.Contains("<"))
+                string Sembol = ((grid[ii + 1, "SEMBOL"])).ToString();
+                if (!Sembol.Contains("<"))
                 {
-                    string emirsiz = Convert.ToString(G[ii + 1, "Emirsiz"]);
-                    string emirNo = ((G[ii + 1, "Emir_No"])).ToString();
-                    string adet = ((G[ii + 1, "AskQty"])).ToString();
-                    string Etype = ((G[ii + 1, "Type"])).ToString();
-                    string saat = ((G[ii + 1, "Saat"])).ToString();
-                    string fiyat = NumberFormatter.FormatPrice(((G[ii + 1, "AskP"])).ToString());
-                    string SecMen = ((G[ii + 1, "SecurityMenKod"])).ToString();
-                    string Secid = Convert.ToString(G[ii + 1, "ADA"]);
-                    string emirsaatsn = ((G[ii + 1, "TimeStamp"])).ToString();
+                    string emirsiz = Convert.ToString(grid[ii + 1, "Emirsiz"]);
+                    string emirNo = ((grid[ii + 1, "Emir_No"])).ToString();
+                    string adet = ((grid[ii + 1, "AskQty"])).ToString();
+                    string Etype = ((grid[ii + 1, "Type"])).ToString();
+                    string saat = ((grid[ii + 1, "Saat"])).ToString();
+                    string fiyat = NumberFormatter.FormatPrice(((grid[ii + 1, "AskP"])).ToString());
+                    string SecMen = ((grid[ii + 1, "SecurityMenKod"])).ToString();
+                    string Secid = Convert.ToString(grid[ii + 1, "ADA"]);
+                    string emirsaatsn = ((grid[ii + 1, "TimeStamp"])).ToString();
                     if (Etype == "XAL" || Etype == "KIL")
                     {
-                        adet = ((G[ii + 1, "BidQty"])).ToString();
-                        fiyat = NumberFormatter.FormatPrice(((G[ii + 1, "BidP"])).ToString());
+                        adet = ((grid[ii + 1, "BidQty"])).ToString();
+                        fiyat = NumberFormatter.FormatPrice(((grid[ii + 1, "BidP"])).ToString());
                     }
                     string ToplamTutar = Convert.ToString(Convert.ToDouble(adet) * Convert.ToDouble(fiyat));
                     string satir = string.Empty;
                     if (Secid == string.Empty)
                     {
                         satir = string.Format(@"'{0}','{1}','{2}' ,'{3}','{4}' ,'{5}','{6}','{7}','{8}','{9}' ,'{10}','{11}' ,'{12}', '{13}','{14}'",
-                            SharedState.AuthToken, emirsiz, Button, SecMen, saat, emirNo, Etype, adet
+                            SharedState.AuthToken, emirsiz, Sembol, SecMen, saat, emirNo, Etype, adet
                             , adet, adet, fiyat, emirsaatsn, ToplamTutar
                             , SecMen, Secid);
                     }
                     else
                     {
-                        satir = "', '" + SharedState.AuthToken + "', '" + emirsiz + "', '" + Button + "', '" + Secid + "' ,'" + saat + "', '" + emirNo + "' ,'" + Etype + "', '" + adet + "', '" + adet + "', '" + adet + "', '" + fiyat + "', '" + emirsaatsn + "' ,'" + ToplamTutar + "', '" + SecMen + "', '" + Secid + "', '";
+                        satir = "', '" + SharedState.AuthToken + "', '" + emirsiz + "', '" + Sembol + "', '" + Secid + "' ,'" + saat + "', '" + emirNo + "' ,'" + Etype + "', '" + adet + "', '" + adet + "', '" + adet + "', '" + fiyat + "', '" + emirsaatsn + "' ,'" + ToplamTutar + "', '" + SecMen + "', '" + Secid + "', '";
                     }
-                    hucre.WriteLine(satir.Replace('\'', '"'));
+                    writer.WriteLine(satir.Replace('\'', '"'));
                 }
             }
-            hucre.Flush();
-            hucre.Close();
+            writer.Flush();
+            writer.Close();
 
         }
     }
-    private void button4_Click(object sender, EventArgs e)
+    private void btnPrint_Click(object sender, EventArgs e)
     {
-        G.Cols["Cross"].Visible = false;
-        G.Cols["EmirId"].Visible = false;
-        G.Cols["KaynakKod"].Visible = false;
-        G.Cols["Emirsiz"].Visible = false;
-        G.Cols["KatilimciKodu"].Visible = false;
-        G.Cols["Catcher"].Visible = false;
+        grid.Cols["Cross"].Visible = false;
+        grid.Cols["EmirId"].Visible = false;
+        grid.Cols["KaynakKod"].Visible = false;
+        grid.Cols["Emirsiz"].Visible = false;
+        grid.Cols["KatilimciKodu"].Visible = false;
+        grid.Cols["Catcher"].Visible = false;
 
-        G.PrintGrid("AÇIK EMİRLER", C1.Win.C1FlexGrid.PrintGridFlags.ShowPreviewDialog);
-        G.Cols["Cross"].Visible = true;
-        G.Cols["EmirId"].Visible = true;
-        G.Cols["KaynakKod"].Visible = true;
-        G.Cols["Emirsiz"].Visible = true;
-        G.Cols["KatilimciKodu"].Visible = true;
-        G.Cols["Catcher"].Visible = true;
+        grid.PrintGrid("AÇIK EMİRLER", PrintGridFlags.ShowPreviewDialog);
+        grid.Cols["Cross"].Visible = true;
+        grid.Cols["EmirId"].Visible = true;
+        grid.Cols["KaynakKod"].Visible = true;
+        grid.Cols["Emirsiz"].Visible = true;
+        grid.Cols["KatilimciKodu"].Visible = true;
+        grid.Cols["Catcher"].Visible = true;
     }
-    private void G_BeginPrint(object sender, PrintEventArgs e)
+    private void grid_BeginPrint(object sender, PrintEventArgs e)
     {
-        if (!G.PrintParameters.PrintDocument.PrintController.IsPreview)
+        if (!grid.PrintParameters.PrintDocument.PrintController.IsPreview)
         {
             PrintDialog myDialog = new PrintDialog();
-            G.PrintParameters.PrintDocument.DocumentName = "AÇIK EMİRLER";
-            myDialog.Document = G.PrintParameters.PrintDocument;
+            grid.PrintParameters.PrintDocument.DocumentName = "AÇIK EMİRLER";
+            myDialog.Document = grid.PrintParameters.PrintDocument;
             myDialog.AllowSelection = false;
             myDialog.AllowSomePages = true;
             myDialog.UseEXDialog = true;
             if (myDialog.ShowDialog() == DialogResult.OK)
             {
-                G.PrintParameters.PrintDocument.PrinterSettings.PrinterName =
+                grid.PrintParameters.PrintDocument.PrinterSettings.PrinterName =
                     myDialog.PrinterSettings.PrinterName;
-                G.PrintParameters.PrintDocument.PrinterSettings.PrintRange =
+                grid.PrintParameters.PrintDocument.PrinterSettings.PrintRange =
                     myDialog.PrinterSettings.PrintRange;
             }
             else
@@ -1318,16 +1318,16 @@ public sealed class OutstandingOrdersForm : BaseForm
             Visiblity = false;
         }
     }
-    private void tbAdet_Validating(object sender, CancelEventArgs e)
+    private void tbClient_Validating(object sender, CancelEventArgs e)
     {
-        if (SharedState.TryParseCode(tbKonum.Text, out string Str))
+        if (SharedState.TryParseCode(tbClient.Text, out string Str))
         {
-            tbKonum.Text = Str;
+            tbClient.Text = Str;
         }
     }
-    private void Panel1_Paint(object sender, PaintEventArgs i)
+    private void Panel1_Paint(object sender, PaintEventArgs e)
     {
-        MainForm.PaintHeader(sender, i);
+        MainForm.PaintHeader(sender, e);
     }
     protected override void Dispose(bool disposing)
     {
@@ -1337,17 +1337,17 @@ public sealed class OutstandingOrdersForm : BaseForm
         }
         base.Dispose(disposing);
     }
-    void G_AfterSort(object sender, C1.Win.C1FlexGrid.SortColEventArgs e)
+    void grid_AfterSort(object sender, SortColEventArgs e)
     {
         lock (syncLock)
         {
             temizle();
-            string ilk = G.Cols[e.Col].Caption;
-            if (ilk == "SEMBOL")
+            string column = grid.Cols[e.Col].Caption;
+            if (column == "SEMBOL")
             {
                 Katilimci_SirayaSok();
             }
-            if (ilk == "SecurityMenKod")
+            if (column == "SecurityMenKod")
             {
                 Katilimci_ADASIRASINA_GOREHIZALA();
             }
@@ -1357,11 +1357,11 @@ public sealed class OutstandingOrdersForm : BaseForm
     {
         try
         {
-            for (int j = 1; j < G.Rows.Count; j++)
+            for (int j = 1; j < grid.Rows.Count; j++)
             {
-                if ((G[j, "SEMBOL"]).ToString().Contains("XXUTOP") || (G[j, "SEMBOL"]).ToString().Contains("XXX"))
+                if ((grid[j, "SEMBOL"]).ToString().Contains("XXUTOP") || (grid[j, "SEMBOL"]).ToString().Contains("XXX"))
                 {
-                    G.Rows.Remove(j);
+                    grid.Rows.Remove(j);
                     j--;
                 }
             }
@@ -1370,9 +1370,9 @@ public sealed class OutstandingOrdersForm : BaseForm
     }
     private void Catcher_CheckedChanged(object sender, EventArgs e)
     {
-        for (int i = 1; i < G.Rows.Count; i++)
+        for (int i = 1; i < grid.Rows.Count; i++)
         {
-            G[i, "Catcher"] = Convert.ToInt32(Catcher.Checked);
+            grid[i, "Catcher"] = Convert.ToInt32(Catcher.Checked);
         }
     }
     private void tb_enter(object sender, EventArgs e)
@@ -1383,7 +1383,7 @@ public sealed class OutstandingOrdersForm : BaseForm
     {
         if (e.KeyChar == 13)
         {
-            SubmitOrders(sender, null);
+            RequestOrderList(sender, null);
         }
         if (e.KeyChar >= 'A' && e.KeyChar <= 'Z' || e.KeyChar >= 'a' && e.KeyChar <= 'z' || e.KeyChar >= '0' && e.KeyChar <= '9' || e.KeyChar == 8 || e.KeyChar == '-' || e.KeyChar == 92 || e.KeyChar == 47)
         {

@@ -41,7 +41,7 @@ public class OrderTests
 		using (TestSession session = new TestSession())
 		{
 			session.MenuItem("operationsMenuItem18").PerformClick();
-			C1FlexGrid acik = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm>(), "G");
+			C1FlexGrid acik = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm>(), "grid");
 			session.Form.ShowOrderList(true);
 			C1FlexGrid list = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm2>(), "grid");
 			SendOrder(session, "orderMenuItem1", "700", "90.10");
@@ -122,7 +122,7 @@ public class OrderTests
 		using (TestSession session = new TestSession())
 		{
 			session.MenuItem("operationsMenuItem18").PerformClick();
-			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm>(), "G");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(session.Child<OutstandingOrdersForm>(), "grid");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "SEMBOL", "MCB") > 0 && MainForm.OwnOrders.Count > 0));
 			TestSession.DoubleClickRow(grid, TestSession.Row(grid, "SEMBOL", "MCB"));
 			OrderTicketForm ticket = session.Child<OrderTicketForm>();
@@ -179,14 +179,14 @@ public class OrderTests
 		{
 			session.MenuItem("operationsMenuItem18").PerformClick();
 			OutstandingOrdersForm form = session.Child<OutstandingOrdersForm>();
-			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(form, "G");
+			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(form, "grid");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "SEMBOL", "MCB") > 0 && TestSession.Row(grid, "SEMBOL", "PPL") > 0));
 			ClickCaption(grid, "SEMBOL");
 			Assert.True(TestSession.Row(grid, "SEMBOL", "-> MCB <-") > 0);
 			SendOrder(session, "orderMenuItem1", "700", "90.10").Close();
 			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 700) != null && TestSession.Row(grid, "Emir_No", session.Server.ClOrdId(OrderOf(session, "PPL", 700))) > 0));
 			TestSession.Find<CheckBox>(form, "Catcher").Checked = true;
-			TestSession.Find<Button>(form, "button1").PerformClick();
+			TestSession.Find<Button>(form, "btnClear").PerformClick();
 			Assert.True(TestSession.Pump(() => session.Server.Market.Orders.Where(o => o.User == "TRADER1").All(o => o.Status == "CANCELLED" || o.Status == "FILLED")));
 			Assert.True(TestSession.Pump(() => Enumerable.Range(1, grid.Rows.Count - 1).All(r => grid[r, "Emir_No"] == null)));
 		}
