@@ -242,9 +242,9 @@ public sealed class OutstandingOrdersForm2 : BaseForm
     /// </summary>
     private void CalculateSummary()
     {
-        int symCol = grid.Cols[StringTable.Get(587953808)].DataIndex; int userCol = grid.Cols[StringTable.Get(587950438)].DataIndex;
-        grid.Sort(SortFlags.Ascending, userCol); grid.Sort(SortFlags.Ascending, symCol); grid.Rows.Add(); grid[grid.Rows.Count - 1, symCol] = StringTable.Get(587951837);
-        grid[grid.Rows.Count - 1, userCol] = StringTable.Get(587951837); grid[grid.Rows.Count - 1, StringTable.Get(587951974)] = 0; grid[grid.Rows.Count - 1, StringTable.Get(587951937)] = 0;
+        int symCol = grid.Cols[StringTable.Get(587953808)].DataIndex; int clientCol = grid.Cols[StringTable.Get(587950438)].DataIndex;
+        grid.Sort(SortFlags.Ascending, clientCol); grid.Sort(SortFlags.Ascending, symCol); grid.Rows.Add(); grid[grid.Rows.Count - 1, symCol] = StringTable.Get(587951837);
+        grid[grid.Rows.Count - 1, clientCol] = StringTable.Get(587951837); grid[grid.Rows.Count - 1, StringTable.Get(587951974)] = 0; grid[grid.Rows.Count - 1, StringTable.Get(587951937)] = 0;
         grid[grid.Rows.Count - 1, StringTable.Get(587951979)] = 0; grid[grid.Rows.Count - 1, StringTable.Get(587951991)] = 0;
         string symcd = grid[1, StringTable.Get(587953808)].ToString(); int sumbqty = 0; int sumsqty = 0; double sumbrate = 0.0;
         double sumsrate = 0.0;
