@@ -675,7 +675,7 @@ public sealed class MessageLogForm : BaseForm
                     return;
                 }
 
-                owner.OrderTicket.bms("B", symbol, side, StringTable.Get(587935276), sideCode, market, client, orderNo, quantity, price.ToString("f4"), reference, transactionId);
+                owner.OrderTicket.ShowClientOrder("B", symbol, side, StringTable.Get(587935276), sideCode, market, client, orderNo, quantity, price.ToString("f4"), reference, transactionId);
 
                 owner.ShowOrderTicket();
             }
@@ -736,7 +736,7 @@ public sealed class MessageLogForm : BaseForm
                 else if (data[16] == StringTable.Get(587935268))
                     sideCode = "C";
 
-                owner.OrderTicket.bms("BD", symbol, side, StringTable.Get(587935455), sideCode, market, client, orderNo, quantity, price.ToString("f4"), reference, transactionId);
+                owner.OrderTicket.ShowClientOrder("BD", symbol, side, StringTable.Get(587935455), sideCode, market, client, orderNo, quantity, price.ToString("f4"), reference, transactionId);
 
                 owner.ShowOrderTicket();
             }

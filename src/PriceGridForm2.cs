@@ -392,7 +392,7 @@ public sealed class PriceGridForm2 : BaseForm
                 double.TryParse(quantityText, out quantity);
                 string side = order[7];
                 MainForm.SessionLog.WriteFormatted(symbol, new object[0]);
-                this.owner.OrderTicket.SendOrderMessage("Module", user, symbol, "Pending", "Unknown", board, client, orderNo, price, quantity.ToString("#,###,###"), exchangeId, side);
+                this.owner.OrderTicket.ShowOwnOrder("Module", user, symbol, "Pending", "Unknown", board, client, orderNo, price, quantity.ToString("#,###,###"), exchangeId, side);
                 this.owner.ShowOrderTicket();
             }
         }
@@ -434,7 +434,7 @@ public sealed class PriceGridForm2 : BaseForm
                     double quantity;
                     double.TryParse(quantityText, out quantity);
                     string side = order[7];
-                    this.owner.OrderTicket.SendOrderMessage("Cancel", user, symbol, "Cancelled", "Unknown", board, client, orderNo, price, quantityText, exchangeId, side);
+                    this.owner.OrderTicket.ShowOwnOrder("Cancel", user, symbol, "Cancelled", "Unknown", board, client, orderNo, price, quantityText, exchangeId, side);
                     this.owner.ShowOrderTicket();
                 }
             }

@@ -1324,7 +1324,7 @@ public sealed class TradelogForm : BaseForm
 				{
 					string orderId = grid[row, name].ToString();
 					owner.ShowOrderList(true);
-					owner.OrderList.tt(name, orderId);
+					owner.OrderList.SetFilter(name, orderId);
 				}
 			}
 			catch
@@ -1353,7 +1353,7 @@ public sealed class TradelogForm : BaseForm
 				{
 					string orderId = grid[row, name].ToString();
 					owner.ShowOrderList(false);
-					owner.OrderList.tt(name, orderId);
+					owner.OrderList.SetFilter(name, orderId);
 				}
 			}
 		}
