@@ -9,8 +9,8 @@ using C1.Win.C1FlexGrid;
 
 public sealed partial class OutstandingTradesForm : BaseForm
 {
-    private static CellRange cr;
-    private static CellStyle cs;
+    private static CellRange cellRange;
+    private static CellStyle cellStyle;
 
     bool isLoaded = false;
     private DateTime lastSearch = DateTime.Now.AddHours(-1);
@@ -295,13 +295,13 @@ public sealed partial class OutstandingTradesForm : BaseForm
                                 {
                                     if (flag == StringTable.Get(587952026))
                                     {
-                                        cr = ordersGrid.GetCellRange(row, 0, row, ordersGrid.Cols.Count - 1);
-                                        cr.Style = ordersGrid.Styles[StringTable.Get(587952002)];
+                                        cellRange = ordersGrid.GetCellRange(row, 0, row, ordersGrid.Cols.Count - 1);
+                                        cellRange.Style = ordersGrid.Styles[StringTable.Get(587952002)];
                                     }
                                     else
                                     {
-                                        cr = ordersGrid.GetCellRange(row, 0, row, ordersGrid.Cols.Count - 1);
-                                        cr.Style = ordersGrid.Styles[StringTable.Get(587954944)];
+                                        cellRange = ordersGrid.GetCellRange(row, 0, row, ordersGrid.Cols.Count - 1);
+                                        cellRange.Style = ordersGrid.Styles[StringTable.Get(587954944)];
                                     }
                                     ordersGrid[row, "OrderQty"] = 0;
                                     ordersGrid[row, "OrderRt"] = 0.0;
@@ -312,13 +312,13 @@ public sealed partial class OutstandingTradesForm : BaseForm
                                 {
                                     if (flag == StringTable.Get(587952026))
                                     {
-                                        cr = ordersGrid.GetCellRange(row, 0, row, ordersGrid.Cols.Count - 1);
-                                        cr.Style = ordersGrid.Styles[StringTable.Get(587952053)];
+                                        cellRange = ordersGrid.GetCellRange(row, 0, row, ordersGrid.Cols.Count - 1);
+                                        cellRange.Style = ordersGrid.Styles[StringTable.Get(587952053)];
                                     }
                                     else
                                     {
-                                        cr = ordersGrid.GetCellRange(row, 0, row, ordersGrid.Cols.Count - 1);
-                                        cr.Style = ordersGrid.Styles[StringTable.Get(587954954)];
+                                        cellRange = ordersGrid.GetCellRange(row, 0, row, ordersGrid.Cols.Count - 1);
+                                        cellRange.Style = ordersGrid.Styles[StringTable.Get(587954954)];
                                     }
                                     ordersGrid[row, "OrderQty"] = qty;
                                     ordersGrid[row, "OrderRt"] = Px;
@@ -423,47 +423,47 @@ public sealed partial class OutstandingTradesForm : BaseForm
 
     public void CreateCellStyles(float fontSize)
     {
-        cs = ordersGrid.Styles.Add(StringTable.Get(587954954));
-        string fontName = cs.Font.FontFamily.Name;
-        cs.BackColor = Color.FromArgb(227, 211, 162);
-        cs.ForeColor = Color.FromArgb(126, 95, 1);
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = ordersGrid.Styles.Add(StringTable.Get(587954954));
+        string fontName = cellStyle.Font.FontFamily.Name;
+        cellStyle.BackColor = Color.FromArgb(227, 211, 162);
+        cellStyle.ForeColor = Color.FromArgb(126, 95, 1);
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = ordersGrid.Styles.Add(StringTable.Get(587952053));
-        cs.BackColor = Color.FromArgb(240, 230, 200);
-        cs.ForeColor = Color.Black;
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = ordersGrid.Styles.Add(StringTable.Get(587952053));
+        cellStyle.BackColor = Color.FromArgb(240, 230, 200);
+        cellStyle.ForeColor = Color.Black;
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = ordersGrid.Styles.Add(StringTable.Get(587955141));
-        cs.BackColor = Color.FromArgb(227, 211, 162);
-        cs.ForeColor = Color.FromArgb(126, 95, 1);
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = ordersGrid.Styles.Add(StringTable.Get(587955141));
+        cellStyle.BackColor = Color.FromArgb(227, 211, 162);
+        cellStyle.ForeColor = Color.FromArgb(126, 95, 1);
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = ordersGrid.Styles.Add(StringTable.Get(587954944));
-        cs.BackColor = Color.FromArgb(167, 220, 246);
-        cs.ForeColor = Color.FromArgb(9, 116, 168);
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = ordersGrid.Styles.Add(StringTable.Get(587954944));
+        cellStyle.BackColor = Color.FromArgb(167, 220, 246);
+        cellStyle.ForeColor = Color.FromArgb(9, 116, 168);
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = ordersGrid.Styles.Add(StringTable.Get(587952002));
-        cs.BackColor = Color.FromArgb(190, 230, 250);
-        cs.ForeColor = Color.Black;
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = ordersGrid.Styles.Add(StringTable.Get(587952002));
+        cellStyle.BackColor = Color.FromArgb(190, 230, 250);
+        cellStyle.ForeColor = Color.Black;
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = ordersGrid.Styles.Add(StringTable.Get(587955005));
-        cs.BackColor = Color.FromArgb(167, 220, 246);
-        cs.ForeColor = Color.FromArgb(9, 116, 168);
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = ordersGrid.Styles.Add(StringTable.Get(587955005));
+        cellStyle.BackColor = Color.FromArgb(167, 220, 246);
+        cellStyle.ForeColor = Color.FromArgb(9, 116, 168);
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = ordersGrid.Styles.Add(StringTable.Get(587951694));
-        cs.ForeColor = Color.Black;
-        cs.BackColor = Color.LightGray;
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = ordersGrid.Styles.Add(StringTable.Get(587951694));
+        cellStyle.ForeColor = Color.Black;
+        cellStyle.BackColor = Color.LightGray;
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
 
-        cs = ordersGrid.Styles.Add(StringTable.Get(587951737));
-        cs.ForeColor = Color.Black;
-        cs.BackColor = Color.LightGray;
-        fontName = cs.Font.FontFamily.Name;
-        cs.Font = new Font(fontName, fontSize, FontStyle.Bold);
+        cellStyle = ordersGrid.Styles.Add(StringTable.Get(587951737));
+        cellStyle.ForeColor = Color.Black;
+        cellStyle.BackColor = Color.LightGray;
+        fontName = cellStyle.Font.FontFamily.Name;
+        cellStyle.Font = new Font(fontName, fontSize, FontStyle.Bold);
     }
 
     private void ordersGrid_MouseClick(object sender, MouseEventArgs e)
@@ -684,8 +684,8 @@ public sealed partial class OutstandingTradesForm : BaseForm
                 string oldvalue1 = symbol;
                 symbol = ordersGrid[k, "Symbol"].ToString();
                 ordersGrid.Rows.Insert(k);
-                cr = ordersGrid.GetCellRange(k, 0, k, ordersGrid.Cols.Count - 1);
-                cr.Style = ordersGrid.Styles[StringTable.Get(587951737)];
+                cellRange = ordersGrid.GetCellRange(k, 0, k, ordersGrid.Cols.Count - 1);
+                cellRange.Style = ordersGrid.Styles[StringTable.Get(587951737)];
                 ordersGrid[k, "Symbol"] = StringTable.Get(587951811) + oldvalue1 + StringTable.Get(587952287);
                 ordersGrid[k, "TradeQty"] = buyQty;
                 ordersGrid[k, "OrderQty"] = sellQty;
@@ -759,8 +759,8 @@ public sealed partial class OutstandingTradesForm : BaseForm
                 {
                     string oldvalue2 = exchange;
                     ordersGrid.Rows.Insert(totalRow + 1);
-                    cr = ordersGrid.GetCellRange(totalRow + 1, 0, totalRow + 1, ordersGrid.Cols.Count - 1);
-                    cr.Style = ordersGrid.Styles[StringTable.Get(587951694)];
+                    cellRange = ordersGrid.GetCellRange(totalRow + 1, 0, totalRow + 1, ordersGrid.Cols.Count - 1);
+                    cellRange.Style = ordersGrid.Styles[StringTable.Get(587951694)];
                     ordersGrid[totalRow + 1, "Symbol"] = String.Format(StringTable.Get(587951764), oldvalue2);
                     ordersGrid[totalRow + 1, "TradeQty"] = buyQty;
                     ordersGrid[totalRow + 1, "OrderQty"] = sellQty;
