@@ -6,11 +6,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 
-using Selvaria.Properties;
+using Vtrade.Properties;
 
 using C1.Win.C1FlexGrid;
-
-using Selvaria;
 
 public sealed class MessageLogForm : BaseForm
 {

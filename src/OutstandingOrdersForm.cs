@@ -1110,7 +1110,7 @@ public sealed class OutstandingOrdersForm : BaseForm
             lblExecCount.Text = "0 Sonuç";
             cbTip.SelectedIndex = 0;
             grid.Cols[0].Style.Display = DisplayEnum.TextOnly;
-            CreateStyles(Selvaria.Properties.Settings.Default.OutstandingFontSize);
+            CreateStyles(Vtrade.Properties.Settings.Default.OutstandingFontSize);
             grid.Cols["Symbol"].Width = 0;
             grid.Cols[0].AllowEditing = true;
             Visiblity = true;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using Selvaria.Properties;
+using Vtrade.Properties;
 
 public sealed class PriceGridForm2 : BaseForm
 {

@@ -66,12 +66,3 @@ namespace Vtrade.Properties
 		}
 	}
 }
-
-namespace Selvaria.Properties
-{
-	// The same settings under the name one of the forms uses.
-	internal static class Settings
-	{
-		public static global::Vtrade.Properties.Settings Default => global::Vtrade.Properties.Settings.Default;
-	}
-}
