@@ -583,6 +583,7 @@ public sealed partial class MainForm
 	{
 		contentPanel.Visible = true;
 		mainMenuStrip.Enabled = noticePanel.Enabled = indexSplitButton.Enabled = false;
+		Controls.OfType<MdiClient>().First().Visible = false;
 		loginUserTextBox.Text = SharedState.UserName;
 		loginPasswordTextBox.Text = (string)loginPasswordTextBox.Tag;
 		loginUserTextBox.Focus();
@@ -937,6 +938,7 @@ public sealed partial class MainForm
 		loginFooterLabel.Text = string.Empty;
 		contentPanel.Visible = false;
 		mainMenuStrip.Enabled = noticePanel.Enabled = indexSplitButton.Enabled = true;
+		Controls.OfType<MdiClient>().First().Visible = true;
 		FocusScreens();
 	}
 

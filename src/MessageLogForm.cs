@@ -673,7 +673,7 @@ public sealed class MessageLogForm : BaseForm
                     return;
                 }
 
-                owner.OrderTicket.ShowClientOrder("B", symbol, side, StringTable.Get(587935276), sideCode, market, client, orderNo, quantity, price.ToString("f4"), reference, transactionId);
+                owner.OrderTicket.ShowClientOrder("B", symbol, side, StringTable.Get(587935276), sideCode, market, client, orderNo, price.ToString("f4"), quantity, reference, transactionId);
 
                 owner.ShowOrderTicket();
             }
@@ -734,7 +734,7 @@ public sealed class MessageLogForm : BaseForm
                 else if (data[16] == StringTable.Get(587935268))
                     sideCode = "C";
 
-                owner.OrderTicket.ShowClientOrder("BD", symbol, side, StringTable.Get(587935455), sideCode, market, client, orderNo, quantity, price.ToString("f4"), reference, transactionId);
+                owner.OrderTicket.ShowClientOrder("BD", symbol, side, StringTable.Get(587935455), sideCode, market, client, orderNo, price.ToString("f4"), quantity, reference, transactionId);
 
                 owner.ShowOrderTicket();
             }

@@ -40,6 +40,7 @@ public sealed class PriceGridForm2 : BaseForm
 
         InitializeComponent();
         ApplyGridStyles();
+        ClearGrid();
     }
     private void OnCodeOrMarketChanged(object sender, EventArgs e)
     {

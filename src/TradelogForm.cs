@@ -796,7 +796,7 @@ public sealed class TradelogForm : BaseForm
 		totalRow[StringTable.Get(587945330)] = (totalRow[StringTable.Get(587954159)] = string.Format(StringTable.Get(587979395), totalLongAmount));
 		totalRow[StringTable.Get(587950438)] = (totalRow[StringTable.Get(587949900)] = string.Format(StringTable.Get(587979430), totalShortAmount));
 		totalRow[StringTable.Get(587950367)] = (totalRow[StringTable.Get(587954091)] = string.Format(StringTable.Get(587979098), totalShortAmount - totalLongAmount));
-		totalRow[StringTable.Get(587950649)] = (totalRow[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), totalLongAmount - totalShortAmount));
+		totalRow[StringTable.Get(587950649)] = (totalRow[StringTable.Get(587952086)] = string.Format(StringTable.Get(587945516), totalLongQty - totalShortQty));
 		totalRow[StringTable.Get(587945700)] = currentClient;
 		cellRange = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
 		cellRange.Style = grid.Styles[StringTable.Get(587951737)];
@@ -895,9 +895,9 @@ public sealed class TradelogForm : BaseForm
 				grid[groupRow + 1, 0] = string.Format(StringTable.Get(587951764), previousBroker);
 				grid[groupRow + 1, 1] = Math.Round(groupLongAmount, 2);
 				grid[groupRow + 1, 2] = groupLongQty;
-				grid[groupRow + 1, 3] = ((groupLongQty != 0) ? Math.Round(groupLongAmount / groupLongQty) : 0.0);
+				grid[groupRow + 1, 3] = ((groupLongQty != 0) ? Math.Round(groupLongAmount / groupLongQty, 2) : 0.0);
 				grid[groupRow + 1, 4] = groupShortQty;
-				grid[groupRow + 1, 5] = ((groupShortQty != 0) ? Math.Round(groupShortAmount / groupShortQty) : 0.0);
+				grid[groupRow + 1, 5] = ((groupShortQty != 0) ? Math.Round(groupShortAmount / groupShortQty, 2) : 0.0);
 				grid[groupRow + 1, 6] = Math.Round(groupShortAmount, 2);
 				grid[groupRow + 1, StringTable.Get(587950438)] = previousBroker;
 				groupLongQty = 0;

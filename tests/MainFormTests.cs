@@ -133,6 +133,8 @@ public class MenuTests
 	{
 		using (TestSession session = new TestSession())
 		{
+			session.MenuItem("priceCalculatorMenuItem").PerformClick();
+			CalculatorForm calculator = session.Child<CalculatorForm>();
 			session.MenuItem("lockMenuItem").PerformClick();
 			Assert.True(session.Find<Panel>("contentPanel").Visible);
 			TextBox password = session.Find<TextBox>("loginPasswordTextBox");
@@ -140,8 +142,9 @@ public class MenuTests
 			session.Find<Button>("loginButton").PerformClick();
 			Assert.True(session.Find<Panel>("contentPanel").Visible);
 			Assert.False(PressKey(password, Keys.F2));
+			Assert.False(TestSession.Find<TextBox>(calculator, "priceTextBox").Focus(), "a covered screen cannot take the keyboard back, so its keys open nothing");
 			Application.DoEvents();
-			Assert.Empty(session.Form.MdiChildren);
+			Assert.Equal(new Form[] { calculator }, session.Form.MdiChildren);
 			session.LogIn("TRADER1", "wrong");
 			Assert.True(session.Find<Panel>("contentPanel").Visible);
 			session.LogIn("TRADER1", "Trade@123");

@@ -73,6 +73,7 @@ public class MarketTests
 			session.MenuItem("symbolDetailsMenuItem").PerformClick();
 			PriceGridForm2 book = session.Child<PriceGridForm2>();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(book, "FormMBO");
+			TestSession.MouseOnRow(grid, 3, "OnMouseClick", MouseButtons.Left); // on the empty book
 			TestSession.Find<TextBox>(book, "status2").Text = "KEL";
 			Assert.True(TestSession.Pump(() => Convert.ToString(grid[10, 4]) != string.Empty && Convert.ToString(grid[11, 1]) != string.Empty));
 			Order resting = session.Server.Market.Orders.Single(o => o.Symbol == "KEL");

@@ -25,16 +25,6 @@ public class OrderTests
 
 	private static Order OrderOf(TestSession session, string symbol, long quantity) => session.Server.Market.Orders.LastOrDefault(o => o.Symbol == symbol && o.Quantity == quantity);
 
-	// A click on a column's caption, as the user sorts by it.
-	private static void ClickCaption(C1FlexGrid grid, string column)
-	{
-		int[] xs = Enumerable.Range(0, grid.Width).Where(x => grid.HitTest(x, 5).Column == grid.Cols[column].Index).ToArray();
-		foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
-		{
-			typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, xs[xs.Length / 2], 5, 0) });
-		}
-	}
-
 	[Fact]
 	public void ABuySentFromTheTicketShowsInTheThreeOutstandingScreens()
 	{
@@ -181,7 +171,7 @@ public class OrderTests
 			OutstandingOrdersForm form = session.Child<OutstandingOrdersForm>();
 			C1FlexGrid grid = TestSession.Find<C1FlexGrid>(form, "grid");
 			Assert.True(TestSession.Pump(() => TestSession.Row(grid, "SEMBOL", "MCB") > 0 && TestSession.Row(grid, "SEMBOL", "PPL") > 0));
-			ClickCaption(grid, "SEMBOL");
+			TestSession.ClickCaption(grid, "SEMBOL");
 			Assert.True(TestSession.Row(grid, "SEMBOL", "-> MCB <-") > 0);
 			SendOrder(session, "buyMenuItem", "700", "90.10").Close();
 			Assert.True(TestSession.Pump(() => OrderOf(session, "PPL", 700) != null && TestSession.Row(grid, "Emir_No", session.Server.ClOrdId(OrderOf(session, "PPL", 700))) > 0));

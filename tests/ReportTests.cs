@@ -40,6 +40,12 @@ public class ReportTests
 			Assert.Equal(1000 * 118.60 + 2000 * 82.80, Number(grid[total, "BuyRate"]), 2);
 			Assert.Equal(1500.0, Number(grid[total, "SellQty"]));
 			Assert.Equal("V001001005", grid[TestSession.Row(grid, "Symbol", "HUBC"), "OrderNo"]);
+			TestSession.ClickCaption(grid, "Client");
+			Assert.Equal("Net Qty: 1500", grid[TestSession.Row(grid, "Symbol", "Grand Total"), "Firm"]);
+			TestSession.ClickCaption(grid, "Broker");
+			int group = TestSession.Row(grid, "Symbol", "Group Total : TRADER1");
+			Assert.Equal(Math.Round((1000 * 118.60 + 2000 * 82.80) / 3000, 2), Number(grid[group, "BuyRate"]));
+			Assert.Equal(122.15, Number(grid[group, "SellRate"]));
 
 			TestSession.Find<TextBox>(log, "txtUserID").Text = "TRG";
 			TestSession.Find<Button>(log, "btnShow").PerformClick();
@@ -151,6 +157,9 @@ public class ReportTests
 			Assert.Contains(messages, m => m.Contains("order " + session.Server.Market.Orders.Last().Id + " accepted: price 118.50, OGDC, qty 1500, client TRADER1"));
 			Assert.Contains(messages, m => m.Contains("executed at 118.55 for OGDC, qty 1500 (1500) client TRADER1"));
 			Assert.Contains(messages, m => m.Contains("OGDC") && m.Contains("4500 adet"));
+			TestSession.MouseOnRow(window.messageGrid, Array.FindIndex(messages, m => m.Contains(" accepted: ")), "OnMouseUp", MouseButtons.Right);
+			Assert.Equal("1500", TestSession.Find<TextBox>(session.Form.OrderTicket, "quantityTextBox").Text);
+			Assert.Equal("118.50", TestSession.Find<TextBox>(session.Form.OrderTicket, "priceTextBox").Text);
 			int position = Enumerable.Range(0, window.summaryGrid.Rows.Count).First(r => !window.summaryGrid.Rows[r].IsNode);
 			Assert.Equal("OGDC", window.summaryGrid[position, 1]);
 			Assert.Equal("Toplam 4500 , 6 Açık Pozisyon bulunmaktadır.", window.summaryGrid[position, 5]);

@@ -46,11 +46,26 @@ public sealed class TestSession : IDisposable
 	public static int Row(C1.Win.C1FlexGrid.C1FlexGrid grid, string column, string text) => Enumerable.Range(1, Math.Max(0, grid.Rows.Count - 1)).FirstOrDefault(r => Convert.ToString(grid[r, column]) == text);
 
 	// A double-click on a row of the grid, as the user does.
-	public static void DoubleClickRow(C1.Win.C1FlexGrid.C1FlexGrid grid, int row)
+	public static void DoubleClickRow(C1.Win.C1FlexGrid.C1FlexGrid grid, int row) => MouseOnRow(grid, row, "OnMouseDoubleClick", MouseButtons.Left, 2);
+
+	// The mouse on a row of the grid as the control reports it to its handlers (OnMouseUp, OnMouseClick...).
+	public static void MouseOnRow(C1.Win.C1FlexGrid.C1FlexGrid grid, int row, string handler, MouseButtons button, int clicks = 1)
 	{
 		int y = Enumerable.Range(0, grid.Height).First(i => grid.HitTest(10, i).Row == row);
-		typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, y, 0) });
+		Raise(grid, handler, new MouseEventArgs(button, clicks, 10, y, 0));
 	}
+
+	// A click on a column's caption, as the user sorts by it.
+	public static void ClickCaption(C1.Win.C1FlexGrid.C1FlexGrid grid, string column)
+	{
+		int[] xs = Enumerable.Range(0, grid.Width).Where(x => grid.HitTest(x, 5).Column == grid.Cols[column].Index).ToArray();
+		foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+		{
+			Raise(grid, handler, new MouseEventArgs(MouseButtons.Left, 1, xs[xs.Length / 2], 5, 0));
+		}
+	}
+
+	private static void Raise(Control control, string handler, EventArgs e) => typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { e });
 
 	public ToolStripItem MenuItem(string name) => Items(Form.MainMenuStrip.Items).Single(i => i.Name == name);
 
