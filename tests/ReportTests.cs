@@ -185,7 +185,7 @@ public class ReportTests
 				Assert.Contains("saved before the start", reader.ReadToEnd());
 			}
 			session.MenuItem("clearMessagesMenuItem").PerformClick();
-			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(window.messageGrid, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
+			TestSession.Raise(window.messageGrid, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.C));
 		}
 	}
 

@@ -65,7 +65,8 @@ public sealed class TestSession : IDisposable
 		}
 	}
 
-	private static void Raise(Control control, string handler, EventArgs e) => typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { e });
+	// An event of the control raised through its protected On... method, as the control raises it for the user.
+	public static void Raise(Control control, string handler, EventArgs e) => typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { e });
 
 	public ToolStripItem MenuItem(string name) => Items(Form.MainMenuStrip.Items).Single(i => i.Name == name);
 
